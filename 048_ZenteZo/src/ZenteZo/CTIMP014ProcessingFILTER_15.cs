@@ -516,7 +516,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -663,11 +663,11 @@ namespace ZenteZo
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP014ProcessingFILTER_15_FILTER_15_TYPE, TIMP014ProcessingFILTER_15_FILTER_15_TYPE_MaxParameterSize, this.TIMP014ProcessingFILTER_15_FILTER_15_TYPE.ToString().Length);
-			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_FCY;
-			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_GAIN;
-			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE;
-			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_SFT;
-			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_BW;
+			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_FCY.PadRight((int)TIMP014ProcessingFILTER_15_FILTER_15_FCY_MaxParameterSize, '\0');
+			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_GAIN.PadRight((int)TIMP014ProcessingFILTER_15_FILTER_15_GAIN_MaxParameterSize, '\0');
+			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_SLOPE.PadRight((int)TIMP014ProcessingFILTER_15_FILTER_15_SLOPE_MaxParameterSize, '\0');
+			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_SFT.PadRight((int)TIMP014ProcessingFILTER_15_FILTER_15_SFT_MaxParameterSize, '\0');
+			payload += this.TIMP014ProcessingFILTER_15_FILTER_15_BW.PadRight((int)TIMP014ProcessingFILTER_15_FILTER_15_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP014ProcessingFILTER_15_FILTER_15_ENABLE, TIMP014ProcessingFILTER_15_FILTER_15_ENABLE_MaxParameterSize, this.TIMP014ProcessingFILTER_15_FILTER_15_ENABLE.ToString().Length);
 		}
 		
