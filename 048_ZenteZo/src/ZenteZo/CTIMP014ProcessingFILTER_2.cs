@@ -1073,11 +1073,11 @@ namespace ZenteZo
 	    }
 		
 		/**
-		 * This method overrides Object.GetHashCode alongside Object.Equals and returns the base object's hash code.
+		 * This method overrides Object.GetHashCode alongside Object.Equals and returns the hash code of ID, which Equals compares.
 		 */
 	    public override int GetHashCode( ) 
 	    {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		#endregion
 
@@ -1226,14 +1226,13 @@ namespace ZenteZo
 			// Each numeric field goes to C1Packet with its maximum size (3 for TYPE, 6 for ENABLE)
 			// and the digit count of its current value. For example, TYPE 11 gives a count of 2.
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_2_FILTER_2_TYPE, TIMP014ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
-			// Text fields are appended as stored. SetEPACommandPayload reads them back at widths
-			// 10, 7, 7, 3 and 7, so a round trip lines up only when each string already fills its
-			// width.
-			payload += TIMP014ProcessingFILTER_2_FILTER_2_FCY;
-			payload += TIMP014ProcessingFILTER_2_FILTER_2_GAIN;
-			payload += TIMP014ProcessingFILTER_2_FILTER_2_SLOPE;
-			payload += TIMP014ProcessingFILTER_2_FILTER_2_SFT;
-			payload += TIMP014ProcessingFILTER_2_FILTER_2_BW;
+			// Text fields are padded with '\0' to the widths 10, 7, 7, 3 and 7 that
+			// SetEPACommandPayload reads them back at.
+			payload += TIMP014ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_2_FILTER_2_BW.PadRight((int)TIMP014ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_2_FILTER_2_ENABLE, TIMP014ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
 		}
 		
