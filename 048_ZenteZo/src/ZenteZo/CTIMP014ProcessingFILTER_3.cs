@@ -577,7 +577,7 @@ namespace ZenteZo
 		                
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		} // end of GetHashCode
 
 		public virtual bool IsValid()
@@ -692,11 +692,11 @@ namespace ZenteZo
 			// The last argument is the digit count of the value. For example, TYPE 11 gives 2 and
 			// the field width is 3.
 			payload +=C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_3_FILTER_3_TYPE, TIMP014ProcessingFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_FCY;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_GAIN;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_SFT;
-			payload += TIMP014ProcessingFILTER_3_FILTER_3_BW;
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_FCY.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_SFT.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_3_FILTER_3_BW.PadRight((int)TIMP014ProcessingFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_3_FILTER_3_ENABLE, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		} // end of GetEPACommandPayload
 
