@@ -412,7 +412,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         //This returns true if any of the values is valid.
@@ -548,11 +548,11 @@ namespace ZenteZo
             // The numeric field is passed its maximum width (3 for TYPE, 6 for ENABLE) together
             // with the length of its decimal text, for example 1 for a TYPE of 7.
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_4_FILTER_4_TYPE, TIMP014ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, this.TIMP014ProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
-            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_FCY;
-            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_GAIN;
-            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_SLOPE;
-            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_SFT;
-            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_BW;
+            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_FCY.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_SFT.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload = payload + this.TIMP014ProcessingFILTER_4_FILTER_4_BW.PadRight((int)TIMP014ProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_4_FILTER_4_ENABLE, TIMP014ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, this.TIMP014ProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
         public virtual void SetEPACommandPayload(string payload)
