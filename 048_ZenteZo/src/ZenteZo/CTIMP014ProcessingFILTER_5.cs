@@ -568,7 +568,7 @@ namespace ZenteZo
 
           public override Int32 GetHashCode ()
             {
-              return base.GetHashCode();
+              return ID.GetHashCode();
             }
       #endregion
 
@@ -707,16 +707,16 @@ namespace ZenteZo
     /// <summary>
     /// Appends to payload and never clears it, so the caller decides what comes before. The two
     /// byte fields go through the number helper with their maximum sizes. The five strings are
-    /// appended exactly as stored.
+    /// padded with '\0' to their maximum sizes.
     /// </summary>
     virtual public void GetEPACommandPayload ( ref string payload)
         {
                             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_5_FILTER_5_TYPE, TIMP014ProcessingFILTER_5_FILTER_5_TYPE_MaxParameterSize, (TIMP014ProcessingFILTER_5_FILTER_5_TYPE.ToString()).Length);
-                            payload += TIMP014ProcessingFILTER_5_FILTER_5_FCY;
-                            payload += TIMP014ProcessingFILTER_5_FILTER_5_GAIN;
-                            payload += TIMP014ProcessingFILTER_5_FILTER_5_SLOPE;
-                            payload += TIMP014ProcessingFILTER_5_FILTER_5_SFT;
-                            payload += TIMP014ProcessingFILTER_5_FILTER_5_BW;
+                            payload += TIMP014ProcessingFILTER_5_FILTER_5_FCY.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_FCY_MaxParameterSize, '\0');
+                            payload += TIMP014ProcessingFILTER_5_FILTER_5_GAIN.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_GAIN_MaxParameterSize, '\0');
+                            payload += TIMP014ProcessingFILTER_5_FILTER_5_SLOPE.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_SLOPE_MaxParameterSize, '\0');
+                            payload += TIMP014ProcessingFILTER_5_FILTER_5_SFT.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_SFT_MaxParameterSize, '\0');
+                            payload += TIMP014ProcessingFILTER_5_FILTER_5_BW.PadRight((int)TIMP014ProcessingFILTER_5_FILTER_5_BW_MaxParameterSize, '\0');
                             payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_5_FILTER_5_ENABLE, TIMP014ProcessingFILTER_5_FILTER_5_ENABLE_MaxParameterSize, (TIMP014ProcessingFILTER_5_FILTER_5_ENABLE.ToString()).Length);
         }
       #endregion
