@@ -256,7 +256,7 @@ namespace ZenteZo
 		}
 		/// <summary>
 		/// Compares the backing fields directly, and strings are compared ordinally. GetHashCode
-		/// stays reference-based, so two instances equal here can still hash differently.
+		/// hashes ID, so instances equal here hash alike.
 		/// </summary>
 		public override bool Equals(object other)
 		{
@@ -264,7 +264,7 @@ namespace ZenteZo
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		/// <summary>
 		/// Individual checks are joined with ||, so the result is true as soon as any single field
@@ -347,19 +347,18 @@ namespace ZenteZo
 			payloadLength = string.Format("{0}", length);
 		}
 		/// <summary>
-		/// Appends to the caller's string rather than replacing it. The string fields go in exactly
-		/// as stored, with no padding. The fixed offsets in SetEPACommandPayload therefore line up
-		/// only when each string already fills its MaxParameterSize. ID and RmrLabel are not part
+		/// Appends to the caller's string rather than replacing it. The string fields are padded
+		/// with '\0' to their MaxParameterSize, so the fixed offsets in SetEPACommandPayload line up. ID and RmrLabel are not part
 		/// of the payload.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_6_FILTER_6_TYPE, TIMP014ProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_6_FILTER_6_TYPE.ToString().Length);
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_FCY;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_GAIN;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_SLOPE;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_SFT;
-			payload += TIMP014ProcessingFILTER_6_FILTER_6_BW;
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_FCY.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_GAIN.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_SLOPE.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_SFT.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_6_FILTER_6_BW.PadRight((int)TIMP014ProcessingFILTER_6_FILTER_6_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_6_FILTER_6_ENABLE, TIMP014ProcessingFILTER_6_FILTER_6_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_6_FILTER_6_ENABLE.ToString().Length);
 		}
 		/// <summary>
