@@ -610,7 +610,7 @@ namespace ZenteZo
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -739,14 +739,13 @@ namespace ZenteZo
 			// added to what payload already holds, so several blocks can be chained into one
 			// string. ID and RmrLabel never go into the payload.
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFILTER_7_FILTER_7_TYPE, TIMP014ProcessingFILTER_7_FILTER_7_TYPE_MaxParameterSize, TIMP014ProcessingFILTER_7_FILTER_7_TYPE.ToString().Length);
-			// These strings are appended exactly as held, while SetEPACommandPayload reads them
-			// back at fixed widths of 10, 7, 7, 3 and 7. The round trip therefore keeps later
-			// fields at their offsets only when each string fills its full width.
-			payload += TIMP014ProcessingFILTER_7_FILTER_7_FCY;
-			payload += TIMP014ProcessingFILTER_7_FILTER_7_GAIN;
-			payload += TIMP014ProcessingFILTER_7_FILTER_7_SLOPE;
-			payload += TIMP014ProcessingFILTER_7_FILTER_7_SFT;
-			payload += TIMP014ProcessingFILTER_7_FILTER_7_BW;
+			// These strings are padded with '\0' to the fixed widths of 10, 7, 7, 3 and 7 that
+			// SetEPACommandPayload reads them back at, so later fields keep their offsets.
+			payload += TIMP014ProcessingFILTER_7_FILTER_7_FCY.PadRight((int)TIMP014ProcessingFILTER_7_FILTER_7_FCY_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_7_FILTER_7_GAIN.PadRight((int)TIMP014ProcessingFILTER_7_FILTER_7_GAIN_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_7_FILTER_7_SLOPE.PadRight((int)TIMP014ProcessingFILTER_7_FILTER_7_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_7_FILTER_7_SFT.PadRight((int)TIMP014ProcessingFILTER_7_FILTER_7_SFT_MaxParameterSize, '\0');
+			payload += TIMP014ProcessingFILTER_7_FILTER_7_BW.PadRight((int)TIMP014ProcessingFILTER_7_FILTER_7_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString((decimal)TIMP014ProcessingFILTER_7_FILTER_7_ENABLE, TIMP014ProcessingFILTER_7_FILTER_7_ENABLE_MaxParameterSize, TIMP014ProcessingFILTER_7_FILTER_7_ENABLE.ToString().Length);
         }
 
