@@ -509,7 +509,7 @@ namespace ZenteZo
 		
 		public override int GetHashCode()
 		{
-		    return base.GetHashCode();
+		    return ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid()
@@ -624,7 +624,7 @@ namespace ZenteZo
 		/// <summary>
 		/// Appends to the caller's payload rather than replacing it. Field order must match
 		/// SetEPACommandPayload. TYPE and ENABLE are sized by their MaxParameterSize; the five text
-		/// fields are appended as stored, with no padding added here.
+		/// fields are padded with '\0' to theirs.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload )
 		{
@@ -636,11 +636,11 @@ namespace ZenteZo
 			string timp014processingfilter_8_filter_8_typeString = TIMP014ProcessingFILTER_8_FILTER_8_TYPE.ToString();
 			string timp014processingfilter_8_filter_8_enableString = TIMP014ProcessingFILTER_8_FILTER_8_ENABLE.ToString();
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_TYPE, TIMP014ProcessingFILTER_8_FILTER_8_TYPE_MaxParameterSize, timp014processingfilter_8_filter_8_typeString.Length);
-			payload = payload + timp014processingfilter_8_filter_8_fcyString;
-			payload = payload + timp014processingfilter_8_filter_8_gainString;
-			payload = payload + timp014processingfilter_8_filter_8_slopeString;
-			payload = payload + timp014processingfilter_8_filter_8_sftString;
-			payload = payload + timp014processingfilter_8_filter_8_bwString;
+			payload = payload + timp014processingfilter_8_filter_8_fcyString.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_FCY_MaxParameterSize, '\0');
+			payload = payload + timp014processingfilter_8_filter_8_gainString.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_GAIN_MaxParameterSize, '\0');
+			payload = payload + timp014processingfilter_8_filter_8_slopeString.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_SLOPE_MaxParameterSize, '\0');
+			payload = payload + timp014processingfilter_8_filter_8_sftString.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_SFT_MaxParameterSize, '\0');
+			payload = payload + timp014processingfilter_8_filter_8_bwString.PadRight((int)TIMP014ProcessingFILTER_8_FILTER_8_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP014ProcessingFILTER_8_FILTER_8_ENABLE, TIMP014ProcessingFILTER_8_FILTER_8_ENABLE_MaxParameterSize, timp014processingfilter_8_filter_8_enableString.Length);
 		}
 		
