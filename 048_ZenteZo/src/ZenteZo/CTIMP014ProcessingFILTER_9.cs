@@ -445,7 +445,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -592,12 +592,12 @@ namespace ZenteZo
         {
             // OBTAIN EPA PACKET PAYLOAD
             payload += ZenteZo.C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_9_FILTER_9_TYPE, CTIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_TYPE_MaxParameterSize, this.TIMP014ProcessingFILTER_9_FILTER_9_TYPE.ToString().Length);
-            // The string fields are appended as stored, with no width handling in this method.
-            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_FCY;
-            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_GAIN;
-            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_SLOPE;
-            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_SFT;
-            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_BW;
+            // The string fields are padded with '\0' to their MaxParameterSize.
+            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_FCY.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_GAIN.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_SLOPE.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_SFT.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP014ProcessingFILTER_9_FILTER_9_BW.PadRight((int)TIMP014ProcessingFILTER_9_FILTER_9_BW_MaxParameterSize, '\0');
             payload += ZenteZo.C1Packet.ConvertNumberToString(this.TIMP014ProcessingFILTER_9_FILTER_9_ENABLE, CTIMP014ProcessingFILTER_9.TIMP014ProcessingFILTER_9_FILTER_9_ENABLE_MaxParameterSize, this.TIMP014ProcessingFILTER_9_FILTER_9_ENABLE.ToString().Length);
         }
 
