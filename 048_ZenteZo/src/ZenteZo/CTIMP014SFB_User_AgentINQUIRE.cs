@@ -1556,7 +1556,7 @@ namespace ZenteZo {
 
     	public override int GetHashCode()
     	{
-        		return base.GetHashCode();
+        		return ID.GetHashCode();
     	}
 
     	/// <summary>
