@@ -1153,7 +1153,7 @@ namespace ZenteZo {
         /// <returns>A 32-bit signed integer hash code.</returns>
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1065:DoNotRaiseExceptionsInUnexpectedLocations", Justification = "This exception returns a warning message to tell the developer to override GetHashCode in his program.")]
         public override int GetHashCode() {
-                return base.GetHashCode();
+                return ID.GetHashCode();
         } // GetHashCode()
 
         /// <summary>
