@@ -251,7 +251,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
@@ -347,13 +347,13 @@ namespace ZenteZo
         /// <param name="payload"></param>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            // The fields are joined in slot order with no padding added. The text is appended to
+            // The fields are joined in slot order, each padded with '\0' to its slot. The text is appended to
             // whatever the caller passed in.
-            payload += SETTINGS_EMAIL;
-            payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD;
-            payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME;
-            payload += SETTINGS_DOMAIN;
-            payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL;
+            payload += SETTINGS_EMAIL.PadRight((int)SETTINGS_EMAIL_MaxParameterSize, '\0');
+            payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD.PadRight((int)TIMP014SFB_User_AgentSETTINGS_SETTINGS_PASSWORD_MaxParameterSize, '\0');
+            payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME.PadRight((int)TIMP014SFB_User_AgentSETTINGS_SETTINGS_USERNAME_MaxParameterSize, '\0');
+            payload += SETTINGS_DOMAIN.PadRight((int)SETTINGS_DOMAIN_MaxParameterSize, '\0');
+            payload += TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL.PadRight((int)TIMP014SFB_User_AgentSETTINGS_SETTINGS_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
