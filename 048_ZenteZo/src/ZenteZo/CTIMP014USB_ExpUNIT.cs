@@ -297,7 +297,7 @@ namespace ZenteZo
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return ID.GetHashCode();
     }
 
     /// <summary>
@@ -385,11 +385,11 @@ namespace ZenteZo
     public virtual void GetEPACommandPayload(ref string payload)
     {
         // Appends to whatever the caller already holds, in model, serial, PCB order, which is the
-        // order SetEPACommandPayload reads. Values are appended as stored; no padding or separator
-        // is added here.
-        payload = payload + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_MODEL;
-        payload = payload + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_SN;
-        payload = payload + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER;
+        // order SetEPACommandPayload reads. Values are padded with '\0' to their 32 characters;
+        // no separator is added.
+        payload = payload + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP014USB_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+        payload = payload + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_SN.PadRight((int)TIMP014USB_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+        payload = payload + _TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
     }
 
     /// <summary>
