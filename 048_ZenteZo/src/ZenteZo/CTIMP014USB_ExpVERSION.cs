@@ -296,7 +296,7 @@ namespace ZenteZo
 
     public override int GetHashCode()
     {
-        return base.GetHashCode();
+        return ID.GetHashCode();
     }
 
     /// <summary>
@@ -384,11 +384,11 @@ namespace ZenteZo
     public virtual void GetEPACommandPayload(ref string payload)
     {
         // Appends to the caller's existing string in MDO, APP, FPGA order, matching the order
-        // SetEPACommandPayload reads. Values are appended as stored, with no padding or separator
-        // added here.
-        payload = payload + _TIMP014USB_ExpVERSION.TIMP014USB_ExpVERSION_VERSION_MDO;
-        payload = payload + _TIMP014USB_ExpVERSION.TIMP014USB_ExpVERSION_VERSION_APP;
-        payload = payload + _TIMP014USB_ExpVERSION.TIMP014USB_ExpVERSION_VERSION_FPGA;
+        // SetEPACommandPayload reads. Values are padded with '\0' to their 128 characters,
+        // with no separator.
+        payload = payload + _TIMP014USB_ExpVERSION.TIMP014USB_ExpVERSION_VERSION_MDO.PadRight((int)TIMP014USB_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+        payload = payload + _TIMP014USB_ExpVERSION.TIMP014USB_ExpVERSION_VERSION_APP.PadRight((int)TIMP014USB_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+        payload = payload + _TIMP014USB_ExpVERSION.TIMP014USB_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP014USB_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
     }
 
     /// <summary>
