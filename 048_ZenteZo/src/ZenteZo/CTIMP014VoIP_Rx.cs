@@ -273,7 +273,7 @@ namespace ZenteZo
         /// <returns>int,  the hashcode</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
