@@ -1,5 +1,6 @@
 #region using
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows;
 using System.Xml.Serialization;
@@ -515,7 +516,7 @@ namespace ZenteZo
         /// <returns>int,  the hashcode</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -556,7 +557,7 @@ namespace ZenteZo
 		{
 
 			//add individual parameter info to the config string
-			configString += string.Format("{0}{1},{2},{3}\r\n", 
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, 
 				(ushort)1,
 				(ushort)1,
@@ -566,12 +567,12 @@ namespace ZenteZo
 				(ushort)1,
 				(ushort)2,
 					TIMP014VoIP_RxLEVEL_LEVEL_MUTE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", 
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, 
 				(ushort)1,
 				(ushort)5,
 					TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN);
-			configString += string.Format("{0}{1},{2},{3}\r\n", 
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", 
 				configBeginning, 
 				(ushort)1,
 				(ushort)6,
@@ -614,7 +615,7 @@ namespace ZenteZo
 					{
 						case 1:
 					
-							macrostring = string.Format("{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_GAIN);
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_GAIN);
 
 							break;
 						case 2:
@@ -624,12 +625,12 @@ namespace ZenteZo
 							break;
 						case 5:
 					
-							macrostring = string.Format("{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN);
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN);
 
 							break;
 						case 6:
 					
-							macrostring = string.Format("{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN);
+							macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN);
 
 							break;
 					}
