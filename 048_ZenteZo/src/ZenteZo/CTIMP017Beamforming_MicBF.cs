@@ -866,7 +866,7 @@ namespace ZenteZo
 			
 		public override int GetHashCode() 
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 			
 		public virtual bool IsValid()
@@ -1055,13 +1055,13 @@ namespace ZenteZo
 				
 			// The four strings are appended as their current text. An empty string adds no
 			// characters.
-			payload += TIMP017Beamforming_MicBF_BF_MUTE_ON;
+			payload += TIMP017Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP017Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
 				
-			payload += TIMP017Beamforming_MicBF_BF_MUTE_OFF;
+			payload += TIMP017Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP017Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
 				
-			payload += TIMP017Beamforming_MicBF_BF_SER_NUMBER;
+			payload += TIMP017Beamforming_MicBF_BF_SER_NUMBER.PadRight((int)TIMP017Beamforming_MicBF_BF_SER_NUMBER_MaxParameterSize, '\0');
 				
-			payload += TIMP017Beamforming_MicBF_BF_PCB_NUMBER;
+			payload += TIMP017Beamforming_MicBF_BF_PCB_NUMBER.PadRight((int)TIMP017Beamforming_MicBF_BF_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 			
 		/// <summary>
