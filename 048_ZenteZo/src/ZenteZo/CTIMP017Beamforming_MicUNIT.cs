@@ -354,7 +354,7 @@ namespace ZenteZo
 
 		public override  int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}			
 
 		public virtual  bool IsValid()
@@ -442,9 +442,9 @@ namespace ZenteZo
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 
-			payload += TIMP017Beamforming_MicUNIT_UNIT_MODEL;
-			payload += TIMP017Beamforming_MicUNIT_UNIT_SN;
-			payload += TIMP017Beamforming_MicUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP017Beamforming_MicUNIT_UNIT_MODEL.PadRight((int)TIMP017Beamforming_MicUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicUNIT_UNIT_SN.PadRight((int)TIMP017Beamforming_MicUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017Beamforming_MicUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
