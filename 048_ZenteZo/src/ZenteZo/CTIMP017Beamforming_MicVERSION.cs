@@ -354,7 +354,7 @@ namespace ZenteZo
 
 		public override  int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}			
 
 		public virtual  bool IsValid()
@@ -441,9 +441,9 @@ namespace ZenteZo
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 
-			payload += TIMP017Beamforming_MicVERSION_VERSION_MDO;
-			payload += TIMP017Beamforming_MicVERSION_VERSION_APP;
-			payload += TIMP017Beamforming_MicVERSION_VERSION_FPGA;
+			payload += TIMP017Beamforming_MicVERSION_VERSION_MDO.PadRight((int)TIMP017Beamforming_MicVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicVERSION_VERSION_APP.PadRight((int)TIMP017Beamforming_MicVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload += TIMP017Beamforming_MicVERSION_VERSION_FPGA.PadRight((int)TIMP017Beamforming_MicVERSION_VERSION_FPGA_MaxParameterSize, '\0');
 		}
 		
 		/// <summary>
