@@ -583,7 +583,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -688,7 +688,7 @@ namespace ZenteZo
             // The label is appended as it stands, with no width applied. SetEPACommandPayload
             // reads a fixed 129 characters, so a payload built here reads back only if its label
             // part reaches 129 characters.
-            payload += this.TIMP017D20MicrophoneLEVEL_LEVEL_LABEL;
+            payload += this.TIMP017D20MicrophoneLEVEL_LEVEL_LABEL.PadRight((int)TIMP017D20MicrophoneLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
