@@ -233,7 +233,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -300,14 +300,14 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends to whatever payload already holds, and a null payload acts as empty. Fields go
-        /// in parameter-number order (model, serial, PCB) with no padding, so shorter fields give a
-        /// total under 96 characters.
+        /// in parameter-number order (model, serial, PCB) each padded with '\0' to its width, so the
+        /// total is 96 characters.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP017D20MicrophoneUNIT_UNIT_MODEL;
-            payload += TIMP017D20MicrophoneUNIT_UNIT_SN;
-            payload += TIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+            payload += TIMP017D20MicrophoneUNIT_UNIT_MODEL.PadRight((int)TIMP017D20MicrophoneUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload += TIMP017D20MicrophoneUNIT_UNIT_SN.PadRight((int)TIMP017D20MicrophoneUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload += TIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         /// <summary>
