@@ -163,7 +163,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -219,12 +219,12 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Appends without padding, and a null payload acts as empty. A version shorter than 128
-        /// characters gives a payload under 128.
+        /// Appends the version padded with '\0' to 128 characters, and a null payload acts as
+        /// empty.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload += TIMP017D20MicrophoneVERSION_VERSION_APP_TX;
+            payload += TIMP017D20MicrophoneVERSION_VERSION_APP_TX.PadRight((int)TIMP017D20MicrophoneVERSION_VERSION_APP_TX_MaxParameterSize, '\0');
         }
 
         /// <summary>
