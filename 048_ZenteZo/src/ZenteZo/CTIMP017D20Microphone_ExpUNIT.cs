@@ -295,7 +295,7 @@ namespace ZenteZo
     
     public override int GetHashCode ()
     {
-      return base.GetHashCode ();
+      return ID.GetHashCode ();
     }
     
     public virtual bool IsValid ()
@@ -367,15 +367,15 @@ namespace ZenteZo
     
     /// <summary>
     /// Appends to whatever the caller already holds in payload, in the same order
-    /// SetEPACommandPayload reads the fields. Values are appended as stored, each at most its max
+    /// SetEPACommandPayload reads the fields. Values are padded with '\0' to their max
     /// size. ID and RmrLabel are not part of the payload.
     /// </summary>
     public virtual void GetEPACommandPayload (ref string payload)
     {
-      payload += TIMP017D20Microphone_ExpUNIT_UNIT_MODEL;
-      payload += TIMP017D20Microphone_ExpUNIT_UNIT_SN;
-      payload += TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER;
-      payload += TIMP017D20Microphone_ExpUNIT_UNIT_TEMP;
+      payload += TIMP017D20Microphone_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+      payload += TIMP017D20Microphone_ExpUNIT_UNIT_SN.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+      payload += TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
+      payload += TIMP017D20Microphone_ExpUNIT_UNIT_TEMP.PadRight((int)TIMP017D20Microphone_ExpUNIT_UNIT_TEMP_MaxParameterSize, '\0');
     }
     
     /// <summary>
