@@ -168,7 +168,7 @@ namespace ZenteZo {
 		}
 		
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid() {
@@ -217,9 +217,9 @@ namespace ZenteZo {
 			// Appends to whatever the caller already holds rather than replacing it. The order
 			// model, serial, board number must match the slot order read back in
 			// SetEPACommandPayload.
-			payload += TIMP017GPIO_ExpUNIT_UNIT_MODEL;
-			payload += TIMP017GPIO_ExpUNIT_UNIT_SN;
-			payload += TIMP017GPIO_ExpUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP017GPIO_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP017GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP017GPIO_ExpUNIT_UNIT_SN.PadRight((int)TIMP017GPIO_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP017GPIO_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017GPIO_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(string payload) {
@@ -452,7 +452,7 @@ namespace ZenteZo {
 		}
 		
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid() {
@@ -497,9 +497,9 @@ namespace ZenteZo {
 		public virtual void GetEPACommandPayload(ref string payload) {
 			// Appends in the order MDO, APP, FPGA, the same order SetEPACommandPayload reads the
 			// 128-character slots.
-			payload += TIMP017GPIO_ExpVERSION_VERSION_MDO;
-			payload += TIMP017GPIO_ExpVERSION_VERSION_APP;
-			payload += TIMP017GPIO_ExpVERSION_VERSION_FPGA;
+			payload += TIMP017GPIO_ExpVERSION_VERSION_MDO.PadRight((int)TIMP017GPIO_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += TIMP017GPIO_ExpVERSION_VERSION_APP.PadRight((int)TIMP017GPIO_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload += TIMP017GPIO_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP017GPIO_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
 		}
 		
 		public virtual void SetEPACommandPayload(string payload) {
