@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
@@ -378,7 +379,7 @@ namespace ZenteZo
 		// Class override
 		public override int GetHashCode()
 		{
-			return (base.GetHashCode());
+			return (ID.GetHashCode());
 		}
 
 		// This function will run IsValid on all the class properties
@@ -403,14 +404,14 @@ namespace ZenteZo
 		/// <summary>
 		/// Appends one CRLF-terminated line per parameter, in parameter-number order 1 to 4, and
 		/// keeps any text already in configString. With ID 5 and enable 1 the first line is
-		/// "2,5,2,1,1". Numbers are formatted with the current culture.
+		/// "2,5,2,1,1". Numbers are formatted with the invariant culture.
 		/// </summary>
 		virtual public void GetEPAConfigString(string configBeginning,  ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,2,1,TIMP017MicrophoneAEC_AEC_ENABLE);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,2,2,TIMP017MicrophoneAEC_AEC_NLP);
 			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,2,3,TIMP017MicrophoneAEC_AEC_PTT);
-			configString += string.Format("{0}{1},{2},{3}\r\n",configBeginning,2,4,TIMP017MicrophoneAEC_AEC_PTT_THR);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",configBeginning,2,4,TIMP017MicrophoneAEC_AEC_PTT_THR);
 		}
 
 				
@@ -446,7 +447,7 @@ namespace ZenteZo
 						macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneAEC_AEC_PTT);
 						break;
 					case 4: // TIMP017MicrophoneAEC_AEC_PTT_THR
-						macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneAEC_AEC_PTT_THR);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneAEC_AEC_PTT_THR);
 						break;
 				}
 			}
