@@ -561,7 +561,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -672,17 +672,17 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends to the existing payload rather than replacing it, so the caller controls what
-        /// goes before it. The text fields are appended as stored, without padding. The two byte
+        /// goes before it. The text fields are padded with '\0' to their widths. The two byte
         /// fields go through C1Packet with their MaxParameterSize widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {                
                 payload += C1Packet.ConvertNumberToString((decimal)TIMP017MicrophoneFILTER_1_FILTER_1_TYPE, TIMP017MicrophoneFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017MicrophoneFILTER_1_FILTER_1_TYPE.ToString().Length);
-                payload += TIMP017MicrophoneFILTER_1_FILTER_1_FCY;
-                payload += TIMP017MicrophoneFILTER_1_FILTER_1_GAIN;
-                payload += TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE;
-                payload += TIMP017MicrophoneFILTER_1_FILTER_1_SFT;
-                payload += TIMP017MicrophoneFILTER_1_FILTER_1_BW;
+                payload += TIMP017MicrophoneFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+                payload += TIMP017MicrophoneFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+                payload += TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+                payload += TIMP017MicrophoneFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+                payload += TIMP017MicrophoneFILTER_1_FILTER_1_BW.PadRight((int)TIMP017MicrophoneFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
                 payload += C1Packet.ConvertNumberToString((decimal)TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE, TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE.ToString().Length);
             
         }
