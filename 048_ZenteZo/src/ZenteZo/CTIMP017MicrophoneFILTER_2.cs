@@ -667,7 +667,7 @@ namespace ZenteZo
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -801,14 +801,13 @@ namespace ZenteZo
             // fields are formatted against their max sizes (3 and 6), and the current digit count
             // is passed as the third argument. ID and RmrLabel are not written.
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_2_FILTER_2_TYPE, TIMP017MicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017MicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
-            // The string fields are appended as stored, with no padding. For SetEPACommandPayload
-            // to read them back, each must already fill its width: FCY 10, GAIN 7, SLOPE 7, SFT 3,
-            // BW 7. A shorter value shifts every later field.
-            payload += TIMP017MicrophoneFILTER_2_FILTER_2_FCY;
-            payload += TIMP017MicrophoneFILTER_2_FILTER_2_GAIN;
-            payload += TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP017MicrophoneFILTER_2_FILTER_2_SFT;
-            payload += TIMP017MicrophoneFILTER_2_FILTER_2_BW;
+            // The string fields are padded with '\0' to the widths SetEPACommandPayload reads
+            // them back at: FCY 10, GAIN 7, SLOPE 7, SFT 3, BW 7.
+            payload += TIMP017MicrophoneFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_2_FILTER_2_BW.PadRight((int)TIMP017MicrophoneFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE, TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
