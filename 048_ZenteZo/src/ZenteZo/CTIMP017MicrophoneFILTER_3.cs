@@ -471,7 +471,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -612,7 +612,7 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends to the existing payload rather than replacing it. Numbers are formatted through
-        /// C1Packet with their MaxParameterSize, and text fields are appended exactly as stored, in
+        /// C1Packet with their MaxParameterSize, and text fields are padded with '\0' to theirs, in
         /// parameter order 1 to 7. ID and RmrLabel are never written.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
@@ -620,11 +620,11 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_3_FILTER_3_TYPE, 
                 TIMP017MicrophoneFILTER_3_FILTER_3_TYPE_MaxParameterSize,
                 TIMP017MicrophoneFILTER_3_FILTER_3_TYPE.ToString().Length); 
-            payload += TIMP017MicrophoneFILTER_3_FILTER_3_FCY; 
-            payload += TIMP017MicrophoneFILTER_3_FILTER_3_GAIN; 
-            payload += TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE; 
-            payload += TIMP017MicrophoneFILTER_3_FILTER_3_SFT; 
-            payload += TIMP017MicrophoneFILTER_3_FILTER_3_BW; 
+            payload += TIMP017MicrophoneFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017MicrophoneFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0'); 
+            payload += TIMP017MicrophoneFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017MicrophoneFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0'); 
+            payload += TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0'); 
+            payload += TIMP017MicrophoneFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017MicrophoneFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0'); 
+            payload += TIMP017MicrophoneFILTER_3_FILTER_3_BW.PadRight((int)TIMP017MicrophoneFILTER_3_FILTER_3_BW_MaxParameterSize, '\0'); 
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE, 
                 TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE_MaxParameterSize,
                 TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE.ToString().Length); 
