@@ -401,7 +401,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
@@ -503,13 +503,13 @@ namespace ZenteZo
             // Appends to payload. Numbers are passed with their field width and their digit count,
             // so the converter can fit them to that width.
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_4_FILTER_4_TYPE,TIMP017MicrophoneFILTER_4_FILTER_4_TYPE_MaxParameterSize,TIMP017MicrophoneFILTER_4_FILTER_4_TYPE.ToString().Length);
-            // Strings are appended as stored, with no padding added here. SetEPACommandPayload
-            // reads each one at its full MaxParameterSize width.
-            payload += TIMP017MicrophoneFILTER_4_FILTER_4_FCY;
-            payload += TIMP017MicrophoneFILTER_4_FILTER_4_GAIN;
-            payload += TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE;
-            payload += TIMP017MicrophoneFILTER_4_FILTER_4_SFT;
-            payload += TIMP017MicrophoneFILTER_4_FILTER_4_BW;
+            // Strings are padded with '\0' to the full MaxParameterSize width at which
+            // SetEPACommandPayload reads each one.
+            payload += TIMP017MicrophoneFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017MicrophoneFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017MicrophoneFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017MicrophoneFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+            payload += TIMP017MicrophoneFILTER_4_FILTER_4_BW.PadRight((int)TIMP017MicrophoneFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE,TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE_MaxParameterSize,TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE.ToString().Length);
         }
         /// <summary>
