@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using System.Collections.Generic;
@@ -721,7 +722,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -793,17 +794,17 @@ namespace ZenteZo
             // Each line has the form beginning, block 6, parameter number, value, CRLF. With ID 12
             // and the defaults, the first line is "6,12,6,1,1" and the AMB_LEVEL line is
             // "6,12,6,7,-40.0". Decimal values keep the scale they were stored with and use the
-            // current culture's format.
+            // invariant culture's format.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 1, TIMP017MicrophoneGATING_GATING_GROUP);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 2, TIMP017MicrophoneGATING_GATING_NONE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 3, TIMP017MicrophoneGATING_GATING_MODE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 4, TIMP017MicrophoneGATING_GATING_CHAIRMAN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 5, TIMP017MicrophoneGATING_GATING_PA_ADAPT);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 6, TIMP017MicrophoneGATING_GATING_ADAPT_AMB);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 7, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 8, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 9, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 10, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 7, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 8, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 9, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, 10, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 11, TIMP017MicrophoneGATING_GATING_DECAY_RATE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, 12, TIMP017MicrophoneGATING_GATING_STATUS);
         }
@@ -851,16 +852,16 @@ namespace ZenteZo
                                 macrostring = String.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_ADAPT_AMB);
                                 break;
                             case 7:
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_AMB_LEVEL);
                                 break;
                             case 8:
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_OFF_ATTEN);
                                 break;
                             case 9:
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_GATE_RATIO);
                                 break;
                             case 10:
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_HOLD_TIME);
                                 break;
                             case 11:
                                 macrostring = String.Format("{0},{1}", prefix, TIMP017MicrophoneGATING_GATING_DECAY_RATE);
