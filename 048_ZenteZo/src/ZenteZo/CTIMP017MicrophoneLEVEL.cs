@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -562,7 +563,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }          
 
         public virtual bool IsValid() 
@@ -592,12 +593,12 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_MUTE_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC_ParameterNumber, TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC);
         }
 
@@ -622,7 +623,7 @@ namespace ZenteZo
 			    switch( parameterNumber )
 			    {
 				    case 1 :
-					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE);
+					    macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE);
                         break;
 				    case 2 :
 					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_MUTE);
@@ -634,10 +635,10 @@ namespace ZenteZo
 					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE);
                         break;
 				    case 7 :
-					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN);
+					    macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN);
                         break;
 				    case 8 :
-					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN);
+					    macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN);
                         break;
 				    case 9 :
 					    macrostring = string.Format("{0},{1}", prefix, TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC);
@@ -674,7 +675,7 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString((Decimal)TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE, TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize, TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC;
+            payload += TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\0');
         }
 
 		public virtual void SetEPACommandPayload(string  payload)
