@@ -282,7 +282,7 @@ namespace ZenteZo
         // GetHashCode
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         // IsValid
