@@ -347,7 +347,7 @@ namespace ZenteZo
                     _TIMP017Output_LineFILTER_1.RmrLabel == ((CTIMP017Output_LineFILTER_1)other)._TIMP017Output_LineFILTER_1.RmrLabel) ? true : false;
         }
 
-        public override int GetHashCode() => base.GetHashCode();
+        public override int GetHashCode() => ID.GetHashCode();
         
         public virtual bool IsValid()
         {
@@ -491,9 +491,8 @@ namespace ZenteZo
         
         /// <summary>
         /// Appends to the caller's string rather than replacing it. Field order must match the read
-        /// order in SetEPACommandPayload. The string fields go in as they stand, with no padding,
-        /// so a reader's fixed offsets line up only when each string fills its MaxParameterSize
-        /// width.
+        /// order in SetEPACommandPayload. The string fields are padded with '\0' to their
+        /// MaxParameterSize width, so the reader's fixed offsets line up.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -501,15 +500,15 @@ namespace ZenteZo
             // value, so C1Packet can size the numeric field.
             payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_1_FILTER_1_TYPE, TIMP017Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_1_FILTER_1_TYPE.ToString().Length);
 
-            payload += TIMP017Output_LineFILTER_1_FILTER_1_FCY;
+            payload += TIMP017Output_LineFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
 
-            payload += TIMP017Output_LineFILTER_1_FILTER_1_GAIN;
+            payload += TIMP017Output_LineFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
 
-            payload += TIMP017Output_LineFILTER_1_FILTER_1_SLOPE;
+            payload += TIMP017Output_LineFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
 
-            payload += TIMP017Output_LineFILTER_1_FILTER_1_SFT;
+            payload += TIMP017Output_LineFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
 
-            payload += TIMP017Output_LineFILTER_1_FILTER_1_BW;
+            payload += TIMP017Output_LineFILTER_1_FILTER_1_BW.PadRight((int)TIMP017Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
 
             payload += C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_1_FILTER_1_ENABLE, TIMP017Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
