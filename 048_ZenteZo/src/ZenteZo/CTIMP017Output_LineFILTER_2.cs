@@ -505,7 +505,7 @@ namespace ZenteZo
         /// <returns>The hash code for this object.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
 
@@ -690,13 +690,13 @@ namespace ZenteZo
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_2_FILTER_2_TYPE,
                                                                 TIMP017Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize,
                                                                 TIMP017Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);
-            // The five string fields are appended as they stand, in parameter order 2 to 6,
+            // The five string fields are padded with '\0' to their widths, in parameter order 2 to 6,
             // between the two numeric fields.
-            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_FCY;
-            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_GAIN;
-            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_SLOPE;
-            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_SFT;
-            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_BW;
+            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017Output_LineFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017Output_LineFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017Output_LineFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017Output_LineFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP017Output_LineFILTER_2_FILTER_2_BW.PadRight((int)TIMP017Output_LineFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             // ENABLE is written last with a width of 6, matching the order SetEPACommandPayload
             // reads it back in.
             payload = payload + C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_2_FILTER_2_ENABLE,
