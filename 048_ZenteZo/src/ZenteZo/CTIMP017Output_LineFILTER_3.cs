@@ -523,7 +523,7 @@ namespace ZenteZo
 			
 			public override int GetHashCode()
 			{
-				return base.GetHashCode();
+				return ID.GetHashCode();
 			}
 			
 			/// <summary>
@@ -640,18 +640,17 @@ namespace ZenteZo
 		}
 		/// <summary>
 		/// The result is appended to whatever payload already holds. TYPE and ENABLE go through
-		/// ConvertNumberToString with their widths of 3 and 6. The string fields are appended at
-		/// their current length, but SetEPACommandPayload reads them at the fixed widths 10, 7, 7,
-		/// 3 and 7.
+		/// ConvertNumberToString with their widths of 3 and 6. The string fields are padded with
+		/// '\0' to the fixed widths 10, 7, 7, 3 and 7 that SetEPACommandPayload reads them at.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_3_FILTER_3_TYPE, TIMP017Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_FCY;
-			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_GAIN;
-			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_SLOPE;
-			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_SFT;
-			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_BW;
+			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP017Output_LineFILTER_3_FILTER_3_BW.PadRight((int)TIMP017Output_LineFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP017Output_LineFILTER_3_FILTER_3_ENABLE, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
