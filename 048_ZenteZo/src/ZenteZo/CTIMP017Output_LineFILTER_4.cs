@@ -505,7 +505,7 @@ namespace ZenteZo
 
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return ID.GetHashCode ();
 		}
 		
 		public virtual bool IsValid ()
@@ -592,11 +592,11 @@ namespace ZenteZo
 		public virtual void GetEPACommandPayload (ref string payload)
 		{
 			payload += C1Packet.ConvertNumberToString ((Decimal)TIMP017Output_LineFILTER_4_FILTER_4_TYPE, TIMP017Output_LineFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017Output_LineFILTER_4_FILTER_4_TYPE.ToString ().Length);
-			payload += TIMP017Output_LineFILTER_4_FILTER_4_FCY;
-			payload += TIMP017Output_LineFILTER_4_FILTER_4_GAIN;
-			payload += TIMP017Output_LineFILTER_4_FILTER_4_SLOPE;
-			payload += TIMP017Output_LineFILTER_4_FILTER_4_SFT;
-			payload += TIMP017Output_LineFILTER_4_FILTER_4_BW;
+			payload += TIMP017Output_LineFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += TIMP017Output_LineFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017Output_LineFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017Output_LineFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += TIMP017Output_LineFILTER_4_FILTER_4_BW.PadRight((int)TIMP017Output_LineFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString ((Decimal)TIMP017Output_LineFILTER_4_FILTER_4_ENABLE, TIMP017Output_LineFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017Output_LineFILTER_4_FILTER_4_ENABLE.ToString ().Length);
 		}
 		
