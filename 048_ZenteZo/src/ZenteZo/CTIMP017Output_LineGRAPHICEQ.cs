@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
@@ -779,7 +780,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            return (ID.GetHashCode());
         }
 
         public virtual bool IsValid()
@@ -824,29 +825,29 @@ namespace ZenteZo
         {
             // Each line is the prefix, sub-block 6, the parameter number and the value, ending in
             // CRLF. Example: ID 3 with GAIN_1 -4.5 gives "6,3,6,2,-4.5\r\n". Decimal values are
-            // formatted with the current culture, so the text depends on its decimal separator.
+            // formatted with the invariant culture, so the text always has a decimal point.
             // Only ENABLE and the ten gains produce lines.
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)6,
             TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10_ParameterNumber, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
         }
 
@@ -882,52 +883,52 @@ namespace ZenteZo
                         }
                     case 2:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
                             break;
                         }
                     case 3:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
                             break;
                         }
                     case 4:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
                             break;
                         }
                     case 5:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
                             break;
                         }
                     case 6:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
                             break;
                         }
                     case 7:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
                             break;
                         }
                     case 8:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
                             break;
                         }
                     case 9:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
                             break;
                         }
                     case 10:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
                             break;
                         }
                     case 11:
                         {
-                            macrostring = String.Format("{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
+                            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP017Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
                             break;
                         }
                 }//switch
