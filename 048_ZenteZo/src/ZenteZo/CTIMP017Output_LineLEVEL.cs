@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -430,7 +431,7 @@ namespace ZenteZo
 	    }
 	    public override int GetHashCode()
 	    {
-		    return base.GetHashCode();
+		    return ID.GetHashCode();
 	    }
         public virtual bool IsValid()
         {
@@ -458,12 +459,12 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-	        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP017Output_LineLEVEL_LEVEL_GAIN); 
+	        configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, TIMP017Output_LineLEVEL_LEVEL_GAIN); 
 	        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, TIMP017Output_LineLEVEL_LEVEL_MUTE); 
 	        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, TIMP017Output_LineLEVEL_LEVEL_POLARITY); 
 	        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, TIMP017Output_LineLEVEL_LEVEL_MICLINE); 
-	        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN); 
-	        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN); 
+	        configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN); 
+	        configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)8, TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN); 
 	        configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)9, TIMP017Output_LineLEVEL_LEVEL_DIG_CPY); 
         }
         /// <summary>
@@ -494,7 +495,7 @@ namespace ZenteZo
 	            switch (parameterNumber)
 	            {
 	            case 1:
-		            macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_GAIN); 
+		            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_GAIN); 
 		            break;
 	            case 2:
 		            macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_MUTE); 
@@ -506,10 +507,10 @@ namespace ZenteZo
 		            macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_MICLINE); 
 		            break;
 	            case 7:
-		            macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN); 
+		            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN); 
 		            break;
 	            case 8:
-		            macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN); 
+		            macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN); 
 		            break;
 	            case 9:
 		            macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineLEVEL_LEVEL_DIG_CPY); 
@@ -538,7 +539,7 @@ namespace ZenteZo
         /// <summary>
         /// Appends rather than replaces, so the caller clears payload first. The field order is
         /// gain, mute, polarity, mic/line, max gain, min gain, then label, and SetEPACommandPayload
-        /// depends on that order. The label is appended as stored.
+        /// depends on that order. The label is padded with '\0' to its width.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -548,7 +549,7 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017Output_LineLEVEL_LEVEL_MICLINE, CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, TIMP017Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN, CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN, CTIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            payload += TIMP017Output_LineLEVEL_LEVEL_DIG_CPY;
+            payload += TIMP017Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((int)TIMP017Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
         }
         /// <summary>
         /// Reads the fields in the same order and widths that GetEPACommandPayload writes them.
