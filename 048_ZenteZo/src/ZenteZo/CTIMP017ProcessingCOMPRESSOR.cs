@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -587,7 +588,7 @@ _TIMP017ProcessingCOMPRESSOR.RmrLabel==((CTIMP017ProcessingCOMPRESSOR)other)._TI
 
       public override int GetHashCode()
       {
-         return base.GetHashCode();
+         return ID.GetHashCode();
       }
 
       public virtual bool IsValid()
@@ -631,13 +632,13 @@ _TIMP017ProcessingCOMPRESSOR.RmrLabel==((CTIMP017ProcessingCOMPRESSOR)other)._TI
          //Get the command string to send to the unit
          configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)1, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_ENABLE);
 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)2, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_GROUP);
-configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
-configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
-configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
+configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)3, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);
+configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)4, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);
+configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)5, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);
 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)6, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO);
 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)7, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RELEASE);
 configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)8, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
-configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
+configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, (UInt16)9, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_DELAY);
       }
 
       /// <summary>
@@ -667,13 +668,13 @@ configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)3, 
                // With prefix "P" and enable 1, this yields "P,1".
                case 1: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_ENABLE);  break;
                case 2: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_GROUP);  break;
-               case 3: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);  break;
-               case 4: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);  break;
-               case 5: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);  break;
+               case 3: macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN);  break;
+               case 4: macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD);  break;
+               case 5: macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_ATTACK);  break;
                case 6: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RATIO);  break;
                case 7: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_RELEASE);  break;
                case 8: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);  break;
-               case 9: macrostring = String.Format("{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_DELAY);  break;
+               case 9: macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017ProcessingCOMPRESSOR_COMPRESSOR_DELAY);  break;
             }
          }
       }
