@@ -514,7 +514,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -618,18 +618,18 @@ namespace ZenteZo
         /// <summary>
         /// The field order here must stay the same as in SetEPACommandPayload, because the reader
         /// has no separators to go by. The numeric fields are written with their MaxParameterSize
-        /// as width. The text fields are appended exactly as stored. ID and RmrLabel are not sent.
+        /// as width. The text fields are padded with '\0' to theirs. ID and RmrLabel are not sent.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The last argument is the digit count of the value, for example 1 for type 7 and 2
             // for type 11.
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_TYPE, (uint)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += TIMP017ProcessingFILTER_1_FILTER_1_FCY;
-            payload += TIMP017ProcessingFILTER_1_FILTER_1_GAIN;
-            payload += TIMP017ProcessingFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP017ProcessingFILTER_1_FILTER_1_SFT;
-            payload += TIMP017ProcessingFILTER_1_FILTER_1_BW;
+            payload += TIMP017ProcessingFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP017ProcessingFILTER_1_FILTER_1_BW.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE, (uint)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
         /// <summary>
