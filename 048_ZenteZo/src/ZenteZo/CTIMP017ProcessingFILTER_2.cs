@@ -367,7 +367,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -489,20 +489,19 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Appends to whatever payload already holds rather than replacing it. The string fields go
-        /// in as stored. Their setters keep each one within its MaxParameterSize, so none runs past
-        /// its width.
+        /// Appends to whatever payload already holds rather than replacing it. The string fields are
+        /// padded with '\0' to their MaxParameterSize; their setters keep each one within it.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // The byte goes through C1Packet in a field of TYPE's MaxParameterSize (3). The last
             // argument is the digit count of the value, e.g. 1 for 7 and 2 for 11.
             payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingFILTER_2_FILTER_2_TYPE, TIMP017ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, this.TIMP017ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_FCY;
-            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_GAIN;
-            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE;
-            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_SFT;
-            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_BW;
+            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += this.TIMP017ProcessingFILTER_2_FILTER_2_BW.PadRight((int)TIMP017ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             // Written with ENABLE's width of 6, the same width SetEPACommandPayload reads it back
             // with.
             payload += C1Packet.ConvertNumberToString(this.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE, TIMP017ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, this.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
