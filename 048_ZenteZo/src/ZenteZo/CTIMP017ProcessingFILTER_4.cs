@@ -438,7 +438,7 @@ namespace ZenteZo
 		}
 		public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
 		public virtual bool IsValid()
@@ -586,17 +586,17 @@ namespace ZenteZo
 		/// <summary>
 		/// Appends to payload rather than replacing it. The order TYPE, FCY, GAIN, SLOPE, SFT, BW,
 		/// ENABLE must match SetEPACommandPayload and the ParameterNumber order. String fields are
-		/// added as stored, with no padding here, while the reader takes them at fixed widths.
+		/// padded with '\0' to the fixed widths the reader takes them at.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Convert parameters to payload string
 			payload += C1Packet.ConvertNumberToString (TIMP017ProcessingFILTER_4_FILTER_4_TYPE, TIMP017ProcessingFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_4_FILTER_4_TYPE.ToString().Length);
-			payload += TIMP017ProcessingFILTER_4_FILTER_4_FCY;
-			payload += TIMP017ProcessingFILTER_4_FILTER_4_GAIN;
-			payload += TIMP017ProcessingFILTER_4_FILTER_4_SLOPE;
-			payload += TIMP017ProcessingFILTER_4_FILTER_4_SFT;
-			payload += TIMP017ProcessingFILTER_4_FILTER_4_BW;
+			payload += TIMP017ProcessingFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+			payload += TIMP017ProcessingFILTER_4_FILTER_4_BW.PadRight((int)TIMP017ProcessingFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString (TIMP017ProcessingFILTER_4_FILTER_4_ENABLE, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_4_FILTER_4_ENABLE.ToString().Length);
 		}
 		
