@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -616,8 +617,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            // Return reference for now 
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -664,16 +664,16 @@ namespace ZenteZo
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
                 (UInt16)9, (UInt16)2, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_GROUP);
             // Config information for TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (UInt16)9, (UInt16)3, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN);
             // Config information for TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (UInt16)9, (UInt16)4, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD);
             // Config information for TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (UInt16)9, (UInt16)5, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK);
             // Config information for TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (UInt16)9, (UInt16)6, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO);
             // Config information for TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE 
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
@@ -682,7 +682,7 @@ namespace ZenteZo
             configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
                 (UInt16)9, (UInt16)8, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
             // Config information for TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY 
-            configString = configString + string.Format("{0}{1},{2},{3}\r\n", configBeginning,
+            configString = configString + string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,
                 (UInt16)9, (UInt16)9, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY);
         }
 
@@ -718,16 +718,16 @@ namespace ZenteZo
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_GROUP);
                             break;
                         case (3):
-                            macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_POST_GAIN);
                             break;
                         case (4):
-                            macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_THRESHOLD);
                             break;
                         case (5):
-                            macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_ATTACK);
                             break;
                         case (6):
-                            macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RATIO);
                             break;
                         case (7):
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_RELEASE);
@@ -736,7 +736,7 @@ namespace ZenteZo
                             macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
                             break;
                         case (9):
-                            macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerCOMPRESSOR_COMPRESSOR_DELAY);
                             break;
                     }
                     break;
