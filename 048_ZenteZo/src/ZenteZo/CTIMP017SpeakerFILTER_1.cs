@@ -426,7 +426,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -556,11 +556,11 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_1_FILTER_1_TYPE, TIMP017SpeakerFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += TIMP017SpeakerFILTER_1_FILTER_1_FCY;
-            payload += TIMP017SpeakerFILTER_1_FILTER_1_GAIN;
-            payload += TIMP017SpeakerFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP017SpeakerFILTER_1_FILTER_1_SFT;
-            payload += TIMP017SpeakerFILTER_1_FILTER_1_BW;
+            payload += TIMP017SpeakerFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017SpeakerFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017SpeakerFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017SpeakerFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017SpeakerFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_1_FILTER_1_BW.PadRight((int)TIMP017SpeakerFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_1_FILTER_1_ENABLE, TIMP017SpeakerFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017SpeakerFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
 
