@@ -593,7 +593,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         #region Validation methods
@@ -718,13 +718,13 @@ namespace ZenteZo
         {
             // The field order here must match the read order in SetEPACommandPayload. Only the two
             // byte fields go through C1Packet with their MaxParameterSize. The text fields are
-            // appended exactly as stored, so an empty FCY adds nothing.
+            // padded with '\0' to their MaxParameterSize, so an empty FCY adds ten NULs.
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017SpeakerFILTER_2_FILTER_2_TYPE, TIMP017SpeakerFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_FCY;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_GAIN;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_SFT;
-            payload += TIMP017SpeakerFILTER_2_FILTER_2_BW;
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_FCY.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_SFT.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP017SpeakerFILTER_2_FILTER_2_BW.PadRight((int)TIMP017SpeakerFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString((decimal)TIMP017SpeakerFILTER_2_FILTER_2_ENABLE, TIMP017SpeakerFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP017SpeakerFILTER_2_FILTER_2_ENABLE.ToString().Length);
         }
 
