@@ -530,7 +530,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -672,16 +672,16 @@ namespace ZenteZo
 		/// Appends to the existing payload rather than replacing it. The field order here is the
 		/// wire order that SetEPACommandPayload expects. Only TYPE and ENABLE go through
 		/// C1Packet.ConvertNumberToString with their MaxParameterSize, and the text fields are
-		/// appended exactly as stored.
+		/// padded with '\0' to theirs.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			payload = payload + C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_3_FILTER_3_TYPE, TIMP017SpeakerFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_FCY;
-			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_GAIN;
-			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_SLOPE;
-			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_SFT;
-			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_BW;
+			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_FCY.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_SFT.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload = payload + TIMP017SpeakerFILTER_3_FILTER_3_BW.PadRight((int)TIMP017SpeakerFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload = payload + C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_3_FILTER_3_ENABLE, TIMP017SpeakerFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP017SpeakerFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
