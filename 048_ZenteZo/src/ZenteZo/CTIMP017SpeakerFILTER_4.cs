@@ -360,7 +360,7 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return ID.GetHashCode();
 	}
 	
 	public virtual bool IsValid()
@@ -466,17 +466,16 @@ public class CTIMP017SpeakerFILTER_4: INotifyPropertyChanged
 
 	/// <summary>
 	/// Appends to whatever payload already holds, so the caller decides the starting text. The text
-	/// fields are appended as stored, with no padding added here, while the reader slices them at
-	/// fixed widths.
+	/// fields are padded with '\0' to the fixed widths the reader slices them at.
 	/// </summary>
 	public virtual void GetEPACommandPayload(ref string payload)
 	{
 		payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_4_FILTER_4_TYPE, TIMP017SpeakerFILTER_4_FILTER_4_TYPE_MaxParameterSize, TIMP017SpeakerFILTER_4_FILTER_4_TYPE.ToString().Length);
-		payload += TIMP017SpeakerFILTER_4_FILTER_4_FCY;
-		payload += TIMP017SpeakerFILTER_4_FILTER_4_GAIN;
-		payload += TIMP017SpeakerFILTER_4_FILTER_4_SLOPE;
-		payload += TIMP017SpeakerFILTER_4_FILTER_4_SFT;
-		payload += TIMP017SpeakerFILTER_4_FILTER_4_BW;
+		payload += TIMP017SpeakerFILTER_4_FILTER_4_FCY.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_FCY_MaxParameterSize, '\0');
+		payload += TIMP017SpeakerFILTER_4_FILTER_4_GAIN.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_GAIN_MaxParameterSize, '\0');
+		payload += TIMP017SpeakerFILTER_4_FILTER_4_SLOPE.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_SLOPE_MaxParameterSize, '\0');
+		payload += TIMP017SpeakerFILTER_4_FILTER_4_SFT.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_SFT_MaxParameterSize, '\0');
+		payload += TIMP017SpeakerFILTER_4_FILTER_4_BW.PadRight((int)TIMP017SpeakerFILTER_4_FILTER_4_BW_MaxParameterSize, '\0');
 		payload += C1Packet.ConvertNumberToString(TIMP017SpeakerFILTER_4_FILTER_4_ENABLE, TIMP017SpeakerFILTER_4_FILTER_4_ENABLE_MaxParameterSize, TIMP017SpeakerFILTER_4_FILTER_4_ENABLE.ToString().Length);
 	}
 
