@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -607,7 +608,7 @@ namespace ZenteZo
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		public virtual Boolean IsValid()
 		{
@@ -644,16 +645,16 @@ namespace ZenteZo
 		public virtual void GetEPAConfigString(string configBeginning, ref string configString)
 		{
 			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 1, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
-			configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 11, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 2, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 3, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 4, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 5, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 6, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 7, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 8, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 9, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 10, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 6, 11, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
 		}
 	
 		public virtual void GetEPAGroupConfigString(ref string configString)
@@ -684,52 +685,52 @@ namespace ZenteZo
 					}
 					case 2:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_1);
 						break;
 					}
 					case 3:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_2);
 						break;
 					}
 					case 4:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_3);
 						break;
 					}
 					case 5:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_4);
 						break;
 					}
 					case 6:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_5);
 						break;
 					}
 					case 7:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_6);
 						break;
 					}
 					case 8:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_7);
 						break;
 					}
 					case 9:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_8);
 						break;
 					}
 					case 10:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_9);
 						break;
 					}
 					case 11:
 					{
-						macrostring = string.Format("{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
+						macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017SpeakerGRAPHICEQ_GRAPHICEQ_GAIN_10);
 						break;
 					}
 				}
