@@ -224,7 +224,7 @@ public class CTIMP017Telco_RxCE: INotifyPropertyChanged
         
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return ID.GetHashCode ();
 		}
         
 		public virtual Boolean IsValid ()
