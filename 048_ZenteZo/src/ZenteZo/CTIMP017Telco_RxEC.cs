@@ -225,7 +225,7 @@ public class CTIMP017Telco_RxEC: INotifyPropertyChanged
         
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return ID.GetHashCode ();
 		}
         
 		public virtual Boolean IsValid ()
