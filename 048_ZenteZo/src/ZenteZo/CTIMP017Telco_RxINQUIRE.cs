@@ -416,7 +416,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -522,8 +522,8 @@ namespace ZenteZo
             // Appends to whatever the caller passed in rather than assigning, so the caller must
             // supply the starting content. The field order must stay in step with
             // SetEPACommandPayload and the ParameterNumber values 1 to 5.
-            payload += DRAVETRO017Telco_RxINQUIRE_INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK;
-            payload += DRAVETRO017Telco_RxINQUIRE_INQUIRE_CALLER_ID;
+            payload += DRAVETRO017Telco_RxINQUIRE_INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK.PadRight((int)DRAVETRO017Telco_RxINQUIRE_INQUIRE_DIGITS_DIALED_SINCE_OFF_HOOK_MaxParameterSize, '\0');
+            payload += DRAVETRO017Telco_RxINQUIRE_INQUIRE_CALLER_ID.PadRight((int)DRAVETRO017Telco_RxINQUIRE_INQUIRE_CALLER_ID_MaxParameterSize, '\0');
             // The third argument is the digit count of the current value, so direction 1 gives 1
             // and an off-hook duration of 99999999 gives 8. Each count fits within its width of 3,
             // 10 or 3.
