@@ -376,7 +376,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         public virtual Boolean IsValid()
         {
