@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
@@ -610,7 +611,7 @@ namespace ZenteZo
 
 		public override Int32 GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		#endregion
@@ -650,16 +651,16 @@ namespace ZenteZo
             // CR LF. The parameter numbers match the *_ParameterNumber properties, so 7 and 8
             // never occur, and ID and RmrLabel are not written as lines. With a prefix of "P,5,"
             // and the default gain, the first line is "P,5,1,1,0.000000". Values are formatted
-            // with the current culture. The text is appended, and C# treats a null configString as
+            // with the invariant culture. The text is appended, and C# treats a null configString as
             // empty when concatenating.
-            configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 1, this.TIMP017Telco_RxLEVEL_LEVEL_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 1, this.TIMP017Telco_RxLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 2, this.TIMP017Telco_RxLEVEL_LEVEL_MUTE);
-            configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 3, this.TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 3, this.TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL);
             configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 4, this.TIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 5, this.TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 6, this.TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 9, this.TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 10, this.TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 5, this.TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 6, this.TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 9, this.TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 10, this.TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\x0D\x0A", configBeginning, 1, 11, this.TIMP017Telco_RxLEVEL_LEVEL_LABEL);
         }
 
@@ -682,21 +683,21 @@ namespace ZenteZo
             {
                 switch (parameterNumber)
                 {
-                    case 1: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_GAIN );
+                    case 1: macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_GAIN );
                         break;
                     case 2: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_MUTE );
                         break;
-                    case 3: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL );
+                    case 3: macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL );
                         break;
                     case 4: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL );
                         break;
-                    case 5: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL );
+                    case 5: macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL );
                         break;
-                    case 6: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL );
+                    case 6: macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL );
                         break;
-                    case 9: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN );
+                    case 9: macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN );
                         break;
-                    case 10: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN );
+                    case 10: macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN );
                         break;
                     case 11: macrostring = string.Format("{0},{1}", prefix, TIMP017Telco_RxLEVEL_LEVEL_LABEL );
                         break;
@@ -729,10 +730,9 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL_MaxParameterSize, TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The label is appended as it stands, with no padding. SetEPACommandPayload reads a
-            // fixed 129 characters at this position, so a payload meant to be read back must carry
-            // the label as 129 characters.
-            payload += TIMP017Telco_RxLEVEL_LEVEL_LABEL;
+            // The label is padded with '\0' to the fixed 129 characters SetEPACommandPayload
+            // reads at this position.
+            payload += TIMP017Telco_RxLEVEL_LEVEL_LABEL.PadRight((int)TIMP017Telco_RxLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(String payload)
