@@ -242,7 +242,7 @@ public class CTIMP017Telco_RxNC : INotifyPropertyChanged
   }
   public override int GetHashCode()
   {
-    return base.GetHashCode();
+    return ID.GetHashCode();
   }
   public virtual bool IsValid()
   {
