@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -835,7 +836,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -881,11 +882,11 @@ namespace ZenteZo
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 2,TIMP017Telco_RxSETTINGS_SETTINGS_AUTO_DISCONNECT_MODE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 3,TIMP017Telco_RxSETTINGS_SETTINGS_RING_TYPE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 4,TIMP017Telco_RxSETTINGS_SETTINGS_ADAPT);
-			// string.Format uses the current culture here, so the decimal separator of hook-flash
-			// duration and ring level follows the culture of the machine.
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 5,TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
+			// string.Format uses the invariant culture here, so hook-flash duration and ring level
+			// always have a decimal point.
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 5,TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 6,TIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE);
-			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 7,TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
+			configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 7,TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 8,TIMP017Telco_RxSETTINGS_SETTINGS_AUDIBLE_CONNECT_ENABLE);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 9,TIMP017Telco_RxSETTINGS_SETTINGS_RING_CAD_CUST);
 			configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)2, (UInt16) 10,TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME);
@@ -939,13 +940,13 @@ namespace ZenteZo
 					macrostring = string.Format("{0},{1}",prefix, TIMP017Telco_RxSETTINGS_SETTINGS_ADAPT);
 					break;
 					case 5:
-					macrostring = string.Format("{0},{1}",prefix, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP017Telco_RxSETTINGS_SETTINGS_HOOK_FLASH_DURATION);
 					break;
 					case 6:
 					macrostring = string.Format("{0},{1}",prefix, TIMP017Telco_RxSETTINGS_SETTINGS_RING_ENABLE);
 					break;
 					case 7:
-					macrostring = string.Format("{0},{1}",prefix, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
+					macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, TIMP017Telco_RxSETTINGS_SETTINGS_RING_LEVEL);
 					break;
 					case 8:
 					macrostring = string.Format("{0},{1}",prefix, TIMP017Telco_RxSETTINGS_SETTINGS_AUDIBLE_CONNECT_ENABLE);
@@ -1022,10 +1023,10 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME, TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME_MaxParameterSize , TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME.ToString().Length); // TIMP017Telco_RxSETTINGS_SETTINGS_RING_ON_TIME
 			payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME, TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME_MaxParameterSize , TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME.ToString().Length); // TIMP017Telco_RxSETTINGS_SETTINGS_RING_OFF_TIME
 			payload += C1Packet.ConvertNumberToString(TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE, TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE_MaxParameterSize , TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE.ToString().Length); // TIMP017Telco_RxSETTINGS_SETTINGS_COUNTRY_CODE
-			// The string fields are appended as they stand. SetEPACommandPayload expects each one
-			// to take exactly 45 characters.
-			payload += TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS; // TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS
-			payload += TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER; // TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER
+			// The string fields are padded with '\0' to the 45 characters SetEPACommandPayload
+			// expects for each one.
+			payload += TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS.PadRight((int)TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS_MaxParameterSize, '\0'); // TIMP017Telco_RxSETTINGS_SETTINGS_LAST_DIALED_DIGITS
+			payload += TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER.PadRight((int)TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER_MaxParameterSize, '\0'); // TIMP017Telco_RxSETTINGS_SETTINGS_LOCAL_NUMBER
 		}
 
 		/// <summary>
