@@ -695,7 +695,7 @@ namespace ZenteZo
         /// </returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
