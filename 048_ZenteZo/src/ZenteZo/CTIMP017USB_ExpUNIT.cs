@@ -506,7 +506,7 @@ namespace ZenteZo
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return ID.GetHashCode ();
 		}
 		
 		/// <summary>
@@ -623,12 +623,12 @@ namespace ZenteZo
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// The three strings are joined in parameter order 1, 2, 3 with no separator and no
-			// padding. ID and RmrLabel are not part of the payload. The caller's payload is
+			// The three strings are joined in parameter order 1, 2, 3 with no separator, each padded
+			// with '\0' to its width. ID and RmrLabel are not part of the payload. The caller's payload is
 			// extended, not replaced.
-			payload = payload + this.TIMP017USB_ExpUNIT_UNIT_MODEL;
-			payload = payload + this.TIMP017USB_ExpUNIT_UNIT_SN;
-			payload = payload + this.TIMP017USB_ExpUNIT_UNIT_PCB_NUMBER;
+			payload = payload + this.TIMP017USB_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP017USB_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload = payload + this.TIMP017USB_ExpUNIT_UNIT_SN.PadRight((int)TIMP017USB_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload = payload + this.TIMP017USB_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP017USB_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		
 		}
 		
