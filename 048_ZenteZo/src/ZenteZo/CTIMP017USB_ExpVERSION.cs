@@ -530,7 +530,7 @@ namespace ZenteZo
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return ID.GetHashCode ();
 		}
 		
 		/// <summary>
@@ -649,11 +649,11 @@ namespace ZenteZo
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The three version strings are joined in parameter order 1, 2, 3 (MDO, APP, FPGA)
-			// with no separator and no padding. ID and RmrLabel are not part of the payload. The
+			// with no separator, each padded with '\0' to its width. ID and RmrLabel are not part of the payload. The
 			// text is appended to whatever the caller's payload already holds.
-			payload = payload + this.TIMP017USB_ExpVERSION_VERSION_MDO;
-			payload = payload + this.TIMP017USB_ExpVERSION_VERSION_APP;
-			payload = payload + this.TIMP017USB_ExpVERSION_VERSION_FPGA;
+			payload = payload + this.TIMP017USB_ExpVERSION_VERSION_MDO.PadRight((int)TIMP017USB_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload = payload + this.TIMP017USB_ExpVERSION_VERSION_APP.PadRight((int)TIMP017USB_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload = payload + this.TIMP017USB_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP017USB_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
 		
 		}
 		
