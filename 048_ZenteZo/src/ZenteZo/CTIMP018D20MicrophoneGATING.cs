@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
@@ -858,10 +859,10 @@ namespace ZenteZo
             }
         }
 
-        // GetHashCode from base
+        // GetHashCode from ID
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         // Check validity operator
@@ -934,22 +935,22 @@ namespace ZenteZo
                                (UInt16)4,
                                (UInt16)6, // TIMP018D20MicrophoneGATING_GATING_ADAPT_AMB
                                TIMP018D20MicrophoneGATING_GATING_ADAPT_AMB);
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                configBeginning,
                                (UInt16)4,
                                (UInt16)7, // TIMP018D20MicrophoneGATING_GATING_AMB_LEVEL
                                TIMP018D20MicrophoneGATING_GATING_AMB_LEVEL);
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                configBeginning,
                                (UInt16)4,
                                (UInt16)8, // TIMP018D20MicrophoneGATING_GATING_OFF_ATTEN
                                TIMP018D20MicrophoneGATING_GATING_OFF_ATTEN);
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                configBeginning,
                                (UInt16)4,
                                (UInt16)9, // TIMP018D20MicrophoneGATING_GATING_GATE_RATIO
                                TIMP018D20MicrophoneGATING_GATING_GATE_RATIO);
-            configString += String.Format("{0}{1},{2},{3}\r\n",
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",
                                configBeginning,
                                (UInt16)4,
                                (UInt16)10, // TIMP018D20MicrophoneGATING_GATING_HOLD_TIME
@@ -1002,16 +1003,16 @@ namespace ZenteZo
                         macrostring = String.Format("{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_ADAPT_AMB);
                         break;
                     case 7: // TIMP018D20MicrophoneGATING_GATING_AMB_LEVEL
-                        macrostring = String.Format("{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_AMB_LEVEL);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_AMB_LEVEL);
                         break;
                     case 8: // TIMP018D20MicrophoneGATING_GATING_OFF_ATTEN
-                        macrostring = String.Format("{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_OFF_ATTEN);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_OFF_ATTEN);
                         break;
                     case 9: // TIMP018D20MicrophoneGATING_GATING_GATE_RATIO
-                        macrostring = String.Format("{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_GATE_RATIO);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_GATE_RATIO);
                         break;
                     case 10: // TIMP018D20MicrophoneGATING_GATING_HOLD_TIME
-                        macrostring = String.Format("{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_HOLD_TIME);
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_HOLD_TIME);
                         break;
                     case 11: // TIMP018D20MicrophoneGATING_GATING_DECAY_RATE
                         macrostring = String.Format("{0},{1}", prefix, TIMP018D20MicrophoneGATING_GATING_DECAY_RATE);
