@@ -816,7 +816,7 @@ namespace ZenteZo
 		///<returns>int - The calculated hashcode</returns>
 		public override int GetHashCode()
 		{
-		    return base.GetHashCode();
+		    return ID.GetHashCode();
 		}
 		///<summary> Checks to see if all the values in the CTIMP018D20MicrophoneTRANSMITTER are valid</summary>
 		///<returns>bool - True if all CTIMP018D20MicrophoneTRANSMITTER values are valid otherwise False</returns>
