@@ -390,7 +390,7 @@ namespace ZenteZo
 		}
 	   public override Int32 GetHashCode()
 	   {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 	   }
 		/// <summary>
 		///Checks the validity of whole instance
@@ -506,12 +506,12 @@ namespace ZenteZo
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-				// Appends to whatever payload already holds, in parameter-number order, with no
-				// padding or separator between fields. String concatenation treats a null payload
+				// Appends to whatever payload already holds, in parameter-number order, each padded
+				// with '\0' to its width, with no separator between fields. String concatenation treats a null payload
 				// as empty.
-				payload += TIMP018D20MicrophoneUNIT_UNIT_MODEL;
-				payload += TIMP018D20MicrophoneUNIT_UNIT_SN;
-				payload += TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+				payload += TIMP018D20MicrophoneUNIT_UNIT_MODEL.PadRight((int)TIMP018D20MicrophoneUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+				payload += TIMP018D20MicrophoneUNIT_UNIT_SN.PadRight((int)TIMP018D20MicrophoneUNIT_UNIT_SN_MaxParameterSize, '\0');
+				payload += TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
