@@ -264,7 +264,7 @@ namespace ZenteZo
 		}
 	   public override Int32 GetHashCode()
 	   {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 	   }
 		/// <summary>
 		///Checks the validity of whole instance
@@ -359,9 +359,9 @@ namespace ZenteZo
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-				// Appends the string as it is, with no padding to 128. String concatenation treats
+				// Appends the string padded with '\0' to 128. String concatenation treats
 				// a null payload as empty.
-				payload += TIMP018D20MicrophoneVERSION_VERSION_APP_TX;
+				payload += TIMP018D20MicrophoneVERSION_VERSION_APP_TX.PadRight((int)TIMP018D20MicrophoneVERSION_VERSION_APP_TX_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
