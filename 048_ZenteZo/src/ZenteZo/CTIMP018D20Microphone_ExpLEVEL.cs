@@ -279,7 +279,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -362,7 +362,7 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString(this.TIMP018D20Microphone_ExpLEVEL_LEVEL_LED, TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize, Convert.ToString(this.TIMP018D20Microphone_ExpLEVEL_LEVEL_LED).Length);
-            payload += this.TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL;
+            payload += this.TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL.PadRight((int)TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
