@@ -375,7 +375,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -464,15 +464,15 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends model, serial, board number and temperature to whatever payload already holds,
-        /// in the order SetEPACommandPayload reads them back. Values are appended as they are, at
-        /// their current lengths.
+        /// in the order SetEPACommandPayload reads them back. Values are padded with '\0' to
+        /// their widths.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
-            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_MODEL;
-            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_SN;
-            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER;
-            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_TEMP;
+            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP018D20Microphone_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_SN.PadRight((int)TIMP018D20Microphone_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
+            payload = payload + TIMP018D20Microphone_ExpUNIT_UNIT_TEMP.PadRight((int)TIMP018D20Microphone_ExpUNIT_UNIT_TEMP_MaxParameterSize, '\0');
         }
 
         public virtual void SetEPACommandPayload(string payload)
