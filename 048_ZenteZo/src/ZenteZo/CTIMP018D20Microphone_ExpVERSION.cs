@@ -305,7 +305,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 
@@ -371,12 +371,12 @@ namespace ZenteZo
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appends to whatever the caller already has in payload. Each string is added at its
-			// current length, not padded out to 129 chars.
-			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_MDO;
-			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_FPGA;
-			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER;
-			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE;
+			// Appends to whatever the caller already has in payload. Each string is padded out to
+			// 129 chars with '\0'.
+			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_MDO.PadRight((int)TIMP018D20Microphone_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP018D20Microphone_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
+			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER.PadRight((int)TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_MASTER_MaxParameterSize, '\0');
+			payload += _TIMP018D20Microphone_ExpVERSION.TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE.PadRight((int)TIMP018D20Microphone_ExpVERSION_VERSION_APP_RX_SLAVE_MaxParameterSize, '\0');
 	
 		}
 
