@@ -221,7 +221,7 @@ public class CTIMP018GPIO_ExpLOCATE : INotifyPropertyChanged
              this._TIMP018GPIO_ExpLOCATE.ID == ((CTIMP018GPIO_ExpLOCATE)other)._TIMP018GPIO_ExpLOCATE.ID &&
              this._TIMP018GPIO_ExpLOCATE.RmrLabel == ((CTIMP018GPIO_ExpLOCATE)other)._TIMP018GPIO_ExpLOCATE.RmrLabel;
    } // equals
-   public override int GetHashCode () { return base.GetHashCode () ; }
+   public override int GetHashCode () { return ID.GetHashCode () ; }
 
    //***************************************************************************
    // Returns true if any of the values is valid
