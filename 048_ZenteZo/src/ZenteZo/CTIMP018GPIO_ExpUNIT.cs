@@ -301,7 +301,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode(); 
+            return ID.GetHashCode(); 
         }
         /// <summary>
         ///  This method checks if at least one of the values of the message is valid.
@@ -377,11 +377,11 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to whatever the caller passes in, in the same field order that
-            // SetEPACommandPayload reads. Nothing is padded, so the result lines up with those
-            // fixed 32-character slices only when each field is already 32 characters long.
-            payload = payload + this.TIMP018GPIO_ExpUNIT_UNIT_MODEL;
-            payload = payload + this.TIMP018GPIO_ExpUNIT_UNIT_SN;
-            payload = payload + this.TIMP018GPIO_ExpUNIT_UNIT_PCB_NUMBER;
+            // SetEPACommandPayload reads. Each field is padded with '\0' to the fixed
+            // 32-character slices it reads.
+            payload = payload + this.TIMP018GPIO_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP018GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018GPIO_ExpUNIT_UNIT_SN.PadRight((int)TIMP018GPIO_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018GPIO_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP018GPIO_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {
