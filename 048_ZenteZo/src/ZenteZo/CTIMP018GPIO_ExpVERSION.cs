@@ -301,7 +301,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode(); 
+            return ID.GetHashCode(); 
         }
         /// <summary>
         ///  This method checks if at least one of the values of the message is valid.
@@ -377,11 +377,11 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to whatever the caller passes in, in the same field order that
-            // SetEPACommandPayload reads. Nothing is padded, so the result lines up with those
-            // fixed 128-character slices only when each field is already 128 characters long.
-            payload = payload + this.TIMP018GPIO_ExpVERSION_VERSION_MDO;
-            payload = payload + this.TIMP018GPIO_ExpVERSION_VERSION_APP;
-            payload = payload + this.TIMP018GPIO_ExpVERSION_VERSION_FPGA;
+            // SetEPACommandPayload reads. Each field is padded with '\0' to the fixed
+            // 128-character slices it reads.
+            payload = payload + this.TIMP018GPIO_ExpVERSION_VERSION_MDO.PadRight((int)TIMP018GPIO_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018GPIO_ExpVERSION_VERSION_APP.PadRight((int)TIMP018GPIO_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+            payload = payload + this.TIMP018GPIO_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP018GPIO_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {
