@@ -154,7 +154,7 @@ namespace ZenteZo
 		// overrride GetHashCode function
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -211,9 +211,9 @@ namespace ZenteZo
 
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
-			// Appends the label exactly as stored, with no padding to the 129 characters that
+			// Appends the label padded with '\0' to the 129 characters that
 			// SetEPACommandPayload reads.
-			payload += TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL;
+			payload += TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL.PadRight((int)TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
 		}
 
 		// Set Values from Data Buffer
