@@ -153,7 +153,7 @@ namespace ZenteZo
 		// overrride GetHashCode function
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
