@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.ComponentModel;
@@ -263,7 +264,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         virtual public bool IsValid()
@@ -284,13 +285,13 @@ namespace ZenteZo
 			// ID 5 and release 500, the line for parameter 7 reads "9,5,9,7,500".
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(1), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_ENABLE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(2), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_GROUP);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(3), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(4), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(5), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(6), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(3), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(4), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(5), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(6), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(7), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_RELEASE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(8), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(9), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)(9), (UInt16)(9), TIMP018Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
         }
 
         virtual public void GetEPAGroupConfigString(ref String configString)
@@ -324,22 +325,22 @@ namespace ZenteZo
 					}
 					case 3: //TIMP018Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN
 					{
-						macrostring = String.Format("{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
 						break;
 					}
 					case 4: //TIMP018Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD
 					{
-						macrostring = String.Format("{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
 						break;
 					}
 					case 5: //TIMP018Output_LineCOMPRESSOR_COMPRESSOR_ATTACK
 					{
-						macrostring = String.Format("{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
 						break;
 					}
 					case 6: //TIMP018Output_LineCOMPRESSOR_COMPRESSOR_RATIO
 					{
-						macrostring = String.Format("{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
 						break;
 					}
 					case 7: //TIMP018Output_LineCOMPRESSOR_COMPRESSOR_RELEASE
@@ -354,7 +355,7 @@ namespace ZenteZo
 					}
 					case 9: //TIMP018Output_LineCOMPRESSOR_COMPRESSOR_DELAY
 					{
-						macrostring = String.Format("{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
 						break;
 					}
                 }
