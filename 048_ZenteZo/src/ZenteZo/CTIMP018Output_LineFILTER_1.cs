@@ -383,7 +383,7 @@ namespace ZenteZo
         
         public override int GetHashCode ()
         {
-            return (base.GetHashCode());
+            return (ID.GetHashCode());
         }
         #endregion
 
@@ -505,17 +505,17 @@ namespace ZenteZo
         /// <summary>
         /// The order here must match SetEPACommandPayload, which reads each field at its full
         /// MaxParameterSize. The two Byte fields are formatted to a width of 3 and 6 characters.
-        /// The strings are appended exactly as stored. This method appends to payload, so the
+        /// The strings are padded with '\0' to their MaxParameterSize. This method appends to payload, so the
         /// caller decides what comes before it.
         /// </summary>
         public virtual void GetEPACommandPayload(ref String payload)
         {
             payload += C1Packet.ConvertNumberToString (TIMP018Output_LineFILTER_1_FILTER_1_TYPE, TIMP018Output_LineFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP018Output_LineFILTER_1_FILTER_1_TYPE.ToString().Length);
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_FCY;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_GAIN;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_SLOPE;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_SFT;
-            payload += TIMP018Output_LineFILTER_1_FILTER_1_BW;
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_FCY.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_SFT.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_1_FILTER_1_BW.PadRight((int)TIMP018Output_LineFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString (TIMP018Output_LineFILTER_1_FILTER_1_ENABLE, TIMP018Output_LineFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP018Output_LineFILTER_1_FILTER_1_ENABLE.ToString().Length);
         } // end of GetRS232ConfigString      
 
