@@ -428,7 +428,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         #endregion
@@ -568,11 +568,11 @@ namespace ZenteZo
         public virtual void GetEPACommandPayload(ref string payload)
         {
             payload += C1Packet.ConvertNumberToString( this.TIMP018Output_LineFILTER_2_FILTER_2_TYPE, TIMP018Output_LineFILTER_2_FILTER_2_TYPE_MaxParameterSize, this.TIMP018Output_LineFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_FCY;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_GAIN;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_SFT;
-            payload += TIMP018Output_LineFILTER_2_FILTER_2_BW;
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_FCY.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_SFT.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP018Output_LineFILTER_2_FILTER_2_BW.PadRight((int)TIMP018Output_LineFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString( this.TIMP018Output_LineFILTER_2_FILTER_2_ENABLE, TIMP018Output_LineFILTER_2_FILTER_2_ENABLE_MaxParameterSize, this.TIMP018Output_LineFILTER_2_FILTER_2_ENABLE.ToString().Length);
             
         }
