@@ -343,7 +343,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -449,14 +449,14 @@ namespace ZenteZo
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// Numeric fields go through C1Packet with their width and current digit count. String
-			// fields are appended exactly as stored. SetEPACommandPayload reads each string at its
-			// full width, so the reader lines up only when every stored string fills its width.
+			// fields are padded with '\0' to the full width at which SetEPACommandPayload reads
+			// each string.
 			payload += C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_3_FILTER_3_TYPE, TIMP018Output_LineFILTER_3_FILTER_3_TYPE_MaxParameterSize, TIMP018Output_LineFILTER_3_FILTER_3_TYPE.ToString().Length);
-			payload += TIMP018Output_LineFILTER_3_FILTER_3_FCY;
-			payload += TIMP018Output_LineFILTER_3_FILTER_3_GAIN;
-			payload += TIMP018Output_LineFILTER_3_FILTER_3_SLOPE;
-			payload += TIMP018Output_LineFILTER_3_FILTER_3_SFT;
-			payload += TIMP018Output_LineFILTER_3_FILTER_3_BW;
+			payload += TIMP018Output_LineFILTER_3_FILTER_3_FCY.PadRight((int)TIMP018Output_LineFILTER_3_FILTER_3_FCY_MaxParameterSize, '\0');
+			payload += TIMP018Output_LineFILTER_3_FILTER_3_GAIN.PadRight((int)TIMP018Output_LineFILTER_3_FILTER_3_GAIN_MaxParameterSize, '\0');
+			payload += TIMP018Output_LineFILTER_3_FILTER_3_SLOPE.PadRight((int)TIMP018Output_LineFILTER_3_FILTER_3_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP018Output_LineFILTER_3_FILTER_3_SFT.PadRight((int)TIMP018Output_LineFILTER_3_FILTER_3_SFT_MaxParameterSize, '\0');
+			payload += TIMP018Output_LineFILTER_3_FILTER_3_BW.PadRight((int)TIMP018Output_LineFILTER_3_FILTER_3_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018Output_LineFILTER_3_FILTER_3_ENABLE, TIMP018Output_LineFILTER_3_FILTER_3_ENABLE_MaxParameterSize, TIMP018Output_LineFILTER_3_FILTER_3_ENABLE.ToString().Length);
 		}
 
