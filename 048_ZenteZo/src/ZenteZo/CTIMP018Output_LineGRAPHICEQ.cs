@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -493,7 +494,7 @@ namespace ZenteZo
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         /// <summary>
         /// Checks the variables in this for validity.
@@ -539,16 +540,16 @@ namespace ZenteZo
             // not replaced, and a null starting string is treated as empty by concatenation. ID
             // and RmrLabel get no lines of their own.
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (UInt16)6, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10_ParameterNumber, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
         }
         /// <summary>
         /// Gets the group configuration string that configures the group container of the Line GRAPHICEQ EPA Output
@@ -581,34 +582,34 @@ namespace ZenteZo
                         macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE.ToString());
                         break;
                     case (2):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (3):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (4):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (5):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (6):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (7):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (8):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (9):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (10):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9.ToString(CultureInfo.InvariantCulture));
                         break;
                     case (11):
-                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10.ToString());
+                        macrostring = string.Format("{0},{1}", prefix, TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10.ToString(CultureInfo.InvariantCulture));
                         break;
                     default:
                         break;
