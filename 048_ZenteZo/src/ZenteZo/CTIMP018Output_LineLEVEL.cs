@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Linq;
@@ -548,7 +549,7 @@ namespace ZenteZo
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
@@ -571,12 +572,12 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, this.TIMP018Output_LineLEVEL_LEVEL_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, this.TIMP018Output_LineLEVEL_LEVEL_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, this.TIMP018Output_LineLEVEL_LEVEL_MUTE);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, this.TIMP018Output_LineLEVEL_LEVEL_POLARITY);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, this.TIMP018Output_LineLEVEL_LEVEL_MICLINE);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN);
-            configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN);
+            configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN);
             configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 9, this.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY);
         }
 
@@ -598,7 +599,7 @@ namespace ZenteZo
 				switch (parameterNumber)
 				{
 					case 1u:
-						macrostring = String.Format("{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_GAIN);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_GAIN);
 						break;
 					case 2u:
 						macrostring = String.Format("{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_MUTE);
@@ -610,10 +611,10 @@ namespace ZenteZo
 						macrostring = String.Format("{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_MICLINE);
 						break;
 					case 7u:
-						macrostring = String.Format("{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN);
 						break;
 					case 8u:
-						macrostring = String.Format("{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN);
 						break;
 					case 9u:
 						macrostring = String.Format("{0},{1}", prefix, this.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY);
@@ -650,7 +651,7 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString((decimal)this.TIMP018Output_LineLEVEL_LEVEL_MICLINE, CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN, CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN, CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			payload += this.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY;
+			payload += this.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((int)TIMP018Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
