@@ -682,7 +682,7 @@ namespace ZenteZo
         /// <returns>A hash code</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// @fn IsValid
@@ -849,14 +849,14 @@ namespace ZenteZo
             // numeric fields pass C1Packet.ConvertNumberToString the value, the field width and
             // the number of decimal digits in the value (1 for a TYPE of 7, 2 for a TYPE of 10).
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_11_FILTER_11_TYPE,TIMP018ProcessingFILTER_11_FILTER_11_TYPE_MaxParameterSize,TIMP018ProcessingFILTER_11_FILTER_11_TYPE.ToString().Length);
-            // The text fields are appended exactly as stored, with no padding here.
+            // The text fields are padded with '\0' to their widths.
             // SetEPACommandPayload reads them back at fixed widths of 10, 7, 7, 3 and 7
             // characters.
-            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_FCY;
-            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_GAIN;
-            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_SLOPE;
-            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_SFT;
-            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_BW;
+            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_FCY.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_FCY_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_GAIN.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_GAIN_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_SLOPE.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_SLOPE_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_SFT.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_SFT_MaxParameterSize, '\0');
+            payload = payload + TIMP018ProcessingFILTER_11_FILTER_11_BW.PadRight((int)TIMP018ProcessingFILTER_11_FILTER_11_BW_MaxParameterSize, '\0');
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_11_FILTER_11_ENABLE,TIMP018ProcessingFILTER_11_FILTER_11_ENABLE_MaxParameterSize,TIMP018ProcessingFILTER_11_FILTER_11_ENABLE.ToString().Length);
         }
 
