@@ -555,7 +555,7 @@ namespace ZenteZo
         /// <returns></returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -711,12 +711,12 @@ namespace ZenteZo
             // method alone shifts every later field. The numeric fields are written with their
             // MaxParameterSize width (3 for TYPE, 6 for ENABLE) and their current digit count.
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_14_FILTER_14_TYPE, TIMP018ProcessingFILTER_14_FILTER_14_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_14_FILTER_14_TYPE.ToString().Length);
-            // String fields are appended exactly as stored, with no separator between them.
-            payload += TIMP018ProcessingFILTER_14_FILTER_14_FCY;
-            payload += TIMP018ProcessingFILTER_14_FILTER_14_GAIN;
-            payload += TIMP018ProcessingFILTER_14_FILTER_14_SLOPE;
-            payload += TIMP018ProcessingFILTER_14_FILTER_14_SFT;
-            payload += TIMP018ProcessingFILTER_14_FILTER_14_BW;
+            // String fields are padded with '\0' to their widths, with no separator between them.
+            payload += TIMP018ProcessingFILTER_14_FILTER_14_FCY.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_FCY_MaxParameterSize, '\0');
+            payload += TIMP018ProcessingFILTER_14_FILTER_14_GAIN.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_GAIN_MaxParameterSize, '\0');
+            payload += TIMP018ProcessingFILTER_14_FILTER_14_SLOPE.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP018ProcessingFILTER_14_FILTER_14_SFT.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_SFT_MaxParameterSize, '\0');
+            payload += TIMP018ProcessingFILTER_14_FILTER_14_BW.PadRight((int)TIMP018ProcessingFILTER_14_FILTER_14_BW_MaxParameterSize, '\0');
             // ENABLE uses a 6-character width although its value never exceeds 2.
             payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_14_FILTER_14_ENABLE, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_14_FILTER_14_ENABLE.ToString().Length);
         }
