@@ -532,7 +532,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -639,9 +639,8 @@ namespace ZenteZo
 
         /// <summary>
         /// Appends to whatever payload already holds. TYPE and ENABLE go through
-        /// C1Packet.ConvertNumberToString with widths 3 and 6. The string fields are appended
-        /// exactly as stored: the setters cap them at 10, 7, 7, 3 and 7 characters but do not pad
-        /// them. The order must match SetEPACommandPayload.
+        /// C1Packet.ConvertNumberToString with widths 3 and 6. The string fields are padded
+        /// with '\0' to 10, 7, 7, 3 and 7 characters, the caps their setters keep. The order must match SetEPACommandPayload.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -649,19 +648,19 @@ namespace ZenteZo
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_2_FILTER_2_TYPE, TIMP018ProcessingFILTER_2_FILTER_2_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_TYPE.ToString().Length);
 
             // TIMP018ProcessingFILTER_2_FILTER_2_FCY
-            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_FCY;
+            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_FCY.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
 
             // TIMP018ProcessingFILTER_2_FILTER_2_GAIN
-            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_GAIN;
+            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
 
             // TIMP018ProcessingFILTER_2_FILTER_2_SLOPE
-            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_SLOPE;
+            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
 
             // TIMP018ProcessingFILTER_2_FILTER_2_SFT
-            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_SFT;
+            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_SFT.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
 
             // TIMP018ProcessingFILTER_2_FILTER_2_BW
-            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_BW;
+            payload = payload + TIMP018ProcessingFILTER_2_FILTER_2_BW.PadRight((int)TIMP018ProcessingFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
 
             // TIMP018ProcessingFILTER_2_FILTER_2_ENABLE
             payload = payload + C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_2_FILTER_2_ENABLE, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_2_FILTER_2_ENABLE.ToString().Length);
