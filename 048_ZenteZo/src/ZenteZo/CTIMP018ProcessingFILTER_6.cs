@@ -436,7 +436,7 @@ namespace ZenteZo
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		/// <summary>
 		/// Keeps XML content this class does not map, so it is not lost.
@@ -605,18 +605,18 @@ namespace ZenteZo
 		}
 		/// <summary>
 		/// Appends to the caller's string in the order that SetEPACommandPayload reads back. The
-		/// string fields are added as they are, with no padding to their widths.
+		/// string fields are padded with '\0' to their widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload)
 		{
 			// The third argument is the digit count of the current value, for example 2 when TYPE
 			// is 11.
 			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_6_FILTER_6_TYPE, TIMP018ProcessingFILTER_6_FILTER_6_TYPE_MaxParameterSize, TIMP018ProcessingFILTER_6_FILTER_6_TYPE.ToString().Length);
-			payload += TIMP018ProcessingFILTER_6_FILTER_6_FCY;
-			payload += TIMP018ProcessingFILTER_6_FILTER_6_GAIN;
-			payload += TIMP018ProcessingFILTER_6_FILTER_6_SLOPE;
-			payload += TIMP018ProcessingFILTER_6_FILTER_6_SFT;
-			payload += TIMP018ProcessingFILTER_6_FILTER_6_BW;
+			payload += TIMP018ProcessingFILTER_6_FILTER_6_FCY.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_FCY_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_6_FILTER_6_GAIN.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_GAIN_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_6_FILTER_6_SLOPE.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_SLOPE_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_6_FILTER_6_SFT.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_SFT_MaxParameterSize, '\0');
+			payload += TIMP018ProcessingFILTER_6_FILTER_6_BW.PadRight((int)TIMP018ProcessingFILTER_6_FILTER_6_BW_MaxParameterSize, '\0');
 			payload += C1Packet.ConvertNumberToString(TIMP018ProcessingFILTER_6_FILTER_6_ENABLE, TIMP018ProcessingFILTER_6_FILTER_6_ENABLE_MaxParameterSize, TIMP018ProcessingFILTER_6_FILTER_6_ENABLE.ToString().Length);
 		}
 		/// <summary>
