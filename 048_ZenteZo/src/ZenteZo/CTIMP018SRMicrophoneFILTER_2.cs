@@ -469,7 +469,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -628,9 +628,8 @@ namespace ZenteZo
 
         /// <summary>
         /// Builds the wire payload in parameter order 1 to 7 and appends to what payload already
-        /// holds. The five string fields go in as they stand, without padding. They must already be
-        /// at their full MaxParameterSize width for the fixed offsets in SetEPACommandPayload to
-        /// line up.
+        /// holds. The five string fields are padded with '\0' to their full MaxParameterSize width,
+        /// so the fixed offsets in SetEPACommandPayload line up.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
@@ -639,11 +638,11 @@ namespace ZenteZo
             payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE,
                                                       TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE_MaxParameterSize,
                                                       TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE.ToString().Length);
-            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY;
-            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN;
-            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE;
-            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT;
-            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_BW;
+            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT_MaxParameterSize, '\0');
+            payload += TIMP018SRMicrophoneFILTER_2_FILTER_2_BW.PadRight((int)TIMP018SRMicrophoneFILTER_2_FILTER_2_BW_MaxParameterSize, '\0');
             payload += C1Packet.ConvertNumberToString(TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE,
                                                       TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE_MaxParameterSize,
                                                       TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE.ToString().Length);
