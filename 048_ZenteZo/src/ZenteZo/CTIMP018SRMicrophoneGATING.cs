@@ -2,6 +2,7 @@
 
 
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -945,7 +946,7 @@ namespace ZenteZo
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -1004,13 +1005,13 @@ namespace ZenteZo
             configString += 	
                            string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
+                           string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
+                           string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
+                           string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
             configString += 	
-                           string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
+                           string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
             configString += 	
                            string.Format("{0}{1},{2},{3}\r\n", configBeginning, 6, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE_ParameterNumber, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
             // The status can only hold the empty string, so its line ends in a bare comma before
@@ -1069,16 +1070,16 @@ namespace ZenteZo
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_ADAPT_AMB);
                               break;
                         case 7:
-                              macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
+                              macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_AMB_LEVEL);
                               break;
                         case 8:
-                              macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
+                              macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_OFF_ATTEN);
                               break;
                         case 9:
-                              macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
+                              macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_GATE_RATIO);
                               break;
                         case 10:
-                              macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
+                              macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_HOLD_TIME);
                               break;
                         case 11:
                               macrostring = string.Format("{0},{1}", prefix, TIMP018SRMicrophoneGATING_GATING_DECAY_RATE);
