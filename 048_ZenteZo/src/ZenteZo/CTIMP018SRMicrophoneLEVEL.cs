@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace ZenteZo
@@ -492,7 +493,7 @@ namespace ZenteZo
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		
         /// <summary>
@@ -533,12 +534,12 @@ namespace ZenteZo
 		{
 			// Appends one CRLF-terminated line per level parameter, in parameter order. The
 			// caller's string is extended, not replaced. ID and RmrLabel are not emitted.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)1, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)1, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)2, this.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)3, this.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)4, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)7, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)8, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)7, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)8, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning,(ushort)1,(ushort)9, this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC);
 		}
 
@@ -565,7 +566,7 @@ namespace ZenteZo
                     {
                         // The result is "prefix,value", without the sub-block or parameter number.
                         // For example, prefix "M" with a fine gain of -3.5 gives "M,-3.5".
-                        macrostring = string.Format("{0},{1}",prefix, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE);
                         break;
                     }
                     case 2:
@@ -585,12 +586,12 @@ namespace ZenteZo
                     }
                     case 7:
                     {
-                        macrostring = string.Format("{0},{1}",prefix, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN);
                         break;
                     }
                     case 8:
                     {
-                        macrostring = string.Format("{0},{1}",prefix, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}",prefix, this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN);
                         break;
                     }
                     case 9:
@@ -631,7 +632,7 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN,CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize,this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
 			// The digital source is appended as it stands, with no width applied here.
 			// SetEPACommandPayload reads this position as a fixed block of 129 characters.
-			payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC;
+			payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\0');
 		}
 
 		public virtual void SetEPACommandPayload(string payload)
