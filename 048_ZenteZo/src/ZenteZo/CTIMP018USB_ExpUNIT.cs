@@ -324,7 +324,7 @@ namespace ZenteZo {
 			;
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		public virtual bool IsValid() {
 			return 
@@ -414,13 +414,13 @@ namespace ZenteZo {
 
 		/// <summary>
 		/// Appends to whatever the caller passed, in parameter order: model, serial number, board
-		/// number. Values are added as they stand.
+		/// number. Values are padded with '\0' to their widths.
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
 
-			payload += TIMP018USB_ExpUNIT_UNIT_MODEL;
-			payload += TIMP018USB_ExpUNIT_UNIT_SN;
-			payload += TIMP018USB_ExpUNIT_UNIT_PCB_NUMBER;
+			payload += TIMP018USB_ExpUNIT_UNIT_MODEL.PadRight((int)TIMP018USB_ExpUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpUNIT_UNIT_SN.PadRight((int)TIMP018USB_ExpUNIT_UNIT_SN_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP018USB_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
