@@ -322,7 +322,7 @@ namespace ZenteZo {
 			;
 		}
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 		public virtual bool IsValid() {
 			return 
@@ -416,9 +416,9 @@ namespace ZenteZo {
 		/// </summary>
 		public virtual void GetEPACommandPayload(ref string payload) {
 
-			payload += TIMP018USB_ExpVERSION_VERSION_MDO;
-			payload += TIMP018USB_ExpVERSION_VERSION_APP;
-			payload += TIMP018USB_ExpVERSION_VERSION_FPGA;
+			payload += TIMP018USB_ExpVERSION_VERSION_MDO.PadRight((int)TIMP018USB_ExpVERSION_VERSION_MDO_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpVERSION_VERSION_APP.PadRight((int)TIMP018USB_ExpVERSION_VERSION_APP_MaxParameterSize, '\0');
+			payload += TIMP018USB_ExpVERSION_VERSION_FPGA.PadRight((int)TIMP018USB_ExpVERSION_VERSION_FPGA_MaxParameterSize, '\0');
 		}
 
 		/// <summary>
