@@ -362,7 +362,7 @@ public  string RmrLabel;
             }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
     
     
@@ -440,9 +440,9 @@ public  string RmrLabel;
             // Appends to whatever the caller already put in payload. The order is model, serial
             // number, PCB number, which is the order SetEPACommandPayload reads the slices back.
             // ID and RmrLabel are not written.
-            payload = payload + this.TIMP013D20MicrophoneUNIT_UNIT_MODEL;
-            payload = payload + this.TIMP013D20MicrophoneUNIT_UNIT_SN;
-            payload = payload + this.TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER;
+            payload = payload + this.TIMP013D20MicrophoneUNIT_UNIT_MODEL.PadRight((int)TIMP013D20MicrophoneUNIT_UNIT_MODEL_MaxParameterSize, '\0');
+            payload = payload + this.TIMP013D20MicrophoneUNIT_UNIT_SN.PadRight((int)TIMP013D20MicrophoneUNIT_UNIT_SN_MaxParameterSize, '\0');
+            payload = payload + this.TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER.PadRight((int)TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {
@@ -747,7 +747,7 @@ public  string RmrLabel;
             }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
     
     
@@ -800,7 +800,7 @@ public  string RmrLabel;
         public virtual void GetEPACommandPayload(ref string payload)
         {
             // Appends to the caller's existing payload. ID and RmrLabel are not written.
-            payload = payload + this.VERSION_APP_TX;
+            payload = payload + this.VERSION_APP_TX.PadRight((int)VERSION_APP_TX_MaxParameterSize, '\0');
         }
         public virtual void SetEPACommandPayload(string payload)
         {
