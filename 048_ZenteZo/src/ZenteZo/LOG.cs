@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
@@ -600,7 +601,7 @@ namespace ZenteZo
 		/// <return> The hash </return>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return ID.GetHashCode();
 		}
 
 		/// <summary>
@@ -647,18 +648,18 @@ namespace ZenteZo
 		{
 			// Each line is prefix, then 0, then the parameter number, then the value, ending in
 			// CRLF. Text is appended, so the caller clears configString for a fresh string.
-			// Decimals are formatted with the current culture.
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_BXNL_ParameterNumber, LOG_BXNL);
+			// Decimals are formatted with the invariant culture.
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_BXNL_ParameterNumber, LOG_BXNL);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_BXN_ParameterNumber, LOG_BXN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_HDLRL_ParameterNumber, LOG_HDLRL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_HDLRL_ParameterNumber, LOG_HDLRL);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_HDLR_ParameterNumber, LOG_HDLR);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_LLNL_ParameterNumber, LOG_LLNL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_LLNL_ParameterNumber, LOG_LLNL);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_LLN_ParameterNumber, LOG_LLN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_DNL_ParameterNumber, LOG_DNL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_DNL_ParameterNumber, LOG_DNL);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_DN_ParameterNumber, LOG_DN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_ENL_ParameterNumber, LOG_ENL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_ENL_ParameterNumber, LOG_ENL);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_EN_ParameterNumber, LOG_EN);
-			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_MSGL_ParameterNumber, LOG_MSGL);
+			configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_MSGL_ParameterNumber, LOG_MSGL);
 			configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, 0, LOG_MSG_ParameterNumber, LOG_MSG);
 		}
 
@@ -692,37 +693,37 @@ namespace ZenteZo
 					case 0:
 						// Only the prefix and the value are written. The sub-block and parameter
 						// numbers are not part of this string.
-						macrostring = String.Format("{0},{1}", prefix, LOG_BXNL);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, LOG_BXNL);
 						break;
 					case 1:
 						macrostring = String.Format("{0},{1}", prefix, LOG_BXN);
 						break;
 					case 2:
-						macrostring = String.Format("{0},{1}", prefix, LOG_HDLRL);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, LOG_HDLRL);
 						break;
 					case 3:
 						macrostring = String.Format("{0},{1}", prefix, LOG_HDLR);
 						break;
 					case 4:
-						macrostring = String.Format("{0},{1}", prefix, LOG_LLNL);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, LOG_LLNL);
 						break;
 					case 5:
 						macrostring = String.Format("{0},{1}", prefix, LOG_LLN);
 						break;
 					case 6:
-						macrostring = String.Format("{0},{1}", prefix, LOG_DNL);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, LOG_DNL);
 						break;
 					case 7:
 						macrostring = String.Format("{0},{1}", prefix, LOG_DN);
 						break;
 					case 8:
-						macrostring = String.Format("{0},{1}", prefix, LOG_ENL);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, LOG_ENL);
 						break;
 					case 9:
 						macrostring = String.Format("{0},{1}", prefix, LOG_EN);
 						break;
 					case 10:
-						macrostring = String.Format("{0},{1}", prefix, LOG_MSGL);
+						macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, LOG_MSGL);
 						break;
 					case 11:
 						macrostring = String.Format("{0},{1}", prefix, LOG_MSG);
@@ -1173,7 +1174,7 @@ namespace ZenteZo
 		/// <return> The hash </return>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _LOG.GetHashCode();
 		}
 
 		/// <summary>
