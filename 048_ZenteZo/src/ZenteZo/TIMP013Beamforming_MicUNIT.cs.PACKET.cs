@@ -18,10 +18,10 @@ namespace ZenteZo
 
         virtual public void GetEPACommandPayload(ref string payload)
         {
-            // The three fields are appended as is, with no padding or separator between them.
-            payload += UNIT_MODEL;
-            payload += UNIT_SN;
-            payload += UNIT_PCB_NUMBER;
+            // The three fields are padded with '\0' to their widths, with no separator between them.
+            payload += UNIT_MODEL.PadRight((int)UNIT_MODEL_MaxParameterSize, '\0');
+            payload += UNIT_SN.PadRight((int)UNIT_SN_MaxParameterSize, '\0');
+            payload += UNIT_PCB_NUMBER.PadRight((int)UNIT_PCB_NUMBER_MaxParameterSize, '\0');
         }
 
         virtual public void SetEPACommandPayload(string payload)
