@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using System.Runtime.InteropServices;
@@ -590,7 +591,7 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -629,13 +630,13 @@ namespace ZenteZo
             // cases.
             configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)1, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ENABLE);
             configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)2, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_GROUP);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)3, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)4, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)5, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)6, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
+            configString +=  String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)3, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
+            configString +=  String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)4, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
+            configString +=  String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)5, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
+            configString +=  String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)6, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
             configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)7, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RELEASE);
             configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)8, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY_ENABLE);
-            configString +=  String.Format("{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)9, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
+            configString +=  String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n",  configBeginning, (UInt16)9, (UInt16)9, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
         }
 
         /// <summary>
@@ -678,22 +679,22 @@ namespace ZenteZo
                             }
                         case 3:
                             {
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_POST_GAIN);
                                 break;
                             }
                         case 4:
                             {
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_THRESHOLD);
                                 break;
                             }
                         case 5:
                             {
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_ATTACK);
                                 break;
                             }
                         case 6:
                             {
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_RATIO);
                                 break;
                             }
                         case 7:
@@ -708,7 +709,7 @@ namespace ZenteZo
                             }
                         case 9:
                             {
-                                macrostring = String.Format("{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
+                                macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP017Output_LineCOMPRESSOR_COMPRESSOR_DELAY);
                                 break;
                             }
 
