@@ -13,9 +13,8 @@ namespace Tests.BrilaTor
     public class ConvergeDeviceTunnelTests
     {
         /// <summary>
-        /// The tunnel throws on its socket thread when its connection ends, which under Mono ends
-        /// the test process (an explicit Disconnect there wakes the pending receive too), so the
-        /// test's connection stays open and its tunnel is not finalized.
+        /// Holds each test's connection and tunnel, so neither is closed or finalized while the
+        /// tests run.
         /// </summary>
         private static readonly List<object> Open = new List<object>();
 

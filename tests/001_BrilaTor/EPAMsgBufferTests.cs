@@ -35,5 +35,19 @@ namespace Tests.BrilaTor
             Assert.Equal("\x01" + "100   3 CC\x02", frames[2]);
             Assert.False(buffer.StillHasData());
         }
+
+        [Fact]
+        public void BytesWithoutAStartByteAreKept()
+        {
+            byte[] read = Bytes("100   3 A");
+            var buffer = new EPAMsgBuffer(read, (uint)read.Length, "127.0.0.1:1", C1LocatorCommon.EDeviceType.eAGDM3,
+                DataTunnelCommon.EStatusValue.Success, DataTunnelCommon.EDataType.Command);
+            var frames = new List<string>();
+
+            buffer.ExtractMsgsSendImmediate(frame => frames.Add(Encoding.ASCII.GetString(frame)));
+
+            Assert.Empty(frames);
+            Assert.Equal(read, buffer.Data);
+        }
     }
 }

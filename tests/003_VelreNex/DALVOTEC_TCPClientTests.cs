@@ -52,5 +52,30 @@ namespace Tests.VelreNex
                 listener.Stop();
             }
         }
+
+        [Fact]
+        public void APeerThatClosesItsSideIsReportedClosedAtOnce()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                var peer = new TcpClient();
+                peer.Connect(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port);
+                var closed = new BlockingCollection<string>();
+                using (var client = new DALVOTEC_TCPClient(listener.AcceptTcpClient()))
+                {
+                    client.SocketClosed += address => closed.Add(address);
+                    peer.Close();
+                    string line;
+                    Assert.True(closed.TryTake(out line, 15000), "the closed connection was not reported");
+                    Assert.False(client.IsAlive());
+                }
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
     }
 }

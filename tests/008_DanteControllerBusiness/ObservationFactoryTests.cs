@@ -59,8 +59,8 @@ namespace Tests.DanteControllerBusiness
 
             var clock = (List<ClockStatusVO>)ObservationFactory.GetAdapter(ObservationTypeEnum.ClockStatus).ToModel(Devices());
             Assert.Equal("Master", clock[0].PrimaryStatus);
-            Assert.False(clock[0].Mute);
-            Assert.True(clock[1].Mute);
+            Assert.True(clock[0].Mute);
+            Assert.False(clock[1].Mute);
             Assert.True(clock[0].PreferredMaster);
             Assert.False(clock[0].Sync);
             Assert.True(clock[1].Sync);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Xml.Serialization;
 using DanteController.Model;
@@ -34,6 +35,19 @@ namespace Tests.DanteControllerModel
             Assert.Contains("<Redundant>Enable</Redundant>", writer.ToString());
             Assert.Equal("Enable", loaded.Devices[0].NetworkStatus.Redundany_preset);
             Assert.Null(loaded.Devices[0].NetworkStatus.LatencySetting_preset);
+        }
+
+        [Fact]
+        public void AClearedConnectionClearsItsTextAndAnnouncesIt()
+        {
+            var rx = new ChannelModel { ConnectedTo = new ChannelModel { ChannelLabel = "Out1", DeviceName = "Stage" } };
+            var announced = new List<string>();
+            rx.PropertyChanged += (s, e) => announced.Add(e.PropertyName);
+
+            rx.ConnectedTo = null;
+
+            Assert.Null(rx.ConnectTostring);
+            Assert.Contains("ConnectTostring", announced);
         }
     }
 }

@@ -74,6 +74,14 @@ namespace Tests.DeviceProps
         }
 
         [Fact]
+        public void TheRingTestRunsOnlyOnline()
+        {
+            var telco = new CTelcoConfig { LocationID = new CLocationID() };
+            Assert.True(new TelcoDeviceVM(telco, _stack, false).RingTestCommand.CanExecute(null));
+            Assert.False(new TelcoDeviceVM(telco, _stack, true).RingTestCommand.CanExecute(null));
+        }
+
+        [Fact]
         public void InPlanningATelcoSettingIsOnlyStored()
         {
             var telco = new CTelcoConfig { LocationID = new CLocationID() };

@@ -34,5 +34,11 @@ namespace Tests.Dialog20UpdaterTests
             Assert.Null(GenericCommandBuilder.Parse(new byte[] { 0xFC, 0, 0, 0x4B, 1, 9, 0xFE }));
             Assert.Null(GenericCommandBuilder.Parse(new byte[] { 0xFD, 0, 0, 0x4B, 1, 9, 0xFF }));
         }
+
+        [Fact]
+        public void ATruncatedReplyIsRefused()
+        {
+            Assert.Null(GenericCommandBuilder.Parse(new byte[] { 0xFD, 0, 0, 0x4B, 9, 1, 0xFE }));
+        }
     }
 }

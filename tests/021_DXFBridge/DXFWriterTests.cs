@@ -146,6 +146,50 @@ namespace Tests.DXFBridge
             File.Delete(solidPath);
         }
 
+        [Fact]
+        public void AZoneWithNoCentralAngleIsBuilt()
+        {
+            var zone = ((BeamConfigTable)Document("12").Blocks[2].Table).BeamZones[0];
+            zone.CentralAngle = 0;
+            var built = System.Threading.Tasks.Task.Run(() => new BeamZoneEntity(zone));
+            Assert.True(built.Wait(5000), "the zone was never built");
+        }
+
+        [Fact]
+        public void DiagonalExportWithNoZoneInUseSavesNothing()
+        {
+            var document = Document("13");
+            foreach (var zone in ((BeamConfigTable)document.Blocks[2].Table).BeamZones)
+            {
+                zone.Use = 0;
+            }
+            var none = TempFile();
+            Assert.False(DXFWriter.ExportDxf(document, none));
+            Assert.False(File.Exists(none));
+        }
+
+        [Fact]
+        public void FillsKeepTheBeamsOpacity()
+        {
+            var beams = new[] { new Beam("1", Color.Red, new[] { new PointF(0, 0), new PointF(40, 0), new PointF(40, 30) }, 20, 10) };
+            var path = TempFile();
+            Assert.True(DXFWriter.ExportDxf(beams, 6, path));
+            var fill = new DxfReader(path).Block("coverage").First(x => x.Type == "HATCH");
+            // Opacity 0.5 is alpha 127 of 255.
+            Assert.Equal((0x02000000 | 127).ToString(), fill[440]);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void TheIconsMarksAreTurnedOverInItsPlane()
+        {
+            var mark = (netDxf.Entities.Polyline)new BeamIcon(netDxf.Vector3.Zero, 1, 1).LED1.BoundaryPaths[0].Edges[0];
+            var points = mark.Vertexes.Select(x => x.Position).ToList();
+            Assert.All(points, x => Assert.Equal(0, x.Z, 6));
+            // The 0.1 tall mark now points down.
+            Assert.Equal(-0.1, points[1].Y - points[0].Y, 6);
+        }
+
         /// <summary>
         /// A beam whose five layers share one outline and colour.
         /// </summary>

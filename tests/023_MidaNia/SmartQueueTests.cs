@@ -124,6 +124,21 @@ namespace Tests.MidaNia
             Assert.Null(queue.GetNextItem());
         }
 
+        /// <summary>
+        /// The byte form queues a packet at the priority it is given.
+        /// </summary>
+        [Theory]
+        [MemberData(nameof(Versions))]
+        public void TheByteFormQueuesAtTheGivenPriority(Version version)
+        {
+            IEPASmartQueue queue = version.Create();
+            Assert.True(queue.AddItem(version.Frame(10, "low"), EPASmartQueue.EPriority.Low));
+            Assert.True(queue.AddItem(version.Frame(10, "highest"), EPASmartQueue.EPriority.Highest));
+
+            Assert.Equal(version.Frame(10, "highest"), queue.GetNextItem());
+            Assert.Equal(version.Frame(10, "low"), queue.GetNextItem());
+        }
+
         [Fact]
         public void TheSimpleQueueHandsOutEveryPacketInTheOrderAdded()
         {

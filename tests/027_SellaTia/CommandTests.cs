@@ -89,5 +89,22 @@ namespace Tests.SellaTia
             Assert.Null(command);
             Assert.False(notSupported);
         }
+
+        [Fact]
+        public void AVoipUpdateGoesBackToTheDeviceAsAVoipUpdate()
+        {
+            var room = new Room();
+            var converter = new EPAT2RoomR { Kernel = room.Kernel };
+            var update = new global::ZalviVio.CVOIPUPDATECmd();
+            update.VOIPUPDATE.VOIPUPDATE_BXN = room.Device.Name;
+            string payload = string.Empty;
+            update.GetEPACommandPayload(ref payload);
+            byte[] packet = new CommPacketStructure { CommandType = (uint)global::ZalviVio.Constants.EPayloadType.VOIPUPDATECmd, PacketType = 1, PayloadData = payload }.GetDataStream();
+
+            Assert.True(converter.ConvertFromEpa(room.VTable, packet, out IRCommand command, out bool notSupported));
+            Assert.True(converter.ConvertToEPA(command, out List<byte[]> packets, room.VTable));
+
+            Assert.Equal((uint)global::ZalviVio.Constants.EPayloadType.VOIPUPDATECmd, new CommPacketStructure(packets[0]).CommandType);
+        }
     }
 }

@@ -161,5 +161,32 @@ namespace Tests.SyneLiaV6
                 }
             }
         }
+
+        [Fact]
+        public void AFilterBlockEqualToOneInASetIsFoundThere()
+        {
+            Assert.Contains(new CFILTER(), new HashSet<CFILTER> { new CFILTER() });
+        }
+
+        [Fact]
+        public void AVoipUpdateGoesBackToTheBoxAsAVoipUpdate()
+        {
+            CVTable vtable;
+            EPAT2RoomR converter = Converter(out vtable);
+            CVOIPUPDATECmd update = new CVOIPUPDATECmd();
+            update.VOIPUPDATE.VOIPUPDATE_BXN = "Box1";
+            string payload = string.Empty;
+            update.GetEPACommandPayload(ref payload);
+            byte[] data = new CommPacketStructure { CommandType = (uint)SyneLia.Constants.EPayloadType.VOIPUPDATECmd, PayloadData = payload }.GetDataStream();
+
+            IRCommand command;
+            bool notSupported;
+            Assert.True(converter.ConvertFromEpa(vtable, data, out command, out notSupported));
+            List<byte[]> packets;
+            Assert.True(converter.ConvertToEPA(command, out packets, vtable));
+            CommPacketStructure frame = new CommPacketStructure();
+            Assert.True(frame.SetDataFromStream(packets.Single()));
+            Assert.Equal((uint)SyneLia.Constants.EPayloadType.VOIPUPDATECmd, frame.CommandType);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using EvveTor;
@@ -120,6 +121,55 @@ namespace Tests.EvveTor
             levelBack.GetEPAConfigString(ref configBack);
             Assert.Contains("1,3801,1,1,-3.5\r\n", config);
             Assert.Equal(config, configBack);
+        }
+
+        [Fact]
+        public void ShortTextsGoToAPayloadAndBack()
+        {
+            // The texts are shorter than their fields; the reader takes fixed slices.
+            var test = new CBoxDevCOMTST { COMTST_ADDRESS = "10.0.0.1", COMTST_PORT = 5060 };
+            string payload = string.Empty;
+            test.GetEPACommandPayload(ref payload);
+            var back = new CBoxDevCOMTST();
+            back.SetEPACommandPayload(payload);
+            Assert.Equal("10.0.0.1", back.COMTST_ADDRESS);
+            Assert.Equal(5060, back.COMTST_PORT);
+
+            var block = new CHUD001CTH_Beamforming_MicBF { ID = 5001 };
+            block.HUD001CTH_Beamforming_MicBF_BF_ZONE_6 = 1;
+            payload = string.Empty;
+            block.GetEPACommandPayload(ref payload);
+            var blockBack = new CHUD001CTH_Beamforming_MicBF { ID = 5001 };
+            blockBack.SetEPACommandPayload(payload);
+            Assert.Equal(block, blockBack);
+        }
+
+        [Fact]
+        public void EqualBlocksAreOneKeyInAHashSet()
+        {
+            var set = new HashSet<object> { new CFILETX { ID = 3 }, new CFILETX { ID = 3 }, new CEPCmd(), new CEPCmd() };
+            Assert.Equal(2, set.Count);
+        }
+
+        [Fact]
+        public void ConfigLinesKeepTheDecimalPointUnderADecimalCommaCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                var level = new CTIMP014CT_Beamforming_SpeakerLEVEL { ID = 5, TIMP014CT_Beamforming_SpeakerLEVEL_LEVEL_GAIN = -3.5m };
+                string config = string.Empty;
+                level.GetEPAConfigString(ref config);
+                Assert.StartsWith("1,5,1,1,-3.5\r\n", config);
+                string macro = string.Empty;
+                level.GetEPAMacroString("M", 1, 1, ref macro);
+                Assert.Equal("M,-3.5", macro);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

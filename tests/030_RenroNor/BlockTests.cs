@@ -67,5 +67,11 @@ namespace Tests.RenroNorV8
             Assert.Equal((byte)ECameraCommand.PTZLeft, camera.CameraControlEnum);
             Assert.True(camera.LocationID.Equals(device.CameraProps.LocationID));
         }
+
+        [Fact]
+        public void AFilterCommandEqualToOneInASetIsFoundThere()
+        {
+            Assert.Contains(new CFILTERCmd(), new HashSet<CFILTERCmd> { new CFILTERCmd() });
+        }
     }
 }

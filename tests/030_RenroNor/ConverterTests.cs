@@ -148,5 +148,25 @@ namespace Tests.RenroNorV8
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void AVoipUpdateGoesBackToTheDeviceAsAVoipUpdate()
+        {
+            var converter = new EPAT2RoomR { Kernel = _Kernel };
+            var common = new EPPT2RoomRCommon();
+            var update = new DaldaVan.CVOIPUPDATECmd();
+            update.VOIPUPDATE.VOIPUPDATE_BXN = "TIMP1";
+            update.VOIPUPDATE.VOIPUPDATE_BXNL = 5;
+            string payload = string.Empty;
+            update.GetEPACommandPayload(ref payload);
+            var packet = new CommPacketStructure(common, null) { CommandType = (uint)DaldaVan.Constants.EPayloadType.VOIPUPDATECmd, PayloadData = payload };
+
+            Assert.True(converter.ConvertFromEpa(_VTable, packet.GetDataStream(), out IRCommand command, out bool notSupported));
+            Assert.True(converter.ConvertToEPA(command, out List<byte[]> packets, _VTable));
+
+            var back = new CommPacketStructure(common, null);
+            Assert.True(back.SetDataFromStream(Assert.Single(packets)));
+            Assert.Equal((uint)DaldaVan.Constants.EPayloadType.VOIPUPDATECmd, back.CommandType);
+        }
     }
 }

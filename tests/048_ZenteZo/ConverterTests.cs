@@ -270,6 +270,64 @@ namespace Tests.CyviViaV5
         }
 
         [Fact]
+        public void EqualBlocksHashAlike()
+        {
+            var first = new global::ZenteZo.CTIMP017USB_Exp_RxLEVEL { ID = 3 };
+            var second = new global::ZenteZo.CTIMP017USB_Exp_RxLEVEL { ID = 3 };
+            Assert.Equal(first, second);
+            Assert.Contains(second, new HashSet<global::ZenteZo.CTIMP017USB_Exp_RxLEVEL> { first });
+        }
+
+        [Fact]
+        public void AFilterWithShortTextsGoesToPayloadAndBack()
+        {
+            var filter = new global::ZenteZo.CTIMP014MicrophoneFILTER_1 { TIMP014MicrophoneFILTER_1_FILTER_1_FCY = "1000", TIMP014MicrophoneFILTER_1_FILTER_1_GAIN = "-3" };
+            string payload = string.Empty;
+            filter.GetEPACommandPayload(ref payload);
+            var back = new global::ZenteZo.CTIMP014MicrophoneFILTER_1();
+            back.SetEPACommandPayload(payload);
+            Assert.Equal("1000", back.TIMP014MicrophoneFILTER_1_FILTER_1_FCY);
+            Assert.Equal("-3", back.TIMP014MicrophoneFILTER_1_FILTER_1_GAIN);
+        }
+
+        [Fact]
+        public void ConfigLinesWriteADecimalPointUnderADecimalCommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                string config = string.Empty;
+                new global::ZenteZo.CTIMP014MicrophoneLEVEL { TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE = -0.5m }.GetEPAConfigString("1,0,", ref config);
+                Assert.StartsWith("1,0,1,1,-0.5\r\n", config);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void AVoipUpdateGoesBackToTheDeviceAsAVoipUpdate()
+        {
+            CKernel kernel = MakeKernel();
+            CVTable vtable = MakeVTable("Box 1", "SN1", 1);
+            var update = new global::ZenteZo.CVOIPUPDATECmd();
+            update.VOIPUPDATE.VOIPUPDATE_BXN = "Box 1";
+            string payload = string.Empty;
+            update.GetEPACommandPayload(ref payload);
+            byte[] frame = new CommPacketStructure(new EPPT2RoomRCommon(), kernel) { CommandType = (uint)EpaConstants.EPayloadType.VOIPUPDATECmd, PayloadData = payload }.GetDataStream();
+            var converter = new EPAT2RoomR { Kernel = kernel };
+
+            Assert.True(converter.ConvertFromEpa(vtable, frame, out IRCommand command, out bool notSupported));
+            Assert.True(converter.ConvertToEPA(command, out List<byte[]> packets, vtable));
+
+            var back = new CommPacketStructure(new EPPT2RoomRCommon(), kernel);
+            Assert.True(back.SetDataFromStream(Assert.Single(packets)));
+            Assert.Equal((uint)EpaConstants.EPayloadType.VOIPUPDATECmd, back.CommandType);
+        }
+
+        [Fact]
         public void TheConverterIsForFirmwareVersionFive()
         {
             Common.Interfaces.IRoomrConverter converter = new EPAT2RoomR();
