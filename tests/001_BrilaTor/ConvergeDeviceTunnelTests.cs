@@ -13,9 +13,8 @@ namespace Tests.BrilaTor
     public class ConvergeDeviceTunnelTests
     {
         /// <summary>
-        /// The tunnel throws on its socket thread when its connection ends, which under Mono ends
-        /// the test process (an explicit Disconnect there wakes the pending receive too), so the
-        /// test's connection stays open and its tunnel is not finalized.
+        /// Holds each test's connection and tunnel, so neither is closed or finalized while the
+        /// tests run.
         /// </summary>
         private static readonly List<object> Open = new List<object>();
 
@@ -89,6 +88,39 @@ namespace Tests.BrilaTor
             }
             Assert.Equal(reply, last);
             listener.Stop();
+        }
+
+        [Fact]
+        public void AUnitThatRefusesTheConnectionIsReportedGone()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var gone = new BlockingCollection<string>();
+            var tunnel = new ConvergeDeviceTunnel("127.0.0.1", port, "admin", "secret");
+            tunnel.DeviceDisconnected += message => gone.Add(message);
+
+            Assert.Equal(DataTunnelCommon.EStatusValue.ConnectionPending, tunnel.Connect());
+            string reason;
+            Assert.True(gone.TryTake(out reason, 15000), "the failed connect was not reported");
+        }
+
+        [Fact]
+        public void AUnitThatClosesTheConnectionIsReportedGone()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var gone = new BlockingCollection<string>();
+            var tunnel = new ConvergeDeviceTunnel("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, "admin", "secret");
+            tunnel.DeviceDisconnected += message => gone.Add(message);
+
+            tunnel.Connect();
+            listener.AcceptTcpClient().Close();
+            listener.Stop();
+            string reason;
+            Assert.True(gone.TryTake(out reason, 15000), "the closed connection was not reported");
+            Assert.False(tunnel.Connected);
         }
     }
 }

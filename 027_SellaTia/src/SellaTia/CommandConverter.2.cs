@@ -249,7 +249,8 @@ namespace SellaTia
                 else if (robj.PropertyID == 109)//BAUD_RATE
                 {
                     EPPT2RoomRCommon.EBaudRate equivalentEnumeration;
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.EP.EP_PV, true, out equivalentEnumeration);
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.EP.EP_PV, true, out equivalentEnumeration))
+                        return false;
                     byte[] values = E2RCommon.GetValueArrayFromString(((int)equivalentEnumeration).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (uint)values.Length;
                     robj.ValueArray = values;
@@ -751,9 +752,8 @@ namespace SellaTia
             if (robj.LocationID == null)
                 return false;
             bool success;
-            // The property lookup is passed the object number where the absolute form passes the
-            // object type; changing one without the other changes which property is resolved.
-            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromEPA(eobj.EPR.EPR_EPN, eobj.EPR.EPR_BN, eobj.EPR.EPR_PN, out success);
+            // The property lookup is passed the object type, as in the absolute form.
+            robj.PropertyID = E2RCommon.GetRoomrPropertyIdFromEPA(eobj.EPR.EPR_EPT, eobj.EPR.EPR_BN, eobj.EPR.EPR_PN, out success);
             robj.PropertyTypeID = E2RCommon.GetPropertyTypeIdFromPropertyId(robj.PropertyID);
             robj.GroupName = eobj.EPR.EPR_GN;
             if (!success)

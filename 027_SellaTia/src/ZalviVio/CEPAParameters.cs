@@ -109,7 +109,7 @@ namespace ZalviVio
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         /// <summary>
@@ -136,7 +136,7 @@ namespace ZalviVio
         {
             for (int i = 0; i < _Parameters.Length; i++)
             {
-                configString += String.Format("{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, _Parameters[i].ParameterNumber, _Properties[i].GetValue(this));
+                configString += String.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, SubBlockNumber, _Parameters[i].ParameterNumber, _Properties[i].GetValue(this));
             }
         }
 
@@ -158,7 +158,7 @@ namespace ZalviVio
                 {
                     if (_Parameters[i].ParameterNumber == parameterNumber)
                     {
-                        macrostring = String.Format("{0},{1}", prefix, _Properties[i].GetValue(this));
+                        macrostring = String.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, _Properties[i].GetValue(this));
                         break;
                     }
                 }
@@ -276,7 +276,7 @@ namespace ZalviVio
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -350,7 +350,7 @@ namespace ZalviVio
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Data.GetHashCode();
         }
 
         public virtual bool IsValid()

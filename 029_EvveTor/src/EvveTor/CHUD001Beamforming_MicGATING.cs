@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -541,11 +542,11 @@ namespace EvveTor
             this._HUD001Beamforming_MicGATING.RmrLabel == ((CHUD001Beamforming_MicGATING)other)._HUD001Beamforming_MicGATING.RmrLabel;
         }
         /// <summary>
-        /// Returns the hash code of the base object.
+        /// Returns the hash code of the ID, which Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
         /// <summary>
         /// Returns whether any of the current property values is valid.
@@ -593,10 +594,10 @@ namespace EvveTor
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)4, HUD001Beamforming_MicGATING_GATING_CHAIRMAN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)5, HUD001Beamforming_MicGATING_GATING_PA_ADAPT);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)6, HUD001Beamforming_MicGATING_GATING_ADAPT_AMB);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)7, HUD001Beamforming_MicGATING_GATING_AMB_LEVEL);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)8, HUD001Beamforming_MicGATING_GATING_OFF_ATTEN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)9, HUD001Beamforming_MicGATING_GATING_GATE_RATIO);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)10, HUD001Beamforming_MicGATING_GATING_HOLD_TIME);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)7, HUD001Beamforming_MicGATING_GATING_AMB_LEVEL);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)8, HUD001Beamforming_MicGATING_GATING_OFF_ATTEN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)9, HUD001Beamforming_MicGATING_GATING_GATE_RATIO);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)10, HUD001Beamforming_MicGATING_GATING_HOLD_TIME);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)11, HUD001Beamforming_MicGATING_GATING_DECAY_RATE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)14, (ushort)12, HUD001Beamforming_MicGATING_GATING_STATUS);
             
@@ -641,16 +642,16 @@ namespace EvveTor
                             macrostring = string.Format("{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_ADAPT_AMB);
                             break;
                         case 7:
-                            macrostring = string.Format("{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_AMB_LEVEL);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_AMB_LEVEL);
                             break;
                         case 8:
-                            macrostring = string.Format("{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_OFF_ATTEN);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_OFF_ATTEN);
                             break;
                         case 9:
-                            macrostring = string.Format("{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_GATE_RATIO);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_GATE_RATIO);
                             break;
                         case 10:
-                            macrostring = string.Format("{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_HOLD_TIME);
+                            macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_HOLD_TIME);
                             break;
                         case 11:
                             macrostring = string.Format("{0},{1}", prefix, HUD001Beamforming_MicGATING_GATING_DECAY_RATE);

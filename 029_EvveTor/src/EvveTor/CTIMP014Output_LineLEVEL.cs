@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace EvveTor
@@ -585,7 +586,7 @@ namespace EvveTor
         }
         public override int GetHashCode()
         {
-            int hashCode = base.GetHashCode();
+            int hashCode = ID.GetHashCode();
 
             return hashCode;
         }
@@ -616,12 +617,12 @@ namespace EvveTor
         {
             // The parameter numbers written here match the *_ParameterNumber constants. ID and
             // RmrLabel appear only in the prefix.
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 1, TIMP014Output_LineLEVEL_LEVEL_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 2, TIMP014Output_LineLEVEL_LEVEL_MUTE);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 3, TIMP014Output_LineLEVEL_LEVEL_POLARITY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 4, TIMP014Output_LineLEVEL_LEVEL_MICLINE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 8, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 7, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+            configString += string.Format(CultureInfo.InvariantCulture, "{0}{1},{2},{3}\r\n", configBeginning, 1, 8, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 9, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY);
             configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, 1, 10, TIMP014Output_LineLEVEL_LEVEL_LABEL);
         }
@@ -648,7 +649,7 @@ namespace EvveTor
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_GAIN);
                         break;
                     case 2:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MUTE);
@@ -660,10 +661,10 @@ namespace EvveTor
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MICLINE);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN);
                         break;
                     case 8:
-                        macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
+                        macrostring = string.Format(CultureInfo.InvariantCulture, "{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN);
                         break;
                     case 9:
                         macrostring = string.Format("{0},{1}", prefix, TIMP014Output_LineLEVEL_LEVEL_DIG_CPY);
@@ -708,9 +709,9 @@ namespace EvveTor
             payload += C1Packet.ConvertNumberToString( this.TIMP014Output_LineLEVEL_LEVEL_MICLINE, TIMP014Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize, this.TIMP014Output_LineLEVEL_LEVEL_MICLINE.ToString().Length);
             payload += C1Packet.ConvertNumberToString( this.TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN, TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize, this.TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN.ToString().Length);
             payload += C1Packet.ConvertNumberToString( this.TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN, TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize, this.TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-            // The two text fields are appended as they are, without width padding.
-            payload += this.TIMP014Output_LineLEVEL_LEVEL_DIG_CPY;
-            payload += this.TIMP014Output_LineLEVEL_LEVEL_LABEL;
+            // The two text fields are padded with NUL to their widths.
+            payload += this.TIMP014Output_LineLEVEL_LEVEL_DIG_CPY.PadRight((int)TIMP014Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize, '\0');
+            payload += this.TIMP014Output_LineLEVEL_LEVEL_LABEL.PadRight((int)TIMP014Output_LineLEVEL_LEVEL_LABEL_MaxParameterSize, '\0');
         }
 
         /// <summary>
