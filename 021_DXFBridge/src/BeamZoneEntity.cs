@@ -377,8 +377,8 @@ namespace DXFBridge
         /// <summary>
         /// Yields points from startAngle to endAngle in radians, in steps of (end - start) /
         /// numberOfPoints. Floating-point accumulation can drop the final endpoint. If the span is
-        /// negative, nothing is returned; if it is zero, only the start point is returned. The radius parameter
-        /// is ignored in favour of this.Radius.
+        /// negative, nothing is returned; if it is zero, only the start point is returned. The
+        /// radius parameter is ignored in favour of this.Radius.
         /// </summary>
         private IEnumerable<Vector3> GetPointsOfArch(
         int numberOfPoints,

@@ -37,18 +37,18 @@ namespace DanteController.Business.Adapter.DanteProperties
                             evt.Type = EventType.CLOCK;
                             Event.EventLogManager.AddEvent(evt);
                         }
-                    else
-                        if (d.ClockStatus.IsClockMaster)
-                    {
-                        d.ClockStatus.IsClockMaster = false;
+                        else
+                            if (d.ClockStatus.IsClockMaster)
+                        {
+                            d.ClockStatus.IsClockMaster = false;
 
-                        DanteController.Model.EventLog.Event evt = new DanteController.Model.EventLog.Event();
-                        evt.DeviceName = d.DeviceInfo.Name;
+                            DanteController.Model.EventLog.Event evt = new DanteController.Model.EventLog.Event();
+                            evt.DeviceName = d.DeviceInfo.Name;
 
-                        evt.Description = Help.GetUIString("DEMOTION_FROM_CLOCK_PRIMARY");
-                        evt.Type = EventType.GENERAL;
-                        Event.EventLogManager.AddEvent(evt);
-                    }
+                            evt.Description = Help.GetUIString("DEMOTION_FROM_CLOCK_PRIMARY");
+                            evt.Type = EventType.GENERAL;
+                            Event.EventLogManager.AddEvent(evt);
+                        }
                     }
                 }
             }
