@@ -438,7 +438,7 @@ namespace ObroNia
 					if (tuple != null)
 					{
 						// Conditions that select box commands over the VoIP config command.
-						if ((tuple.Item1 == (Constants.EDataType)1104 && tuple.Item2 != (Constants.EDataType)1113) ||
+						if ((tuple.Item1 == (Constants.EDataType)1104 && tuple.Item2 != (Constants.EDataType)1113) &&
 							(tuple.Item1 == (Constants.EDataType)1104 && tuple.Item2 != (Constants.EDataType)1147) ||
 							(tuple.Item1 == (Constants.EDataType)1147 && tuple.Item2 != (Constants.EDataType)1147))
 						{
