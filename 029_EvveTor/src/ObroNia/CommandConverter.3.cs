@@ -206,7 +206,6 @@ namespace ObroNia
                 decimal epn = 0;
                 ushort epr = E2RCommon.ConvertGroupNameToSystemNumbering(Kernel, vtable,
                     eobj.EP.EP_GN, ref epn, out foundTimpDeviceType, ref subObject, ref subObjLocID, eobj.EP.EP_BN);
-                subObject = false;
                 eobj.EP.EP_EPT = epr;
                 eobj.EP.EP_EPN = epn;
                 // An EPT of zero after the lookup means the group name was not resolved.
