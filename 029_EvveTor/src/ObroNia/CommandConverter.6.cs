@@ -356,6 +356,10 @@ namespace ObroNia
             commandNotSupported = false;
             var AA = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT, eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
             var locid = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, false, AA.Item1, AA.Item2, AA.Item3, 0);
+            if (locid == null)
+            {
+                return false;
+            }
 
             // Each cast below must match the object kind tested beside it, or it throws.
             var ROBJ = Kernel.GetLocalObject(locid);
