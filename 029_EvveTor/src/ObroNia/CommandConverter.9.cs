@@ -387,7 +387,7 @@ namespace ObroNia
          CFILETXCmd epaobj = new CFILETXCmd();
          epaobj.SetEPACommandPayload(packet.PayloadData);
                      
-         EPAT2RoomR.EUploadDownloadFileTypes ft = EPAT2RoomR.EUploadDownloadFileTypes.Application;
+         EPAT2RoomR.EUploadDownloadFileTypes ft = (EPAT2RoomR.EUploadDownloadFileTypes)MyConvert.ToInt32(epaobj.FILETX.FILETX_FT);
          switch (ft)
          {
             case EPAT2RoomR.EUploadDownloadFileTypes.Application:
