@@ -565,7 +565,7 @@ namespace ObroNia
 			{
                 if (index > 0 && robj.LocationID.IDNode[index].Type == 1095u)
 				{
-					deviceNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
+					deviceNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 2];
 				}
             }
 
