@@ -34,6 +34,10 @@ namespace ObroNia
             }
 
             CVTableDevice o = VTable.VTableDevice.Where(x => x.Name == devName).FirstOrDefault();
+            if (o == null)
+            {
+                return retVal;
+            }
             CEthernetValues v = null;
             // The first field selects which interface block is written. An unrecognised type
             // leaves v null, so the whole row is ignored without error.
