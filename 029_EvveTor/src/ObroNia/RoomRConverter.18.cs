@@ -445,9 +445,12 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws outside the try and is not
-            // turned into a partial failure.
-            if (eobjs.Count > 0) E2RCommon._TelcoRxs.Add(configName, eobjs);
+            if (eobjs.Count > 0)
+            {
+                // An existing list under this name is replaced, so the last call with it wins.
+                if (E2RCommon._TelcoRxs.ContainsKey(configName)) E2RCommon._TelcoRxs.Remove(configName);
+                E2RCommon._TelcoRxs.Add(configName, eobjs);
+            }
             return o;
         }
 
