@@ -479,7 +479,7 @@ namespace ObroNia
                         {
                             msg = string.Empty;
                             tmp = MyConvert.ToUInt16((EPPT2RoomRCommon.MyFormat("{0}{1,2:D2}", devkit.DID, i + 1)));
-                            setlist.Add(new Tuple<ushort, ushort>((ushort)42, tmp));
+                            matlist.Add(new Tuple<ushort, ushort>((ushort)42, tmp));
                             new CHUD001Bluetooth_Exp_Rx { ID = tmp }.GetEPAConfigString(ref msg);
                             WriteToFile(fs, msg, false);
                         }
