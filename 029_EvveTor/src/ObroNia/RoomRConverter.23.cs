@@ -416,7 +416,7 @@ namespace ObroNia
                         // 0, PN 3 and PV 1 the row reads "1,2,0,3,1".
                         WriteToFile(fsGatingGroup, EPPT2RoomRCommon.MyFormat("1,{1},{2},{3},{4}", configString, item.GGMIC_GGN, item.GGMIC_BN, item.GGMIC_PN, item.GGMIC_PV), true);
                     }
-                    success = FinishFile(fsGatingGroup, _GatingGroupConfigTableEnd, ref error);
+                    success = FinishFile(fsGatingGroup, _GatingGroupConfigTableEnd, ref error) && success;
                 }
                 else
                 {
