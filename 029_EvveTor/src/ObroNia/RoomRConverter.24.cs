@@ -34,14 +34,13 @@ namespace ObroNia
                             if (action.EventCommand.Cmd != null && action.EventCommand.CmdLength >= 1)
                             {
                                 var serialCommand = string.Empty;
-                                // The result replaces ret on every action, so only the last call's
-                                // result reaches FinishFile's caller, and FinishFile then
-                                // overwrites it too.
+                                // A false result stays in ret through the later actions and
+                                // FinishFile, so it reaches the caller.
                                 ret = GetMacroString(
                                     GetCommandFromByteArray(action.EventCommand.Cmd), 
                                     ref serialCommand, 
                                     ref error, 
-                                    false);
+                                    false) && ret;
                                 // This keeps only the text after the first comma of the macro
                                 // string. If there is no comma, IndexOf returns -1, the start
                                 // index becomes 0 and the whole string is kept.
@@ -86,7 +85,7 @@ namespace ObroNia
                                     GetCommandFromByteArray(action.EventCommand.Cmd),
                                     ref serialCommand,
                                     ref error,
-                                    false);
+                                    false) && ret;
                                 serialCommand = serialCommand.Substring(serialCommand.IndexOf(',') + 1);
 
                                 // This uses the same status rule as the open-controller block:
@@ -126,7 +125,7 @@ namespace ObroNia
                                     GetCommandFromByteArray(action.EventCommand.Cmd),
                                     ref macroLine,
                                     ref error,
-                                    true);
+                                    true) && ret;
                                 // Trimming matters here because the line is either checked for the
                                 // macro prefix or written verbatim as the body of a new macro
                                 // file.
@@ -139,10 +138,10 @@ namespace ObroNia
                                 // instead.
                                 if (!macro.Contains(_MacroFilePrefix))
                                 {
-                                    ret = CreateMacroForGpioLogicInputCommand(file, action.EventID, (Utahsystem.EEventType)action.EventType,
-                                        macroLine, ref error, out macro);
-                                    if (!ret)
+                                    if (!CreateMacroForGpioLogicInputCommand(file, action.EventID, (Utahsystem.EEventType)action.EventType,
+                                        macroLine, ref error, out macro))
                                     {
+                                        ret = false;
                                         // This leaves only the loop over logic-input actions. The
                                         // current GPIO file is still finished below.
                                         break;
@@ -174,15 +173,15 @@ namespace ObroNia
                 }
                 else
                 {
-                    // FinishFile still runs below with a null stream, and its result replaces this
-                    // false.
+                    // FinishFile still runs below with a null stream, and this false is kept
+                    // whatever it returns.
                     ret = false;
                     error = EPAT2RoomR.EErrorCodes.FileCreationFailed;
 
                 }
 
                 // Any failure to finish a file stops the remaining GPIO files.
-                ret = FinishFile(fileStream, _MacroTableEnd, ref error);
+                ret = FinishFile(fileStream, _MacroTableEnd, ref error) && ret;
                 if (!ret)
                 {
                     break;
