@@ -618,7 +618,7 @@ namespace ObroNia
         }
 
         /// <summary>
-        /// Maps a week-of-month ordinal to a day-of-month range. Last shares its start with Fourth
+        /// Maps a week-of-month ordinal to a day-of-month range. Last starts at day 23
         /// and runs to 31. Specific uses day, formatted with en-US. Any other value gives an empty
         /// string.
         /// </summary>
@@ -632,13 +632,13 @@ namespace ObroNia
                     days = "1-7";
                     break;
                 case EMonthlyRecurrenceType.Second:
-                    days = "8-15";
+                    days = "8-14";
                     break;
                 case EMonthlyRecurrenceType.Third:
-                    days = "16-22";
+                    days = "15-21";
                     break;
                 case EMonthlyRecurrenceType.Fourth:
-                    days = "23-29";
+                    days = "22-28";
                     break;
                 case EMonthlyRecurrenceType.Last:
                     days = "23-31";
