@@ -365,7 +365,7 @@ namespace ObroNia
                         uint gpioNumber = MyConvert.ToUInt32(index + (12 * (instance - 1)));
                         d = new CVTablePlink(d) { Type = MyConvert.ToUInt16(Constants.EDataType.eGPIOInput), ID = MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(meta, gpioNumber)) };
                         lstDevices.Add(d);
-                        d = new CVTablePlink(d) { Type = MyConvert.ToUInt16(Constants.EDataType.eGPIOInput), ID = MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(meta, gpioNumber)) };
+                        d = new CVTablePlink(d) { Type = MyConvert.ToUInt16(Constants.EDataType.EtGDIOOutput), ID = MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(meta, gpioNumber)) };
                         lstDevices.Add(d);
                         index++;
                     }
