@@ -387,8 +387,9 @@ namespace RenroNor
         CFILETXCmd epaObj = new CFILETXCmd();
         epaObj.SetEPACommandPayload(packet.PayloadData);
 
-        // The switch below runs on this local value, not on a field read from the payload.
-        EUploadDownloadFileTypes fileType = EUploadDownloadFileTypes.Application;
+        // The file type is read from the payload as an integer and cast, so a value with no
+        // matching enum member goes to the default case.
+        EUploadDownloadFileTypes fileType = (EUploadDownloadFileTypes)MyConvert.ToInt32(epaObj.FILETX.FILETX_FT);
 
         switch (fileType)
         {
