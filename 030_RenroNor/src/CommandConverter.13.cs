@@ -454,9 +454,9 @@ namespace RenroNor
                         var roomrTarget = E2RCommon.GetE2rFromR2E(epaParameter);
                         if (roomrTarget != null)
                         {
-                            if (roomrTarget.Item1 == EObject.eTimpDevice && roomrTarget.Item2 != EObject.eVOIPLine &&
-                                roomrTarget.Item1 == EObject.eTimpDevice && roomrTarget.Item2 != EObject.eVOIPDevice &&
-                                roomrTarget.Item1 == EObject.eVOIPDevice && roomrTarget.Item2 != EObject.eVOIPDevice)
+                            if ((roomrTarget.Item1 == EObject.eTimpDevice && roomrTarget.Item2 != EObject.eVOIPLine) &&
+                                (roomrTarget.Item1 == EObject.eTimpDevice && roomrTarget.Item2 != EObject.eVOIPDevice) ||
+                                (roomrTarget.Item1 == EObject.eVOIPDevice && roomrTarget.Item2 != EObject.eVOIPDevice))
                             {
                                 string voipDeviceName = GetDeviceNameFromSetValue(robj);
                                 CBOXCmd[] voipBox = null;
