@@ -543,6 +543,10 @@ namespace RenroNor
             var epAData = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT, eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
             var roomrLocID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, false, epAData.Item1, epAData.Item2, epAData.Item3, decimal.Zero,
                                                      (ushort)0);
+            if (roomrLocID == null)
+            {
+                return false;
+            }
             var mic = Kernel.GetLocalObject(roomrLocID);
             // The location's first ID node selects which single-element array receives the object.
             // An unlisted ObjectID fills no array but still returns true. The cast throws if the
