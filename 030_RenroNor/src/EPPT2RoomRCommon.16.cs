@@ -290,10 +290,11 @@ namespace RenroNor
         /// </summary>
         internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CMeterCmd robj, ref DaldaVan.CMETERTABLECmd eobj, RmrProtocol_V10.CKernel kernel, RmrProtocol_V10.CVTable vtable)
         {
+            var ne = robj.Count;
             for (int i = 0; i < robj.Count; i++)
             {
-                // Meters with an empty location are skipped, yet METERTABLE_NE still counts them
-                // through robj.Count.
+                // Meters with an empty location are skipped and are not counted in
+                // METERTABLE_NE.
                 if ((robj.Meter[i].LocationID.IDNode.Length != 0))
                 {
                     RmrProtocol_V10.CIDNode iDNode = robj.Meter[i].LocationID.IDNode[robj.Meter[i].LocationID.IDNode.Length - 1];
@@ -313,11 +314,13 @@ namespace RenroNor
                     ushort epasepn = (sernumber == string.Empty) ? MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(robj.Meter[i].LocationID.IDNode[0].ObjectID, kernel), iDNode.ObjectID + 1)) : GetSepnFromVTable(robj.Meter[i].LocationID, sernumber, kernel, vtable);
                     eobj.METERTABLE.METERTABLE_PV += MyFormat("{0} {1} {2} ", epanode, epasepn, robj.Meter[i].MeterType);
                 }
+                else
+                    ne--;
             }
             ThrowNotImplementedException("CopyRoomRCmdToEPACmd(CMeterCmd)", "Meter Table = " + eobj.METERTABLE.METERTABLE_PV, Slf.LogLevel.DEBUG);
             eobj.METERTABLE.METERTABLE_MSG = robj.Message;
             eobj.METERTABLE.METERTABLE_MSGL = eobj.METERTABLE.METERTABLE_MSG.Length;
-            eobj.METERTABLE.METERTABLE_NE = robj.Count;
+            eobj.METERTABLE.METERTABLE_NE = ne;
             // Trimming removes the trailing space that each meter entry adds, so the length set
             // next matches the trimmed text.
             eobj.METERTABLE.METERTABLE_PV = eobj.METERTABLE.METERTABLE_PV.Trim();
