@@ -502,7 +502,7 @@ namespace RenroNor
 
             if (cidNodeObj.Type == 1014u && (lastIndex > 0) && (robj.LocationID.IDNode[lastIndex].Type == 1095u))
             {
-                epObj = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
+                epObj = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 2];
             }
 
             tupleEndpoint = GetEPAParameterNumberFromRoomr(
@@ -511,6 +511,11 @@ namespace RenroNor
                 epObj.Type,
                 cidNodeObj.ObjectID,
                 true);
+            if (tupleEndpoint == null)
+            {
+                eobj = new DaldaVan.CSTACKCmd[0];
+                return;
+            }
             eobj[0].STACK.STACK_BN = tupleEndpoint.Item2;
             eobj[0].STACK.STACK_PN = tupleEndpoint.Item3;
 
@@ -521,7 +526,7 @@ namespace RenroNor
             }
 
 
-            if (robj.PropertyID == 303u)
+            else if (robj.PropertyID == 303u)
             {
                 eobj[0].STACK.STACK_PV = GetNtpClockMaster(GetValueFromValueArray(robj.ValueArray, robj.PropertyTypeID), kernel).ToString();
             }
