@@ -1620,9 +1620,13 @@ namespace RenroNor
 								handled = true;
 								break;
 							case EDataType.VOIP_PHONE:
-								// dev is dereferenced without a null check, unlike VOIP_BASE
-								// above. Phones match on their ID field against the zero-based epn
+								// As with VOIP_BASE above, nothing is looked up without TIMP device
+								// props. Phones match on their ID field against the zero-based epn
 								// instead of on the last IDNode.
+								if (dev == null)
+								{
+									break;
+								}
 								foreach (CVoipPhone vp in dev.VoipBase.VoipPhone)
 								{
 									if (epn == 0 || (uint)(epn - 1) == vp.ID && PDevLocationId.IDNode[0].ObjectID == vp.LocationID.IDNode[0].ObjectID)
@@ -1635,8 +1639,12 @@ namespace RenroNor
 								handled = true;
 								break;
 							case EDataType.VOIP_SKYPE_PHONE:
-								// This dereferences dev in the same way. Skype phones match on ID
+								// This treats a missing dev in the same way. Skype phones match on ID
 								// against the zero-based epn.
+								if (dev == null)
+								{
+									break;
+								}
 								foreach (CVoipSkypePhone vsp in dev.VoipSkypeBase.VoipSkypePhone)
 								{
 									if (epn == 0 || (uint)(epn - 1) == vsp.ID && PDevLocationId.IDNode[0].ObjectID == vsp.LocationID.IDNode[0].ObjectID)
