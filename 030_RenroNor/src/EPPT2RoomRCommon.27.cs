@@ -45,6 +45,7 @@ namespace RenroNor
             else
             {
                 ThrowNotImplementedException("GetRoomrPropertyIdFromEPA", EPPT2RoomRCommon.MyFormat("ept {0} bn {1} pn {2} not implemented",ept,bn,pn), LogLevel.CRITICAL);
+                supported = false;
             }
 
             return roomrObjectIndex;
