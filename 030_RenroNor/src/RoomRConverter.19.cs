@@ -76,8 +76,8 @@ namespace RenroNor
                 // A state of 0 produces no entry; only non-zero states are recorded.
                 if (truthConfig.TruthConfigState != 0)
                 {
-                // None of these lookups is checked for null and nothing here catches, so a missing
-                // device, preset or channel throws and stops the whole table.
+                // A missing device, preset or channel marks the conversion as partial and skips
+                // this entry.
                 var device = E2RCommon.GetTimpDevFromIdNode(truthConfig.CameraPresetLocationID.IDNode[0], Kernel);
                 var presset = Kernel.GetLocalObject(truthConfig.CameraPresetLocationID) as CCameraPreset;
                 var channelType = E2RCommon.GetEPAEndPointTypeFromRoomr(truthConfig.ControllerLocationID.IDNode[truthConfig.ControllerLocationID.IDNode.Length - 1].Type);
@@ -109,15 +109,15 @@ namespace RenroNor
                     Array.Resize(ref llNodes, llNodes.Length - 1);
                     ll.IDNode = llNodes;
 
-                    // Only the first physical room is searched for the controller channel.
-                    chan = Kernel.PhysicalRooms[0].GetLocalObject(ll) as IRChannel;
+                    // Every physical room is searched for the controller channel.
+                    chan = FindControllerChannel(ll);
                     //get the new serial number and sepn
                     serialNum = E2RCommon.GetSerialNumberFromParent(ll, Kernel);
                     sepn = E2RCommon.GetSepnFromVTable(ll, serialNum, Kernel, VTable);
                 }
                 else
                 {
-                    chan = Kernel.PhysicalRooms[0].GetLocalObject(truthConfig.ControllerLocationID) as IRChannel;
+                    chan = FindControllerChannel(truthConfig.ControllerLocationID);
 
                 }
 
@@ -125,6 +125,11 @@ namespace RenroNor
 
                 // Duplicate keys are expected: several sub-nodes of one virtual channel resolve to
                 // the same parent channel, serial number and sepn, so they land on one entry.
+                if (device == null || presset == null || chan == null)
+                {
+                    error = EErrorCodes.PartialConversionFailed;
+                    continue;
+                }
                 var key = new Tuple<string, uint, ushort, uint, string, bool>(device.Name, presset.ID + 1, channelType, sepn, chan.ChannelName, flagivelvirtual);
 
 
@@ -153,6 +158,17 @@ namespace RenroNor
 
 
             return rval;
+        }
+
+        private IRChannel FindControllerChannel(CLocationID locID)
+        {
+            foreach (var room in Kernel.PhysicalRooms)
+            {
+                var found = room.GetLocalObject(locID) as IRChannel;
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         private string CreateTruthState(short truthConfigState, CLocationID locID)
