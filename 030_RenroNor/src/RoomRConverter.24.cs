@@ -3,6 +3,7 @@ using RmrProtocol_V10;
 using Slf;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DaldaVan;
 using static RmrProtocol_V10.CKernel;
 
@@ -696,9 +697,8 @@ namespace RenroNor
         private bool PhoneIsAllocated(CVoipPhone phone)
         {
             var isAllocated = false;
-            // Only the first physical room is searched, so a phone used only in a later room
-            // counts as unallocated and gets no user agent.
-            foreach (var sbr in Kernel.PhysicalRooms[0].Subrooms)
+            // Every physical room is searched, so a phone used in any room counts as allocated.
+            foreach (var sbr in Kernel.PhysicalRooms.SelectMany(r => r.Subrooms))
             {
                 foreach (var config in sbr.AudioConfigurations)
                 {
