@@ -669,15 +669,13 @@ namespace RenroNor
                         // their own line breaks.
                         WriteToFile(fs, EPPT2RoomRCommon.MyFormat("1,{1},{2},{3},{4}", configString, ggmic.GGMIC_GGN, ggmic.GGMIC_BN, ggmic.GGMIC_PN, ggmic.GGMIC_PV), true);
                     }
-                    // success is overwritten for every group, so the value returned reflects only
-                    // the last file; an earlier failure is lost unless FinishFile also sets error,
-                    // and the loop keeps going after a failed file.
-                    success = FinishFile(fs, _GatingGroupConfigTableEnd, ref error);
+                    // A failed file keeps success false; later groups are still written and
+                    // cannot reset it.
+                    success = FinishFile(fs, _GatingGroupConfigTableEnd, ref error) && success;
                 }
                 else
                 {
-                    // Creation failure does not stop the loop either; later groups are still
-                    // written and may reset success to true.
+                    // Creation failure does not stop the loop; later groups are still written.
                     success = false;
                     error = EPAT2RoomR.EErrorCodes.FileCreationFailed;
                 }
