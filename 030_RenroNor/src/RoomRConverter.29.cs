@@ -16,8 +16,8 @@ namespace RenroNor
         private bool WriteMacrosToFile(ref EPAT2RoomR.EErrorCodes error)
         {
             bool retVal = true;
-            // One file is written per macro group, named by its key. If several files fail, the
-            // result reflects only the last one, because a later success overwrites retVal.
+            // One file is written per macro group, named by its key. A failed file keeps retVal
+            // false; a later success does not overwrite it.
             foreach (KeyValuePair<string, List<string>> pair in _Macros)
             {
                 FileStream fs = CreateFile(pair.Key, "", _MacroHeader, _MacroTableStart, _MacroTableHeader);
@@ -25,7 +25,7 @@ namespace RenroNor
                 if (fs != null)
                 {
                     foreach (string macro in pair.Value) WriteToFile(fs, macro, true);
-                    retVal = FinishFile(fs, _MacroTableEnd, ref error);
+                    retVal = FinishFile(fs, _MacroTableEnd, ref error) && retVal;
                 }
                 else
                 {
@@ -340,7 +340,7 @@ namespace RenroNor
         {
             // A missing version on the first box counts as 8.3 or later, so the extra group-11
             // stack settings are written. Otherwise the text must begin "major.minor"; for example
-            // "8.3.1" passes and "9.0" does not, because only major 8 is accepted. A version with
+            // "8.3.1" and "9.0" pass and "8.2" does not. A version with
             // no dot or with non-numeric parts throws.
             if (String.IsNullOrEmpty(VTable.VTableDevice[0].Version))
             {
@@ -352,7 +352,7 @@ namespace RenroNor
             Int32 major = Convert.ToInt32(fields[0]);
             Int32 minor = Convert.ToInt32(fields[1]);
 
-            if (major == 8 && minor >= 3)
+            if (major > 8 || (major == 8 && minor >= 3))
             {
                 retVal = true;
             }
@@ -480,16 +480,16 @@ namespace RenroNor
                         foreach (CEventAction robj in rec.Value)
                         {
                             // An event is written once for each action that has its ID, across all
-                            // action groups. Only the last result is kept, and FinishFile then
-                            // overwrites it.
+                            // action groups. Any failed line makes the result false, and the
+                            // result of FinishFile does not clear it.
                             if (evtobj.Value.ID == robj.EventID)
                             {
-                                retVal = WriteTimedEventLine(fs, evtobj.Value, robj, ref error);
+                                retVal = WriteTimedEventLine(fs, evtobj.Value, robj, ref error) && retVal;
                             }
                         }
                     }
                 }
-                retVal = FinishFile(fs, _TimersTableEnd, ref error);
+                retVal = FinishFile(fs, _TimersTableEnd, ref error) && retVal;
             }
             else
             {
