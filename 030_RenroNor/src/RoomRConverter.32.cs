@@ -747,7 +747,7 @@ namespace RenroNor
         {
             string daysRange = string.Empty;
             // FIRST through FOURTH and LAST map to fixed day-of-month windows. The windows are not
-            // all seven days long: SECOND spans 8-15, and LAST overlaps FOURTH with 23-31. DAY
+            // all seven days long: LAST spans 23-31 and overlaps FOURTH. DAY
             // uses the given day number. An unknown value returns an empty string.
             switch ((Common.Utahsystem.EMonthlyRecurrenceType)monthlyRecurranceType)
             {
@@ -755,13 +755,13 @@ namespace RenroNor
                     daysRange = "1-7";
                     break;
                 case Common.Utahsystem.EMonthlyRecurrenceType.SECOND:
-                    daysRange = "8-15";
+                    daysRange = "8-14";
                     break;
                 case Common.Utahsystem.EMonthlyRecurrenceType.THIRD:
-                    daysRange = "16-22";
+                    daysRange = "15-21";
                     break;
                 case Common.Utahsystem.EMonthlyRecurrenceType.FOURTH:
-                    daysRange = "23-29";
+                    daysRange = "22-28";
                     break;
                 case Common.Utahsystem.EMonthlyRecurrenceType.LAST:
                     daysRange = "23-31";
