@@ -699,7 +699,7 @@ namespace RenroNor
 
                     cpGpioField = new Rmr.CVTablePlink(cpGpioField)
                     {
-                        Type = ToUInt16(EDataType.INPUT_PORT),
+                        Type = ToUInt16(EDataType.CGpioOutput),
                         ID = ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(did, outputIndexTracker++)),
                         LocationID = new Rmr.CLocationID(cpgpio.GPIOPin[portCntr + 12].LocationID)
                     };
