@@ -483,8 +483,8 @@ namespace RenroNor
 		}
 		/// <summary>
 		/// Normalises the node array of a location. If the last non-null node is not in the final
-		/// slot, the array is cut to a length equal to that node's index. Example: [a, b, null,
-		/// null] has last index 1, so it becomes [a]. An array whose final slot is non-null is left
+		/// slot, the array is cut to a length of that node's index plus one. Example: [a, b, null,
+		/// null] has last index 1, so it becomes [a, b]. An array whose final slot is non-null is left
 		/// as is. An all-null or empty array becomes one default node.
 		/// </summary>
 		private void FixLocationIDs(ref CLocationID locId)
@@ -502,7 +502,7 @@ namespace RenroNor
 				if (lastIndex5 != locId.IDNode.Length - 1)
 				{
 					CIDNode[] tempLocIds = locId.IDNode;
-					Array.Resize<CIDNode>(ref tempLocIds, lastIndex5);
+					Array.Resize<CIDNode>(ref tempLocIds, lastIndex5 + 1);
 					locId.IDNode = tempLocIds;
 				}
 			}
