@@ -50,7 +50,7 @@ namespace RenroNor
             Moble_Tx = 37,
             HMicrophone = 38,
             HProcessing = 39,
-            HOutput = 10,
+            HOutput = 40,
             HSpeaker = 41,
             Bluetooth_Expander_Rx = 42,
             Bluetooth_Expander_Tx = 43,
