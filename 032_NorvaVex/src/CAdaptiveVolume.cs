@@ -483,7 +483,7 @@ namespace NorvaVex
         // This will check whether the data is valid
         virtual public bool IsValid()
         {
-            return ( IsValidAdaptiveVolumeRatio(_AdaptiveVolume.AdaptiveVolumeRatio) || IsValidID(_AdaptiveVolume.ID) || IsValidFutureData(_AdaptiveVolume.FutureData) || IsValidFutureDataLength(_AdaptiveVolume.FutureDataLength) || IsValidEnable(_AdaptiveVolume.Enable) || IsValidGain(_AdaptiveVolume.Gain) || IsValidThreshold(_AdaptiveVolume.Threshold));
+            return ( IsValidAdaptiveVolumeRatio(_AdaptiveVolume.AdaptiveVolumeRatio) && IsValidID(_AdaptiveVolume.ID) && IsValidFutureData(_AdaptiveVolume.FutureData) && IsValidFutureDataLength(_AdaptiveVolume.FutureDataLength) && IsValidEnable(_AdaptiveVolume.Enable) && IsValidGain(_AdaptiveVolume.Gain) && IsValidThreshold(_AdaptiveVolume.Threshold));
         }
 
         // This will Get the information and build the SPayload that can be used to send it.
@@ -580,6 +580,7 @@ namespace NorvaVex
                 {
                     // A short or malformed payload ends here. Fields read before the failure keep
                     // their new values.
+                    _SendNotification = true;
                     retVal = false;
                 }
             }
