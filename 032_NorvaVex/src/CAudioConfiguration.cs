@@ -242,7 +242,6 @@ namespace NorvaVex
             if ((localObj != null) && (localObj is CAudioConfiguration))
             {
                 retVal = base.SetValue(locationid, propertyid, value);
-                retVal = true;
             }
             return retVal;
         }
