@@ -769,6 +769,8 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     retval = false;
                 }
             }
