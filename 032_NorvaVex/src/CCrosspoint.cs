@@ -1174,15 +1174,15 @@ namespace NorvaVex
         /* implemented by Object and Packet classes to ensure the values are inside the required ranges */
         public virtual Boolean IsValid()
         {
-            return (this.IsValidID(this._Crosspoint.ID) ||
-                this.IsValidAttenuation(this._Crosspoint.Attenuation) ||
-                this.IsValidMute(this._Crosspoint.Mute) ||
-                this.IsValidFutureData(this._Crosspoint.FutureData) ||
-                this.IsValidFutureDataLength(this._Crosspoint.FutureDataLength) ||
-                this.IsValidInputRoutableType(this._Crosspoint.InputRoutableType) ||
-                this.IsValidOutputRoutableType(this._Crosspoint.OutputRoutableType) ||
-                this.IsValidInputChannelID(this._Crosspoint.InputChannelID) ||
-                this.IsValidOutputChannelID(this._Crosspoint.OutputChannelID) ||
+            return (this.IsValidID(this._Crosspoint.ID) &&
+                this.IsValidAttenuation(this._Crosspoint.Attenuation) &&
+                this.IsValidMute(this._Crosspoint.Mute) &&
+                this.IsValidFutureData(this._Crosspoint.FutureData) &&
+                this.IsValidFutureDataLength(this._Crosspoint.FutureDataLength) &&
+                this.IsValidInputRoutableType(this._Crosspoint.InputRoutableType) &&
+                this.IsValidOutputRoutableType(this._Crosspoint.OutputRoutableType) &&
+                this.IsValidInputChannelID(this._Crosspoint.InputChannelID) &&
+                this.IsValidOutputChannelID(this._Crosspoint.OutputChannelID) &&
                 this.IsValidCrosspointType(this._Crosspoint.CrosspointType));
         }
 
@@ -1333,6 +1333,7 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    this._SendNotification = true;
                     success = false;
                 }
             }
