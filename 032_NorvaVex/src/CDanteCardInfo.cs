@@ -1224,7 +1224,7 @@ namespace NorvaVex
 
 		public virtual bool IsValid()
 		{
-			return (IsValidName(_DanteCardInfo.Name) || IsValidIPAddress(_DanteCardInfo.IPAddress) || IsValidMacAddress(_DanteCardInfo.MacAddress) || IsValidID(_DanteCardInfo.ID) || IsValidLinkStatus(_DanteCardInfo.LinkStatus) || IsValidChannelCount(_DanteCardInfo.ChannelCount) || IsValidFutureData(_DanteCardInfo.FutureData) || IsValidFutureDataLength(_DanteCardInfo.FutureDataLength) || IsValidSecondaryIPAddress(_DanteCardInfo.SecondaryIPAddress) || IsValidSecondaryMacAddress(_DanteCardInfo.SecondaryMacAddress) || IsValidSecondaryLinkStatus(_DanteCardInfo.SecondaryLinkStatus));
+			return (IsValidName(_DanteCardInfo.Name) && IsValidIPAddress(_DanteCardInfo.IPAddress) && IsValidMacAddress(_DanteCardInfo.MacAddress) && IsValidID(_DanteCardInfo.ID) && IsValidLinkStatus(_DanteCardInfo.LinkStatus) && IsValidChannelCount(_DanteCardInfo.ChannelCount) && IsValidFutureData(_DanteCardInfo.FutureData) && IsValidFutureDataLength(_DanteCardInfo.FutureDataLength) && IsValidSecondaryIPAddress(_DanteCardInfo.SecondaryIPAddress) && IsValidSecondaryMacAddress(_DanteCardInfo.SecondaryMacAddress) && IsValidSecondaryLinkStatus(_DanteCardInfo.SecondaryLinkStatus));
 		}
 
 		#region Common Object Methods
@@ -1373,6 +1373,7 @@ namespace NorvaVex
 					// the throw keep their new values, so the object may be partly updated when
 					// false is returned.
 					result = false;
+					if(!sendNotifications) _SendNotification = true;
 				}
 			}
 			else
