@@ -555,7 +555,14 @@ namespace NorvaVex
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = _Delay.ID.GetHashCode();
+                hash = (hash * 31) + _Delay.FutureDataLength.GetHashCode();
+                hash = (hash * 31) + _Delay.Enable.GetHashCode();
+                hash = (hash * 31) + _Delay.DelayTiming.GetHashCode();
+                return hash;
+            }
         }
 
         /// <summary>
@@ -563,10 +570,10 @@ namespace NorvaVex
         /// </summary>
         virtual public bool IsValid()
         {
-            return (IsValidID(_Delay.ID) ||
-                IsValidFutureData(_Delay.FutureData) ||
-                IsValidFutureDataLength(_Delay.FutureDataLength) ||
-                IsValidEnable(_Delay.Enable) ||
+            return (IsValidID(_Delay.ID) &&
+                IsValidFutureData(_Delay.FutureData) &&
+                IsValidFutureDataLength(_Delay.FutureDataLength) &&
+                IsValidEnable(_Delay.Enable) &&
                 IsValidDelayTiming(_Delay.DelayTiming)
                 );
         }
@@ -682,6 +689,7 @@ namespace NorvaVex
                     // An exception returns false, but the fields read before it keep their new
                     // values.
                     isValid = false;
+                    if (!sendNotifications) { _SendNotification = true; }
                 }
             }
             else
