@@ -822,12 +822,12 @@ namespace NorvaVex
 
         public virtual Boolean IsValid()
         {
-            return IsValidID(_DevCard.ID) ||
-                IsValidFutureData(_DevCard.FutureData) ||
-                IsValidFutureDataLength(_DevCard.FutureDataLength) ||
-                IsValidIDofDevice(_DevCard.IDofDevice) ||
-                IsValidDeviceSlot(_DevCard.DeviceSlot) ||
-                IsValidDevCardType(_DevCard.DevCardType) ||
+            return IsValidID(_DevCard.ID) &&
+                IsValidFutureData(_DevCard.FutureData) &&
+                IsValidFutureDataLength(_DevCard.FutureDataLength) &&
+                IsValidIDofDevice(_DevCard.IDofDevice) &&
+                IsValidDeviceSlot(_DevCard.DeviceSlot) &&
+                IsValidDevCardType(_DevCard.DevCardType) &&
                 IsValidDanteChannelCount(_DevCard.DanteChannelCount);
         }
 
@@ -945,6 +945,10 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                     retVal = false;
                 }
             }
