@@ -490,14 +490,17 @@ namespace NorvaVex
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                return (_DeviceCardPair.FutureDataLength.GetHashCode() * 397 ^ _DeviceCardPair.DeviceID.GetHashCode()) * 397 ^ _DeviceCardPair.CardTypeID.GetHashCode();
+            }
         }
 
         public virtual Boolean IsValid()
         {
-            return IsValidFutureData(_DeviceCardPair.FutureData) ||
-                IsValidFutureDataLength(_DeviceCardPair.FutureDataLength) ||
-                IsValidDeviceID(_DeviceCardPair.DeviceID) ||
+            return IsValidFutureData(_DeviceCardPair.FutureData) &&
+                IsValidFutureDataLength(_DeviceCardPair.FutureDataLength) &&
+                IsValidDeviceID(_DeviceCardPair.DeviceID) &&
                 IsValidCardTypeID(_DeviceCardPair.CardTypeID);
         }
 
@@ -587,6 +590,10 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                     retVal = false;
                 }
             }
