@@ -223,12 +223,12 @@ namespace NorvaVex
         }
         public virtual bool IsValid()
         {
-            return IsValidIndex(_DevicePoolResource.Index) ||
-                IsValidID(_DevicePoolResource.ID) ||
-                IsValidFutureData(_DevicePoolResource.FutureData) ||
-                IsValidFutureDataLength(_DevicePoolResource.FutureDataLength) ||
-                IsValidIDofDevice(_DevicePoolResource.IDofDevice) ||
-                IsValidPhysRoomID(_DevicePoolResource.PhysRoomID) ||
+            return IsValidIndex(_DevicePoolResource.Index) &&
+                IsValidID(_DevicePoolResource.ID) &&
+                IsValidFutureData(_DevicePoolResource.FutureData) &&
+                IsValidFutureDataLength(_DevicePoolResource.FutureDataLength) &&
+                IsValidIDofDevice(_DevicePoolResource.IDofDevice) &&
+                IsValidPhysRoomID(_DevicePoolResource.PhysRoomID) &&
                 IsValidDevicePoolResourceType(_DevicePoolResource.DevicePoolResourceType);
         }
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -346,6 +346,7 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bRetVal = false;
                 }
             }
