@@ -850,6 +850,7 @@ namespace NorvaVex
                 { 
                     // Any exception, such as reading past the end of a short buffer, ends the
                     // decode with false. Fields decoded before the failure keep their new values.
+                    _SendNotification = true;
                     ret_val = false; 
                 }
             }
