@@ -421,11 +421,11 @@ namespace NorvaVex
 
         public virtual bool IsValid()
         {
-            return (IsValidID(_Limiter.ID) ||
-                    IsValidFutureData(_Limiter.FutureData) ||
-                    IsValidFutureDataLength(_Limiter.FutureDataLength) ||
-                    IsValidEnable(_Limiter.Enable) ||
-                    IsValidThreshold(_Limiter.Threshold) ||
+            return (IsValidID(_Limiter.ID) &&
+                    IsValidFutureData(_Limiter.FutureData) &&
+                    IsValidFutureDataLength(_Limiter.FutureDataLength) &&
+                    IsValidEnable(_Limiter.Enable) &&
+                    IsValidThreshold(_Limiter.Threshold) &&
                     IsValidEnableSoftClip(_Limiter.EnableSoftClip));
         }
 
@@ -528,7 +528,14 @@ namespace NorvaVex
                         OnPropertyChanged("Limiter");
                     }
                 }
-                catch { retval = false; }
+                catch
+                {
+                    retval = false;
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
+                }
             }
             else
             {
