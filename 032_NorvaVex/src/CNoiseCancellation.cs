@@ -508,6 +508,10 @@ namespace NorvaVex
 				}
 				catch
 				{
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 					retval = false;
 				}
 			}
