@@ -282,7 +282,7 @@ namespace NorvaVex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _NoiseCancellation2.ID.GetHashCode() ^ _NoiseCancellation2.FutureDataLength.GetHashCode() ^ (_NoiseCancellation2.Enable << 8) ^ (_NoiseCancellation2.NoiseCancellationLevel << 16);
         }
 
 
@@ -404,6 +404,10 @@ namespace NorvaVex
                 {
                     // A short or malformed buffer throws partway through, and fields read before
                     // that point keep their new values.
+                    if (!sendNotifications)
+                    {
+                        _SendNotification = true;
+                    }
                     success = false;
                 }
             }
@@ -492,9 +496,8 @@ namespace NorvaVex
                 Boolean isLocal = true;
                 for (UInt16 i = 0; i < localLocationID.Count; i++)
                 {
-                    // Here nodes match only when they are the same instances, while GetLocalObject
-                    // compares them with Equals.
-                    if ((Object)localLocationID.IDNode[i] != (Object)locationid.IDNode[i])
+                    // Nodes are compared with Equals, as in GetLocalObject.
+                    if (localLocationID.IDNode[i].Equals(locationid.IDNode[i]) == false)
                     {
                         isLocal = false;
                         break;
