@@ -755,6 +755,7 @@ namespace NorvaVex
                 {
                     // On a short or malformed payload, the fields read before the exception keep
                     // their new values.
+                    if (!sendNotifications) { _SendNotification = true; }
                     success = false;
                 }
             }
