@@ -54,12 +54,12 @@ public class CSoundMask : IRRoomRObj, INotifyPropertyChanged
 		}
 		public virtual bool IsValid()
 		{
-			return IsValidSoundMaskMode(_SoundMask.SoundMaskMode) ||
-				IsValidSoundMaskTimer(_SoundMask.SoundMaskTimer) ||
-				IsValidID(_SoundMask.ID) ||
-				IsValidFutureData(_SoundMask.FutureData) ||
-				IsValidFutureDataLength(_SoundMask.FutureDataLength) ||
-				IsValidEnable(_SoundMask.Enable) ||
+			return IsValidSoundMaskMode(_SoundMask.SoundMaskMode) &&
+				IsValidSoundMaskTimer(_SoundMask.SoundMaskTimer) &&
+				IsValidID(_SoundMask.ID) &&
+				IsValidFutureData(_SoundMask.FutureData) &&
+				IsValidFutureDataLength(_SoundMask.FutureDataLength) &&
+				IsValidEnable(_SoundMask.Enable) &&
 				IsValidLevel(_SoundMask.Level);
 		}
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -163,6 +163,10 @@ public class CSoundMask : IRRoomRObj, INotifyPropertyChanged
 				}
 				catch
 				{
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 					result = false;
 				}
 			}
