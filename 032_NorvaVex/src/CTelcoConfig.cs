@@ -769,25 +769,25 @@ namespace NorvaVex
         public virtual bool IsValid()
         {
             bool ret = true;
-            if (!IsValidCountryCode(_TelcoConfig.CountryCode) &&
-                !IsValidID(_TelcoConfig.ID) &&
-                !IsValidFutureData(_TelcoConfig.FutureData) &&
-                !IsValidFutureDataLength(_TelcoConfig.FutureDataLength) &&
-                !IsValidAutoAnswerEnable(_TelcoConfig.AutoAnswerEnable) &&
-                !IsValidAutoAnswerRing(_TelcoConfig.AutoAnswerRing) &&
-                !IsValidAutoDisconnect(_TelcoConfig.AutoDisconnect) &&
-                !IsValidRingerSelection(_TelcoConfig.RingerSelection) &&
-                !IsValidTelcoAdaptMode(_TelcoConfig.TelcoAdaptMode) &&
-                !IsValidHookFlashDuration(_TelcoConfig.HookFlashDuration) &&
-                !IsValidDTMFLevel(_TelcoConfig.DTMFLevel) &&
-                !IsValidRingerEnable(_TelcoConfig.RingerEnable) &&
-                !IsValidRingerLevel(_TelcoConfig.RingerLevel) &&
-                !IsValidAudibleHookIndicationEnable(_TelcoConfig.AudibleHookIndicationEnable) &&
-                !IsValidAudibleHookIndicationLevel(_TelcoConfig.AudibleHookIndicationLevel) &&
-                !IsValidRingCadence(_TelcoConfig.RingCadence) &&
-                !IsValidRingOnTime(_TelcoConfig.RingOnTime) &&
-                !IsValidRingOffTime(_TelcoConfig.RingOffTime) &&
-                !IsValidLocalNumber(_TelcoConfig.LocalNumber) &&
+            if (!IsValidCountryCode(_TelcoConfig.CountryCode) ||
+                !IsValidID(_TelcoConfig.ID) ||
+                !IsValidFutureData(_TelcoConfig.FutureData) ||
+                !IsValidFutureDataLength(_TelcoConfig.FutureDataLength) ||
+                !IsValidAutoAnswerEnable(_TelcoConfig.AutoAnswerEnable) ||
+                !IsValidAutoAnswerRing(_TelcoConfig.AutoAnswerRing) ||
+                !IsValidAutoDisconnect(_TelcoConfig.AutoDisconnect) ||
+                !IsValidRingerSelection(_TelcoConfig.RingerSelection) ||
+                !IsValidTelcoAdaptMode(_TelcoConfig.TelcoAdaptMode) ||
+                !IsValidHookFlashDuration(_TelcoConfig.HookFlashDuration) ||
+                !IsValidDTMFLevel(_TelcoConfig.DTMFLevel) ||
+                !IsValidRingerEnable(_TelcoConfig.RingerEnable) ||
+                !IsValidRingerLevel(_TelcoConfig.RingerLevel) ||
+                !IsValidAudibleHookIndicationEnable(_TelcoConfig.AudibleHookIndicationEnable) ||
+                !IsValidAudibleHookIndicationLevel(_TelcoConfig.AudibleHookIndicationLevel) ||
+                !IsValidRingCadence(_TelcoConfig.RingCadence) ||
+                !IsValidRingOnTime(_TelcoConfig.RingOnTime) ||
+                !IsValidRingOffTime(_TelcoConfig.RingOffTime) ||
+                !IsValidLocalNumber(_TelcoConfig.LocalNumber) ||
                 !IsValidDialToneLevel(_TelcoConfig.DialToneLevel))
                 ret = false;
             return ret;
@@ -989,6 +989,8 @@ namespace NorvaVex
                 {
                     // A short or malformed payload ends here. Fields set before the failing read
                     // keep their new values, and the rest keep their old ones.
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     ret = false;
                 }
             }
