@@ -1170,38 +1170,38 @@ namespace NorvaVex
         }
         public virtual bool IsValid()
         {
-            return (IsValidGain(_TelcoReceive.Gain) ||
-                IsValidTelcoAdaptMode(_TelcoReceive.TelcoAdaptMode) ||
-                IsValidAutoAnswerRings(_TelcoReceive.AutoAnswerRings) ||
-                IsValidRingerSelection(_TelcoReceive.RingerSelection) ||
-                IsValidAutoDisconnect(_TelcoReceive.AutoDisconnect) ||
-                IsValidHookFlashDuration(_TelcoReceive.HookFlashDuration) ||
-                IsValidRingCadence(_TelcoReceive.RingCadence) ||
-                IsValidRingOnTime(_TelcoReceive.RingOnTime) ||
-                IsValidRingOffTime(_TelcoReceive.RingOffTime) ||
-                IsValidID(_TelcoReceive.ID) ||
-                IsValidChannelName(_TelcoReceive.ChannelName) ||
-                IsValidChannelSecondaryName(_TelcoReceive.ChannelSecondaryName) ||
-                IsValidMute(_TelcoReceive.Mute) ||
-                IsValidGainMin(_TelcoReceive.GainMin) ||
-                IsValidGainMax(_TelcoReceive.GainMax) ||
-                IsValidFutureData(_TelcoReceive.FutureData) ||
-                IsValidFutureDataLength(_TelcoReceive.FutureDataLength) ||
-                    IsValidAudibleConnectEnable(_TelcoReceive.AudibleConnectEnable) ||
-                    IsValidAutoAnswerEnable(_TelcoReceive.AutoAnswerEnable) ||
-                    IsValidClearEffectEnable(_TelcoReceive.ClearEffectEnable) ||
-                    IsValidEchoCancellationEnable(_TelcoReceive.EchoCancellationEnable) ||
-                    IsValidReceiveBoostEnable(_TelcoReceive.ReceiveBoostEnable) ||
-                    IsValidReceiveReductionEnable(_TelcoReceive.ReceiveReductionEnable) ||
-                    IsValidRingerEnable(_TelcoReceive.RingerEnable) ||
-                    IsValidAutomaticLevelControlEnable(_TelcoReceive.AutomaticLevelControlEnable) ||
-                    IsValidAudibleConnectLevel(_TelcoReceive.AudibleConnectLevel) ||
-                    IsValidDialToneLevel(_TelcoReceive.DialToneLevel) ||
-                    IsValidDTMFLevel(_TelcoReceive.DTMFLevel) ||
-                    IsValidReceiveBoostLevel(_TelcoReceive.ReceiveBoostLevel) ||
-                    IsValidRingerLevel(_TelcoReceive.RingerLevel) ||
-                    IsValidLastNumberDialed(_TelcoReceive.LastNumberDialed) ||
-                    IsValidLocalNumber(_TelcoReceive.LocalNumber) ||
+            return (IsValidGain(_TelcoReceive.Gain) &&
+                IsValidTelcoAdaptMode(_TelcoReceive.TelcoAdaptMode) &&
+                IsValidAutoAnswerRings(_TelcoReceive.AutoAnswerRings) &&
+                IsValidRingerSelection(_TelcoReceive.RingerSelection) &&
+                IsValidAutoDisconnect(_TelcoReceive.AutoDisconnect) &&
+                IsValidHookFlashDuration(_TelcoReceive.HookFlashDuration) &&
+                IsValidRingCadence(_TelcoReceive.RingCadence) &&
+                IsValidRingOnTime(_TelcoReceive.RingOnTime) &&
+                IsValidRingOffTime(_TelcoReceive.RingOffTime) &&
+                IsValidID(_TelcoReceive.ID) &&
+                IsValidChannelName(_TelcoReceive.ChannelName) &&
+                IsValidChannelSecondaryName(_TelcoReceive.ChannelSecondaryName) &&
+                IsValidMute(_TelcoReceive.Mute) &&
+                IsValidGainMin(_TelcoReceive.GainMin) &&
+                IsValidGainMax(_TelcoReceive.GainMax) &&
+                IsValidFutureData(_TelcoReceive.FutureData) &&
+                IsValidFutureDataLength(_TelcoReceive.FutureDataLength) &&
+                    IsValidAudibleConnectEnable(_TelcoReceive.AudibleConnectEnable) &&
+                    IsValidAutoAnswerEnable(_TelcoReceive.AutoAnswerEnable) &&
+                    IsValidClearEffectEnable(_TelcoReceive.ClearEffectEnable) &&
+                    IsValidEchoCancellationEnable(_TelcoReceive.EchoCancellationEnable) &&
+                    IsValidReceiveBoostEnable(_TelcoReceive.ReceiveBoostEnable) &&
+                    IsValidReceiveReductionEnable(_TelcoReceive.ReceiveReductionEnable) &&
+                    IsValidRingerEnable(_TelcoReceive.RingerEnable) &&
+                    IsValidAutomaticLevelControlEnable(_TelcoReceive.AutomaticLevelControlEnable) &&
+                    IsValidAudibleConnectLevel(_TelcoReceive.AudibleConnectLevel) &&
+                    IsValidDialToneLevel(_TelcoReceive.DialToneLevel) &&
+                    IsValidDTMFLevel(_TelcoReceive.DTMFLevel) &&
+                    IsValidReceiveBoostLevel(_TelcoReceive.ReceiveBoostLevel) &&
+                    IsValidRingerLevel(_TelcoReceive.RingerLevel) &&
+                    IsValidLastNumberDialed(_TelcoReceive.LastNumberDialed) &&
+                    IsValidLocalNumber(_TelcoReceive.LocalNumber) &&
                     IsValidModelID(_TelcoReceive.ModelID));
         }
         public virtual bool GetPayloadData(out SPayload payload)
@@ -1435,6 +1435,8 @@ namespace NorvaVex
                     // A payload that is too short makes an array index or BitConverter read fail,
                     // and the method ends here with false. Fields assigned before the failure keep
                     // their new values.
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     retVal = false;
                 }
             }
@@ -1532,7 +1534,7 @@ namespace NorvaVex
                 bool exists = true;
                 for (ushort k = 0; k < idnodes.Count; k++)
                 {
-                    if ((object)idnodes.IDNode[k] != (object)locationid.IDNode[k])
+                    if (!idnodes.IDNode[k].Equals(locationid.IDNode[k]))
                     {
                         exists = false;
                         break;
