@@ -2072,51 +2072,51 @@ namespace NorvaVex
 	}
 	public virtual bool IsValid()
 	{
-		bool ret = false;
+		bool ret = true;
 
         {
-            if(!ret){ret = IsValidGain(_VoipReceive.Gain);}
-            if(!ret){ret = IsValidAutoAnswerRings(_VoipReceive.AutoAnswerRings);}
-            if(!ret){ret = IsValidRingerSelection(_VoipReceive.RingerSelection);}
-            if(!ret){ret = IsValidID(_VoipReceive.ID);}
-            if(!ret){ret = IsValidChannelName(_VoipReceive.ChannelName);}
-            if(!ret){ret = IsValidChannelSecondaryName(_VoipReceive.ChannelSecondaryName);}
-            if(!ret){ret = IsValidMute(_VoipReceive.Mute);}
-            if(!ret){ret = IsValidGainMin(_VoipReceive.GainMin);}
-            if(!ret){ret = IsValidGainMax(_VoipReceive.GainMax);}
-            if(!ret){ret = IsValidFutureData(_VoipReceive.FutureData);}
-            if(!ret){ret = IsValidFutureDataLength(_VoipReceive.FutureDataLength);}
-            if(!ret){ret = IsValidAudibleConnectEnable(_VoipReceive.AudibleConnectEnable);}
-            if(!ret){ret = IsValidAutoAnswerEnable(_VoipReceive.AutoAnswerEnable);}
-            if(!ret){ret = IsValidClearEffectEnable(_VoipReceive.ClearEffectEnable);}
-            if(!ret){ret = IsValidRingerEnable(_VoipReceive.RingerEnable);}
-            if(!ret){ret = IsValidAudibleConnectLevel(_VoipReceive.AudibleConnectLevel);}
-            if(!ret){ret = IsValidDialToneLevel(_VoipReceive.DialToneLevel);}
-            if(!ret){ret = IsValidDTMFLevel(_VoipReceive.DTMFLevel);}
-            if(!ret){ret = IsValidRingerLevel(_VoipReceive.RingerLevel);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[0]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[1]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[2]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[3]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[4]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[5]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[6]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[7]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[8]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[9]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[10]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[11]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[12]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[13]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[14]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[15]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[16]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[17]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[18]);}
-            if(!ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[19]);}
-            if(!ret){ret = IsValidCallWaitingEnable(_VoipReceive.CallWaitingEnable);}
-            if(!ret){ret = IsValidPriorityAnswerEnable(_VoipReceive.PriorityAnswerEnable);}
-            if(!ret){ret = IsValidModelID(_VoipReceive.ModelID);}
+            if(ret){ret = IsValidGain(_VoipReceive.Gain);}
+            if(ret){ret = IsValidAutoAnswerRings(_VoipReceive.AutoAnswerRings);}
+            if(ret){ret = IsValidRingerSelection(_VoipReceive.RingerSelection);}
+            if(ret){ret = IsValidID(_VoipReceive.ID);}
+            if(ret){ret = IsValidChannelName(_VoipReceive.ChannelName);}
+            if(ret){ret = IsValidChannelSecondaryName(_VoipReceive.ChannelSecondaryName);}
+            if(ret){ret = IsValidMute(_VoipReceive.Mute);}
+            if(ret){ret = IsValidGainMin(_VoipReceive.GainMin);}
+            if(ret){ret = IsValidGainMax(_VoipReceive.GainMax);}
+            if(ret){ret = IsValidFutureData(_VoipReceive.FutureData);}
+            if(ret){ret = IsValidFutureDataLength(_VoipReceive.FutureDataLength);}
+            if(ret){ret = IsValidAudibleConnectEnable(_VoipReceive.AudibleConnectEnable);}
+            if(ret){ret = IsValidAutoAnswerEnable(_VoipReceive.AutoAnswerEnable);}
+            if(ret){ret = IsValidClearEffectEnable(_VoipReceive.ClearEffectEnable);}
+            if(ret){ret = IsValidRingerEnable(_VoipReceive.RingerEnable);}
+            if(ret){ret = IsValidAudibleConnectLevel(_VoipReceive.AudibleConnectLevel);}
+            if(ret){ret = IsValidDialToneLevel(_VoipReceive.DialToneLevel);}
+            if(ret){ret = IsValidDTMFLevel(_VoipReceive.DTMFLevel);}
+            if(ret){ret = IsValidRingerLevel(_VoipReceive.RingerLevel);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[0]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[1]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[2]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[3]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[4]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[5]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[6]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[7]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[8]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[9]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[10]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[11]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[12]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[13]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[14]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[15]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[16]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[17]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[18]);}
+            if(ret){ret = IsValidPriorityNumbers(_VoipReceive.PriorityNumbers[19]);}
+            if(ret){ret = IsValidCallWaitingEnable(_VoipReceive.CallWaitingEnable);}
+            if(ret){ret = IsValidPriorityAnswerEnable(_VoipReceive.PriorityAnswerEnable);}
+            if(ret){ret = IsValidModelID(_VoipReceive.ModelID);}
         }
 
 
@@ -2456,6 +2456,7 @@ namespace NorvaVex
 			}
 			catch
 			{
+				if (!sendNotifications) { _SendNotification = true; }
 				ret = false;
 			}
 		}
