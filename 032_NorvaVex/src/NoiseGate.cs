@@ -511,13 +511,13 @@ namespace NorvaVex
 
         public virtual bool IsValid()
         {
-            return IsValidNoiseGateMode(_NoiseGate.NoiseGateMode) ||
-                   IsValidNoiseGateTimer(_NoiseGate.NoiseGateTimer) ||
-                   IsValidNoiseGateFilter(_NoiseGate.NoiseGateFilter) ||
-                   IsValidID(_NoiseGate.ID) ||
-                   IsValidFutureData(_NoiseGate.FutureData) ||
-                   IsValidFutureDataLength(_NoiseGate.FutureDataLength) ||
-                   IsValidEnable(_NoiseGate.Enable) ||
+            return IsValidNoiseGateMode(_NoiseGate.NoiseGateMode) &&
+                   IsValidNoiseGateTimer(_NoiseGate.NoiseGateTimer) &&
+                   IsValidNoiseGateFilter(_NoiseGate.NoiseGateFilter) &&
+                   IsValidID(_NoiseGate.ID) &&
+                   IsValidFutureData(_NoiseGate.FutureData) &&
+                   IsValidFutureDataLength(_NoiseGate.FutureDataLength) &&
+                   IsValidEnable(_NoiseGate.Enable) &&
                    IsValidThreshold(_NoiseGate.Threshold);
         }
 
@@ -648,6 +648,7 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     success = false;
                 }
             }
