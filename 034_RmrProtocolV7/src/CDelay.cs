@@ -633,6 +633,7 @@ namespace RmrProtocol_V7
                 catch
                 {
                     // On an exception, fields read before the failure keep their new values.
+                    if (!sendNotifications) { _SendNotification = true; }
                     returnValue = false;
                 }
             }
