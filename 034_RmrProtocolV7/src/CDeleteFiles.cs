@@ -207,9 +207,17 @@ namespace RmrProtocol_V7
         /// <returns>HashCode for this object</returns>
         public override int GetHashCode()
         {
-            // Returns the reference-based hash from object, not one built from the compared
-            // fields.
-            return base.GetHashCode();
+            // Built from the same fields that Equals compares.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _DeleteFiles.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _DeleteFiles.ID.GetHashCode();
+                hash = hash * 31 + _DeleteFiles.CommandType.GetHashCode();
+                hash = hash * 31 + (_DeleteFiles.Message == null ? 0 : _DeleteFiles.Message.GetHashCode());
+                hash = hash * 31 + (_DeleteFiles.FileName == null ? 0 : _DeleteFiles.FileName.GetHashCode());
+                return hash;
+            }
         }
         
         /// <summary>
