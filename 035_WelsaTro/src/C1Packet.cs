@@ -343,7 +343,7 @@ namespace RmrProtocol_V10
         public static string ConvertNumberToString(decimal number, uint padding, int numberLength)
         {
             string response = string.Format(new CultureInfo("en-US"), "{0}", number);
-            response = response.Substring(0, (int)Math.Min(padding, numberLength));
+            response = response.Substring(0, (int)Math.Min(Math.Min(padding, numberLength), response.Length));
             // Trims only when a point is present, so zeros in an integer such as "100" are kept.
             while (response.Contains(".") && (response[response.Length-1] == '0' || response[response.Length - 1] == '.'))
             {
