@@ -218,7 +218,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _AudioPresenceCmd.Enable.GetHashCode();
         }
 
         //********************************************************************
@@ -226,8 +226,8 @@ namespace RmrProtocol_V10
         //********************************************************************
         public virtual Boolean IsValid()
         {
-            return IsValidSuccessStatus(_AudioPresenceCmd.SuccessStatus) ||
-                IsValidEnable(_AudioPresenceCmd.Enable) ||
+            return IsValidSuccessStatus(_AudioPresenceCmd.SuccessStatus) &&
+                IsValidEnable(_AudioPresenceCmd.Enable) &&
                 IsValidMessage(_AudioPresenceCmd.Message);
         }
 
@@ -439,6 +439,8 @@ namespace RmrProtocol_V10
                 // Turn off the notification sending
                 _SendNotification = false;
             }
+            try
+            {
             
             foreach (XAttribute attribute in rootNode.Attributes())
             {
@@ -467,7 +469,7 @@ namespace RmrProtocol_V10
                 }
             }            
             
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string nodeName = node.Name.LocalName;
                 switch (nodeName)
@@ -480,7 +482,7 @@ namespace RmrProtocol_V10
                             AudioPresence = new CAudioPresence[_AudioPresenceCount];
                         }
 
-                        foreach (XElement node1 in node.Nodes())
+                        foreach (XElement node1 in node.Elements())
                         {
                             nodeName = node1.Name.LocalName;
                             switch (nodeName)
@@ -489,20 +491,32 @@ namespace RmrProtocol_V10
                                 case "AudioPresence":
                                 case @"AudioPresence_AudioPresence":
                                     arrayIndex = Convert.ToUInt32(node1.Attributes("XmlArrayIndex").FirstOrDefault().Value);
-                                    if (AudioPresence[arrayIndex] == null)
+                                    if (arrayIndex >= AudioPresence.Length)
+                                    {
+                                        retVal = false;
+                                    }
+                                    else if (AudioPresence[arrayIndex] == null)
                                     {
                                         AudioPresence[arrayIndex] = new CAudioPresence();
                                     }
 
-                                    retVal = AudioPresence[arrayIndex].FromXml(node1, "", isCopy, sendNotifications);
+                                    if (retVal)
+                                    {
+                                        retVal = AudioPresence[arrayIndex].FromXml(node1, "", isCopy, sendNotifications);
+                                    }
                                                                 
                                     if (!retVal)
                                     {
+                                        if (!sendNotifications)
+                                        {
+                                            // Turn the notification sending back on
+                                            _SendNotification = true;
+                                        }
                                         return retVal;
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(node1);
                                     break;
                             }
                         }
@@ -511,6 +525,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(node);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {
