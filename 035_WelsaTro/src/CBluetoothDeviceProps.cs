@@ -353,7 +353,7 @@ namespace RmrProtocol_V10
 
         public override Int32 GetHashCode() //override to shut up compiler
         {
-            return base.GetHashCode();
+            return _BluetoothDeviceProps.ID.GetHashCode();
         }
 
         public override string ToString()
@@ -370,14 +370,14 @@ namespace RmrProtocol_V10
         public virtual bool IsValid()
         {
             bool valid =
-                IsValidID(_BluetoothDeviceProps.ID) ||
-                IsValidName(_BluetoothDeviceProps.Name) ||
-                IsValidModelID(_BluetoothDeviceProps.ModelID) ||
-                IsValidSerialNumber(_BluetoothDeviceProps.SerialNumber) ||
-                IsValidPLinkOrder(_BluetoothDeviceProps.PLinkOrder) ||
-                IsValidFWPLinkOrder(_BluetoothDeviceProps.FWPLinkOrder) ||
-                IsValidPLinkDeviceTypeName(_BluetoothDeviceProps.PLinkDeviceTypeName) ||
-                IsValidBeamConfiguration(_BluetoothDeviceProps.BeamConfiguration) ||
+                IsValidID(_BluetoothDeviceProps.ID) &&
+                IsValidName(_BluetoothDeviceProps.Name) &&
+                IsValidModelID(_BluetoothDeviceProps.ModelID) &&
+                IsValidSerialNumber(_BluetoothDeviceProps.SerialNumber) &&
+                IsValidPLinkOrder(_BluetoothDeviceProps.PLinkOrder) &&
+                IsValidFWPLinkOrder(_BluetoothDeviceProps.FWPLinkOrder) &&
+                IsValidPLinkDeviceTypeName(_BluetoothDeviceProps.PLinkDeviceTypeName) &&
+                IsValidBeamConfiguration(_BluetoothDeviceProps.BeamConfiguration) &&
                 IsValidVirtualConnectorIndex(_BluetoothDeviceProps.VirtualConnectorIndex);
 
             return (valid);
@@ -525,6 +525,8 @@ namespace RmrProtocol_V10
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        _SendNotification = true;
                     success = false;
                 }
             }
@@ -822,10 +824,12 @@ namespace RmrProtocol_V10
 
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
 
             // Numeric attributes are parsed with Convert, which throws FormatException or
-            // OverflowException on bad text. This method has no catch, so those exceptions reach
-            // the caller.
+            // OverflowException on bad text. The catch only turns notifications back on, so those
+            // exceptions reach the caller.
             foreach (XAttribute xa in rootNode.Attributes())
             {
                 switch (xa.Name.LocalName)
@@ -876,7 +880,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XElement xe in rootNode.Nodes())
+            foreach (XElement xe in rootNode.Elements())
             {
                 switch (xe.Name.LocalName)
                 {
@@ -885,7 +889,11 @@ namespace RmrProtocol_V10
                     case "LocationID_LocationID":
                         success = LocationID.FromXml(xe);
                         if (!success)
+                        {
+                            if (!sendNotifications)
+                                _SendNotification = true;
                             return (success);
+                        }
                         break;
                     case "BluetoothReceive":
                     case "BluetoothReceive_BluetoothReceive":
@@ -895,13 +903,21 @@ namespace RmrProtocol_V10
                         index = System.Convert.ToUInt32(xe.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                         success = BluetoothReceive[index].FromXml(xe);
                         if (!success)
+                        {
+                            if (!sendNotifications)
+                                _SendNotification = true;
                             return (success);
+                        }
                         break;
                     case "BluetoothTransmit":
                     case "BluetoothTransmit_BluetoothTransmit":
                         success = BluetoothTransmit.FromXml(xe);
                         if (!success)
+                        {
+                            if (!sendNotifications)
+                                _SendNotification = true;
                             return (success);
+                        }
                         break;
                     default:
                         _UnknownNodes.Add(xe);
@@ -909,6 +925,13 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    _SendNotification = true;
+                throw;
+            }
             if (!sendNotifications)
             {
                 _SendNotification = true;
