@@ -1239,7 +1239,7 @@ namespace RmrProtocol_V10
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._CP2USBExpanderDeviceProps.ID.GetHashCode();
         }
 
         public override string ToString()
@@ -1255,13 +1255,13 @@ namespace RmrProtocol_V10
 
         public virtual bool IsValid()
         {
-            return (IsValidName(this._CP2USBExpanderDeviceProps.Name) ||
-                    IsValidSerialNumber(this._CP2USBExpanderDeviceProps.SerialNumber) ||
-                    IsValidID(this._CP2USBExpanderDeviceProps.ID) ||
-                    IsValidModelID(this._CP2USBExpanderDeviceProps.ModelID) ||
-                    IsValidPLinkOrder(this._CP2USBExpanderDeviceProps.PLinkOrder) ||
-                    IsValidFWPLinkOrder(this._CP2USBExpanderDeviceProps.FWPLinkOrder) ||
-                    IsValidPLinkDeviceTypeName(this._CP2USBExpanderDeviceProps.PLinkDeviceTypeName) ||
+            return (IsValidName(this._CP2USBExpanderDeviceProps.Name) &&
+                    IsValidSerialNumber(this._CP2USBExpanderDeviceProps.SerialNumber) &&
+                    IsValidID(this._CP2USBExpanderDeviceProps.ID) &&
+                    IsValidModelID(this._CP2USBExpanderDeviceProps.ModelID) &&
+                    IsValidPLinkOrder(this._CP2USBExpanderDeviceProps.PLinkOrder) &&
+                    IsValidFWPLinkOrder(this._CP2USBExpanderDeviceProps.FWPLinkOrder) &&
+                    IsValidPLinkDeviceTypeName(this._CP2USBExpanderDeviceProps.PLinkDeviceTypeName) &&
                     IsValidVirtualConnectorIndex(this._CP2USBExpanderDeviceProps.VirtualConnectorIndex));
         }
 
@@ -1495,6 +1495,10 @@ namespace RmrProtocol_V10
                     // A short or malformed buffer throws and ends up here. Fields already read
                     // keep their new values, so a failed call can leave the object partly updated.
                     bSuccess = false;
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -1853,6 +1857,8 @@ namespace RmrProtocol_V10
         {
            _SendNotification = false;
         }
+        try
+        {
         // An attribute missing from the element leaves its field unchanged.
         foreach (XAttribute attribute in rootNode.Attributes())
         {
@@ -1904,7 +1910,7 @@ namespace RmrProtocol_V10
         break;
         }
         }
-        foreach (XElement node in rootNode.Nodes())
+        foreach (XElement node in rootNode.Elements())
         {
         switch(node.Name.LocalName)
         {
@@ -1960,6 +1966,14 @@ namespace RmrProtocol_V10
         }
 
         return (bSuccess);
+        }
+        finally
+        {
+        if (sendNotifications == false)
+        {
+           _SendNotification = true;
+        }
+        }
         }
     
         /// <summary>
