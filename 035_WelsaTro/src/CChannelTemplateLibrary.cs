@@ -84,7 +84,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ChannelTemplate.Length.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -228,7 +228,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string strElementName = node.Name.LocalName;
                 switch (strElementName)
@@ -238,7 +238,7 @@ namespace RmrProtocol_V10
                         if (ChannelTemplate.Length != _ChannelTemplateCount)
                             ChannelTemplate = new CChannelTemplate[_ChannelTemplateCount];
 
-                        foreach (XElement node2 in node.Nodes())
+                        foreach (XElement node2 in node.Elements())
                         {
                             strElementName = node2.Name.LocalName;
                             switch (strElementName)
@@ -253,7 +253,7 @@ namespace RmrProtocol_V10
                                         return bSuccess;
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(node2);
                                     break;
                             }
                         }
