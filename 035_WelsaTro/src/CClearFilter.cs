@@ -223,17 +223,17 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ClearFilter.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return (IsValidSuccessStatus(_ClearFilter.SuccessStatus)
-            || IsValidID(_ClearFilter.ID)
-            || IsValidMessage(_ClearFilter.Message)
-            || IsValidGroupName(_ClearFilter.GroupName)
-            || IsValidGroupID(_ClearFilter.GroupID)
-            || IsValidGroupType(_ClearFilter.GroupType));
+            && IsValidID(_ClearFilter.ID)
+            && IsValidMessage(_ClearFilter.Message)
+            && IsValidGroupName(_ClearFilter.GroupName)
+            && IsValidGroupID(_ClearFilter.GroupID)
+            && IsValidGroupType(_ClearFilter.GroupType));
         }
 
         public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.ClearFilter; } }
@@ -353,6 +353,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
 
             foreach (XAttribute attr in rootNode.Attributes())
             {
@@ -386,7 +388,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string strElementName = node.Name.LocalName;
                 switch (strElementName)
@@ -394,7 +396,12 @@ namespace RmrProtocol_V10
                     case "LocationID":
                     case "LocationID_LocationID":
                         bSuccess = LocationID.FromXml(node, "", false, true);
-                        if (bSuccess == false) return bSuccess;
+                        if (bSuccess == false)
+                        {
+                            if (!sendNotifications)
+                                _SendNotification = true;
+                            return bSuccess;
+                        }
                         break;
                     default:
                         _UnknownNodes.Add(node);
@@ -402,6 +409,13 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    _SendNotification = true;
+                throw;
+            }
             if (!sendNotifications)
             {
                 _SendNotification = true;
