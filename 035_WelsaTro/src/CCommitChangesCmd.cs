@@ -175,7 +175,7 @@ namespace RmrProtocol_V10
         // Override hash code
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _CommitChangesCmd.CommitChangeType.GetHashCode();
         }
 
         // Is all container data valid
@@ -183,9 +183,9 @@ namespace RmrProtocol_V10
         {
             return
             
-            (IsValidSuccessStatus(_CommitChangesCmd.SuccessStatus)) ||
+            (IsValidSuccessStatus(_CommitChangesCmd.SuccessStatus)) &&
             
-            (IsValidMessage(_CommitChangesCmd.Message)) ||
+            (IsValidMessage(_CommitChangesCmd.Message)) &&
             
             (IsValidCommitChangeType(_CommitChangesCmd.CommitChangeType)) ||
             
@@ -331,6 +331,8 @@ namespace RmrProtocol_V10
                 _SendNotification = false;
             }
             
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 String attributeName = attribute.Name.LocalName;
@@ -359,7 +361,7 @@ namespace RmrProtocol_V10
                 
             }
             
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 String nodeName = node.Name.LocalName;
 
@@ -378,6 +380,12 @@ namespace RmrProtocol_V10
                 }
             }
             
+            }
+            finally
+            {
+                if (sendNotifications == false) _SendNotification = true;
+            }
+
             if (sendNotifications == false)
             {
                 _SendNotification = true;
