@@ -546,13 +546,12 @@ namespace RmrProtocol_V10
 		}
 
 		/// <summary>
-		/// This hash is not computed from the fields Equals compares. Two configs that Equals
-		/// reports equal can therefore hash differently unless the base type's hash happens to
-		/// reflect those fields. Hash-based collections may then fail to find a value-equal copy.
+		/// Hashes the ID, which Equals compares, so two configs that Equals reports equal hash
+		/// the same.
 		/// </summary>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _Config.ID.GetHashCode();
 		}
 
 		/// <summary>
@@ -569,14 +568,14 @@ namespace RmrProtocol_V10
 		}
 
 		/// <summary>
-		/// Returns true as soon as any one of the three checks passes, so a config with a valid
-		/// name counts as valid even if its ID and active flag fail those checks. Once a check
-		/// passes, the checks after it are not evaluated.
+		/// Returns true only when all three checks pass, so a config with a valid name but an
+		/// invalid ID or active flag is not valid. Once a check fails, the checks after it are
+		/// not evaluated.
 		/// </summary>
 		public virtual bool IsValid()
 		{
-			return (IsValidName(_Config.Name) ||
-			        IsValidID(_Config.ID) ||
+			return (IsValidName(_Config.Name) &&
+			        IsValidID(_Config.ID) &&
 			        IsValidIsActive(_Config.IsActive));
 		}
 	}
