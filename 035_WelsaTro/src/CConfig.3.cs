@@ -11,8 +11,8 @@ namespace RmrProtocol_V10
 	public partial class CConfig : IRRoomRObj, System.ComponentModel.INotifyPropertyChanged
 	{
 		/// <summary>
-		/// Returns true only when no exception was raised while building the buffer; the bool each
-		/// child GetPayloadData returns is not consulted. payload is assigned on every path, so a
+		/// Returns true only when every child GetPayloadData returns true and no exception was raised
+		/// while building the buffer. payload is assigned on every path, so a
 		/// caller must check the result before using it.
 		/// </summary>
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -36,271 +36,273 @@ namespace RmrProtocol_V10
 				C1Packet.SPayload[] InputsPayload = new C1Packet.SPayload[this._Inputs.Length];
 				for (int i=0; i<this._Inputs.Length; ++i)
 				{
-					this._Inputs[i].GetPayloadData(out InputsPayload[i]);
+					bSuccess &= this._Inputs[i].GetPayloadData(out InputsPayload[i]);
 					PacketLength += InputsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] MicrophonesPayload = new C1Packet.SPayload[this._Microphones.Length];
 				for (int i=0; i<this._Microphones.Length; ++i)
 				{
-					this._Microphones[i].GetPayloadData(out MicrophonesPayload[i]);
+					bSuccess &= this._Microphones[i].GetPayloadData(out MicrophonesPayload[i]);
 					PacketLength += MicrophonesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] OutputsPayload = new C1Packet.SPayload[this._Outputs.Length];
 				for (int i=0; i<this._Outputs.Length; ++i)
 				{
-					this._Outputs[i].GetPayloadData(out OutputsPayload[i]);
+					bSuccess &= this._Outputs[i].GetPayloadData(out OutputsPayload[i]);
 					PacketLength += OutputsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] TelcoReceivesPayload = new C1Packet.SPayload[this._TelcoReceives.Length];
 				for (int i=0; i<this._TelcoReceives.Length; ++i)
 				{
-					this._TelcoReceives[i].GetPayloadData(out TelcoReceivesPayload[i]);
+					bSuccess &= this._TelcoReceives[i].GetPayloadData(out TelcoReceivesPayload[i]);
 					PacketLength += TelcoReceivesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] TelcoTransmitsPayload = new C1Packet.SPayload[this._TelcoTransmits.Length];
 				for (int i=0; i<this._TelcoTransmits.Length; ++i)
 				{
-					this._TelcoTransmits[i].GetPayloadData(out TelcoTransmitsPayload[i]);
+					bSuccess &= this._TelcoTransmits[i].GetPayloadData(out TelcoTransmitsPayload[i]);
 					PacketLength += TelcoTransmitsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] SkypeTransmitsPayload = new C1Packet.SPayload[this._SkypeTransmits.Length];
 				for (int i=0; i<this._SkypeTransmits.Length; ++i)
 				{
-					this._SkypeTransmits[i].GetPayloadData(out SkypeTransmitsPayload[i]);
+					bSuccess &= this._SkypeTransmits[i].GetPayloadData(out SkypeTransmitsPayload[i]);
 					PacketLength += SkypeTransmitsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] VoipTransmitsPayload = new C1Packet.SPayload[this._VoipTransmits.Length];
 				for (int i=0; i<this._VoipTransmits.Length; ++i)
 				{
-					this._VoipTransmits[i].GetPayloadData(out VoipTransmitsPayload[i]);
+					bSuccess &= this._VoipTransmits[i].GetPayloadData(out VoipTransmitsPayload[i]);
 					PacketLength += VoipTransmitsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] UsbTransmitsPayload = new C1Packet.SPayload[this._UsbTransmits.Length];
 				for (int i=0; i<this._UsbTransmits.Length; ++i)
 				{
-					this._UsbTransmits[i].GetPayloadData(out UsbTransmitsPayload[i]);
+					bSuccess &= this._UsbTransmits[i].GetPayloadData(out UsbTransmitsPayload[i]);
 					PacketLength += UsbTransmitsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] ProcBlocksPayload = new C1Packet.SPayload[this._ProcBlocks.Length];
 				for (int i=0; i<this._ProcBlocks.Length; ++i)
 				{
-					this._ProcBlocks[i].GetPayloadData(out ProcBlocksPayload[i]);
+					bSuccess &= this._ProcBlocks[i].GetPayloadData(out ProcBlocksPayload[i]);
 					PacketLength += ProcBlocksPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] FadersPayload = new C1Packet.SPayload[this._Faders.Length];
 				for (int i=0; i<this._Faders.Length; ++i)
 				{
-					this._Faders[i].GetPayloadData(out FadersPayload[i]);
+					bSuccess &= this._Faders[i].GetPayloadData(out FadersPayload[i]);
 					PacketLength += FadersPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] UsbReceivesPayload = new C1Packet.SPayload[this._UsbReceives.Length];
 				for (int i=0; i<this._UsbReceives.Length; ++i)
 				{
-					this._UsbReceives[i].GetPayloadData(out UsbReceivesPayload[i]);
+					bSuccess &= this._UsbReceives[i].GetPayloadData(out UsbReceivesPayload[i]);
 					PacketLength += UsbReceivesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] SkypeReceivesPayload = new C1Packet.SPayload[this._SkypeReceives.Length];
 				for (int i=0; i<this._SkypeReceives.Length; ++i)
 				{
-					this._SkypeReceives[i].GetPayloadData(out SkypeReceivesPayload[i]);
+					bSuccess &= this._SkypeReceives[i].GetPayloadData(out SkypeReceivesPayload[i]);
 					PacketLength += SkypeReceivesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] VoipReceivesPayload = new C1Packet.SPayload[this._VoipReceives.Length];
 				for (int i=0; i<this._VoipReceives.Length; ++i)
 				{
-					this._VoipReceives[i].GetPayloadData(out VoipReceivesPayload[i]);
+					bSuccess &= this._VoipReceives[i].GetPayloadData(out VoipReceivesPayload[i]);
 					PacketLength += VoipReceivesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] SpeakerOutputPayload = new C1Packet.SPayload[this._SpeakerOutput.Length];
 				for (int i=0; i<this._SpeakerOutput.Length; ++i)
 				{
-					this._SpeakerOutput[i].GetPayloadData(out SpeakerOutputPayload[i]);
+					bSuccess &= this._SpeakerOutput[i].GetPayloadData(out SpeakerOutputPayload[i]);
 					PacketLength += SpeakerOutputPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] BeamFormingMicrophonesPayload = new C1Packet.SPayload[this._BeamFormingMicrophones.Length];
 				for (int i=0; i<this._BeamFormingMicrophones.Length; ++i)
 				{
-					this._BeamFormingMicrophones[i].GetPayloadData(out BeamFormingMicrophonesPayload[i]);
+					bSuccess &= this._BeamFormingMicrophones[i].GetPayloadData(out BeamFormingMicrophonesPayload[i]);
 					PacketLength += BeamFormingMicrophonesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] GatingGroupPropsObjsPayload = new C1Packet.SPayload[this._GatingGroupPropsObjs.Length];
 				for (int i=0; i<this._GatingGroupPropsObjs.Length; ++i)
 				{
-					this._GatingGroupPropsObjs[i].GetPayloadData(out GatingGroupPropsObjsPayload[i]);
+					bSuccess &= this._GatingGroupPropsObjs[i].GetPayloadData(out GatingGroupPropsObjsPayload[i]);
 					PacketLength += GatingGroupPropsObjsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] CrosspointsPayload = new C1Packet.SPayload[this._Crosspoints.Length];
 				for (int i=0; i<this._Crosspoints.Length; ++i)
 				{
-					this._Crosspoints[i].GetPayloadData(out CrosspointsPayload[i]);
+					bSuccess &= this._Crosspoints[i].GetPayloadData(out CrosspointsPayload[i]);
 					PacketLength += CrosspointsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] BasicMicrophonesPayload = new C1Packet.SPayload[this._BasicMicrophones.Length];
 				for (int i=0; i<this._BasicMicrophones.Length; ++i)
 				{
-					this._BasicMicrophones[i].GetPayloadData(out BasicMicrophonesPayload[i]);
+					bSuccess &= this._BasicMicrophones[i].GetPayloadData(out BasicMicrophonesPayload[i]);
 					PacketLength += BasicMicrophonesPayload[i].Header.PayloadLength;
 				}
 				// LocationID is a single object rather than an array, so it gets no count field
 				// and is kept out of PacketLength.
 				C1Packet.SPayload LocationID;
-				this._LocationID.GetPayloadData(out LocationID);
+				bSuccess &= this._LocationID.GetPayloadData(out LocationID);
 				C1Packet.SPayload[] DanteInputPayload = new C1Packet.SPayload[this._DanteInput.Length];
 				for (int i=0; i<this._DanteInput.Length; ++i)
 				{
-					this._DanteInput[i].GetPayloadData(out DanteInputPayload[i]);
+					bSuccess &= this._DanteInput[i].GetPayloadData(out DanteInputPayload[i]);
 					PacketLength += DanteInputPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] AECRefsPayload = new C1Packet.SPayload[this._AECRefs.Length];
 				for (int i=0; i<this._AECRefs.Length; ++i)
 				{
-					this._AECRefs[i].GetPayloadData(out AECRefsPayload[i]);
+					bSuccess &= this._AECRefs[i].GetPayloadData(out AECRefsPayload[i]);
 					PacketLength += AECRefsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] EventActionsPayload = new C1Packet.SPayload[this._EventActions.Length];
 				for (int i=0; i<this._EventActions.Length; ++i)
 				{
-					this._EventActions[i].GetPayloadData(out EventActionsPayload[i]);
+					bSuccess &= this._EventActions[i].GetPayloadData(out EventActionsPayload[i]);
 					PacketLength += EventActionsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] OutputGRsPayload = new C1Packet.SPayload[this._OutputGRs.Length];
 				for (int i=0; i<this._OutputGRs.Length; ++i)
 				{
-					this._OutputGRs[i].GetPayloadData(out OutputGRsPayload[i]);
+					bSuccess &= this._OutputGRs[i].GetPayloadData(out OutputGRsPayload[i]);
 					PacketLength += OutputGRsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] ConvergeMatrixEventsPayload = new C1Packet.SPayload[this._ConvergeMatrixEvents.Length];
 				for (int i=0; i<this._ConvergeMatrixEvents.Length; ++i)
 				{
-					this._ConvergeMatrixEvents[i].GetPayloadData(out ConvergeMatrixEventsPayload[i]);
+					bSuccess &= this._ConvergeMatrixEvents[i].GetPayloadData(out ConvergeMatrixEventsPayload[i]);
 					PacketLength += ConvergeMatrixEventsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] DanteOutputPayload = new C1Packet.SPayload[this._DanteOutput.Length];
 				for (int i=0; i<this._DanteOutput.Length; ++i)
 				{
-					this._DanteOutput[i].GetPayloadData(out DanteOutputPayload[i]);
+					bSuccess &= this._DanteOutput[i].GetPayloadData(out DanteOutputPayload[i]);
 					PacketLength += DanteOutputPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] StandardMicrophonePayload = new C1Packet.SPayload[this._StandardMicrophone.Length];
 				for (int i=0; i<this._StandardMicrophone.Length; ++i)
 				{
-					this._StandardMicrophone[i].GetPayloadData(out StandardMicrophonePayload[i]);
+					bSuccess &= this._StandardMicrophone[i].GetPayloadData(out StandardMicrophonePayload[i]);
 					PacketLength += StandardMicrophonePayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] OutputRefCustomPropsArrayPayload = new C1Packet.SPayload[this._OutputRefCustomPropsArray.Length];
 				for (int i=0; i<this._OutputRefCustomPropsArray.Length; ++i)
 				{
-					this._OutputRefCustomPropsArray[i].GetPayloadData(out OutputRefCustomPropsArrayPayload[i]);
+					bSuccess &= this._OutputRefCustomPropsArray[i].GetPayloadData(out OutputRefCustomPropsArrayPayload[i]);
 					PacketLength += OutputRefCustomPropsArrayPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] OutputRefPropsArrayPayload = new C1Packet.SPayload[this._OutputRefPropsArray.Length];
 				for (int i=0; i<this._OutputRefPropsArray.Length; ++i)
 				{
-					this._OutputRefPropsArray[i].GetPayloadData(out OutputRefPropsArrayPayload[i]);
+					bSuccess &= this._OutputRefPropsArray[i].GetPayloadData(out OutputRefPropsArrayPayload[i]);
 					PacketLength += OutputRefPropsArrayPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] DialogMicrophonesPayload = new C1Packet.SPayload[this._DialogMicrophones.Length];
 				for (int i=0; i<this._DialogMicrophones.Length; ++i)
 				{
-					this._DialogMicrophones[i].GetPayloadData(out DialogMicrophonesPayload[i]);
+					bSuccess &= this._DialogMicrophones[i].GetPayloadData(out DialogMicrophonesPayload[i]);
 					PacketLength += DialogMicrophonesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] UsbReceiveExpsPayload = new C1Packet.SPayload[this._UsbReceiveExps.Length];
 				for (int i=0; i<this._UsbReceiveExps.Length; ++i)
 				{
-					this._UsbReceiveExps[i].GetPayloadData(out UsbReceiveExpsPayload[i]);
+					bSuccess &= this._UsbReceiveExps[i].GetPayloadData(out UsbReceiveExpsPayload[i]);
 					PacketLength += UsbReceiveExpsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] UsbTransmitExpsPayload = new C1Packet.SPayload[this._UsbTransmitExps.Length];
 				for (int i=0; i<this._UsbTransmitExps.Length; ++i)
 				{
-					this._UsbTransmitExps[i].GetPayloadData(out UsbTransmitExpsPayload[i]);
+					bSuccess &= this._UsbTransmitExps[i].GetPayloadData(out UsbTransmitExpsPayload[i]);
 					PacketLength += UsbTransmitExpsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] HuddleAuxReceivesPayload = new C1Packet.SPayload[this._HuddleAuxReceives.Length];
 				for (int i=0; i<this._HuddleAuxReceives.Length; ++i)
 				{
-					this._HuddleAuxReceives[i].GetPayloadData(out HuddleAuxReceivesPayload[i]);
+					bSuccess &= this._HuddleAuxReceives[i].GetPayloadData(out HuddleAuxReceivesPayload[i]);
 					PacketLength += HuddleAuxReceivesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] HuddleAuxTransmitsPayload = new C1Packet.SPayload[this._HuddleAuxTransmits.Length];
 				for (int i=0; i<this._HuddleAuxTransmits.Length; ++i)
 				{
-					this._HuddleAuxTransmits[i].GetPayloadData(out HuddleAuxTransmitsPayload[i]);
+					bSuccess &= this._HuddleAuxTransmits[i].GetPayloadData(out HuddleAuxTransmitsPayload[i]);
 					PacketLength += HuddleAuxTransmitsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] HuddleMicrophonesPayload = new C1Packet.SPayload[this._HuddleMicrophones.Length];
 				for (int i=0; i<this._HuddleMicrophones.Length; ++i)
 				{
-					this._HuddleMicrophones[i].GetPayloadData(out HuddleMicrophonesPayload[i]);
+					bSuccess &= this._HuddleMicrophones[i].GetPayloadData(out HuddleMicrophonesPayload[i]);
 					PacketLength += HuddleMicrophonesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] HuddleOutputsPayload = new C1Packet.SPayload[this._HuddleOutputs.Length];
 				for (int i=0; i<this._HuddleOutputs.Length; ++i)
 				{
-					this._HuddleOutputs[i].GetPayloadData(out HuddleOutputsPayload[i]);
+					bSuccess &= this._HuddleOutputs[i].GetPayloadData(out HuddleOutputsPayload[i]);
 					PacketLength += HuddleOutputsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] HuddleLineInputsPayload = new C1Packet.SPayload[this._HuddleLineInputs.Length];
 				for (int i=0; i<this._HuddleLineInputs.Length; ++i)
 				{
-					this._HuddleLineInputs[i].GetPayloadData(out HuddleLineInputsPayload[i]);
+					bSuccess &= this._HuddleLineInputs[i].GetPayloadData(out HuddleLineInputsPayload[i]);
 					PacketLength += HuddleLineInputsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] HuddleSpeakerOutputsPayload = new C1Packet.SPayload[this._HuddleSpeakerOutputs.Length];
 				for (int i=0; i<this._HuddleSpeakerOutputs.Length; ++i)
 				{
-					this._HuddleSpeakerOutputs[i].GetPayloadData(out HuddleSpeakerOutputsPayload[i]);
+					bSuccess &= this._HuddleSpeakerOutputs[i].GetPayloadData(out HuddleSpeakerOutputsPayload[i]);
 					PacketLength += HuddleSpeakerOutputsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] BluetoothReceivesPayload = new C1Packet.SPayload[this._BluetoothReceives.Length];
 				for (int i=0; i<this._BluetoothReceives.Length; ++i)
 				{
-					this._BluetoothReceives[i].GetPayloadData(out BluetoothReceivesPayload[i]);
+					bSuccess &= this._BluetoothReceives[i].GetPayloadData(out BluetoothReceivesPayload[i]);
 					PacketLength += BluetoothReceivesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] BluetoothTransmitsPayload = new C1Packet.SPayload[this._BluetoothTransmits.Length];
 				for (int i=0; i<this._BluetoothTransmits.Length; ++i)
 				{
-					this._BluetoothTransmits[i].GetPayloadData(out BluetoothTransmitsPayload[i]);
+					bSuccess &= this._BluetoothTransmits[i].GetPayloadData(out BluetoothTransmitsPayload[i]);
 					PacketLength += BluetoothTransmitsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] HuddleProcBlocksPayload = new C1Packet.SPayload[this._HuddleProcBlocks.Length];
 				for (int i=0; i<this._HuddleProcBlocks.Length; ++i)
 				{
-					this._HuddleProcBlocks[i].GetPayloadData(out HuddleProcBlocksPayload[i]);
+					bSuccess &= this._HuddleProcBlocks[i].GetPayloadData(out HuddleProcBlocksPayload[i]);
 					PacketLength += HuddleProcBlocksPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] CTBeamformingMicrophonesPayload = new C1Packet.SPayload[this._CTBeamformingMicrophones.Length];
 				for (int i=0; i<this._CTBeamformingMicrophones.Length; ++i)
 				{
-					this._CTBeamformingMicrophones[i].GetPayloadData(out CTBeamformingMicrophonesPayload[i]);
+					bSuccess &= this._CTBeamformingMicrophones[i].GetPayloadData(out CTBeamformingMicrophonesPayload[i]);
 					PacketLength += CTBeamformingMicrophonesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] CTDBeamformingMicrophonesPayload = new C1Packet.SPayload[this._CTDBeamformingMicrophones.Length];
 				for (int i=0; i<this._CTDBeamformingMicrophones.Length; ++i)
 				{
-					this._CTDBeamformingMicrophones[i].GetPayloadData(out CTDBeamformingMicrophonesPayload[i]);
+					bSuccess &= this._CTDBeamformingMicrophones[i].GetPayloadData(out CTDBeamformingMicrophonesPayload[i]);
 					PacketLength += CTDBeamformingMicrophonesPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] MixerBlockPayload = new C1Packet.SPayload[this._MixerBlock.Length];
 				for (int i=0; i<this._MixerBlock.Length; ++i)
 				{
-					this._MixerBlock[i].GetPayloadData(out MixerBlockPayload[i]);
+					bSuccess &= this._MixerBlock[i].GetPayloadData(out MixerBlockPayload[i]);
 					PacketLength += MixerBlockPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] CTSpeakerOutputPayload = new C1Packet.SPayload[this._CTSpeakerOutput.Length];
 				for (int i=0; i<this._CTSpeakerOutput.Length; ++i)
 				{
-					this._CTSpeakerOutput[i].GetPayloadData(out CTSpeakerOutputPayload[i]);
+					bSuccess &= this._CTSpeakerOutput[i].GetPayloadData(out CTSpeakerOutputPayload[i]);
 					PacketLength += CTSpeakerOutputPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] MixerBlockGroupPayload = new C1Packet.SPayload[this._MixerBlockGroup.Length];
 				for (int i=0; i<this._MixerBlockGroup.Length; ++i)
 				{
-					this._MixerBlockGroup[i].GetPayloadData(out MixerBlockGroupPayload[i]);
+					bSuccess &= this._MixerBlockGroup[i].GetPayloadData(out MixerBlockGroupPayload[i]);
 					PacketLength += MixerBlockGroupPayload[i].Header.PayloadLength;
 				}
+				if (!bSuccess)
+					return false;
 				// Write cursor into payload.Payload. After the last section it should equal
 				// payload_length.
 				uint offset = 0;
