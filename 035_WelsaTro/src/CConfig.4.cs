@@ -607,6 +607,8 @@ namespace RmrProtocol_V10 {
                 // to the caller as a plain false. Fields assigned before the exception keep their
                 // new values.
                 successful = false;
+                if (!sendNotifications)
+                    _SendNotification = true;
             }
             return successful;
         }
