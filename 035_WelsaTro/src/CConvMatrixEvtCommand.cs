@@ -194,7 +194,7 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ConvMatrixEvtCommand.Index.GetHashCode();
         }
         /// <summary>
         /// Validates all fields to determine if the value stored is within the ranges, valid settings, etc
@@ -203,9 +203,9 @@ namespace RmrProtocol_V10
         public virtual bool IsValid()
         {
             return IsValidIndex(_ConvMatrixEvtCommand.Index)
-              || IsValidTargetDevice(_ConvMatrixEvtCommand.TargetDevice)
-              || IsValidIsLocalTarget(_ConvMatrixEvtCommand.IsLocalTarget)
-              || IsValidTextCommand(_ConvMatrixEvtCommand.TextCommand);
+              && IsValidTargetDevice(_ConvMatrixEvtCommand.TargetDevice)
+              && IsValidIsLocalTarget(_ConvMatrixEvtCommand.IsLocalTarget)
+              && IsValidTextCommand(_ConvMatrixEvtCommand.TextCommand);
         }
         /// <summary>
         /// Converts the object into an SPayload packet that can be used to sent the data to a device.
@@ -275,6 +275,8 @@ namespace RmrProtocol_V10
                 catch
                 {
                     rValue = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
@@ -331,6 +333,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 string attributeName = attribute.Name.LocalName;
@@ -358,7 +362,7 @@ namespace RmrProtocol_V10
                     }
                 }
             }
-            foreach (XElement child in rootNode.Nodes())
+            foreach (XElement child in rootNode.Elements())
             {
                 string childName = child.Name.LocalName;
                 {
@@ -366,13 +370,24 @@ namespace RmrProtocol_V10
                     {
                         rValue = _Command.FromXml(child, "", false, true);
                         if (!rValue)
+                        {
+                            if (!sendNotifications)
+                                _SendNotification = true;
                             return rValue;
+                        }
                     }
                     else
                     {
                         _UnknownNodes.Add(child);
                     }
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    _SendNotification = true;
+                throw;
             }
             if (!sendNotifications)
             {
