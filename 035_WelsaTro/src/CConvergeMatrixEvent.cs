@@ -159,7 +159,7 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ConvergeMatrixEvent.EventID.GetHashCode();
         }
         /// <summary>
         /// Validates all fields to determine if the value stored is within the ranges, valid settings, etc
@@ -168,7 +168,7 @@ namespace RmrProtocol_V10
         public virtual bool IsValid()
         {
             return IsValidDescription(_ConvergeMatrixEvent.Description)
-              || IsValidEventID(_ConvergeMatrixEvent.EventID);
+              && IsValidEventID(_ConvergeMatrixEvent.EventID);
         }
         /// <summary>
         /// Converts the object into an SPayload packet that can be used to sent the data to a device.
@@ -253,6 +253,8 @@ namespace RmrProtocol_V10
                 catch
                 {
                     rValue = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
@@ -314,6 +316,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 string attributeName = attribute.Name.LocalName;
@@ -338,7 +342,7 @@ namespace RmrProtocol_V10
                     }
                 }
             }
-            foreach (XElement child in rootNode.Nodes())
+            foreach (XElement child in rootNode.Elements())
             {
                 string childName = child.Name.LocalName;
                 {
@@ -348,7 +352,7 @@ namespace RmrProtocol_V10
                         {
                             ConvMatrixEvtCommands = new CConvMatrixEvtCommand[_ConvMatrixEvtCommandsCount];
                         }
-                        foreach (XElement arrayChild in child.Nodes())
+                        foreach (XElement arrayChild in child.Elements())
                         {
                             childName = arrayChild.Name.LocalName;
                             if (childName == "ConvMatrixEvtCommands" || childName == "ConvMatrixEvtCommands_ConvMatrixEvtCommand")
@@ -360,11 +364,15 @@ namespace RmrProtocol_V10
                                 }
                                 rValue = ConvMatrixEvtCommands[index].FromXml(arrayChild, "", isCopy, sendNotifications);
                                 if (!rValue)
+                                {
+                                    if (!sendNotifications)
+                                        _SendNotification = true;
                                     return rValue;
+                                }
                             }
                             else
                             {
-                                _UnknownNodes.Add(child);
+                                _UnknownNodes.Add(arrayChild);
                             }
                         }
                     }
@@ -373,6 +381,13 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(child);
                     }
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    _SendNotification = true;
+                throw;
             }
             if (!sendNotifications)
             {
