@@ -175,12 +175,12 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(_DeviceCardPair.DeviceID.GetHashCode() * 31 + _DeviceCardPair.CardTypeID.GetHashCode());
         }
 
         public virtual bool IsValid()
         {
-            return IsValidDeviceID(_DeviceCardPair.DeviceID) || IsValidCardTypeID(_DeviceCardPair.CardTypeID);
+            return IsValidDeviceID(_DeviceCardPair.DeviceID) && IsValidCardTypeID(_DeviceCardPair.CardTypeID);
         }
         public virtual bool GetPayloadData(out C1Packet.SPayload payload) {
             bool success = true;
@@ -226,6 +226,10 @@ namespace RmrProtocol_V10
                         OnPropertyChanged("DeviceCardPair");
                     }
                 } catch   {
+                        if (!sendNotifications)
+                        {
+                            _SendNotification = true;
+                        }
                         return false;
                 }
             } else {
@@ -268,6 +272,7 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try {
             foreach (XAttribute attr in rootNode.Attributes()) {
                 string temp;
                 temp = attr.Name.LocalName;
@@ -286,7 +291,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XElement node in rootNode.Nodes()) {
+            foreach (XElement node in rootNode.Elements()) {
                 string temp;
                 temp = node.Name.LocalName;
                 switch (temp) {
@@ -294,6 +299,13 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(node);
                         break;
                 }
+            }
+            } catch {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {
