@@ -556,17 +556,17 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._FVLine.InputChannelID.GetHashCode();
         }
 
 		//Check to make sure all values are valid.
         public virtual bool IsValid()
         {
             bool result = false;   
-            if (IsValidFlowID(_FVLine.FlowID) ||
-            IsValidInputRoutableType(_FVLine.InputRoutableType) ||
-            IsValidOutputRoutableType(_FVLine.OutputRoutableType) ||
-            IsValidInputChannelID(_FVLine.InputChannelID) ||
+            if (IsValidFlowID(_FVLine.FlowID) &&
+            IsValidInputRoutableType(_FVLine.InputRoutableType) &&
+            IsValidOutputRoutableType(_FVLine.OutputRoutableType) &&
+            IsValidInputChannelID(_FVLine.InputChannelID) &&
             IsValidOutputChannelID(_FVLine.OutputChannelID))
             {
                 result = true; 
@@ -694,6 +694,10 @@ namespace RmrProtocol_V10
                 catch
                 {
                     result = false;
+                    if(sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -761,6 +765,8 @@ namespace RmrProtocol_V10
                 _SendNotification = false;
             }
             
+            try
+            {
             String vName;
             foreach (XAttribute node in rootNode.Attributes())
             {
@@ -796,7 +802,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 vName = node.Name.LocalName;
                 switch(vName)
@@ -808,7 +814,7 @@ namespace RmrProtocol_V10
                     {
                         ElbowPositions = new CFVPosition[_ElbowPositionsCount];
                     }
-                    foreach (XElement arrayNode in node.Nodes())
+                    foreach (XElement arrayNode in node.Elements())
                     {
                         vName = arrayNode.Name.LocalName;
                         switch(vName)
@@ -824,13 +830,17 @@ namespace RmrProtocol_V10
                                     result = ElbowPositions[arrayIndex].FromXml(arrayNode, "", isCopy, sendNotifications);
                                     if (result == false)
                                     {
+                                        if(sendNotifications == false)
+                                        {
+                                            _SendNotification = true;
+                                        }
                                         return result;
                                     }
                                     break;
                                 }
                             default:
                             {
-                                this._UnknownNodes.Add(node);
+                                this._UnknownNodes.Add(arrayNode);
                                 break;
                             }
                         }
@@ -843,6 +853,15 @@ namespace RmrProtocol_V10
                         break;
                     }
                 }
+            }
+            }
+            catch
+            {
+                if(sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if(sendNotifications == false)
             {
