@@ -249,14 +249,14 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._FVLock.ObjectID.GetHashCode();
         }
 
 		//Check to make sure all values are valid.
         public virtual bool IsValid()
         {
             bool result = false;   
-            if (IsValidObjectID(_FVLock.ObjectID) ||
+            if (IsValidObjectID(_FVLock.ObjectID) &&
             IsValidIsLocked(_FVLock.IsLocked))
             {
                 result = true; 
@@ -319,6 +319,10 @@ namespace RmrProtocol_V10
                 catch
                 {
                     result = false;
+                    if(sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -370,6 +374,8 @@ namespace RmrProtocol_V10
                 _SendNotification = false;
             }
             
+            try
+            {
             foreach (XAttribute node in rootNode.Attributes())
             {
                 switch(node.Name.LocalName)
@@ -391,7 +397,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch(node.Name.LocalName)
                 {
@@ -401,6 +407,15 @@ namespace RmrProtocol_V10
                         break;
                     }
                 }
+            }
+            }
+            catch
+            {
+                if(sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if(sendNotifications == false)
             {
