@@ -254,7 +254,7 @@ namespace RmrProtocol_V10
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._FirmwareUpdate.FirmwareType.GetHashCode();
         }
         
         /// <summary>
@@ -273,7 +273,7 @@ namespace RmrProtocol_V10
         
         public virtual bool IsValid()
         {
-            return this.IsValidName(this._FirmwareUpdate.Name) || this.IsValidSuccessStatus(this._FirmwareUpdate.SuccessStatus) || this.IsValidMessage(this._FirmwareUpdate.Message) || this.IsValidFirmware(this._FirmwareUpdate.Firmware) || this.IsValidFirmwareLength(this._FirmwareUpdate.FirmwareLength) || this.IsValidFirmwareType(this._FirmwareUpdate.FirmwareType);
+            return this.IsValidName(this._FirmwareUpdate.Name) && this.IsValidSuccessStatus(this._FirmwareUpdate.SuccessStatus) && this.IsValidMessage(this._FirmwareUpdate.Message) && this.IsValidFirmware(this._FirmwareUpdate.Firmware) && this.IsValidFirmwareLength(this._FirmwareUpdate.FirmwareLength) && this.IsValidFirmwareType(this._FirmwareUpdate.FirmwareType);
         }
         
         public Constants.EPayloadType PayloadType
@@ -459,7 +459,7 @@ namespace RmrProtocol_V10
         private bool _SendNotification = true;
         
         /// <summary>
-        /// Reads attributes, then child elements. There is no try here, so a Convert failure, for
+        /// Reads attributes, then child elements. A Convert failure, for
         /// example a non-numeric FirmwareType, propagates to the caller. With sendNotifications
         /// false, per-property events are suppressed and one "FirmwareUpdate" event is raised at
         /// the end.
@@ -477,6 +477,8 @@ namespace RmrProtocol_V10
                 this._SendNotification = false;
             }
             
+            try
+            {
             String TempStringForParsing = "";
             
             foreach (XAttribute XmlAttribute in rootNode.Attributes())
@@ -534,7 +536,7 @@ namespace RmrProtocol_V10
                 }
             }
             
-            foreach (XElement XmlElement in rootNode.Nodes())
+            foreach (XElement XmlElement in rootNode.Elements())
             {
                 TempStringForParsing = XmlElement.Name.LocalName;
                 switch(TempStringForParsing)
@@ -557,6 +559,14 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(XmlElement);
                         break;
                     }
+                }
+            }
+            }
+            finally
+            {
+                if(!sendNotifications)
+                {
+                    this._SendNotification = true;
                 }
             }
             if(!sendNotifications)
