@@ -138,12 +138,12 @@ namespace RmrProtocol_V10
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._FirmwareUpgradeStatus.PercentComplete.GetHashCode();
         }
         
         public virtual bool IsValid()
         {
-            return this.IsValidSuccessStatus(this._FirmwareUpgradeStatus.SuccessStatus) || this.IsValidMessage(this._FirmwareUpgradeStatus.Message) || this.IsValidPercentComplete(this._FirmwareUpgradeStatus.PercentComplete);
+            return this.IsValidSuccessStatus(this._FirmwareUpgradeStatus.SuccessStatus) && this.IsValidMessage(this._FirmwareUpgradeStatus.Message) && this.IsValidPercentComplete(this._FirmwareUpgradeStatus.PercentComplete);
         }
         
         public Constants.EPayloadType PayloadType
@@ -267,7 +267,7 @@ namespace RmrProtocol_V10
         private bool _SendNotification = true;
         
         /// <summary>
-        /// There is no try here, so a bad value propagates to the caller. Convert.ToByte throws
+        /// A bad value propagates to the caller. Convert.ToByte throws
         /// OverflowException for "300", while "150" loads as 100 through the clamp. With
         /// sendNotifications false, one "FirmwareUpgradeStatus" event replaces the per-property
         /// events.
@@ -284,6 +284,8 @@ namespace RmrProtocol_V10
             {
                 this._SendNotification = false;
             }
+            try
+            {
             
             String TempStringForParsing = "";
             
@@ -322,7 +324,7 @@ namespace RmrProtocol_V10
             
             // This type has no known child elements, so every child is kept and written back by
             // ToXml.
-            foreach (XElement XmlElement in rootNode.Nodes())
+            foreach (XElement XmlElement in rootNode.Elements())
             {
                 TempStringForParsing = XmlElement.Name.LocalName;
                 switch(TempStringForParsing)
@@ -333,6 +335,15 @@ namespace RmrProtocol_V10
                         break;
                     }
                 }
+            }
+            }
+            catch
+            {
+                if(!sendNotifications)
+                {
+                    this._SendNotification = true;
+                }
+                throw;
             }
             if(!sendNotifications)
             {
