@@ -168,13 +168,13 @@ namespace RmrProtocol_V10
       }
       public override int GetHashCode()
       {
-         return base.GetHashCode();
+         return _GatePresenceCmd.Enable.GetHashCode();
       }
 
       public virtual bool IsValid()
       {
-         return IsValidSuccessStatus(_GatePresenceCmd.SuccessStatus) || 
-          IsValidEnable(_GatePresenceCmd.Enable) || 
+         return IsValidSuccessStatus(_GatePresenceCmd.SuccessStatus) && 
+          IsValidEnable(_GatePresenceCmd.Enable) && 
           IsValidMessage(_GatePresenceCmd.Message);
       }
 
@@ -323,6 +323,8 @@ namespace RmrProtocol_V10
          {
              _SendNotification = false;
          }
+         try
+         {
          string s;
          foreach (XAttribute node in rootNode.Attributes())
 		{
@@ -349,7 +351,7 @@ namespace RmrProtocol_V10
 					break;
 			}
 		}
-			foreach (XElement c1 in rootNode.Nodes())
+			foreach (XElement c1 in rootNode.Elements())
 			{
 			   s = c1.Name.LocalName;
 				switch (s)
@@ -361,7 +363,7 @@ namespace RmrProtocol_V10
 							 {
 								GatePresence = new CGatePresence[_GatePresenceCount];
 							 }
-							 foreach (XElement c2 in c1.Nodes())
+							 foreach (XElement c2 in c1.Elements())
 							 {
                                  s = c2.Name.LocalName;
 								switch (s)
@@ -377,12 +379,13 @@ namespace RmrProtocol_V10
                                               bResult = GatePresence[arrayIndex].FromXml(c2, "", isCopy, sendNotifications);
 											 if (!bResult)
 											 {
+												_SendNotification = true;
 												return bResult;
 											 }
 										  break;
 									   }
 									default:
-									   _UnknownNodes.Add(c1);
+									   _UnknownNodes.Add(c2);
 									   break;
 								}
 							 }
@@ -393,6 +396,15 @@ namespace RmrProtocol_V10
 						break;
 				}
 			}       
+         }
+         catch
+         {
+             if (!sendNotifications)
+             {
+                 _SendNotification = true;
+             }
+             throw;
+         }
          if (!sendNotifications)
          {
              _SendNotification = true;
