@@ -185,7 +185,7 @@ namespace RmrProtocol_V10
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return _GetLiveValues.ID.GetHashCode();
         }
 
         public override String ToString()
@@ -203,9 +203,9 @@ namespace RmrProtocol_V10
         {
             Boolean valid = true;
 
-            valid = IsValidName(_GetLiveValues.Name) ||
-                    IsValidSuccessStatus(_GetLiveValues.SuccessStatus) ||
-                    IsValidID(_GetLiveValues.ID) ||
+            valid = IsValidName(_GetLiveValues.Name) &&
+                    IsValidSuccessStatus(_GetLiveValues.SuccessStatus) &&
+                    IsValidID(_GetLiveValues.ID) &&
                     IsValidMessage(_GetLiveValues.Message);
             
             return valid;
@@ -349,6 +349,8 @@ namespace RmrProtocol_V10
                 _SendNotification = false;
             }
 
+            try
+            {
             //If these are simple values, we can read them from attributes
             foreach (XAttribute attrib in rootNode.Attributes())
             {
@@ -382,7 +384,7 @@ namespace RmrProtocol_V10
             }
 
             //If these are substructures, we can read them from child elements
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodeName = node.Name.LocalName;
                 switch (nodeName)
@@ -394,6 +396,15 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
+            }
             if (sendNotifications == false)
             {
                 _SendNotification = true;
