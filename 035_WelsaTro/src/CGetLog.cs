@@ -226,7 +226,15 @@ namespace RmrProtocol_V10
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                Int32 hash = 17;
+                hash = hash * 31 + ((_GetLog.Name == null) ? 0 : _GetLog.Name.GetHashCode());
+                hash = hash * 31 + _GetLog.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _GetLog.SystemLogLength.GetHashCode();
+                hash = hash * 31 + ((_GetLog.Message == null) ? 0 : _GetLog.Message.GetHashCode());
+                return hash;
+            }
         }
 
         public override String ToString()
@@ -244,10 +252,10 @@ namespace RmrProtocol_V10
         {
             Boolean valid = true;
 
-            valid = IsValidName(_GetLog.Name) ||
-                    IsValidSuccessStatus(_GetLog.SuccessStatus) ||
-                    IsValidSystemLog(_GetLog.SystemLog) ||
-                    IsValidSystemLogLength(_GetLog.SystemLogLength) ||
+            valid = IsValidName(_GetLog.Name) &&
+                    IsValidSuccessStatus(_GetLog.SuccessStatus) &&
+                    IsValidSystemLog(_GetLog.SystemLog) &&
+                    IsValidSystemLogLength(_GetLog.SystemLogLength) &&
                     IsValidMessage(_GetLog.Message);
             
             return valid;
@@ -413,6 +421,8 @@ namespace RmrProtocol_V10
                 _SendNotification = false;
             }
 
+            try
+            {
             //If these are simple values, we can read them from attributes
             foreach (XAttribute attrib in rootNode.Attributes())
             {
@@ -455,7 +465,7 @@ namespace RmrProtocol_V10
             }
 
             //If these are substructures, we can read them from child elements
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodeName = node.Name.LocalName;
                 switch (nodeName)
@@ -472,6 +482,15 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
+            }
             if (sendNotifications == false)
             {
                 _SendNotification = true;
