@@ -113,7 +113,7 @@ namespace RmrProtocol_V10
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return _DeviceNetworkInfo.Length.GetHashCode();
         }
 
         
@@ -304,7 +304,7 @@ namespace RmrProtocol_V10
             }
 
             //If these are substructures, we can read them from child elements
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodeName = node.Name.LocalName;
                 switch (nodeName)
@@ -320,7 +320,7 @@ namespace RmrProtocol_V10
           
                         //For all repeated nodes, the array index is determined from the nodes order. 
                         //First node of XML is position 0 of structure array, second node is position 1, etc.
-                        foreach (XElement child in node.Nodes())
+                        foreach (XElement child in node.Elements())
                         {
                             nodeName = child.Name.LocalName;
                             switch (nodeName)
@@ -345,7 +345,7 @@ namespace RmrProtocol_V10
                                     }
                                 break;
                                 default:
-                                    _UnknownNodes.Add((XElement)node);
+                                    _UnknownNodes.Add((XElement)child);
                                 break;
                             }//End Child Loop
                         }//End Child Foreach
