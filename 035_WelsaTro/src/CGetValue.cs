@@ -394,20 +394,33 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _GetValue.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _GetValue.ID.GetHashCode();
+                hash = hash * 31 + _GetValue.PropertyID.GetHashCode();
+                hash = hash * 31 + _GetValue.PropertyTypeID.GetHashCode();
+                hash = hash * 31 + (_GetValue.Message == null ? 0 : _GetValue.Message.GetHashCode());
+                hash = hash * 31 + _GetValue.PropertyIndex.GetHashCode();
+                hash = hash * 31 + _GetValue.ValueArrayLength.GetHashCode();
+                hash = hash * 31 + _GetValue.GroupID.GetHashCode();
+                hash = hash * 31 + _GetValue.GroupType.GetHashCode();
+                return hash;
+            }
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_GetValue.SuccessStatus) ||
-                IsValidID(_GetValue.ID) ||
-                IsValidPropertyID(_GetValue.PropertyID) ||
-                IsValidPropertyTypeID(_GetValue.PropertyTypeID) ||
-                IsValidMessage(_GetValue.Message) ||
-                IsValidPropertyIndex(_GetValue.PropertyIndex) ||
-                IsValidValueArrayLength(_GetValue.ValueArrayLength) ||
-                IsValidValueArray(_GetValue.ValueArray) ||
-                IsValidGroupID(_GetValue.GroupID) ||
+            return IsValidSuccessStatus(_GetValue.SuccessStatus) &&
+                IsValidID(_GetValue.ID) &&
+                IsValidPropertyID(_GetValue.PropertyID) &&
+                IsValidPropertyTypeID(_GetValue.PropertyTypeID) &&
+                IsValidMessage(_GetValue.Message) &&
+                IsValidPropertyIndex(_GetValue.PropertyIndex) &&
+                IsValidValueArrayLength(_GetValue.ValueArrayLength) &&
+                IsValidValueArray(_GetValue.ValueArray) &&
+                IsValidGroupID(_GetValue.GroupID) &&
                 IsValidGroupType(_GetValue.GroupType);
         }
         public Constants.EPayloadType PayloadType
@@ -628,11 +641,13 @@ namespace RmrProtocol_V10
             // single "GetValue" event is raised at the end.
             if (!sendNotifications)
                 this._SendNotification = false;
+            try
+            {
 
             string currentNode;
 
-            // FromXml has no try/catch, so a malformed number, boolean or Base64 attribute throws
-            // to the caller. Fields set before that point keep their new values.
+            // A malformed number, boolean or Base64 attribute throws to the caller (the catch only
+            // turns notifications back on). Fields set before that point keep their new values.
             foreach (var xa in rootNode.Attributes()) { currentNode = xa.Name.LocalName; 
             switch (currentNode)
             {
@@ -696,7 +711,11 @@ namespace RmrProtocol_V10
               case "LocationID_LocationID":
                 retValue = LocationID.FromXml(xe, "", false, true);
                 if (!retValue)
+                {
+                    if (!sendNotifications)
+                        this._SendNotification = true;
                     return retValue;
+                }
                 break;
                 default:
                     {
@@ -706,6 +725,13 @@ namespace RmrProtocol_V10
                     }
             } } }
 
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    this._SendNotification = true;
+                throw;
+            }
             if (!sendNotifications)
             {
                 this._SendNotification = true;
