@@ -257,7 +257,7 @@ namespace RmrProtocol_V10
         //Microsoft recommendation: override GetHashCode whenever Equals is overridden.
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return _IPAddressChanged.SuccessStatus.GetHashCode();
         }
 
         ///<summary>
@@ -265,7 +265,7 @@ namespace RmrProtocol_V10
         ///</summary>       
         public virtual Boolean IsValid()
         {
-            return IsValidSuccessStatus(_IPAddressChanged.SuccessStatus) ||
+            return IsValidSuccessStatus(_IPAddressChanged.SuccessStatus) &&
                    IsValidMessage(_IPAddressChanged.Message);
         }
 
@@ -511,6 +511,8 @@ namespace RmrProtocol_V10
                 // PropertyChanged.
                 _SendNotification = false;
             }
+            try
+            {
             // Attributes are read before child nodes so both counts are known when the arrays are
             // sized below.
             foreach (XAttribute attrib in rootNode.Attributes())
@@ -537,7 +539,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -550,7 +552,7 @@ namespace RmrProtocol_V10
                         {
                             NewTimpDeviceProps = new CTimpDeviceProps[_NewTimpDevicePropsCount];
                         }
-                        foreach(XElement item in node.Nodes())
+                        foreach(XElement item in node.Elements())
                         {
                             switch(item.Name.LocalName)
                             {
@@ -567,11 +569,12 @@ namespace RmrProtocol_V10
                                     retVal = NewTimpDeviceProps[index].FromXml(item, "", isCopy, sendNotifications);
                                     if (!retVal)
                                     {
+                                        _SendNotification = true;
                                         return retVal;
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(item);
                                     break;
                             }
                         }
@@ -582,7 +585,7 @@ namespace RmrProtocol_V10
                         {
                             OldTimpDeviceProps = new CTimpDeviceProps[_OldTimpDevicePropsCount];
                         }
-                        foreach(XElement item in node.Nodes())
+                        foreach(XElement item in node.Elements())
                         {
                             switch(item.Name.LocalName)
                             {
@@ -596,11 +599,12 @@ namespace RmrProtocol_V10
                                     retVal = OldTimpDeviceProps[index].FromXml(item, "", isCopy, sendNotifications);
                                     if (!retVal)
                                     {
+                                        _SendNotification = true;
                                         return retVal;
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(item);
                                     break;
                             }
                         }
@@ -609,6 +613,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(node);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             //reenable notifications if required
             if (sendNotifications == false)
