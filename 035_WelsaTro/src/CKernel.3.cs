@@ -295,7 +295,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Kernel.ID.GetHashCode();
         }
 
         /// <summary>
@@ -315,34 +315,34 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// Runs the per-field IsValid... checks on the _Kernel values joined by ||. The result is
-        /// true as soon as any one check passes, and the checks after it are not evaluated. Derived
+        /// Runs the per-field IsValid... checks on the _Kernel values joined by &amp;&amp;. The result is
+        /// false as soon as any one check fails, and the checks after it are not evaluated. Derived
         /// types may override this.
         /// </summary>
         public virtual Boolean IsValid()
         {
-            return (IsValidName(_Kernel.Name) ||
-            IsValidID(_Kernel.ID) ||
-            IsValidStackName(_Kernel.StackName) ||
-            IsValidSolutionName(_Kernel.SolutionName) ||
-            IsValidDescription(_Kernel.Description) ||
-            IsValidAuthor(_Kernel.Author) ||
-            IsValidMajorVersion(_Kernel.MajorVersion) ||
-            IsValidMinorVersion(_Kernel.MinorVersion) ||
-            IsValidNextPhysRoomID(_Kernel.NextPhysRoomID) ||
-            IsValidNextNewDeviceID(_Kernel.NextNewDeviceID) ||
-            IsValidNextKernelRoomChannelID(_Kernel.NextKernelRoomChannelID) ||
-            IsValidNextBeamForm2DevicePropsID(_Kernel.NextBeamForm2DevicePropsID) ||
-            IsValidNextGPIOPinID(_Kernel.NextGPIOPinID) ||
-            IsValidNextDevicePoolResourceID(_Kernel.NextDevicePoolResourceID) ||
-            IsValidNextSystemPoolResourceID(_Kernel.NextSystemPoolResourceID) ||
-            IsValidNextUserDefinedProjectPropID(_Kernel.NextUserDefinedProjectPropID) ||
-            IsValidNextProjectNoteID(_Kernel.NextProjectNoteID) ||
-            IsValidNextCardID(_Kernel.NextCardID) ||
-            IsValidNextOutputRefCustomTrackerID(_Kernel.NextOutputRefCustomTrackerID) ||
-            IsValidLocateTimeout(_Kernel.LocateTimeout) ||
-            IsValidNextCTBeamForm2DevicePropsID(_Kernel.NextCTBeamForm2DevicePropsID) ||
-            IsValidNextCTDanteBeamForm2DevicePropsID(_Kernel.NextCTDanteBeamForm2DevicePropsID) ||
+            return (IsValidName(_Kernel.Name) &&
+            IsValidID(_Kernel.ID) &&
+            IsValidStackName(_Kernel.StackName) &&
+            IsValidSolutionName(_Kernel.SolutionName) &&
+            IsValidDescription(_Kernel.Description) &&
+            IsValidAuthor(_Kernel.Author) &&
+            IsValidMajorVersion(_Kernel.MajorVersion) &&
+            IsValidMinorVersion(_Kernel.MinorVersion) &&
+            IsValidNextPhysRoomID(_Kernel.NextPhysRoomID) &&
+            IsValidNextNewDeviceID(_Kernel.NextNewDeviceID) &&
+            IsValidNextKernelRoomChannelID(_Kernel.NextKernelRoomChannelID) &&
+            IsValidNextBeamForm2DevicePropsID(_Kernel.NextBeamForm2DevicePropsID) &&
+            IsValidNextGPIOPinID(_Kernel.NextGPIOPinID) &&
+            IsValidNextDevicePoolResourceID(_Kernel.NextDevicePoolResourceID) &&
+            IsValidNextSystemPoolResourceID(_Kernel.NextSystemPoolResourceID) &&
+            IsValidNextUserDefinedProjectPropID(_Kernel.NextUserDefinedProjectPropID) &&
+            IsValidNextProjectNoteID(_Kernel.NextProjectNoteID) &&
+            IsValidNextCardID(_Kernel.NextCardID) &&
+            IsValidNextOutputRefCustomTrackerID(_Kernel.NextOutputRefCustomTrackerID) &&
+            IsValidLocateTimeout(_Kernel.LocateTimeout) &&
+            IsValidNextCTBeamForm2DevicePropsID(_Kernel.NextCTBeamForm2DevicePropsID) &&
+            IsValidNextCTDanteBeamForm2DevicePropsID(_Kernel.NextCTDanteBeamForm2DevicePropsID) &&
             IsValidNextBluetoothDevicePropsID(_Kernel.NextBluetoothDevicePropsID));
         }
     }
