@@ -44,208 +44,208 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] BeamFormingMicrophonesArray = new C1Packet.SPayload[_BeamFormingMicrophones.Length];
                 for (int i=0; i<_BeamFormingMicrophones.Length; i++)
                 {
-                    // The bool result of the child's GetPayloadData is not checked. Only an
-                    // exception from a child aborts the whole packing.
-                    _BeamFormingMicrophones[i].GetPayloadData(out BeamFormingMicrophonesArray[i]);
+                    // A false result from a child's GetPayloadData is raised as an exception,
+                    // so any failing child aborts the whole packing.
+                    if (!_BeamFormingMicrophones[i].GetPayloadData(out BeamFormingMicrophonesArray[i])) throw new InvalidOperationException();
                     dataSize += BeamFormingMicrophonesArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] DevicesArray = new C1Packet.SPayload[_Devices.Length];
                 for (int i = 0; i < _Devices.Length; i++)
                 {
-                    _Devices[i].GetPayloadData(out DevicesArray[i]);
+                    if (!_Devices[i].GetPayloadData(out DevicesArray[i])) throw new InvalidOperationException();
                     dataSize += DevicesArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload LocationIDPayload;
                 // LocationID is a single sub-payload and is not part of dataSize. Its length is
                 // added explicitly in dataLength.
-                _LocationID.GetPayloadData(out LocationIDPayload);
+                if (!_LocationID.GetPayloadData(out LocationIDPayload)) throw new InvalidOperationException();
 
                 C1Packet.SPayload[] PhysicalRoomsArray = new C1Packet.SPayload[_PhysicalRooms.Length];
                 for (int i = 0; i < _PhysicalRooms.Length; i++)
                 {
-                    _PhysicalRooms[i].GetPayloadData(out PhysicalRoomsArray[i]);
+                    if (!_PhysicalRooms[i].GetPayloadData(out PhysicalRoomsArray[i])) throw new InvalidOperationException();
                     dataSize += PhysicalRoomsArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload SystemRoomPayload;
                 // SystemRoom is a single sub-payload, counted in dataLength rather than dataSize.
-                _SystemRoom.GetPayloadData(out SystemRoomPayload);
+                if (!_SystemRoom.GetPayloadData(out SystemRoomPayload)) throw new InvalidOperationException();
 
                 C1Packet.SPayload[] DanteBoxesArray = new C1Packet.SPayload[_DanteBoxes.Length];
                 for (int i = 0; i < _DanteBoxes.Length; i++)
                 {
-                    _DanteBoxes[i].GetPayloadData(out DanteBoxesArray[i]);
+                    if (!_DanteBoxes[i].GetPayloadData(out DanteBoxesArray[i])) throw new InvalidOperationException();
                     dataSize += DanteBoxesArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] ConnectorsInUseArray = new C1Packet.SPayload[_ConnectorsInUseArray.Length];
                 for (int i = 0; i < _ConnectorsInUseArray.Length; i++)
                 {
-                    _ConnectorsInUseArray[i].GetPayloadData(out ConnectorsInUseArray[i]);
+                    if (!_ConnectorsInUseArray[i].GetPayloadData(out ConnectorsInUseArray[i])) throw new InvalidOperationException();
                     dataSize += ConnectorsInUseArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] DevicePoolResourcesArray = new C1Packet.SPayload[_DevicePoolResources.Length];
                 for (int i = 0; i < _DevicePoolResources.Length; i++)
                 {
-                    _DevicePoolResources[i].GetPayloadData(out DevicePoolResourcesArray[i]);
+                    if (!_DevicePoolResources[i].GetPayloadData(out DevicePoolResourcesArray[i])) throw new InvalidOperationException();
                     dataSize += DevicePoolResourcesArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] _AllocatedConnectorsArray = new C1Packet.SPayload[_AllocatedConnectors.Length];
                 for (int i = 0; i < _AllocatedConnectors.Length; i++)
                 {
-                    _AllocatedConnectors[i].GetPayloadData(out _AllocatedConnectorsArray[i]);
+                    if (!_AllocatedConnectors[i].GetPayloadData(out _AllocatedConnectorsArray[i])) throw new InvalidOperationException();
                     dataSize += _AllocatedConnectorsArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] _PLinkDeviceAllocationsArray = new C1Packet.SPayload[_PLinkDeviceAllocations.Length];
                 for (int i = 0; i < _PLinkDeviceAllocations.Length; i++)
                 {
-                    _PLinkDeviceAllocations[i].GetPayloadData(out _PLinkDeviceAllocationsArray[i]);
+                    if (!_PLinkDeviceAllocations[i].GetPayloadData(out _PLinkDeviceAllocationsArray[i])) throw new InvalidOperationException();
                     dataSize += _PLinkDeviceAllocationsArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] _GPIOPinsArray = new C1Packet.SPayload[_GPIOPins.Length];
                 for (int i = 0; i < _GPIOPins.Length; i++)
                 {
-                    _GPIOPins[i].GetPayloadData(out _GPIOPinsArray[i]);
+                    if (!_GPIOPins[i].GetPayloadData(out _GPIOPinsArray[i])) throw new InvalidOperationException();
                     dataSize += _GPIOPinsArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] _KernelRoomChannelsArray = new C1Packet.SPayload[_KernelRoomChannels.Length];
                 for (int i = 0; i < _KernelRoomChannels.Length; i++)
                 {
-                    _KernelRoomChannels[i].GetPayloadData(out _KernelRoomChannelsArray[i]);
+                    if (!_KernelRoomChannels[i].GetPayloadData(out _KernelRoomChannelsArray[i])) throw new InvalidOperationException();
                     dataSize += _KernelRoomChannelsArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload StackSettingsPayload;
                 // StackSettings is a single sub-payload, counted in dataLength rather than
                 // dataSize.
-                _StackSettingsObj.GetPayloadData(out StackSettingsPayload);
+                if (!_StackSettingsObj.GetPayloadData(out StackSettingsPayload)) throw new InvalidOperationException();
 
                 C1Packet.SPayload[] ControllerAllocationObjPayloadArray = new C1Packet.SPayload[_ControllerAllocationObjArray.Length];
                 for (int i = 0; i < _ControllerAllocationObjArray.Length; i++)
                 {
-                    _ControllerAllocationObjArray[i].GetPayloadData(out ControllerAllocationObjPayloadArray[i]);
+                    if (!_ControllerAllocationObjArray[i].GetPayloadData(out ControllerAllocationObjPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += ControllerAllocationObjPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] DeviceCardPairPayloadArray = new C1Packet.SPayload[_DeviceCardPairArray.Length];
                 for (int i = 0; i < _DeviceCardPairArray.Length; i++)
                 {
-                    _DeviceCardPairArray[i].GetPayloadData(out DeviceCardPairPayloadArray[i]);
+                    if (!_DeviceCardPairArray[i].GetPayloadData(out DeviceCardPairPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += DeviceCardPairPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] DevCardPayloadArray = new C1Packet.SPayload[_DevCardArray.Length];
                 for (int i = 0; i < _DevCardArray.Length; i++)
                 {
-                    _DevCardArray[i].GetPayloadData(out DevCardPayloadArray[i]);
+                    if (!_DevCardArray[i].GetPayloadData(out DevCardPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += DevCardPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] TimpDevicePropsPayloadArray = new C1Packet.SPayload[_TimpDevicePropObjs.Length];
                 for (int i = 0; i < _TimpDevicePropObjs.Length; i++)
                 {
-                    _TimpDevicePropObjs[i].GetPayloadData(out TimpDevicePropsPayloadArray[i]);
+                    if (!_TimpDevicePropObjs[i].GetPayloadData(out TimpDevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += TimpDevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] SystemPoolResourcesPayloadArray = new C1Packet.SPayload[_SystemPoolResources.Length];
                 for (int i = 0; i < _SystemPoolResources.Length; i++)
                 {
-                    _SystemPoolResources[i].GetPayloadData(out SystemPoolResourcesPayloadArray[i]);
+                    if (!_SystemPoolResources[i].GetPayloadData(out SystemPoolResourcesPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += SystemPoolResourcesPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] BeamForm2DevicePropsPayloadArray = new C1Packet.SPayload[_BeamForm2DeviceProps.Length];
                 for (int i = 0; i < _BeamForm2DeviceProps.Length; i++)
                 {
-                    _BeamForm2DeviceProps[i].GetPayloadData(out BeamForm2DevicePropsPayloadArray[i]);
+                    if (!_BeamForm2DeviceProps[i].GetPayloadData(out BeamForm2DevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += BeamForm2DevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] UserDefinedProjectPropertiesPayloadArray = new C1Packet.SPayload[_UserDefinedProjectProperties.Length];
                 for (int i = 0; i < _UserDefinedProjectProperties.Length; i++)
                 {
-                    _UserDefinedProjectProperties[i].GetPayloadData(out UserDefinedProjectPropertiesPayloadArray[i]);
+                    if (!_UserDefinedProjectProperties[i].GetPayloadData(out UserDefinedProjectPropertiesPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += UserDefinedProjectPropertiesPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] ProjectNotesPayloadArray = new C1Packet.SPayload[_ProjectNotes.Length];
                 for (int i = 0; i < _ProjectNotes.Length; i++)
                 {
-                    _ProjectNotes[i].GetPayloadData(out ProjectNotesPayloadArray[i]);
+                    if (!_ProjectNotes[i].GetPayloadData(out ProjectNotesPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += ProjectNotesPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] OutputRefCustomTrackersPayloadArray = new C1Packet.SPayload[_OutputRefCustomTrackers.Length];
                 for (int i = 0; i < _OutputRefCustomTrackers.Length; i++)
                 {
-                    _OutputRefCustomTrackers[i].GetPayloadData(out OutputRefCustomTrackersPayloadArray[i]);
+                    if (!_OutputRefCustomTrackers[i].GetPayloadData(out OutputRefCustomTrackersPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += OutputRefCustomTrackersPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] Dialog20DevicePropsPayloadArray = new C1Packet.SPayload[_Dialog20DevicePropsArray.Length];
                 for (int i = 0; i < _Dialog20DevicePropsArray.Length; i++)
                 {
-                    _Dialog20DevicePropsArray[i].GetPayloadData(out Dialog20DevicePropsPayloadArray[i]);
+                    if (!_Dialog20DevicePropsArray[i].GetPayloadData(out Dialog20DevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += Dialog20DevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] CP2USBExpanderDevicePropsPayloadArray = new C1Packet.SPayload[_CP2USBExpanderDevicePropsArray.Length];
                 for (int i = 0; i < _CP2USBExpanderDevicePropsArray.Length; i++)
                 {
-                    _CP2USBExpanderDevicePropsArray[i].GetPayloadData(out CP2USBExpanderDevicePropsPayloadArray[i]);
+                    if (!_CP2USBExpanderDevicePropsArray[i].GetPayloadData(out CP2USBExpanderDevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += CP2USBExpanderDevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] CP2GPIOExpanderDevicePropsPayloadArray = new C1Packet.SPayload[_CP2GPIOExpanderDevicePropsArray.Length];
                 for (int i = 0; i < _CP2GPIOExpanderDevicePropsArray.Length; i++)
                 {
-                    _CP2GPIOExpanderDevicePropsArray[i].GetPayloadData(out CP2GPIOExpanderDevicePropsPayloadArray[i]);
+                    if (!_CP2GPIOExpanderDevicePropsArray[i].GetPayloadData(out CP2GPIOExpanderDevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += CP2GPIOExpanderDevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] HuddleDevicePropsPayloadArray = new C1Packet.SPayload[_HuddleDeviceProps.Length];
                 for (int i = 0; i < _HuddleDeviceProps.Length; i++)
                 {
-                    _HuddleDeviceProps[i].GetPayloadData(out HuddleDevicePropsPayloadArray[i]);
+                    if (!_HuddleDeviceProps[i].GetPayloadData(out HuddleDevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += HuddleDevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] CTBeamForm2DevicePropsPayloadArray = new C1Packet.SPayload[_CTBeamForm2DeviceProps.Length];
                 for (int i = 0; i < _CTBeamForm2DeviceProps.Length; i++)
                 {
-                    _CTBeamForm2DeviceProps[i].GetPayloadData(out CTBeamForm2DevicePropsPayloadArray[i]);
+                    if (!_CTBeamForm2DeviceProps[i].GetPayloadData(out CTBeamForm2DevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += CTBeamForm2DevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] CTDanteBeamForm2DevicePropsPayloadArray = new C1Packet.SPayload[_CTDanteBeamForm2DeviceProps.Length];
                 for (int i = 0; i < _CTDanteBeamForm2DeviceProps.Length; i++)
                 {
-                    _CTDanteBeamForm2DeviceProps[i].GetPayloadData(out CTDanteBeamForm2DevicePropsPayloadArray[i]);
+                    if (!_CTDanteBeamForm2DeviceProps[i].GetPayloadData(out CTDanteBeamForm2DevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += CTDanteBeamForm2DevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload[] BluetoothDevicePropsPayloadArray = new C1Packet.SPayload[_BluetoothDeviceProps.Length];
                 for (int i = 0; i < _BluetoothDeviceProps.Length; i++)
                 {
-                    _BluetoothDeviceProps[i].GetPayloadData(out BluetoothDevicePropsPayloadArray[i]);
+                    if (!_BluetoothDeviceProps[i].GetPayloadData(out BluetoothDevicePropsPayloadArray[i])) throw new InvalidOperationException();
                     dataSize += BluetoothDevicePropsPayloadArray[i].Header.PayloadLength;
                 }
 
                 C1Packet.SPayload OriginalVersionPayload;
                 // Both version payloads are the last two fields of the packet and are counted in
                 // dataLength, not in dataSize.
-                _OriginalVersion.GetPayloadData(out OriginalVersionPayload);
+                if (!_OriginalVersion.GetPayloadData(out OriginalVersionPayload)) throw new InvalidOperationException();
 
                 C1Packet.SPayload CurrentVersionPayload;
-                _CurrentVersion.GetPayloadData(out CurrentVersionPayload);
+                if (!_CurrentVersion.GetPayloadData(out CurrentVersionPayload)) throw new InvalidOperationException();
 
                 // xfer is the write offset into payload.Payload. It must advance by exactly the
                 // size assumed in dataLength after every field, so that it ends equal to
