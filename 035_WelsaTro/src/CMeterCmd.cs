@@ -216,17 +216,17 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _MeterCmd.ReportNumber.GetHashCode();
         }
 
-        // IsValid() returns true if any cmeter fields are valid
+        // IsValid() returns true if all cmeter fields are valid
         public virtual bool IsValid()
         {
             return (IsValidSuccessStatus(_MeterCmd.SuccessStatus)
-            || IsValidEnable(_MeterCmd.Enable)
-            || IsValidMessage(_MeterCmd.Message)
-            || IsValidCount(_MeterCmd.Count)
-            || IsValidReportNumber(_MeterCmd.ReportNumber));
+            && IsValidEnable(_MeterCmd.Enable)
+            && IsValidMessage(_MeterCmd.Message)
+            && IsValidCount(_MeterCmd.Count)
+            && IsValidReportNumber(_MeterCmd.ReportNumber));
         }
 
         #endregion
@@ -417,6 +417,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
 
             if (!sendNotifications) _SendNotification = false;
+            try
+            {
 
             //Populate class 'Attributes'
             foreach (XAttribute attribute in rootNode.Attributes())
@@ -453,7 +455,7 @@ namespace RmrProtocol_V10
             }
 
             //Populate class 'Elements'
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
             {
                 string strTemp = element.Name.LocalName;
 
@@ -466,7 +468,7 @@ namespace RmrProtocol_V10
                              {
                                    Meter = new CMeter[_MeterCount];
                              }
-                             foreach (XElement nestedElement in element.Nodes())
+                             foreach (XElement nestedElement in element.Elements())
                              {
                                     strTemp = nestedElement.Name.LocalName;
                                     if (strTemp == "Meter" || strTemp == "Meter_Meter")
@@ -478,11 +480,14 @@ namespace RmrProtocol_V10
                                         }
                                         status = Meter[arrayIndex].FromXml(nestedElement, "", isCopy, sendNotifications);
                                         if (status == false)
+                                        {
+                                             if (!sendNotifications) _SendNotification = true;
                                              return status;
+                                        }
                                         continue;
                                     }
                                     //Add the unknown elements to the class _UnknownNodes
-                                    _UnknownNodes.Add(element);
+                                    _UnknownNodes.Add(nestedElement);
                             }
                             continue;
                         }
@@ -493,6 +498,12 @@ namespace RmrProtocol_V10
             }
 
 
+            }
+            catch
+            {
+                if (!sendNotifications) _SendNotification = true;
+                throw;
+            }
             if (!sendNotifications) 
             {
                 _SendNotification = true;
