@@ -482,13 +482,13 @@ namespace RmrProtocol_V10
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _MixerBlockGroup.ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
 
-			return (IsValidID (_MixerBlockGroup.ID) || IsValidModelID (_MixerBlockGroup.ModelID));
+			return (IsValidID (_MixerBlockGroup.ID) && IsValidModelID (_MixerBlockGroup.ModelID));
 
 		}
 
@@ -703,8 +703,8 @@ namespace RmrProtocol_V10
 					}
 
 
-					// The flag is restored and the summary event raised only on this path, once
-					// all four lists have been read.
+					// The flag is restored and the summary event raised here once all four lists
+					// have been read, or in the catch below if reading throws.
 					if (!sendNotifications)
 					{
 						_SendNotification = true;
@@ -715,6 +715,11 @@ namespace RmrProtocol_V10
 				catch
 				{
 					ret = false;
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+						OnPropertyChanged("MixerBlockGroup");
+					}
 				}
 
 			}
@@ -1039,6 +1044,8 @@ namespace RmrProtocol_V10
 
             if (!sendNotifications)
                 _SendNotification = false;
+			try
+			{
 
             // All attributes are read before any child element, so the stored counts can size the
             // arrays before entries are placed in them.
@@ -1090,7 +1097,7 @@ namespace RmrProtocol_V10
 
 			}
 
-			foreach (XNode node in rootNode.Nodes())
+			foreach (XNode node in rootNode.Elements())
 			{
 
 				XElement child = (XElement)node;
@@ -1109,7 +1116,7 @@ namespace RmrProtocol_V10
 					if(InputChannels.Length != _InputChannelsCount)
 						InputChannels = new CIDList[_InputChannelsCount];
 
-					foreach (XNode node2 in child.Nodes())
+					foreach (XNode node2 in child.Elements())
 					{
 
 						XElement child2 = (XElement)node2;
@@ -1127,11 +1134,11 @@ namespace RmrProtocol_V10
 
 							ret = InputChannels[index].FromXml (child2, "", isCopy, sendNotifications);
 							if (!ret)
-								return ret;
+								return EndNotificationSuppression (ret, sendNotifications);
 						}
 						else
 						{
-							_UnknownNodes.Add (child);
+							_UnknownNodes.Add (child2);
 						}
 
 					}
@@ -1144,7 +1151,7 @@ namespace RmrProtocol_V10
 					if(OutputChannels.Length != _OutputChannelsCount)
 						OutputChannels = new CIDList[_OutputChannelsCount];
 
-					foreach (XNode node2 in child.Nodes())
+					foreach (XNode node2 in child.Elements())
 					{
 
 						XElement child2 = (XElement)node2;
@@ -1160,11 +1167,11 @@ namespace RmrProtocol_V10
 
 							ret = OutputChannels[index].FromXml (child2, "", isCopy, sendNotifications);
 							if (!ret)
-								return ret;
+								return EndNotificationSuppression (ret, sendNotifications);
 						}
 						else
 						{
-							_UnknownNodes.Add (child);
+							_UnknownNodes.Add (child2);
 						}
 
 					}
@@ -1177,7 +1184,7 @@ namespace RmrProtocol_V10
 					if(InputGroups.Length != _InputGroupsCount)
 						InputGroups = new CIDList[_InputGroupsCount];
 
-					foreach (XNode node2 in child.Nodes())
+					foreach (XNode node2 in child.Elements())
 					{
 
 						XElement child2 = (XElement)node2;
@@ -1193,11 +1200,11 @@ namespace RmrProtocol_V10
 
 							ret = InputGroups[index].FromXml (child2, "", isCopy, sendNotifications);
 							if (!ret)
-								return ret;
+								return EndNotificationSuppression (ret, sendNotifications);
 						}
 						else
 						{
-							_UnknownNodes.Add (child);
+							_UnknownNodes.Add (child2);
 						}
 
 					}
@@ -1210,7 +1217,7 @@ namespace RmrProtocol_V10
 					if(OutputGroups.Length != _OutputGroupsCount)
 						OutputGroups = new CIDList[_OutputGroupsCount];
 
-					foreach (XNode node2 in child.Nodes())
+					foreach (XNode node2 in child.Elements())
 					{
 
 						XElement child2 = (XElement)node2;
@@ -1226,11 +1233,11 @@ namespace RmrProtocol_V10
 
 							ret = OutputGroups[index].FromXml (child2, "", isCopy, sendNotifications);
 							if (!ret)
-								return ret;
+								return EndNotificationSuppression (ret, sendNotifications);
 						}
 						else
 						{
-							_UnknownNodes.Add (child);
+							_UnknownNodes.Add (child2);
 						}
 
 					}
@@ -1242,7 +1249,7 @@ namespace RmrProtocol_V10
 
 					ret = LocationID.FromXml (child);
 					if (!ret)
-						return ret;
+						return EndNotificationSuppression (ret, sendNotifications);
 
 					break;
 
@@ -1254,6 +1261,13 @@ namespace RmrProtocol_V10
 
 			}
 
+			}
+			catch
+			{
+				if (!sendNotifications)
+					_SendNotification = true;
+				throw;
+			}
 			if (!sendNotifications)
 			{
 				_SendNotification = true;
@@ -1321,6 +1335,13 @@ namespace RmrProtocol_V10
 			if (count > data.Length - index)
 				throw new FormatException("Array count exceeds payload length.");
 			return count;
+		}
+
+		private bool EndNotificationSuppression(bool ret, bool sendNotifications)
+		{
+			if (!sendNotifications)
+				_SendNotification = true;
+			return ret;
 		}
 
 		private void SetInputChannelsArray ()
