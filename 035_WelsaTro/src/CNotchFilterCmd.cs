@@ -377,19 +377,19 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _NotchFilterCmd.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidFrequency(_NotchFilterCmd.Frequency) ||
-                IsValidBandwidth(_NotchFilterCmd.Bandwidth) ||
-                IsValidSuccessStatus(_NotchFilterCmd.SuccessStatus) ||
-                IsValidID(_NotchFilterCmd.ID) ||
-                IsValidEnable(_NotchFilterCmd.Enable) ||
-                IsValidMessage(_NotchFilterCmd.Message) ||
-                IsValidGroupName(_NotchFilterCmd.GroupName) ||
-                IsValidGroupID(_NotchFilterCmd.GroupID) ||
+            return IsValidFrequency(_NotchFilterCmd.Frequency) &&
+                IsValidBandwidth(_NotchFilterCmd.Bandwidth) &&
+                IsValidSuccessStatus(_NotchFilterCmd.SuccessStatus) &&
+                IsValidID(_NotchFilterCmd.ID) &&
+                IsValidEnable(_NotchFilterCmd.Enable) &&
+                IsValidMessage(_NotchFilterCmd.Message) &&
+                IsValidGroupName(_NotchFilterCmd.GroupName) &&
+                IsValidGroupID(_NotchFilterCmd.GroupID) &&
                 IsValidGroupType(_NotchFilterCmd.GroupType);
         }
 
@@ -610,6 +610,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             foreach (XAttribute attrib in rootNode.Attributes())
             {
@@ -664,7 +666,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
             {
                 switch (element.Name.LocalName)
                 {
@@ -675,6 +677,7 @@ namespace RmrProtocol_V10
                         success = LocationID.FromXml(element, "", false, true);
                         if (!success)
                         {
+                            if (!sendNotifications) { _SendNotification = true; }
                             return (success);
                         }
                         break;
@@ -685,6 +688,12 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(element);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications) { _SendNotification = true; }
+                throw;
             }
             // Notifications are turned back on before the summary event, otherwise
             // OnPropertyChanged would suppress it.
