@@ -418,18 +418,18 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _PassFilterCmd.ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
-            return IsValidFrequency(_PassFilterCmd.Frequency) ||
-                   IsValidType(_PassFilterCmd.Type) ||
-                   IsValidSuccessStatus(_PassFilterCmd.SuccessStatus) ||
-                   IsValidID(_PassFilterCmd.ID) ||
-                   IsValidEnable(_PassFilterCmd.Enable) ||
-                   IsValidMessage(_PassFilterCmd.Message) ||
-                   IsValidGroupName(_PassFilterCmd.GroupName) ||
-                   IsValidGroupID(_PassFilterCmd.GroupID) ||
+            return IsValidFrequency(_PassFilterCmd.Frequency) &&
+                   IsValidType(_PassFilterCmd.Type) &&
+                   IsValidSuccessStatus(_PassFilterCmd.SuccessStatus) &&
+                   IsValidID(_PassFilterCmd.ID) &&
+                   IsValidEnable(_PassFilterCmd.Enable) &&
+                   IsValidMessage(_PassFilterCmd.Message) &&
+                   IsValidGroupName(_PassFilterCmd.GroupName) &&
+                   IsValidGroupID(_PassFilterCmd.GroupID) &&
                    IsValidGroupType(_PassFilterCmd.GroupType);
         }
 
@@ -723,6 +723,8 @@ namespace RmrProtocol_V10
             // notification is raised at the end instead.
             if (!sendNotifications)
                 this._SendNotification = false;
+            try
+            {
 
             // Check all available XML attributes
             foreach (XAttribute attribute in rootNode.Attributes())
@@ -797,14 +799,14 @@ namespace RmrProtocol_V10
             }
 
             // Check all available inner XML nodes
-            foreach (XElement childNode in rootNode.Nodes())
+            foreach (XElement childNode in rootNode.Elements())
             {
                 string eltName = childNode.Name.LocalName;
 
                 // Both the plain and the prefixed element name are accepted for the location.
                 if (eltName == "LocationID" || eltName == "LocationID_LocationID")
                 {
-                    retVal = LocationID.FromXml(childNode, "", false, true); if (!retVal) return retVal;
+                    retVal = LocationID.FromXml(childNode, "", false, true); if (!retVal) { if (!sendNotifications) this._SendNotification = true; return retVal; }
                 }
                 else
                 {
@@ -812,6 +814,12 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (!sendNotifications) this._SendNotification = true;
+                throw;
+            }
             // Restores notifications and reports the whole object as changed in one event rather
             // than one event per field.
             if (!sendNotifications)
