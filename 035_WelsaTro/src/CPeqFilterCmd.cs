@@ -360,11 +360,11 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _PeqFilterCmd.ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
-            return IsValidFrequency(_PeqFilterCmd.Frequency) || IsValidFilterGain(_PeqFilterCmd.FilterGain) || IsValidBandwidth(_PeqFilterCmd.Bandwidth) || IsValidSuccessStatus(_PeqFilterCmd.SuccessStatus) || IsValidID(_PeqFilterCmd.ID) || IsValidEnable(_PeqFilterCmd.Enable) || IsValidMessage(_PeqFilterCmd.Message) || IsValidGroupName(_PeqFilterCmd.GroupName) || IsValidGroupID(_PeqFilterCmd.GroupID) || IsValidGroupType(_PeqFilterCmd.GroupType);
+            return IsValidFrequency(_PeqFilterCmd.Frequency) && IsValidFilterGain(_PeqFilterCmd.FilterGain) && IsValidBandwidth(_PeqFilterCmd.Bandwidth) && IsValidSuccessStatus(_PeqFilterCmd.SuccessStatus) && IsValidID(_PeqFilterCmd.ID) && IsValidEnable(_PeqFilterCmd.Enable) && IsValidMessage(_PeqFilterCmd.Message) && IsValidGroupName(_PeqFilterCmd.GroupName) && IsValidGroupID(_PeqFilterCmd.GroupID) && IsValidGroupType(_PeqFilterCmd.GroupType);
         }
         #endregion
 
@@ -561,6 +561,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             string nodename;
             foreach (XAttribute attr in rootNode.Attributes())
@@ -612,7 +614,7 @@ namespace RmrProtocol_V10
             }
 
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodename = node.Name.LocalName;
                 // Accepts the child under either name, with or without the "LocationID_" prefix.
@@ -630,9 +632,17 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            finally
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+            }
+
             if (!sendNotifications)
             {
-                _SendNotification = true;
                 OnPropertyChanged("PeqFilterCmd");
             }
 
