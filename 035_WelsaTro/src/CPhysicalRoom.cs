@@ -1171,7 +1171,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _PhysicalRoom.ID.GetHashCode();
         }
 
         /// <summary>
@@ -1190,18 +1190,18 @@ namespace RmrProtocol_V10
 
         public virtual bool IsValid()
         {
-            return IsValidName(_PhysicalRoom.Name) ||
-            IsValidWidth(_PhysicalRoom.Width) ||
-            IsValidHeight(_PhysicalRoom.Height) ||
-            IsValidID(_PhysicalRoom.ID) ||
-            IsValidIsSystemRoom(_PhysicalRoom.IsSystemRoom) ||
-            IsValidOrderIndex(_PhysicalRoom.OrderIndex) ||
-            IsValidNextSubroomID(_PhysicalRoom.NextSubroomID) ||
-            IsValidNextPhysicalComponentID(_PhysicalRoom.NextPhysicalComponentID) ||
-            IsValidNextDividerID(_PhysicalRoom.NextDividerID) ||
-            IsValidNextRoutableID(_PhysicalRoom.NextRoutableID) ||
-            IsValidNextGatingGroupID(_PhysicalRoom.NextGatingGroupID) ||
-            IsValidNextScheduledEventID(_PhysicalRoom.NextScheduledEventID) ||
+            return IsValidName(_PhysicalRoom.Name) &&
+            IsValidWidth(_PhysicalRoom.Width) &&
+            IsValidHeight(_PhysicalRoom.Height) &&
+            IsValidID(_PhysicalRoom.ID) &&
+            IsValidIsSystemRoom(_PhysicalRoom.IsSystemRoom) &&
+            IsValidOrderIndex(_PhysicalRoom.OrderIndex) &&
+            IsValidNextSubroomID(_PhysicalRoom.NextSubroomID) &&
+            IsValidNextPhysicalComponentID(_PhysicalRoom.NextPhysicalComponentID) &&
+            IsValidNextDividerID(_PhysicalRoom.NextDividerID) &&
+            IsValidNextRoutableID(_PhysicalRoom.NextRoutableID) &&
+            IsValidNextGatingGroupID(_PhysicalRoom.NextGatingGroupID) &&
+            IsValidNextScheduledEventID(_PhysicalRoom.NextScheduledEventID) &&
             IsValidNextOutputRefID(_PhysicalRoom.NextOutputRefID);
         }
         #endregion
@@ -2080,6 +2080,7 @@ namespace RmrProtocol_V10
                     // BitConverter on a short buffer, as well as the FormatException from
                     // ReadArrayCount.
                     ret = false;
+                    if (!sendNotifications) _SendNotification = true;
                 }
             }
             else
@@ -2757,8 +2758,10 @@ namespace RmrProtocol_V10
                 _SendNotification = false;
             }
 
+            try
+            {
             // Attribute text goes through Convert and then the setters. Text that Convert cannot
-            // parse throws out of this method, because there is no try block here.
+            // parse throws out of this method, because there is no catch block here.
             foreach (XAttribute att in rootNode.Attributes())
             {
                 string sName = att.Name.LocalName;
@@ -2890,9 +2893,9 @@ namespace RmrProtocol_V10
                 }
             }
 
-            // Every child node is cast to XElement, so the room element must contain only
-            // elements. A text or comment node throws InvalidCastException here.
-            foreach (XNode node in rootNode.Nodes())
+            // Only child elements are read, so a text or comment node in the room element is
+            // skipped.
+            foreach (XNode node in rootNode.Elements())
             {
                 XElement ele = (XElement)node;
                 string sName = ele.Name.LocalName;
@@ -2910,7 +2913,7 @@ namespace RmrProtocol_V10
                         // Otherwise the existing objects are reused and loaded in place, and a
                         // slot that no child names keeps its earlier content.
                         if (TimedEvents.Length != _TimedEventsCount) { TimedEvents = new CTimedEvent[_TimedEventsCount]; }
-                        foreach (XNode timedevents_node in ele.Nodes())
+                        foreach (XNode timedevents_node in ele.Elements())
                         {
                             XElement timedevents_ele = (XElement)timedevents_node;
                             sName = timedevents_ele.Name.LocalName;
@@ -2936,7 +2939,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(timedevents_ele);
                                     break;
                             }
                         }
@@ -2946,7 +2949,7 @@ namespace RmrProtocol_V10
                     case "VirtualReferences_VirtualReference":
                         if (_VirtualReferencesCount > ele.Elements().Count()) { return false; }
                         if (VirtualReferences.Length != _VirtualReferencesCount) { VirtualReferences = new CVirtualReference[_VirtualReferencesCount]; }
-                        foreach (XNode virtualreferences_node in ele.Nodes())
+                        foreach (XNode virtualreferences_node in ele.Elements())
                         {
                             XElement virtualreferences_ele = (XElement)virtualreferences_node;
                             sName = virtualreferences_ele.Name.LocalName;
@@ -2964,7 +2967,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(virtualreferences_ele);
                                     break;
                             }
                         }
@@ -2974,7 +2977,7 @@ namespace RmrProtocol_V10
                     case "Commands_Command":
                         if (_CommandsCount > ele.Elements().Count()) { return false; }
                         if (Commands.Length != _CommandsCount) { Commands = new CCommand[_CommandsCount]; }
-                        foreach (XNode commands_node in ele.Nodes())
+                        foreach (XNode commands_node in ele.Elements())
                         {
                             XElement commands_ele = (XElement)commands_node;
                             sName = commands_ele.Name.LocalName;
@@ -2992,7 +2995,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(commands_ele);
                                     break;
                             }
                         }
@@ -3014,7 +3017,7 @@ namespace RmrProtocol_V10
                     case "Subrooms_Subroom":
                         if (_SubroomsCount > ele.Elements().Count()) { return false; }
                         if (Subrooms.Length != _SubroomsCount) { Subrooms = new CSubroom[_SubroomsCount]; }
-                        foreach (XNode subrooms_node in ele.Nodes())
+                        foreach (XNode subrooms_node in ele.Elements())
                         {
                             XElement subrooms_ele = (XElement)subrooms_node;
                             sName = subrooms_ele.Name.LocalName;
@@ -3032,7 +3035,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(subrooms_ele);
                                     break;
                             }
                         }
@@ -3042,7 +3045,7 @@ namespace RmrProtocol_V10
                     case "PhysicalComponents_PhysicalComponent":
                         if (_PhysicalComponentsCount > ele.Elements().Count()) { return false; }
                         if (PhysicalComponents.Length != _PhysicalComponentsCount) { PhysicalComponents = new CPhysicalComponent[_PhysicalComponentsCount]; }
-                        foreach (XNode physicalcomponents_node in ele.Nodes())
+                        foreach (XNode physicalcomponents_node in ele.Elements())
                         {
                             XElement physicalcomponents_ele = (XElement)physicalcomponents_node;
                             sName = physicalcomponents_ele.Name.LocalName;
@@ -3060,7 +3063,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(physicalcomponents_ele);
                                     break;
                             }
                         }
@@ -3070,7 +3073,7 @@ namespace RmrProtocol_V10
                     case "Dividers_Divider":
                         if (_DividersCount > ele.Elements().Count()) { return false; }
                         if (Dividers.Length != _DividersCount) { Dividers = new CDivider[_DividersCount]; }
-                        foreach (XNode dividers_node in ele.Nodes())
+                        foreach (XNode dividers_node in ele.Elements())
                         {
                             XElement dividers_ele = (XElement)dividers_node;
                             sName = dividers_ele.Name.LocalName;
@@ -3088,7 +3091,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(dividers_ele);
                                     break;
                             }
                         }
@@ -3098,7 +3101,7 @@ namespace RmrProtocol_V10
                     case "ComponentGroups_ComponentGroup":
                         if (_ComponentGroupsCount > ele.Elements().Count()) { return false; }
                         if (ComponentGroups.Length != _ComponentGroupsCount) { ComponentGroups = new CComponentGroup[_ComponentGroupsCount]; }
-                        foreach (XNode componentgroups_node in ele.Nodes())
+                        foreach (XNode componentgroups_node in ele.Elements())
                         {
                             XElement componentgroups_ele = (XElement)componentgroups_node;
                             sName = componentgroups_ele.Name.LocalName;
@@ -3116,7 +3119,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(componentgroups_ele);
                                     break;
                             }
                         }
@@ -3126,7 +3129,7 @@ namespace RmrProtocol_V10
                     case "LogicalComponents_LogicalComponent":
                         if (_LogicalComponentsCount > ele.Elements().Count()) { return false; }
                         if (LogicalComponents.Length != _LogicalComponentsCount) { LogicalComponents = new CLogicalComponent[_LogicalComponentsCount]; }
-                        foreach (XNode logicalcomponents_node in ele.Nodes())
+                        foreach (XNode logicalcomponents_node in ele.Elements())
                         {
                             XElement logicalcomponents_ele = (XElement)logicalcomponents_node;
                             sName = logicalcomponents_ele.Name.LocalName;
@@ -3144,7 +3147,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(logicalcomponents_ele);
                                     break;
                             }
                         }
@@ -3154,7 +3157,7 @@ namespace RmrProtocol_V10
                     case "RoomChannels_RoomChannel":
                         if (_RoomChannelsCount > ele.Elements().Count()) { return false; }
                         if (RoomChannels.Length != _RoomChannelsCount) { RoomChannels = new CRoomChannel[_RoomChannelsCount]; }
-                        foreach (XNode roomchannels_node in ele.Nodes())
+                        foreach (XNode roomchannels_node in ele.Elements())
                         {
                             XElement roomchannels_ele = (XElement)roomchannels_node;
                             sName = roomchannels_ele.Name.LocalName;
@@ -3172,7 +3175,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(roomchannels_ele);
                                     break;
                             }
                         }
@@ -3182,7 +3185,7 @@ namespace RmrProtocol_V10
                     case "DeviceResources_DeviceResource":
                         if (_DeviceResourcesCount > ele.Elements().Count()) { return false; }
                         if (DeviceResources.Length != _DeviceResourcesCount) { DeviceResources = new CDeviceResource[_DeviceResourcesCount]; }
-                        foreach (XNode deviceresources_node in ele.Nodes())
+                        foreach (XNode deviceresources_node in ele.Elements())
                         {
                             XElement deviceresources_ele = (XElement)deviceresources_node;
                             sName = deviceresources_ele.Name.LocalName;
@@ -3200,7 +3203,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(deviceresources_ele);
                                     break;
                             }
                         }
@@ -3212,7 +3215,7 @@ namespace RmrProtocol_V10
                     case "GPIOStatusPins_GPIOPin":
                         if (_GPIOStatusPinsCount > ele.Elements().Count()) { return false; }
                         if (GPIOStatusPins.Length != _GPIOStatusPinsCount) { GPIOStatusPins = new CGPIOPin[_GPIOStatusPinsCount]; }
-                        foreach (XNode gpiostatuspins_node in ele.Nodes())
+                        foreach (XNode gpiostatuspins_node in ele.Elements())
                         {
                             XElement gpiostatuspins_ele = (XElement)gpiostatuspins_node;
                             sName = gpiostatuspins_ele.Name.LocalName;
@@ -3230,7 +3233,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(gpiostatuspins_ele);
                                     break;
                             }
                         }
@@ -3240,7 +3243,7 @@ namespace RmrProtocol_V10
                     case "GPIOControlPins_GPIOPin":
                         if (_GPIOControlPinsCount > ele.Elements().Count()) { return false; }
                         if (GPIOControlPins.Length != _GPIOControlPinsCount) { GPIOControlPins = new CGPIOPin[_GPIOControlPinsCount]; }
-                        foreach (XNode gpiocontrolpins_node in ele.Nodes())
+                        foreach (XNode gpiocontrolpins_node in ele.Elements())
                         {
                             XElement gpiocontrolpins_ele = (XElement)gpiocontrolpins_node;
                             sName = gpiocontrolpins_ele.Name.LocalName;
@@ -3258,7 +3261,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(gpiocontrolpins_ele);
                                     break;
                             }
                         }
@@ -3268,7 +3271,7 @@ namespace RmrProtocol_V10
                     case "GatingGroups_GatingGroup":
                         if (_GatingGroupsCount > ele.Elements().Count()) { return false; }
                         if (GatingGroups.Length != _GatingGroupsCount) { GatingGroups = new CGatingGroup[_GatingGroupsCount]; }
-                        foreach (XNode gatinggroups_node in ele.Nodes())
+                        foreach (XNode gatinggroups_node in ele.Elements())
                         {
                             XElement gatinggroups_ele = (XElement)gatinggroups_node;
                             sName = gatinggroups_ele.Name.LocalName;
@@ -3286,7 +3289,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(gatinggroups_ele);
                                     break;
                             }
                         }
@@ -3296,7 +3299,7 @@ namespace RmrProtocol_V10
                     case "OutputRefs_OutputRef":
                         if (_OutputRefsCount > ele.Elements().Count()) { return false; }
                         if (OutputRefs.Length != _OutputRefsCount) { OutputRefs = new COutputRef[_OutputRefsCount]; }
-                        foreach (XNode outputrefs_node in ele.Nodes())
+                        foreach (XNode outputrefs_node in ele.Elements())
                         {
                             XElement outputrefs_ele = (XElement)outputrefs_node;
                             sName = outputrefs_ele.Name.LocalName;
@@ -3314,7 +3317,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(outputrefs_ele);
                                     break;
                             }
                         }
@@ -3324,7 +3327,7 @@ namespace RmrProtocol_V10
                     case "EventAction_EventAction":
                         if (_EventActionCount > ele.Elements().Count()) { return false; }
                         if (EventAction.Length != _EventActionCount) { EventAction = new CEventAction[_EventActionCount]; }
-                        foreach (XNode eventaction_node in ele.Nodes())
+                        foreach (XNode eventaction_node in ele.Elements())
                         {
                             XElement eventaction_ele = (XElement)eventaction_node;
                             sName = eventaction_ele.Name.LocalName;
@@ -3342,7 +3345,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(eventaction_ele);
                                     break;
                             }
                         }
@@ -3352,7 +3355,7 @@ namespace RmrProtocol_V10
                     case "Macros_Macro":
                         if (_MacrosCount > ele.Elements().Count()) { return false; }
                         if (Macros.Length != _MacrosCount) { Macros = new CMacro[_MacrosCount]; }
-                        foreach (XNode macros_node in ele.Nodes())
+                        foreach (XNode macros_node in ele.Elements())
                         {
                             XElement macros_ele = (XElement)macros_node;
                             sName = macros_ele.Name.LocalName;
@@ -3370,7 +3373,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(macros_ele);
                                     break;
                             }
                         }
@@ -3380,7 +3383,7 @@ namespace RmrProtocol_V10
                     case "Controllers_Controller":
                         if (_ControllersCount > ele.Elements().Count()) { return false; }
                         if (Controllers.Length != _ControllersCount) { Controllers = new CController[_ControllersCount]; }
-                        foreach (XNode controllers_node in ele.Nodes())
+                        foreach (XNode controllers_node in ele.Elements())
                         {
                             XElement controllers_ele = (XElement)controllers_node;
                             sName = controllers_ele.Name.LocalName;
@@ -3398,7 +3401,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(controllers_ele);
                                     break;
                             }
                         }
@@ -3410,7 +3413,7 @@ namespace RmrProtocol_V10
                         // _IDPair and not in a singular of the list name.
                         if (_MicDanteLinksCount > ele.Elements().Count()) { return false; }
                         if (MicDanteLinks.Length != _MicDanteLinksCount) { MicDanteLinks = new CIDPair[_MicDanteLinksCount]; }
-                        foreach (XNode micdantelinks_node in ele.Nodes())
+                        foreach (XNode micdantelinks_node in ele.Elements())
                         {
                             XElement micdantelinks_ele = (XElement)micdantelinks_node;
                             sName = micdantelinks_ele.Name.LocalName;
@@ -3428,7 +3431,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(ele);
+                                    _UnknownNodes.Add(micdantelinks_ele);
                                     break;
                             }
                         }
@@ -3447,6 +3450,11 @@ namespace RmrProtocol_V10
                 OnPropertyChanged("PhysicalRoom");
             }
             return ret;
+            }
+            finally
+            {
+                if (!sendNotifications) _SendNotification = true;
+            }
         }
         #endregion
         #region Validation
