@@ -169,7 +169,7 @@ namespace RmrProtocol_V10 {
         }
 
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return ID.GetHashCode();
         }
 
         public override bool IsValid() {
@@ -445,7 +445,7 @@ namespace RmrProtocol_V10 {
             if(locationID.Count <= locationid.Count) {
                 bool same = true;
                 for(ushort i = 0; i < locationID.Count; i++) {
-                    if(!ReferenceEquals(locationID.IDNode[i], locationid.IDNode[i])) {
+                    if(!locationID.IDNode[i].Equals(locationid.IDNode[i])) {
                         same = false;
                         break;
                     }
@@ -490,7 +490,6 @@ namespace RmrProtocol_V10 {
             if(obj != null) {
                 if(obj is CPreset) {
                     result = base.SetValue(locationid, propertyid, value);
-                    result = true;
                 } else {
                     result = obj.SetValue(locationid, propertyid, value);
                 }
@@ -603,7 +602,7 @@ namespace RmrProtocol_V10 {
                 }
             }
 
-            foreach(XElement node in rootNode.Nodes()) {
+            foreach(XElement node in rootNode.Elements()) {
                 string localName = node.Name.LocalName;
                 switch(localName) {
                     case "Config":
@@ -616,7 +615,7 @@ namespace RmrProtocol_V10 {
                         if(DeviceResourceIDs.Length != _DeviceResourceIDsCount) {
                             DeviceResourceIDs = new CIDList[_DeviceResourceIDsCount];
                         }
-                        foreach(XElement innerNode in node.Nodes()) {
+                        foreach(XElement innerNode in node.Elements()) {
                             string innerLocalName = innerNode.Name.LocalName;
                             switch(innerLocalName) {
                                 case "DeviceResourceIDs":
@@ -630,7 +629,7 @@ namespace RmrProtocol_V10 {
                                         return success;
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(innerNode);
                                     break;
                             }
                         }
@@ -640,7 +639,7 @@ namespace RmrProtocol_V10 {
                         if(GatingGroupIDs.Length != _GatingGroupIDsCount) {
                             GatingGroupIDs = new CIDList[_GatingGroupIDsCount];
                         }
-                        foreach(XElement innerNode in node.Nodes()) {
+                        foreach(XElement innerNode in node.Elements()) {
                             string innerLocalName = innerNode.Name.LocalName;
                             switch(innerLocalName) {
                                 case "GatingGroupIDs":
@@ -654,7 +653,7 @@ namespace RmrProtocol_V10 {
                                         return success;
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(innerNode);
                                     break;
                             }
                         }
@@ -664,7 +663,7 @@ namespace RmrProtocol_V10 {
                         if(GPIOIDs.Length != _GPIOIDsCount) {
                             GPIOIDs = new CIDList[_GPIOIDsCount];
                         }
-                        foreach(XElement innerNode in node.Nodes()) {
+                        foreach(XElement innerNode in node.Elements()) {
                             string innerLocalName = innerNode.Name.LocalName;
                             switch(innerLocalName) {
                                 case "GPIOIDs":
@@ -678,7 +677,7 @@ namespace RmrProtocol_V10 {
                                         return success;
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(innerNode);
                                     break;
                             }
                         }
@@ -688,7 +687,7 @@ namespace RmrProtocol_V10 {
                         if(LogicalComponentIDs.Length != _LogicalComponentIDsCount) {
                             LogicalComponentIDs = new CIDList[_LogicalComponentIDsCount];
                         }
-                        foreach(XElement innerNode in node.Nodes()) {
+                        foreach(XElement innerNode in node.Elements()) {
                             string innerLocalName = innerNode.Name.LocalName;
                             switch(innerLocalName) {
                                 case "LogicalComponentIDs":
@@ -702,7 +701,7 @@ namespace RmrProtocol_V10 {
                                         return success;
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(innerNode);
                                     break;
                             }
                         }
@@ -712,7 +711,7 @@ namespace RmrProtocol_V10 {
                         if(TimerIDs.Length != _TimerIDsCount) {
                             TimerIDs = new CIDList[_TimerIDsCount];
                         }
-                        foreach(XElement innerNode in node.Nodes()) {
+                        foreach(XElement innerNode in node.Elements()) {
                             string innerLocalName = innerNode.Name.LocalName;
                             switch(innerLocalName) {
                                 case "TimerIDs":
@@ -726,7 +725,7 @@ namespace RmrProtocol_V10 {
                                         return success;
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(innerNode);
                                     break;
                             }
                         }
