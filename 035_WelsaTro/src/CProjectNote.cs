@@ -255,15 +255,15 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return unchecked(((int)_ProjectNote.ID * 397) ^ (_ProjectNote.Author ?? "").GetHashCode() ^ ((_ProjectNote.NoteText ?? "").GetHashCode() * 31) ^ ((_ProjectNote.NoteDateTime ?? "").GetHashCode() * 17));
         }
 
         public virtual bool IsValid()
         {
             return IsValidID(_ProjectNote .ID)
-                || IsValidAuthor(_ProjectNote .Author)
-                || IsValidNoteText(_ProjectNote .NoteText)
-                || IsValidNoteDateTime(_ProjectNote .NoteDateTime);
+                && IsValidAuthor(_ProjectNote .Author)
+                && IsValidNoteText(_ProjectNote .NoteText)
+                && IsValidNoteDateTime(_ProjectNote .NoteDateTime);
         }
 
 		/// <summary>
@@ -359,6 +359,8 @@ namespace RmrProtocol_V10
                 }
                 catch
                 {
+                    if (!sendNotifications)
+                        this._SendNotification = true;
                     retVal = false;
                 }
             }
@@ -411,8 +413,8 @@ namespace RmrProtocol_V10
         }
 
 		/// <summary>
-		/// Unlike ToXml, rootNode here is the note's own element. There is no try block, so a
-		/// non-numeric ID or XmlArrayIndex throws out of this method.
+		/// Unlike ToXml, rootNode here is the note's own element. A non-numeric ID or
+		/// XmlArrayIndex throws out of this method.
 		/// </summary>
 		public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
@@ -424,6 +426,8 @@ namespace RmrProtocol_V10
 
             if (!sendNotifications)
                 this._SendNotification = false; 
+            try
+            {
 
             foreach (XAttribute xa in rootNode.Attributes())
             {
@@ -455,7 +459,7 @@ namespace RmrProtocol_V10
 
             
             // This class has no known child elements, so every child is kept for ToXml.
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -465,6 +469,13 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    this._SendNotification = true;
+                throw;
+            }
             if (!sendNotifications)
             {
                 this._SendNotification = true;
