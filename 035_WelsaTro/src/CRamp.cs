@@ -317,19 +317,19 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Ramp.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return IsValidSuccessStatus(_Ramp .SuccessStatus)
-                || IsValidID(_Ramp .ID)
-                || IsValidMessage(_Ramp .Message)
-                || IsValidGroupName(_Ramp .GroupName)
-                || IsValidGroupID(_Ramp .GroupID)
-                || IsValidGroupType(_Ramp .GroupType)
-                || IsValidRampRate(_Ramp .RampRate)
-                || IsValidTargetGain(_Ramp .TargetGain);
+                && IsValidID(_Ramp .ID)
+                && IsValidMessage(_Ramp .Message)
+                && IsValidGroupName(_Ramp .GroupName)
+                && IsValidGroupID(_Ramp .GroupID)
+                && IsValidGroupType(_Ramp .GroupType)
+                && IsValidRampRate(_Ramp .RampRate)
+                && IsValidTargetGain(_Ramp .TargetGain);
         }
 
         public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.Ramp; } }
@@ -498,8 +498,8 @@ namespace RmrProtocol_V10
         }
 
 		/// <summary>
-		/// rootNode is the ramp's own element. There is no try block, so a malformed number, bool
-		/// or decimal throws out of this method.
+		/// rootNode is the ramp's own element. A malformed number, bool or decimal
+		/// throws out of this method.
 		/// </summary>
 		public virtual bool FromXml(XElement rootNode, string name = "", bool isCopy = false, bool sendNotifications = true)
         {
@@ -511,6 +511,8 @@ namespace RmrProtocol_V10
 
             if (!sendNotifications)
                 this._SendNotification = false; 
+            try
+            {
 
             foreach (XAttribute xa in rootNode.Attributes())
             {
@@ -554,7 +556,7 @@ namespace RmrProtocol_V10
             }
 
             
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -566,7 +568,11 @@ namespace RmrProtocol_V10
                         // read.
                         retVal = this.LocationID.FromXml(node);
                         if (!retVal)
+                        {
+                            if (!sendNotifications)
+                                this._SendNotification = true;
                             return retVal;
+                        }
                         break;
                     default:
                         this._UnknownNodes.Add(node);
@@ -574,6 +580,13 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (!sendNotifications)
+                    this._SendNotification = true;
+                throw;
+            }
             if (!sendNotifications)
             {
                 this._SendNotification = true;
