@@ -80,7 +80,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _EthernetValues.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -96,7 +96,7 @@ namespace RmrProtocol_V10
             try
             {
                 C1Packet.SPayload ethernetValuesPayload;
-                EthernetValues.GetPayloadData(out ethernetValuesPayload);
+                bRet = EthernetValues.GetPayloadData(out ethernetValuesPayload);
                 UInt32 offset = 0;
                 UInt32 length = ethernetValuesPayload.Header.PayloadLength;
                 // The message body is exactly the nested ethernet payload, starting at offset 0.
@@ -127,7 +127,7 @@ namespace RmrProtocol_V10
                 {
                     UInt32 ethernetValuesOffset = 0;
                     C1Packet.SPayload ethernetValuesPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref ethernetValuesOffset);
-                    EthernetValues.SetPayloadData(ethernetValuesPayload, isCopy, sendNotifications);
+                    bRet = EthernetValues.SetPayloadData(ethernetValuesPayload, isCopy, sendNotifications);
                 }
                 catch
                 {
@@ -215,7 +215,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -223,7 +223,7 @@ namespace RmrProtocol_V10
                     // Both node names are read as the ethernet data, so XML written under either
                     // name loads the same way.
                     case "EthernetValues_EthernetValues":
-                        bRet = EthernetValues.FromXml(node, "", false, true);
+                        bRet = EthernetValues.FromXml(node, "", isCopy, sendNotifications);
                         // Reading stops at the first failed child, so unknown nodes after it are
                         // not collected.
                         if (!bRet) return bRet;
