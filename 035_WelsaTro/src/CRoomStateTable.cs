@@ -624,7 +624,7 @@ namespace RmrProtocol_V10
 		/// <returns>Returns a hash index.</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _RoomStateTable.Name.GetHashCode();
 		}
 		#endregion // Method Equals
 		
@@ -653,13 +653,13 @@ namespace RmrProtocol_V10
 		/// This method can be used to check data before
 		/// passing this class through communications.
 		/// </summary>
-		/// <returns>returns true if any of the values is within the specification,
-		/// false if none of them is.</returns>
+		/// <returns>returns true if all of the values are within the specification,
+		/// false if any of them is not.</returns>
 		public virtual bool IsValid()
 		{
 			return (IsValidName(_RoomStateTable.Name)
-				|| IsValidStatus(_RoomStateTable.Status)
-				|| IsValidCount(_RoomStateTable.Count));
+				&& IsValidStatus(_RoomStateTable.Status)
+				&& IsValidCount(_RoomStateTable.Count));
 		}
 		#endregion // Method IsValid
 		
@@ -874,6 +874,10 @@ namespace RmrProtocol_V10
 				catch
 				{
 					success = false;
+					if (!sendNotifications)
+					{
+						_SendNotification = true;
+					}
 				} // Catch
 			}
 			else
@@ -1004,6 +1008,8 @@ namespace RmrProtocol_V10
 			{
 				_SendNotification = false;
 			} // if (!sendNotifications)
+			try
+			{
 			
 			// Parse out all xml variable attributes.
 			foreach (XAttribute attributenode in rootNode.Attributes())
@@ -1047,7 +1053,7 @@ namespace RmrProtocol_V10
 			} // foreach (XAttribute attributenode in rootnode.Attributes())
 			
 			// Parse out all xml variable nodes
-			foreach (XElement xmlnode in rootNode.Nodes())
+			foreach (XElement xmlnode in rootNode.Elements())
 			{
 				// Child nodes are handled only after every attribute. This way _RoomStateCount
 				// from the attribute is already set when the RoomState element is reached.
@@ -1068,6 +1074,10 @@ namespace RmrProtocol_V10
 								// back to the current array length so the two stay equal, and
 								// loading stops with false.
 								this._RoomStateCount = (uint)this.RoomState.Length;
+								if (!sendNotifications)
+								{
+									_SendNotification = true;
+								}
 								return false;
 							}
 							// Assigning through the property keeps _RoomStateCount in step. The
@@ -1075,7 +1085,7 @@ namespace RmrProtocol_V10
 							this.RoomState = new CRoomState[_RoomStateCount];
 						}
 						// parse out sub objects here
-						foreach (XElement xmlsubnode in xmlnode.Nodes())
+						foreach (XElement xmlsubnode in xmlnode.Elements())
 						{
 							nodename = xmlsubnode.Name.LocalName;
 							
@@ -1098,12 +1108,16 @@ namespace RmrProtocol_V10
 										isCopy, sendNotifications);
 									if (!success)
 									{
+										if (!sendNotifications)
+										{
+											_SendNotification = true;
+										}
 										return success;
 									} // if (!success)
 									break;
 								
 								default:
-									this._UnknownNodes.Add(xmlnode);
+									this._UnknownNodes.Add(xmlsubnode);
 									break;
 							}
 						}
@@ -1116,6 +1130,15 @@ namespace RmrProtocol_V10
 				} // switch (xmlnode.Name.LocalName)
 			}
 			
+			}
+			catch
+			{
+				if (!sendNotifications)
+				{
+					_SendNotification = true;
+				}
+				throw;
+			}
 			// Send update notifications if they were disabled earlier.
 			if (!sendNotifications)
 			{
