@@ -242,20 +242,20 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ShelvingFilterCmd.ID.GetHashCode();
         }
 
         public virtual Boolean IsValid()
         {
-            return IsValidFrequency(_ShelvingFilterCmd.Frequency) ||
-                 IsValidFilterGain(_ShelvingFilterCmd.FilterGain) ||
-                 IsValidType(_ShelvingFilterCmd.Type) ||
-                 IsValidSuccessStatus(_ShelvingFilterCmd.SuccessStatus) ||
-                 IsValidID(_ShelvingFilterCmd.ID) ||
-                 IsValidEnable(_ShelvingFilterCmd.Enable) ||
-                 IsValidMessage(_ShelvingFilterCmd.Message) ||
-                 IsValidGroupName(_ShelvingFilterCmd.GroupName) ||
-                 IsValidGroupID(_ShelvingFilterCmd.GroupID) ||
+            return IsValidFrequency(_ShelvingFilterCmd.Frequency) &&
+                 IsValidFilterGain(_ShelvingFilterCmd.FilterGain) &&
+                 IsValidType(_ShelvingFilterCmd.Type) &&
+                 IsValidSuccessStatus(_ShelvingFilterCmd.SuccessStatus) &&
+                 IsValidID(_ShelvingFilterCmd.ID) &&
+                 IsValidEnable(_ShelvingFilterCmd.Enable) &&
+                 IsValidMessage(_ShelvingFilterCmd.Message) &&
+                 IsValidGroupName(_ShelvingFilterCmd.GroupName) &&
+                 IsValidGroupID(_ShelvingFilterCmd.GroupID) &&
                  IsValidGroupType(_ShelvingFilterCmd.GroupType);
         }
 
@@ -433,6 +433,8 @@ namespace RmrProtocol_V10
             // During a quiet load the setters raise no events. One "ShelvingFilterCmd" event is
             // raised at the end instead.
             if(!sendNotifications)  _SendNotification = false;
+            try
+            {
 
             string localname;
             foreach (var attribute in rootNode.Attributes())
@@ -484,7 +486,7 @@ namespace RmrProtocol_V10
                 
             }
 
-            foreach(XElement node in rootNode.Nodes())
+            foreach(XElement node in rootNode.Elements())
             {
                 localname = node.Name.LocalName;
                 // The location child is accepted under either element name.
@@ -496,6 +498,11 @@ namespace RmrProtocol_V10
                 }
 				else
                     _UnknownNodes.Add((XElement)node);
+            }
+            }
+            finally
+            {
+                if(!sendNotifications) _SendNotification = true;
             }
             
             if(!sendNotifications)
