@@ -278,14 +278,14 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SystemChecks.SuccessStatus.GetHashCode();
         }
     
         public virtual bool IsValid()
         {
             return (
-    IsValidSuccessStatus(_SystemChecks.SuccessStatus) ||
-    IsValidMessage(_SystemChecks.Message) ||
+    IsValidSuccessStatus(_SystemChecks.SuccessStatus) &&
+    IsValidMessage(_SystemChecks.Message) &&
     IsValidResult(_SystemChecks.Result));
         }
     
@@ -577,6 +577,8 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
         _UnknownAttributes.Clear();
         _UnknownNodes.Clear();
         if (!sendNotifications) {_SendNotification = false;}
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 string attributeName = attribute.Name.LocalName;
@@ -629,7 +631,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
         }
         }
             }
-            foreach (XNode node in rootNode.Nodes())
+            foreach (XNode node in rootNode.Elements())
             {
                 XElement element = (XElement)node;
                 string elementName = element.Name.LocalName;
@@ -642,7 +644,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     {
                         Microphone = new CMicrophone[_MicrophoneCount];
                     }
-                    foreach (XNode n in element.Nodes())
+                    foreach (XNode n in element.Elements())
                     {
                         XElement e = (XElement)n;
                         elementName = e.Name.LocalName;
@@ -665,7 +667,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     }
                 default:
                     {
-                        _UnknownNodes.Add(element);
+                        _UnknownNodes.Add(e);
                         break;
                     }
                 }
@@ -689,7 +691,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     {
                         TelcoReceive = new CTelcoReceive[_TelcoReceiveCount];
                     }
-                    foreach (XNode n in element.Nodes())
+                    foreach (XNode n in element.Elements())
                     {
                         XElement e = (XElement)n;
                         elementName = e.Name.LocalName;
@@ -712,7 +714,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     }
                 default:
                     {
-                        _UnknownNodes.Add(element);
+                        _UnknownNodes.Add(e);
                         break;
                     }
                 }
@@ -736,7 +738,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     {
                         BasicMicrophone = new CBasicMicrophone[_BasicMicrophoneCount];
                     }
-                    foreach (XNode n in element.Nodes())
+                    foreach (XNode n in element.Elements())
                     {
                         XElement e = (XElement)n;
                         elementName = e.Name.LocalName;
@@ -759,7 +761,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     }
                 default:
                     {
-                        _UnknownNodes.Add(element);
+                        _UnknownNodes.Add(e);
                         break;
                     }
                 }
@@ -783,7 +785,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     {
                         StandardMicrophone = new CStandardMicrophone[_StandardMicrophoneCount];
                     }
-                    foreach (XNode n in element.Nodes())
+                    foreach (XNode n in element.Elements())
                     {
                         XElement e = (XElement)n;
                         elementName = e.Name.LocalName;
@@ -806,7 +808,7 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
                     }
                 default:
                     {
-                        _UnknownNodes.Add(element);
+                        _UnknownNodes.Add(e);
                         break;
                     }
                 }
@@ -820,7 +822,11 @@ StandardMicrophoneEquals(((CSystemChecks)other)._StandardMicrophone));
             }
         }
             }
+            }
+            finally
+            {
         if (!sendNotifications) {_SendNotification = true; OnPropertyChanged("SystemChecks");}
+            }
             return ok;
         }
     
