@@ -214,7 +214,7 @@ namespace RmrProtocol_V10
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TransferFile.FileType.GetHashCode();
 		}
 		
 		public override string ToString()
@@ -232,7 +232,7 @@ namespace RmrProtocol_V10
 		/// <returns>"true" if all member values are valid, else "false"</returns>
 		public virtual bool IsValid()
 		{
-			return IsValidName(_TransferFile.Name) || IsValidSuccessStatus(_TransferFile.SuccessStatus) || IsValidToDevice(_TransferFile.ToDevice) || IsValidFileType(_TransferFile.FileType) || IsValidMessage(_TransferFile.Message);
+			return IsValidName(_TransferFile.Name) && IsValidSuccessStatus(_TransferFile.SuccessStatus) && IsValidToDevice(_TransferFile.ToDevice) && IsValidFileType(_TransferFile.FileType) && IsValidMessage(_TransferFile.Message);
 		}
 
 		#endregion
@@ -395,6 +395,8 @@ namespace RmrProtocol_V10
 				_SendNotification = false;
 			}
 
+			try
+			{
 			foreach (var attr in rootNode.Attributes())
 			{
 				switch (attr.Name.LocalName)
@@ -428,9 +430,14 @@ namespace RmrProtocol_V10
 						break;
 				}
 			}
+			}
+			catch
+			{
+				success = false;
+			}
 			
-			// This class defines no child elements, so every child is kept as unknown.
-			foreach (XElement node in rootNode.Nodes())
+			// This class defines no child elements, so every child element is kept as unknown.
+			foreach (XElement node in rootNode.Elements())
 			{
 				string strippedXmlTag = node.Name.LocalName;
 				switch (strippedXmlTag)
