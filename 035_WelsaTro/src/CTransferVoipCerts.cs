@@ -280,7 +280,7 @@ namespace RmrProtocol_V10
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _TransferVoipCerts.Query.GetHashCode();
 		}
 		
 		/// <summary>
@@ -289,7 +289,7 @@ namespace RmrProtocol_V10
 		/// <returns>"true" if all member values are valid, else "false"</returns>
 		public virtual bool IsValid()
 		{
-			return IsValidSipPrivateCert(_TransferVoipCerts.SipPrivateCert) || IsValidSipPublicCert(_TransferVoipCerts.SipPublicCert) || IsValidSipCACerts(_TransferVoipCerts.SipCACerts[0]) || IsValidSipCACerts(_TransferVoipCerts.SipCACerts[1]) || IsValidSipCACerts(_TransferVoipCerts.SipCACerts[2]) || IsValidSipCACerts(_TransferVoipCerts.SipCACerts[3]) || IsValidSipCACerts(_TransferVoipCerts.SipCACerts[4]) || IsValidMessage(_TransferVoipCerts.Message) || IsValidQuery(_TransferVoipCerts.Query) || IsValidSuccessStatus(_TransferVoipCerts.SuccessStatus);
+			return IsValidSipPrivateCert(_TransferVoipCerts.SipPrivateCert) && IsValidSipPublicCert(_TransferVoipCerts.SipPublicCert) && IsValidSipCACerts(_TransferVoipCerts.SipCACerts[0]) && IsValidSipCACerts(_TransferVoipCerts.SipCACerts[1]) && IsValidSipCACerts(_TransferVoipCerts.SipCACerts[2]) && IsValidSipCACerts(_TransferVoipCerts.SipCACerts[3]) && IsValidSipCACerts(_TransferVoipCerts.SipCACerts[4]) && IsValidMessage(_TransferVoipCerts.Message) && IsValidQuery(_TransferVoipCerts.Query) && IsValidSuccessStatus(_TransferVoipCerts.SuccessStatus);
 		}
 
 		#endregion
@@ -490,6 +490,8 @@ namespace RmrProtocol_V10
 				_SendNotification = false;
 			}
 
+			try
+			{
 			foreach (var attr in rootNode.Attributes())
 			{
 				switch (attr.Name.LocalName)
@@ -537,9 +539,17 @@ namespace RmrProtocol_V10
 						break;
 				}
 			}
+			}
+			finally
+			{
+				if (!sendNotifications)
+				{
+					_SendNotification = true;
+				}
+			}
 			
 			// This class defines no child elements, so every child is kept as unknown.
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				string strippedXmlTag = node.Name.LocalName;
 				switch (strippedXmlTag)
