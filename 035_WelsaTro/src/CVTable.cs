@@ -411,7 +411,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VTable.Name.GetHashCode();
         }
 
         public override string ToString()
@@ -431,8 +431,8 @@ namespace RmrProtocol_V10
         /// <returns>True, if ok</returns>
         public virtual bool IsValid()
         {
-            //Return true if any properties match the right values - we only care if they did not parse.
-            return (IsValidName(_VTable.Name) || IsValidStatus(_VTable.Status) || IsValidCount(_VTable.Count) || IsValidAuthenticationPort(_VTable.AuthenticationPort));
+            //Return true only if all properties match the right values.
+            return (IsValidName(_VTable.Name) && IsValidStatus(_VTable.Status) && IsValidCount(_VTable.Count) && IsValidAuthenticationPort(_VTable.AuthenticationPort));
         }
 
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -535,6 +535,10 @@ namespace RmrProtocol_V10
                 catch
                 {
                     retVal = false;
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
@@ -610,6 +614,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 switch (attribute.Name.LocalName)
@@ -638,7 +644,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
             {
                 switch (element.Name.LocalName)
                 {
@@ -648,7 +654,7 @@ namespace RmrProtocol_V10
                         {
                             VTableDevice = new CVTableDevice[_VTableDeviceCount];
                         }
-                        foreach (XElement node in element.Nodes())
+                        foreach (XElement node in element.Elements())
                         {
                             switch (node.Name.LocalName)
                             {
@@ -660,10 +666,14 @@ namespace RmrProtocol_V10
                                         this.VTableDevice[idx] = new CVTableDevice();
                                     }
                                     retVal = this.VTableDevice[idx].FromXml(node, "", isCopy, sendNotifications);
-                                    if (retVal == false) return retVal;
+                                    if (retVal == false)
+                                    {
+                                        if (sendNotifications == false) _SendNotification = true;
+                                        return retVal;
+                                    }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(element);
+                                    _UnknownNodes.Add(node);
                                     break;
                             }
                         }
@@ -672,6 +682,12 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(element);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (sendNotifications == false) _SendNotification = true;
+                throw;
             }
             if (sendNotifications == false)
             {
@@ -737,10 +753,14 @@ namespace RmrProtocol_V10
 
         private void SetVTableDeviceArray()
         {
+            CVTableDevice[] oldVTableDevice = _VTableDevice;
             _VTableDevice = new CVTableDevice[_VTableDeviceCount];
             for (int index = 0; index < _VTableDeviceCount; ++index)
             {
-                _VTableDevice[index] = new CVTableDevice();
+                if (oldVTableDevice != null && index < oldVTableDevice.Length && oldVTableDevice[index] != null)
+                    _VTableDevice[index] = oldVTableDevice[index];
+                else
+                    _VTableDevice[index] = new CVTableDevice();
             }
         }
 
