@@ -155,7 +155,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VTableCmd.SuccessStatus.GetHashCode();
         }
 
         #endregion Overrides
@@ -168,9 +168,9 @@ namespace RmrProtocol_V10
         /// <returns>True, if ok</returns>
         public virtual bool IsValid()
         {
-            //Return true if any properties match the right values - we only care if they did not parse.
+            //Return true only if all properties match the right values.
             
-            return (IsValidSuccessStatus(_VTableCmd.SuccessStatus) || IsValidMessage(_VTableCmd.Message));
+            return (IsValidSuccessStatus(_VTableCmd.SuccessStatus) && IsValidMessage(_VTableCmd.Message));
         }
 
         public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.VTable; } }
@@ -288,6 +288,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 switch (attribute.Name.LocalName)
@@ -306,19 +308,29 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
             {
                 switch (element.Name.LocalName)
                 {
                     case "VTable":
                     case "VTable_VTable":
                         retVal = this.VTable.FromXml(element, "", false, true);
-                        if (retVal == false) return retVal;
+                        if (retVal == false)
+                        {
+                            if (sendNotifications == false) _SendNotification = true;
+                            return retVal;
+                        }
                         break;
                     default:
                         _UnknownNodes.Add(element);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (sendNotifications == false) _SendNotification = true;
+                throw;
             }
             if (sendNotifications == false)
             {
