@@ -1232,6 +1232,11 @@ namespace RmrProtocol_V10
      }
     }
     catch { success = false; }
+    finally
+    {
+     if (sendNotifications == false)
+      _SendNotification = true;
+    }
    }
    else
     success = false;
@@ -1369,7 +1374,7 @@ namespace RmrProtocol_V10
       break;
     }
    }
-   foreach (System.Xml.Linq.XElement parentNode in rootNode.Nodes())
+   foreach (System.Xml.Linq.XElement parentNode in rootNode.Elements())
    {
     currentName = parentNode.Name.LocalName;
     switch (currentName)
@@ -1378,20 +1383,28 @@ namespace RmrProtocol_V10
      case "IDNode_IDNode":
       success = IDNode.FromXml(parentNode, "", false, true);
       if (!success)
+      {
+       if (sendNotifications == false)
+        _SendNotification = true;
        return success;
+      }
       break;
      case "DanteCardInfo":
      case "DanteCardInfo_DanteCardInfo":
       arrayIndex = Convert.ToUInt32(parentNode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
       success = DanteCardInfo[arrayIndex].FromXml(parentNode, "", false, true);
       if (!success)
+      {
+       if (sendNotifications == false)
+        _SendNotification = true;
        return success;
+      }
       break;
      case "VTablePlink":
      case "VTablePlink_VTablePlink":
       if(VTablePlink.Length!=_VTablePlinkCount)
        VTablePlink = new CVTablePlink[_VTablePlinkCount];
-      foreach (System.Xml.Linq.XElement subNode in parentNode.Nodes())
+      foreach (System.Xml.Linq.XElement subNode in parentNode.Elements())
       {
        currentName = subNode.Name.LocalName;
        if (currentName == "VTablePlink" ||
@@ -1402,10 +1415,14 @@ namespace RmrProtocol_V10
          VTablePlink[arrayIndex] = new CVTablePlink();
         success = VTablePlink[arrayIndex].FromXml(subNode, "", isCopy, sendNotifications);
         if (!success)
+        {
+         if (sendNotifications == false)
+          _SendNotification = true;
          return success;
+        }
        }
        else
-        _UnknownNodes.Add(parentNode);
+        _UnknownNodes.Add(subNode);
       }
       break;
      default:
