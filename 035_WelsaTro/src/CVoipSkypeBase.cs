@@ -888,12 +888,12 @@ namespace RmrProtocol_V10
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._VoipSkypeBase.ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
-			return (IsValidID(this._VoipSkypeBase.ID) || IsValidAutoDetectServer(this._VoipSkypeBase.AutoDetectServer) || IsValidInternalAddress(this._VoipSkypeBase.InternalAddress) || IsValidInternalPort(this._VoipSkypeBase.InternalPort) || IsValidExternalAddress(this._VoipSkypeBase.ExternalAddress) || IsValidExternalPort(this._VoipSkypeBase.ExternalPort) || IsValidEnableLogging(this._VoipSkypeBase.EnableLogging) || IsValidLogLevel(this._VoipSkypeBase.LogLevel));
+			return (IsValidID(this._VoipSkypeBase.ID) && IsValidAutoDetectServer(this._VoipSkypeBase.AutoDetectServer) && IsValidInternalAddress(this._VoipSkypeBase.InternalAddress) && IsValidInternalPort(this._VoipSkypeBase.InternalPort) && IsValidExternalAddress(this._VoipSkypeBase.ExternalAddress) && IsValidExternalPort(this._VoipSkypeBase.ExternalPort) && IsValidEnableLogging(this._VoipSkypeBase.EnableLogging) && IsValidLogLevel(this._VoipSkypeBase.LogLevel));
 		}
 
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -1047,6 +1047,8 @@ namespace RmrProtocol_V10
 				}
 				catch
 				{
+					if (!sendNotifications)
+						_SendNotification = true;
 					success = false;
 				}
 			}
@@ -1329,6 +1331,8 @@ namespace RmrProtocol_V10
 			_UnknownNodes.Clear();
 
 			if (!sendNotifications) _SendNotification = false;
+			try
+			{
 
 			foreach (XAttribute attribute in rootNode.Attributes())
 			{
@@ -1370,7 +1374,7 @@ namespace RmrProtocol_V10
 				}
 			}
 
-			foreach (XElement element in rootNode.Nodes())
+			foreach (XElement element in rootNode.Elements())
 			{
 				switch (element.Name.LocalName)
 				{
@@ -1379,7 +1383,10 @@ namespace RmrProtocol_V10
 						{
 							success = LocationID.FromXml(element);
 							if (!success)
+							{
+								if (!sendNotifications) _SendNotification = true;
 								return success;
+							}
 							break;
 						}
 					case "VoipSkypePhone":
@@ -1388,7 +1395,7 @@ namespace RmrProtocol_V10
 							//Initialize the array if not initialized
 							if (VoipSkypePhone.Length != _VoipSkypePhoneCount) VoipSkypePhone = new CVoipSkypePhone[_VoipSkypePhoneCount];
 
-							IEnumerable<XNode> elementsVoipSkypePhone = element.Nodes();
+							IEnumerable<XNode> elementsVoipSkypePhone = element.Elements();
 							foreach (XElement elementVoipSkypePhone in elementsVoipSkypePhone)
 							{
 								switch (elementVoipSkypePhone.Name.LocalName)
@@ -1400,11 +1407,14 @@ namespace RmrProtocol_V10
 											if (VoipSkypePhone[index] == null) VoipSkypePhone[index] = new CVoipSkypePhone();
 											success = VoipSkypePhone[index].FromXml(elementVoipSkypePhone, "", isCopy, sendNotifications);
 											if (!success)
+											{
+												if (!sendNotifications) _SendNotification = true;
 												return success;
+											}
 											break;
 										}
 									default:
-										_UnknownNodes.Add(element);
+										_UnknownNodes.Add(elementVoipSkypePhone);
 										break;
 								}
 							}
@@ -1421,6 +1431,12 @@ namespace RmrProtocol_V10
 				}
 			}
 
+			}
+			catch
+			{
+				if (!sendNotifications) _SendNotification = true;
+				throw;
+			}
 			if (!sendNotifications)
 			{
 				_SendNotification = true;
