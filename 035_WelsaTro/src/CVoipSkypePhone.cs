@@ -786,7 +786,7 @@ namespace RmrProtocol_V10
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VoipSkypePhone.ID.GetHashCode();
         }
 
         public override String ToString()
@@ -801,15 +801,15 @@ namespace RmrProtocol_V10
 
         public virtual Boolean IsValid()
         {
-            Boolean isValid = false;
+            Boolean isValid = true;
 
-            isValid = isValid || this.IsValidName(this._VoipSkypePhone.Name);
-            isValid = isValid || this.IsValidID(this._VoipSkypePhone.ID);
-            isValid = isValid || this.IsValidAutoAnswerEnable(this._VoipSkypePhone.AutoAnswerEnable);
-            isValid = isValid || this.IsValidEmail(this._VoipSkypePhone.Email);
-            isValid = isValid || this.IsValidPassword(this._VoipSkypePhone.Password);
-            isValid = isValid || this.IsValidUserName(this._VoipSkypePhone.UserName);
-            isValid = isValid || this.IsValidDomainName(this._VoipSkypePhone.DomainName);
+            isValid = isValid && this.IsValidName(this._VoipSkypePhone.Name);
+            isValid = isValid && this.IsValidID(this._VoipSkypePhone.ID);
+            isValid = isValid && this.IsValidAutoAnswerEnable(this._VoipSkypePhone.AutoAnswerEnable);
+            isValid = isValid && this.IsValidEmail(this._VoipSkypePhone.Email);
+            isValid = isValid && this.IsValidPassword(this._VoipSkypePhone.Password);
+            isValid = isValid && this.IsValidUserName(this._VoipSkypePhone.UserName);
+            isValid = isValid && this.IsValidDomainName(this._VoipSkypePhone.DomainName);
 
             return isValid;
         }
@@ -987,6 +987,7 @@ namespace RmrProtocol_V10
                 catch
                 {
                     isSuccess = false;
+                    if (sendNotifications == false) { this._SendNotification = true; }
                 }
             }
             else
@@ -1263,6 +1264,8 @@ namespace RmrProtocol_V10
             this._UnknownNodes.Clear();
 
             if (sendNotifications == false) { this._SendNotification = false; }
+            try
+            {
 
             foreach (XAttribute attribute in rootNode.Attributes())
             {
@@ -1326,7 +1329,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -1334,7 +1337,7 @@ namespace RmrProtocol_V10
                     case "LocationID_LocationID":
                         {
                             isSuccess = this.LocationID.FromXml(node);
-                            if (isSuccess == false) { return isSuccess; }
+                            if (isSuccess == false) { if (sendNotifications == false) { this._SendNotification = true; } return isSuccess; }
                         }
                         break;
 
@@ -1346,6 +1349,12 @@ namespace RmrProtocol_V10
                 }
             }
 
+            }
+            catch
+            {
+                if (sendNotifications == false) { this._SendNotification = true; }
+                throw;
+            }
             if (sendNotifications == false)
             {
                 this._SendNotification = true;
