@@ -147,7 +147,8 @@ namespace UCAppManager
                         LoadApp(appSelected);
                     }
 
-                    _childAppVM.CommonNewDocument();
+                    if ( CurrentDeviceFamily == appSelected )
+                        _childAppVM.CommonNewDocument();
                 }
                 else
                 {
@@ -164,9 +165,9 @@ namespace UCAppManager
                             LoadApp(newApp);
                         }
 
-                        // LoadApp can be refused or vetoed, so the check confirms a real workspace
+                        // LoadApp can be refused or vetoed, so the check confirms the requested workspace
                         // is loaded before asking it for a new document.
-                        if ( CurrentDeviceFamily != Common.Enumerations.EActiveProduct._None )
+                        if ( CurrentDeviceFamily == newApp && CurrentDeviceFamily != Common.Enumerations.EActiveProduct._None )
                         {
                             _childAppVM.CommonNewDocument();
                         }
