@@ -3288,8 +3288,12 @@ namespace Common.Devices
                             {
                                 _greenRiverLocIDMaxDantes = new CGreenRiver();
                             }
+                        }
 
+                        {
                             DeviceInfo info = new DeviceInfo();
+
+                            _greenRiverLocIDMaxDantes.GRDevice.DeviceType = 60001;
 
                             // Same sum as for inputs: base channels plus the largest expansion
                             // card, for example 8 + 64 = 72.
