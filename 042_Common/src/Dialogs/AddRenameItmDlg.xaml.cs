@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
@@ -112,7 +113,7 @@ namespace Common.Dialogs
                 // and the entered name.
                 AddRenameItemReq?.Invoke(_dlgType, this._currItemName, this.ItemName);
 
-                if (DialogResult.HasValue) { DialogResult = true; }
+                try { DialogResult = true; } catch (InvalidOperationException) { }
 
                 this.Close();
             }
