@@ -398,8 +398,8 @@ namespace Common.Dialogs
             _commitPrompt = new CommitPromptDlg {Owner = owner};
 
             // Falls back to the main window so the dialog stays above it. If MainWindow is also
-            // null, the dialog has no owner.
-            if (_commitPrompt.Owner == null)
+            // null or belongs to another thread, the dialog has no owner.
+            if (_commitPrompt.Owner == null && Application.Current.Dispatcher.CheckAccess())
             {
                 _commitPrompt.Owner = Application.Current.MainWindow;
             }
