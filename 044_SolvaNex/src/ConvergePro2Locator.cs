@@ -315,6 +315,25 @@ namespace SolvaNex
             SendDiscoveryMessages();
         }
 
+        /// <summary>
+        /// Stops the locator, waits 1 s, then starts it again with the same queries, directed
+        /// addresses and strategy, which StopLocating clears.
+        /// </summary>
+        private void RestartLocating()
+        {
+            var savedBuffers = _DiscoveryQueryBuffers;
+            var savedUnicastIPDict = _UnicastIPDict;
+            var savedStrategy = _DiscoveryStrategy;
+            _DiscoveryQueryBuffers = new ConcurrentHybridList<byte[]>();
+            _UnicastIPDict = new ConcurrentHybridDictionary<string, EDiscoveryStrategy>();
+            StopLocating();
+            Thread.Sleep(1000);
+            _DiscoveryQueryBuffers = savedBuffers;
+            _UnicastIPDict = savedUnicastIPDict;
+            _DiscoveryStrategy = savedStrategy;
+            StartLocating();
+        }
+
         /* Stop the Discovery Service */
         public virtual void StopLocating()
         {
@@ -460,9 +479,7 @@ namespace SolvaNex
                                     ToString(), e.ToString(), endPoint.Address), EventLogEntryType.Error);
                                 // Any non-socket failure stops the locator, waits 1 s on this
                                 // timer thread, then starts it again.
-                                StopLocating();
-                                Thread.Sleep(1000);
-                                StartLocating();
+                                RestartLocating();
                             }
                             Program.WriteToLogFile(string.Format("{0}.SendDiscoveryMessages broadcast to {1} sent {2} bytes",
                                 ToString(), broadcastAddress, cnt), EventLogEntryType.Information);
@@ -513,9 +530,7 @@ namespace SolvaNex
                                              ECONNABORTED - 10053L      WSAECONNABORTED "Connection closed."
                                              */
                                             Program.WriteToLogFile(ToString() + ".SendDiscoveryMessages unicast discovery threw exception " + e.ToString() + ". IP Address = " + kvp.Key + ". Restarting Locating.", EventLogEntryType.Error);
-                                            StopLocating();
-                                            Thread.Sleep(1000);
-                                            StartLocating();
+                                            RestartLocating();
                                         }
                                         Program.WriteToLogFile(string.Format("{0}.SendDiscoveryMessages unicast to {1} sent {2} bytes", 
                                             ToString(), kvp.Key, cnt), EventLogEntryType.Information);
