@@ -421,7 +421,7 @@ namespace EvveTor {
         }
 
         /// <summary>
-        /// An empty string passes, so a cleared field counts as valid and is sent as nothing.
+        /// An empty string passes, so a cleared field counts as valid and is sent as NUL padding.
         /// </summary>
         protected bool IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY(string timp017ct_beamforming_micfilter_4_filter_4_fcy) {
             bool valid = true;
