@@ -219,8 +219,8 @@ namespace ObroNia
             // A config with no gating groups adds no entry at all.
             if (ggmics.Count > 0)
             {
-                // Dictionary.Add throws if this config name already has rows, so this may run only
-                // once per config. The huddle parsers below remove an old entry first instead.
+                // An existing list under this name is replaced, so the last call with it wins.
+                if (E2RCommon._GatingGroups.ContainsKey(configName)) E2RCommon._GatingGroups.Remove(configName);
                 E2RCommon._GatingGroups.Add(configName, ggmics);
             }
 
