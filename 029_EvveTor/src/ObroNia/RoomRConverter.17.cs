@@ -288,10 +288,10 @@ namespace ObroNia
                 }
             }
 
-            // Unlike microphones, an existing entry is not removed first. A second call with the
-            // same configName makes Dictionary.Add throw ArgumentException.
+            // As for microphones, an existing entry is replaced, so the last call with it wins.
             if (epaOutputs.Count > 0)
             {
+                if (E2RCommon._Outputs.ContainsKey(configName)) E2RCommon._Outputs.Remove(configName);
                 E2RCommon._Outputs.Add(configName, epaOutputs);
             }
 
