@@ -210,8 +210,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so configName must be new. A repeat throws outside the try and
-            // leaves this method.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._ProcBlocks.ContainsKey(configName)) E2RCommon._ProcBlocks.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._ProcBlocks.Add(configName, eobjs);
             return o;
         }
@@ -549,8 +549,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws here, outside the per-item
-            // catch.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._TelcoTxs.ContainsKey(configName)) E2RCommon._TelcoTxs.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._TelcoTxs.Add(configName, eobjs);
             return o;
         }
@@ -667,7 +667,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws outside the try.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._UsbRxs.ContainsKey(configName)) E2RCommon._UsbRxs.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._UsbRxs.Add(configName, eobjs);
             return o;
         }
@@ -725,7 +726,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws outside the try.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._UsbExpRxs.ContainsKey(configName)) E2RCommon._UsbExpRxs.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._UsbExpRxs.Add(configName, eobjs);
             return o;
         }
