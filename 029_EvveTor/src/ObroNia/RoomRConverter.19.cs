@@ -61,8 +61,8 @@ namespace ObroNia
 
             if (__UsbTxs.Count > 0)
             {
-                // Dictionary.Add throws if configName is already present. This is outside the try,
-                // so calling twice for one config name fails, unlike the VoIP methods that merge.
+                // An existing list under this name is replaced, so the last call with it wins.
+                if (this.E2RCommon._UsbTxs.ContainsKey(configName)) this.E2RCommon._UsbTxs.Remove(configName);
                 this.E2RCommon._UsbTxs.Add(configName, __UsbTxs);
             }
 
@@ -142,6 +142,7 @@ namespace ObroNia
 
             if (__UsbExpTxs.Count > 0)
             {
+                if (this.E2RCommon._UsbExpTxs.ContainsKey(configName)) this.E2RCommon._UsbExpTxs.Remove(configName);
                 this.E2RCommon._UsbExpTxs.Add(configName, __UsbExpTxs);
             }
 
