@@ -637,8 +637,8 @@ namespace ObroNia
 
             if (items.Count > 0)
             {
-                // Add is used here, not a replace. A config name that already has microphones
-                // throws at this point, and that exception is not caught in this method.
+                // An existing list under this name is replaced, so the last call with it wins.
+                if (E2RCommon._Microphones.ContainsKey(configName)) E2RCommon._Microphones.Remove(configName);
                 E2RCommon._Microphones.Add(configName, items);
             }
             return retValue;
