@@ -762,8 +762,8 @@ namespace ObroNia
 			}
 
 			if ( timp013FaderList.Count > 0 ) {
-                // Add is outside the try and throws when this config already has faders, unlike
-                // the remove-then-add used elsewhere.
+                // An existing list under this name is replaced, so the last call with it wins.
+                if (E2RCommon._Faders.ContainsKey(configName)) E2RCommon._Faders.Remove(configName);
                 E2RCommon._Faders.Add(configName, timp013FaderList);
 			}
 
