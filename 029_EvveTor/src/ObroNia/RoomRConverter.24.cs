@@ -878,7 +878,7 @@ namespace ObroNia
 
         /// <summary>
         /// This writes one macro file per macro key, with one row per stored line. A failed file
-        /// does not stop later ones, and the returned value reflects only the last macro processed.
+        /// does not stop later ones, and a failure of any macro file is kept in the returned value.
         /// </summary>
         private bool WriteMacrosToFile(ref EPAT2RoomR.EErrorCodes error)
         {
@@ -895,7 +895,7 @@ namespace ObroNia
                         WriteToFile(fileStream, row, true);
                     }
 
-                    ret = FinishFile(fileStream, _MacroTableEnd, ref error);
+                    ret = FinishFile(fileStream, _MacroTableEnd, ref error) && ret;
                 }
                 else
                 {
