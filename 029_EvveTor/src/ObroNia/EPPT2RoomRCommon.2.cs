@@ -569,8 +569,12 @@ namespace ObroNia
 				}
             }
 
-            // This result is used without a null check, so every stack property must be mapped.
             Tuple<ushort, ushort, ushort> paramNumber = GetEPAParameterNumberFromRoomr(objectNode.Type, robj.PropertyID, deviceNode.Type, objectNode.ObjectID, true);
+			if (paramNumber == null)
+			{
+				eobj = new EvveTor.CSTACKCmd[0];
+				return;
+			}
 			eobj[0].STACK.STACK_BN = paramNumber.Item2;
 			eobj[0].STACK.STACK_PN = paramNumber.Item3;
 
