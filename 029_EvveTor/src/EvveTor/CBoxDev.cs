@@ -568,9 +568,9 @@ namespace EvveTor
 
     public virtual bool IsValid()
     {
-      // Either check passing is enough for the whole object to count as valid. The option groups
+      // Both checks must pass for the whole object to count as valid. The option groups
       // are not checked.
-      return(IsValidID(_BoxDev.ID) || IsValidRmrLabel(_BoxDev.RmrLabel));
+      return(IsValidID(_BoxDev.ID) && IsValidRmrLabel(_BoxDev.RmrLabel));
     }
 
     public virtual void GetEPAConfigString(ref string configString)
