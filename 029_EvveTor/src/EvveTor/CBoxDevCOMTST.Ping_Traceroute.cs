@@ -319,15 +319,15 @@ namespace EvveTor
     public virtual bool IsValid()
     {
       return 
-      (IsValidCOMTST_TYPE(_BoxDevCOMTST.COMTST_TYPE)) ||
-      (IsValidCOMTST_ADDRESS(_BoxDevCOMTST.COMTST_ADDRESS)) ||
-      (IsValidCOMTST_INTERFACE(_BoxDevCOMTST.COMTST_INTERFACE)) ||
-      (IsValidCOMTST_PORT(_BoxDevCOMTST.COMTST_PORT)) ||
-      (IsValidCOMTST_HOPS(_BoxDevCOMTST.COMTST_HOPS)) ||
-      (IsValidCOMTST_PINGS(_BoxDevCOMTST.COMTST_PINGS)) ||
-      (IsValidCOMTST_SECONDS(_BoxDevCOMTST.COMTST_SECONDS)) ||
-      (IsValidCOMTST_RUN_COMTST(_BoxDevCOMTST.COMTST_RUN_COMTST)) ||
-      (IsValidID(_BoxDevCOMTST.ID)) ||
+      (IsValidCOMTST_TYPE(_BoxDevCOMTST.COMTST_TYPE)) &&
+      (IsValidCOMTST_ADDRESS(_BoxDevCOMTST.COMTST_ADDRESS)) &&
+      (IsValidCOMTST_INTERFACE(_BoxDevCOMTST.COMTST_INTERFACE)) &&
+      (IsValidCOMTST_PORT(_BoxDevCOMTST.COMTST_PORT)) &&
+      (IsValidCOMTST_HOPS(_BoxDevCOMTST.COMTST_HOPS)) &&
+      (IsValidCOMTST_PINGS(_BoxDevCOMTST.COMTST_PINGS)) &&
+      (IsValidCOMTST_SECONDS(_BoxDevCOMTST.COMTST_SECONDS)) &&
+      (IsValidCOMTST_RUN_COMTST(_BoxDevCOMTST.COMTST_RUN_COMTST)) &&
+      (IsValidID(_BoxDevCOMTST.ID)) &&
       (IsValidRmrLabel(_BoxDevCOMTST.RmrLabel));
     }
 
