@@ -265,11 +265,11 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-          	return false
-			    	|| IsValidTEMP_LOCAL(_BoxDevTEMP.TEMP_LOCAL)
-			    	|| IsValidTEMP_REMOTE(_BoxDevTEMP.TEMP_REMOTE)
-			    	|| IsValidID(_BoxDevTEMP.ID)
-			    	|| IsValidRmrLabel(_BoxDevTEMP.RmrLabel)
+          	return true
+			    	&& IsValidTEMP_LOCAL(_BoxDevTEMP.TEMP_LOCAL)
+			    	&& IsValidTEMP_REMOTE(_BoxDevTEMP.TEMP_REMOTE)
+			    	&& IsValidID(_BoxDevTEMP.ID)
+			    	&& IsValidRmrLabel(_BoxDevTEMP.RmrLabel)
 			   ;
         }
 		/// <summary>
