@@ -619,21 +619,21 @@ namespace EvveTor
  
         public virtual bool IsValid()
         {
-            return( IsValidFILERX_BXNL(_FILERX.FILERX_BXNL) ||
-                    IsValidFILERX_BXN(_FILERX.FILERX_BXN) ||
-                    IsValidFILERX_FT(_FILERX.FILERX_FT) ||
-                    IsValidFILERX_SEQ(_FILERX.FILERX_SEQ) ||
-                    IsValidFILERX_MD5L(_FILERX.FILERX_MD5L) ||
-                    IsValidFILERX_MD5(_FILERX.FILERX_MD5) ||
-                    IsValidFILERX_FSIZEL(_FILERX.FILERX_FSIZEL) ||
-                    IsValidFILERX_FSIZE(_FILERX.FILERX_FSIZE) ||
-                    IsValidFILERX_FNL(_FILERX.FILERX_FNL) ||
-                    IsValidFILERX_FN(_FILERX.FILERX_FN) ||
-                    IsValidFILERX_PVL(_FILERX.FILERX_PVL) ||
-                    IsValidFILERX_PV(_FILERX.FILERX_PV) ||
-                    IsValidFILERX_MSGL(_FILERX.FILERX_MSGL) ||
-                    IsValidFILERX_MSG(_FILERX.FILERX_MSG) ||
-                    IsValidID(_FILERX.ID) ||
+            return( IsValidFILERX_BXNL(_FILERX.FILERX_BXNL) &&
+                    IsValidFILERX_BXN(_FILERX.FILERX_BXN) &&
+                    IsValidFILERX_FT(_FILERX.FILERX_FT) &&
+                    IsValidFILERX_SEQ(_FILERX.FILERX_SEQ) &&
+                    IsValidFILERX_MD5L(_FILERX.FILERX_MD5L) &&
+                    IsValidFILERX_MD5(_FILERX.FILERX_MD5) &&
+                    IsValidFILERX_FSIZEL(_FILERX.FILERX_FSIZEL) &&
+                    IsValidFILERX_FSIZE(_FILERX.FILERX_FSIZE) &&
+                    IsValidFILERX_FNL(_FILERX.FILERX_FNL) &&
+                    IsValidFILERX_FN(_FILERX.FILERX_FN) &&
+                    IsValidFILERX_PVL(_FILERX.FILERX_PVL) &&
+                    IsValidFILERX_PV(_FILERX.FILERX_PV) &&
+                    IsValidFILERX_MSGL(_FILERX.FILERX_MSGL) &&
+                    IsValidFILERX_MSG(_FILERX.FILERX_MSG) &&
+                    IsValidID(_FILERX.ID) &&
                     IsValidRmrLabel(_FILERX.RmrLabel));
         }
 
