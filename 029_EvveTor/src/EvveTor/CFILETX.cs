@@ -706,21 +706,21 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-            return (IsValidFILETX_BXNL(_FILETX.FILETX_BXNL) ||
-                    IsValidFILETX_BXN(_FILETX.FILETX_BXN) ||
-                    IsValidFILETX_FT(_FILETX.FILETX_FT) ||
-                    IsValidFILETX_SEQ(_FILETX.FILETX_SEQ) ||
-                    IsValidFILETX_MD5L(_FILETX.FILETX_MD5L) ||
-                    IsValidFILETX_MD5(_FILETX.FILETX_MD5) ||
-                    IsValidFILETX_FSIZEL(_FILETX.FILETX_FSIZEL) ||
-                    IsValidFILETX_FSIZE(_FILETX.FILETX_FSIZE) ||
-                    IsValidFILETX_FNL(_FILETX.FILETX_FNL) ||
-                    IsValidFILETX_FN(_FILETX.FILETX_FN) ||
-                    IsValidFILETX_PVL(_FILETX.FILETX_PVL) ||
-                    IsValidFILETX_PV(_FILETX.FILETX_PV) ||
-                    IsValidFILETX_MSGL(_FILETX.FILETX_MSGL) ||
-                    IsValidFILETX_MSG(_FILETX.FILETX_MSG) ||
-                    IsValidID(_FILETX.ID) ||
+            return (IsValidFILETX_BXNL(_FILETX.FILETX_BXNL) &&
+                    IsValidFILETX_BXN(_FILETX.FILETX_BXN) &&
+                    IsValidFILETX_FT(_FILETX.FILETX_FT) &&
+                    IsValidFILETX_SEQ(_FILETX.FILETX_SEQ) &&
+                    IsValidFILETX_MD5L(_FILETX.FILETX_MD5L) &&
+                    IsValidFILETX_MD5(_FILETX.FILETX_MD5) &&
+                    IsValidFILETX_FSIZEL(_FILETX.FILETX_FSIZEL) &&
+                    IsValidFILETX_FSIZE(_FILETX.FILETX_FSIZE) &&
+                    IsValidFILETX_FNL(_FILETX.FILETX_FNL) &&
+                    IsValidFILETX_FN(_FILETX.FILETX_FN) &&
+                    IsValidFILETX_PVL(_FILETX.FILETX_PVL) &&
+                    IsValidFILETX_PV(_FILETX.FILETX_PV) &&
+                    IsValidFILETX_MSGL(_FILETX.FILETX_MSGL) &&
+                    IsValidFILETX_MSG(_FILETX.FILETX_MSG) &&
+                    IsValidID(_FILETX.ID) &&
                     IsValidRmrLabel(_FILETX.RmrLabel));
         }
 
