@@ -455,14 +455,14 @@ namespace EvveTor
         public virtual bool IsValid()
         {
 			return IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_TYPE(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_TYPE) 
-			|| IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_FCY(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_FCY) 
-			|| IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_GAIN(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN) 
-			|| IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE) 
-			|| IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_SFT(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_SFT) 
-			|| IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_BW(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_BW) 
-			|| IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE) 
-			|| IsValidID(_HUD001Beamforming_MicFILTER_4.ID) 
-			|| IsValidRmrLabel(_HUD001Beamforming_MicFILTER_4.RmrLabel);
+			&& IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_FCY(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_FCY) 
+			&& IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_GAIN(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_GAIN) 
+			&& IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_SLOPE) 
+			&& IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_SFT(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_SFT) 
+			&& IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_BW(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_BW) 
+			&& IsValidHUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE(_HUD001Beamforming_MicFILTER_4.HUD001Beamforming_MicFILTER_4_FILTER_4_ENABLE) 
+			&& IsValidID(_HUD001Beamforming_MicFILTER_4.ID) 
+			&& IsValidRmrLabel(_HUD001Beamforming_MicFILTER_4.RmrLabel);
         }
 
         public virtual void GetEPAConfigString(ref string configString)
