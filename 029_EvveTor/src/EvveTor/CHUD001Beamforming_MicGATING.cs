@@ -549,23 +549,23 @@ namespace EvveTor
             return ID.GetHashCode();
         }
         /// <summary>
-        /// Returns whether any of the current property values is valid.
+        /// Returns whether all of the current property values are valid.
         /// </summary>
         public virtual bool IsValid()
         {
-            return IsValidHUD001Beamforming_MicGATING_GATING_GROUP(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GROUP) || 
- IsValidHUD001Beamforming_MicGATING_GATING_NONE(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_NONE) || 
- IsValidHUD001Beamforming_MicGATING_GATING_MODE(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_MODE) || 
- IsValidHUD001Beamforming_MicGATING_GATING_CHAIRMAN(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_CHAIRMAN) || 
- IsValidHUD001Beamforming_MicGATING_GATING_PA_ADAPT(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_PA_ADAPT) || 
- IsValidHUD001Beamforming_MicGATING_GATING_ADAPT_AMB(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_ADAPT_AMB) || 
- IsValidHUD001Beamforming_MicGATING_GATING_AMB_LEVEL(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_AMB_LEVEL) || 
- IsValidHUD001Beamforming_MicGATING_GATING_OFF_ATTEN(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_OFF_ATTEN) || 
- IsValidHUD001Beamforming_MicGATING_GATING_GATE_RATIO(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GATE_RATIO) || 
- IsValidHUD001Beamforming_MicGATING_GATING_HOLD_TIME(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_HOLD_TIME) || 
- IsValidHUD001Beamforming_MicGATING_GATING_DECAY_RATE(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_DECAY_RATE) || 
- IsValidHUD001Beamforming_MicGATING_GATING_STATUS(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_STATUS) || 
- IsValidID(_HUD001Beamforming_MicGATING.ID) || 
+            return IsValidHUD001Beamforming_MicGATING_GATING_GROUP(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GROUP) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_NONE(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_NONE) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_MODE(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_MODE) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_CHAIRMAN(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_CHAIRMAN) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_PA_ADAPT(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_PA_ADAPT) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_ADAPT_AMB(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_ADAPT_AMB) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_AMB_LEVEL(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_AMB_LEVEL) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_OFF_ATTEN(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_OFF_ATTEN) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_GATE_RATIO(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GATE_RATIO) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_HOLD_TIME(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_HOLD_TIME) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_DECAY_RATE(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_DECAY_RATE) && 
+ IsValidHUD001Beamforming_MicGATING_GATING_STATUS(_HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_STATUS) && 
+ IsValidID(_HUD001Beamforming_MicGATING.ID) && 
  IsValidRmrLabel(_HUD001Beamforming_MicGATING.RmrLabel);
         }
 
