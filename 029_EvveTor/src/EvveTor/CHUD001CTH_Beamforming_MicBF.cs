@@ -571,9 +571,9 @@ namespace EvveTor
 		// Parameters:
 		//   None
 		// Return:
-		//   bool: true if at least one property is valid, false otherwise
+		//   bool: true if every property is valid, false otherwise
 		//
-		//   Only one property has to be valid in order to get a true result
+		//   Every property has to be valid in order to get a true result
 		//----------------------------------------------------------------------------
 
 		virtual public bool IsValid()
@@ -581,18 +581,18 @@ namespace EvveTor
 			// A value is stored only after it passes its own check, and the empty default texts
 			// pass theirs, so this returns true for any instance built by these constructors.
 			return IsValidHUD001CTH_Beamforming_MicBF_BF_BF_MODE(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_BF_MODE)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_1(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_1)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_2(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_2)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_3(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_3)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_4(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_4)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_5(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_5)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_6(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_6)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_MUTE_ON(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_MUTE_ON)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_MUTE_OFF(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_SER_NUMBER(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER)
-				|| IsValidHUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER)
-				|| IsValidID(_HUD001CTH_Beamforming_MicBF.ID)
-				|| IsValidRmrLabel(_HUD001CTH_Beamforming_MicBF.RmrLabel);
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_1(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_1)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_2(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_2)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_3(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_3)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_4(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_4)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_5(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_5)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_ZONE_6(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_ZONE_6)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_MUTE_ON(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_MUTE_ON)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_MUTE_OFF(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_MUTE_OFF)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_SER_NUMBER(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_SER_NUMBER)
+				&& IsValidHUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER(_HUD001CTH_Beamforming_MicBF.HUD001CTH_Beamforming_MicBF_BF_PCB_NUMBER)
+				&& IsValidID(_HUD001CTH_Beamforming_MicBF.ID)
+				&& IsValidRmrLabel(_HUD001CTH_Beamforming_MicBF.RmrLabel);
 		}
 
 
