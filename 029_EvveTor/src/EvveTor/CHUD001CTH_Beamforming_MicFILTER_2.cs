@@ -833,20 +833,20 @@ namespace EvveTor
         /// <summary>
         /// Validates the object attributes.
         /// </summary>
-        /// <returns>True if at least one attribute is valid, otherwise False.</returns>
+        /// <returns>True if every attribute is valid, otherwise False.</returns>
         public virtual bool IsValid()
         {
-            // Uses ||, so one passing field is enough for true. With the setters enforcing their
+            // Uses &&, so one passing field is enough for true. With the setters enforcing their
             // limits, stored values normally all pass.
             return
-            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE) ||
-            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY) ||
-            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN) ||
-            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE) ||
-            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT) ||
-            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW) ||
-            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE) ||
-            IsValidID(_HUD001CTH_Beamforming_MicFILTER_2.ID) ||
+            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_TYPE) &&
+            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_FCY) &&
+            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_GAIN) &&
+            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SLOPE) &&
+            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_SFT) &&
+            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_BW) &&
+            IsValidHUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE(_HUD001CTH_Beamforming_MicFILTER_2.HUD001CTH_Beamforming_MicFILTER_2_FILTER_2_ENABLE) &&
+            IsValidID(_HUD001CTH_Beamforming_MicFILTER_2.ID) &&
             IsValidRmrLabel(_HUD001CTH_Beamforming_MicFILTER_2.RmrLabel);
         }
 
