@@ -429,14 +429,14 @@ namespace EvveTor
 		}
 		public virtual bool IsValid()
 		{
-			return (IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_MODEL(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_MODEL) ||
-			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_SN(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_SN) ||
-			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER) ||
-			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH) ||
-			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR) ||
-			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR) ||
-			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER) ||
-			IsValidID(_HUD001CTH_Beamforming_MicUNIT.ID) ||
+			return (IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_MODEL(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_MODEL) &&
+			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_SN(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_SN) &&
+			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_PCB_NUMBER) &&
+			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_SWITCH) &&
+			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR) &&
+			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR) &&
+			IsValidHUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER(_HUD001CTH_Beamforming_MicUNIT.HUD001CTH_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER) &&
+			IsValidID(_HUD001CTH_Beamforming_MicUNIT.ID) &&
 			IsValidRmrLabel(_HUD001CTH_Beamforming_MicUNIT.RmrLabel));
 		}
 		/// <summary>
