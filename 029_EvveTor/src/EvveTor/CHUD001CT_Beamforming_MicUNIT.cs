@@ -450,21 +450,21 @@ namespace EvveTor
 			return
 			
 			IsValidHUD001CT_Beamforming_MicUNIT_UNIT_MODEL(_HUD001CT_Beamforming_MicUNIT.HUD001CT_Beamforming_MicUNIT_UNIT_MODEL)
-			||
+			&&
 			IsValidHUD001CT_Beamforming_MicUNIT_UNIT_SN(_HUD001CT_Beamforming_MicUNIT.HUD001CT_Beamforming_MicUNIT_UNIT_SN)
-			||
+			&&
 			IsValidHUD001CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_HUD001CT_Beamforming_MicUNIT.HUD001CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER)
-			||
+			&&
 			IsValidHUD001CT_Beamforming_MicUNIT_UNIT_SWITCH(_HUD001CT_Beamforming_MicUNIT.HUD001CT_Beamforming_MicUNIT_UNIT_SWITCH)
-			||
+			&&
 			IsValidHUD001CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR(_HUD001CT_Beamforming_MicUNIT.HUD001CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR)
-			||
+			&&
 			IsValidHUD001CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR(_HUD001CT_Beamforming_MicUNIT.HUD001CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR)
-			||
+			&&
 			IsValidHUD001CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER(_HUD001CT_Beamforming_MicUNIT.HUD001CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER)
-			||
+			&&
 			IsValidID(_HUD001CT_Beamforming_MicUNIT.ID)
-			||
+			&&
 			IsValidRmrLabel(_HUD001CT_Beamforming_MicUNIT.RmrLabel)
 			
 			;
