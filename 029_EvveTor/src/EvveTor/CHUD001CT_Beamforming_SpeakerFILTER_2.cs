@@ -219,14 +219,14 @@ namespace EvveTor {
         }
         public virtual bool IsValid() {
             return  (IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_TYPE) 
-            || IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY) 
-            || IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN) 
-            || IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE) 
-            || IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT) 
-            || IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW) 
-            || IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE) 
-            || IsValidID(_HUD001CT_Beamforming_SpeakerFILTER_2.ID) 
-            || IsValidRmrLabel(_HUD001CT_Beamforming_SpeakerFILTER_2.RmrLabel) 
+            && IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_FCY) 
+            && IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_GAIN) 
+            && IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SLOPE) 
+            && IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_SFT) 
+            && IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_BW) 
+            && IsValidHUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE(_HUD001CT_Beamforming_SpeakerFILTER_2.HUD001CT_Beamforming_SpeakerFILTER_2_FILTER_2_ENABLE) 
+            && IsValidID(_HUD001CT_Beamforming_SpeakerFILTER_2.ID) 
+            && IsValidRmrLabel(_HUD001CT_Beamforming_SpeakerFILTER_2.RmrLabel) 
             );
         }
         public virtual void GetEPAConfigString(ref string configString) {
