@@ -585,14 +585,14 @@ namespace EvveTor
 		{
 			return
 			(
-				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE) ||
-				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY) ||
-				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN) ||
-				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE) ||
-				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT) ||
-				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW) ||
-				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE) ||
-				IsValidID(this._HUD001CT_Beamforming_SpeakerFILTER_3.ID) ||
+				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_TYPE) &&
+				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_FCY) &&
+				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_GAIN) &&
+				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SLOPE) &&
+				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_SFT) &&
+				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_BW) &&
+				IsValidHUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE(this._HUD001CT_Beamforming_SpeakerFILTER_3.HUD001CT_Beamforming_SpeakerFILTER_3_FILTER_3_ENABLE) &&
+				IsValidID(this._HUD001CT_Beamforming_SpeakerFILTER_3.ID) &&
 				IsValidRmrLabel(this._HUD001CT_Beamforming_SpeakerFILTER_3.RmrLabel)
 				
 			);
