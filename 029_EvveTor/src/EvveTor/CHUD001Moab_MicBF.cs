@@ -839,22 +839,22 @@ namespace EvveTor
 		/// <summary>
 		/// Check the validity of the property values.
 		/// </summary>
-		/// <returns>true if any value is valid.</returns>
+		/// <returns>true if every value is valid.</returns>
 		public virtual bool IsValid()
 		{
 			return (
-				IsValidHUD001Moab_MicBF_BF_BF_MODE(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_BF_MODE) || 
-				IsValidHUD001Moab_MicBF_BF_ZONE_1(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_1) || 
-				IsValidHUD001Moab_MicBF_BF_ZONE_2(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_2) || 
-				IsValidHUD001Moab_MicBF_BF_ZONE_3(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_3) || 
-				IsValidHUD001Moab_MicBF_BF_ZONE_4(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_4) || 
-				IsValidHUD001Moab_MicBF_BF_ZONE_5(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_5) || 
-				IsValidHUD001Moab_MicBF_BF_ZONE_6(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_6) || 
-				IsValidHUD001Moab_MicBF_BF_MUTE_ON(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_MUTE_ON) || 
-				IsValidHUD001Moab_MicBF_BF_MUTE_OFF(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_MUTE_OFF) || 
-				IsValidHUD001Moab_MicBF_BF_SER_NUMBER(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_SER_NUMBER) || 
-				IsValidHUD001Moab_MicBF_BF_PCB_NUMBER(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_PCB_NUMBER) || 
-				IsValidID(_HUD001Moab_MicBF.ID) || 
+				IsValidHUD001Moab_MicBF_BF_BF_MODE(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_BF_MODE) && 
+				IsValidHUD001Moab_MicBF_BF_ZONE_1(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_1) && 
+				IsValidHUD001Moab_MicBF_BF_ZONE_2(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_2) && 
+				IsValidHUD001Moab_MicBF_BF_ZONE_3(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_3) && 
+				IsValidHUD001Moab_MicBF_BF_ZONE_4(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_4) && 
+				IsValidHUD001Moab_MicBF_BF_ZONE_5(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_5) && 
+				IsValidHUD001Moab_MicBF_BF_ZONE_6(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_ZONE_6) && 
+				IsValidHUD001Moab_MicBF_BF_MUTE_ON(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_MUTE_ON) && 
+				IsValidHUD001Moab_MicBF_BF_MUTE_OFF(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_MUTE_OFF) && 
+				IsValidHUD001Moab_MicBF_BF_SER_NUMBER(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_SER_NUMBER) && 
+				IsValidHUD001Moab_MicBF_BF_PCB_NUMBER(_HUD001Moab_MicBF.HUD001Moab_MicBF_BF_PCB_NUMBER) && 
+				IsValidID(_HUD001Moab_MicBF.ID) && 
 				IsValidRmrLabel(_HUD001Moab_MicBF.RmrLabel)
 			);
 			
