@@ -236,7 +236,7 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-            return (this.IsValidHUD001Moab_MicNLP_NLP_SETTING(this._HUD001Moab_MicNLP.HUD001Moab_MicNLP_NLP_SETTING) || (this.IsValidID(this._HUD001Moab_MicNLP.ID) || this.IsValidRmrLabel(this._HUD001Moab_MicNLP.RmrLabel)));
+            return (this.IsValidHUD001Moab_MicNLP_NLP_SETTING(this._HUD001Moab_MicNLP.HUD001Moab_MicNLP_NLP_SETTING) && (this.IsValidID(this._HUD001Moab_MicNLP.ID) && this.IsValidRmrLabel(this._HUD001Moab_MicNLP.RmrLabel)));
         }
 
         /// <summary>
