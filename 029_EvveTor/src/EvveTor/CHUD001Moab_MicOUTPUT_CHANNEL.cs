@@ -237,7 +237,7 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-            return (this.IsValidHUD001Moab_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(this._HUD001Moab_MicOUTPUT_CHANNEL.HUD001Moab_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) || (this.IsValidID(this._HUD001Moab_MicOUTPUT_CHANNEL.ID) || this.IsValidRmrLabel(this._HUD001Moab_MicOUTPUT_CHANNEL.RmrLabel)));
+            return (this.IsValidHUD001Moab_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(this._HUD001Moab_MicOUTPUT_CHANNEL.HUD001Moab_MicOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) && (this.IsValidID(this._HUD001Moab_MicOUTPUT_CHANNEL.ID) && this.IsValidRmrLabel(this._HUD001Moab_MicOUTPUT_CHANNEL.RmrLabel)));
         }
 
         /// <summary>
