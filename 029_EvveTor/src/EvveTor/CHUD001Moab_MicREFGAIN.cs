@@ -236,7 +236,7 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-            return (this.IsValidHUD001Moab_MicREFGAIN_REFGAIN_GAIN(this._HUD001Moab_MicREFGAIN.HUD001Moab_MicREFGAIN_REFGAIN_GAIN) || (this.IsValidID(this._HUD001Moab_MicREFGAIN.ID) || this.IsValidRmrLabel(this._HUD001Moab_MicREFGAIN.RmrLabel)));
+            return (this.IsValidHUD001Moab_MicREFGAIN_REFGAIN_GAIN(this._HUD001Moab_MicREFGAIN.HUD001Moab_MicREFGAIN_REFGAIN_GAIN) && (this.IsValidID(this._HUD001Moab_MicREFGAIN.ID) && this.IsValidRmrLabel(this._HUD001Moab_MicREFGAIN.RmrLabel)));
         }
 
         /// <summary>
