@@ -518,14 +518,14 @@ namespace EvveTor
         {
             return
             (
-            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE) ||
-            IsValidID(_TIMP013CT_Beamforming_MicFILTER_2.ID) ||
+            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_TYPE) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_FCY) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_GAIN) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SLOPE) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_SFT) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_BW) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE(_TIMP013CT_Beamforming_MicFILTER_2.TIMP013CT_Beamforming_MicFILTER_2_FILTER_2_ENABLE) &&
+            IsValidID(_TIMP013CT_Beamforming_MicFILTER_2.ID) &&
             IsValidRmrLabel(_TIMP013CT_Beamforming_MicFILTER_2.RmrLabel)
             );
         }
