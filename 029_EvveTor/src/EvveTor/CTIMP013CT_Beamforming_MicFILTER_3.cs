@@ -370,14 +370,14 @@ namespace EvveTor
         }
         public virtual bool IsValid()
         {
-            return IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW) ||
-            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE) ||
-            IsValidID(_TIMP013CT_Beamforming_MicFILTER_3.ID) ||
+            return IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_TYPE) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_FCY) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_GAIN) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SLOPE) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_SFT) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_BW) &&
+            IsValidTIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE(_TIMP013CT_Beamforming_MicFILTER_3.TIMP013CT_Beamforming_MicFILTER_3_FILTER_3_ENABLE) &&
+            IsValidID(_TIMP013CT_Beamforming_MicFILTER_3.ID) &&
             IsValidRmrLabel(_TIMP013CT_Beamforming_MicFILTER_3.RmrLabel);
         }
 
