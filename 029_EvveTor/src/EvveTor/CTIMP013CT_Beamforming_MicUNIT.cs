@@ -307,14 +307,14 @@ namespace EvveTor
         public virtual bool IsValid()
         {
             return IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_MODEL(_TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_MODEL)
-                   || IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_SN(_TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_SN)
-                   || IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER)
-                   || IsValidUNIT_SWITCH(_TIMP013CT_Beamforming_MicUNIT.UNIT_SWITCH)
-                   || IsValidUNIT_POE_SWITCH_ERROR(_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_SWITCH_ERROR)
-                   || IsValidUNIT_POE_INJECTOR_ERROR(_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_ERROR)
-                   || IsValidUNIT_POE_INJECTOR_POWER(_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_POWER)
-                   || IsValidID(_TIMP013CT_Beamforming_MicUNIT.ID)
-                   || IsValidRmrLabel(_TIMP013CT_Beamforming_MicUNIT.RmrLabel)
+                   && IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_SN(_TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_SN)
+                   && IsValidTIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP013CT_Beamforming_MicUNIT.TIMP013CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER)
+                   && IsValidUNIT_SWITCH(_TIMP013CT_Beamforming_MicUNIT.UNIT_SWITCH)
+                   && IsValidUNIT_POE_SWITCH_ERROR(_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_SWITCH_ERROR)
+                   && IsValidUNIT_POE_INJECTOR_ERROR(_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_ERROR)
+                   && IsValidUNIT_POE_INJECTOR_POWER(_TIMP013CT_Beamforming_MicUNIT.UNIT_POE_INJECTOR_POWER)
+                   && IsValidID(_TIMP013CT_Beamforming_MicUNIT.ID)
+                   && IsValidRmrLabel(_TIMP013CT_Beamforming_MicUNIT.RmrLabel)
                    ;
         }
         public virtual void GetEPAConfigString(ref string configString)
