@@ -648,14 +648,14 @@ namespace EvveTor
         public virtual bool IsValid()
         {
             bool returnValue = false;
-			if (IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE) ||
-				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY) ||
-				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN) ||
-				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE) ||
-				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT) ||
-				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW) ||
-				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE) ||
-				IsValidID(_TIMP013CT_Beamforming_SpeakerFILTER_1.ID) ||
+			if (IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE) &&
+				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY) &&
+				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN) &&
+				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE) &&
+				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT) &&
+				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW) &&
+				IsValidTIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE(_TIMP013CT_Beamforming_SpeakerFILTER_1.TIMP013CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE) &&
+				IsValidID(_TIMP013CT_Beamforming_SpeakerFILTER_1.ID) &&
 				IsValidRmrLabel(_TIMP013CT_Beamforming_SpeakerFILTER_1.RmrLabel))
             {
                 returnValue = true;
