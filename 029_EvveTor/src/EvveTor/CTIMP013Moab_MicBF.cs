@@ -450,18 +450,18 @@ namespace EvveTor
         public virtual bool IsValid()
         {
             //  A Heuristic answer, senseless only to be used by Client Dev Team
-            return (IsValidTIMP013Moab_MicBF_BF_BF_MODE(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_BF_MODE)) ||
-            (IsValidTIMP013Moab_MicBF_BF_ZONE_1(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_1)) ||
-            (IsValidTIMP013Moab_MicBF_BF_ZONE_2(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_2)) ||
-            (IsValidTIMP013Moab_MicBF_BF_ZONE_3(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_3)) ||
-            (IsValidTIMP013Moab_MicBF_BF_ZONE_4(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_4)) ||
-            (IsValidTIMP013Moab_MicBF_BF_ZONE_5(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_5)) ||
-            (IsValidTIMP013Moab_MicBF_BF_ZONE_6(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_6)) ||
-            (IsValidTIMP013Moab_MicBF_BF_MUTE_ON(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_MUTE_ON)) ||
-            (IsValidTIMP013Moab_MicBF_BF_MUTE_OFF(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_MUTE_OFF)) ||
-            (IsValidTIMP013Moab_MicBF_BF_SER_NUMBER(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_SER_NUMBER)) ||
-            (IsValidTIMP013Moab_MicBF_BF_PCB_NUMBER(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_PCB_NUMBER)) ||
-            (IsValidID(_TIMP013Moab_MicBF.ID)) ||
+            return (IsValidTIMP013Moab_MicBF_BF_BF_MODE(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_BF_MODE)) &&
+            (IsValidTIMP013Moab_MicBF_BF_ZONE_1(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_1)) &&
+            (IsValidTIMP013Moab_MicBF_BF_ZONE_2(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_2)) &&
+            (IsValidTIMP013Moab_MicBF_BF_ZONE_3(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_3)) &&
+            (IsValidTIMP013Moab_MicBF_BF_ZONE_4(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_4)) &&
+            (IsValidTIMP013Moab_MicBF_BF_ZONE_5(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_5)) &&
+            (IsValidTIMP013Moab_MicBF_BF_ZONE_6(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_ZONE_6)) &&
+            (IsValidTIMP013Moab_MicBF_BF_MUTE_ON(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_MUTE_ON)) &&
+            (IsValidTIMP013Moab_MicBF_BF_MUTE_OFF(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_MUTE_OFF)) &&
+            (IsValidTIMP013Moab_MicBF_BF_SER_NUMBER(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_SER_NUMBER)) &&
+            (IsValidTIMP013Moab_MicBF_BF_PCB_NUMBER(_TIMP013Moab_MicBF.TIMP013Moab_MicBF_BF_PCB_NUMBER)) &&
+            (IsValidID(_TIMP013Moab_MicBF.ID)) &&
             (IsValidRmrLabel(_TIMP013Moab_MicBF.RmrLabel));
         }
 
