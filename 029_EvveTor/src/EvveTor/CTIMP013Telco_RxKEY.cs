@@ -313,21 +313,21 @@ namespace EvveTor
         }
         
         // This function tells the caller whether the struct holds valid data
-        // It returns true as soon as any parameter holds a valid value
+        // It returns true only when every parameter holds a valid value
         public virtual bool IsValid()
         {
-            // True as soon as one parameter passes its check. The empty-string defaults already
+            // True only when every parameter passes its check. The empty-string defaults already
             // pass, so a freshly built object reports valid.
-            return (false
-        	        || IsValidKEY_KEY_CALL(this._TIMP013Telco_RxKEY.KEY_KEY_CALL)
-        	        || IsValidKEY_KEY_HOOK_FLASH(this._TIMP013Telco_RxKEY.KEY_KEY_HOOK_FLASH)
-        	        || IsValidKEY_KEY_SPEED_DIAL(this._TIMP013Telco_RxKEY.KEY_KEY_SPEED_DIAL)
-        	        || IsValidKEY_KEY_REDIAL(this._TIMP013Telco_RxKEY.KEY_KEY_REDIAL)
-        	        || IsValidKEY_KEY_HOOK(this._TIMP013Telco_RxKEY.KEY_KEY_HOOK)
-        	        || IsValidKEY_KEY_DIGIT_PRESSED(this._TIMP013Telco_RxKEY.KEY_KEY_DIGIT_PRESSED)
-        	        || IsValidKEY_KEY_DIGIT_RELEASED(this._TIMP013Telco_RxKEY.KEY_KEY_DIGIT_RELEASED)
-        	        || IsValidID(this._TIMP013Telco_RxKEY.ID)
-        	        || IsValidRmrLabel(this._TIMP013Telco_RxKEY.RmrLabel)
+            return (true
+        	        && IsValidKEY_KEY_CALL(this._TIMP013Telco_RxKEY.KEY_KEY_CALL)
+        	        && IsValidKEY_KEY_HOOK_FLASH(this._TIMP013Telco_RxKEY.KEY_KEY_HOOK_FLASH)
+        	        && IsValidKEY_KEY_SPEED_DIAL(this._TIMP013Telco_RxKEY.KEY_KEY_SPEED_DIAL)
+        	        && IsValidKEY_KEY_REDIAL(this._TIMP013Telco_RxKEY.KEY_KEY_REDIAL)
+        	        && IsValidKEY_KEY_HOOK(this._TIMP013Telco_RxKEY.KEY_KEY_HOOK)
+        	        && IsValidKEY_KEY_DIGIT_PRESSED(this._TIMP013Telco_RxKEY.KEY_KEY_DIGIT_PRESSED)
+        	        && IsValidKEY_KEY_DIGIT_RELEASED(this._TIMP013Telco_RxKEY.KEY_KEY_DIGIT_RELEASED)
+        	        && IsValidID(this._TIMP013Telco_RxKEY.ID)
+        	        && IsValidRmrLabel(this._TIMP013Telco_RxKEY.RmrLabel)
      );
 
 
