@@ -754,14 +754,14 @@ namespace EvveTor
 		/// </summary>
 		public virtual bool IsValid()
 		{
-			return (IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_MODEL(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL) ||
-				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_SN(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_SN) ||
-				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER) ||
-				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH) ||
-				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR) ||
-				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR) ||
-				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER) ||
-				IsValidID(_TIMP014CT_Beamforming_MicUNIT.ID) ||
+			return (IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_MODEL(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_MODEL) &&
+				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_SN(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_SN) &&
+				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_PCB_NUMBER) &&
+				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_SWITCH) &&
+				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_POE_SWITCH_ERROR) &&
+				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_ERROR) &&
+				IsValidTIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER(_TIMP014CT_Beamforming_MicUNIT.TIMP014CT_Beamforming_MicUNIT_UNIT_POE_INJECTOR_POWER) &&
+				IsValidID(_TIMP014CT_Beamforming_MicUNIT.ID) &&
 				IsValidRmrLabel(_TIMP014CT_Beamforming_MicUNIT.RmrLabel));
 		}
 
