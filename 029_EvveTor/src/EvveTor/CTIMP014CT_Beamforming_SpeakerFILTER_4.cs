@@ -385,17 +385,17 @@ namespace EvveTor
     /// <summary>
     /// Checks the validity of the properties of this instance
     /// </summary>
-    /// <returns>True if any property is valid otherwise false</returns>
+    /// <returns>True if every property is valid otherwise false</returns>
     public virtual bool IsValid()
     {
-      return IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE) ||
-             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY) ||
-             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN) ||
-             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE) ||
-             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT) ||
-             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW) ||
-             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE) ||
-             IsValidID(_TIMP014CT_Beamforming_SpeakerFILTER_4.ID) ||
+      return IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_TYPE) &&
+             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_FCY) &&
+             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_GAIN) &&
+             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SLOPE) &&
+             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_SFT) &&
+             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_BW) &&
+             IsValidTIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE(_TIMP014CT_Beamforming_SpeakerFILTER_4.TIMP014CT_Beamforming_SpeakerFILTER_4_FILTER_4_ENABLE) &&
+             IsValidID(_TIMP014CT_Beamforming_SpeakerFILTER_4.ID) &&
              IsValidRmrLabel(_TIMP014CT_Beamforming_SpeakerFILTER_4.RmrLabel);
     }
 
