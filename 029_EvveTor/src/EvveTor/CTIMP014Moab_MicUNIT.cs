@@ -370,14 +370,14 @@ namespace EvveTor
         public virtual bool IsValid()
         {
             bool val = IsValidTIMP014Moab_MicUNIT_UNIT_MODEL(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_MODEL);
-            val = val || IsValidTIMP014Moab_MicUNIT_UNIT_SN(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_SN);
-            val = val || IsValidTIMP014Moab_MicUNIT_UNIT_PCB_NUMBER(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_PCB_NUMBER);
-            val = val || IsValidTIMP014Moab_MicUNIT_UNIT_SWITCH(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_SWITCH);
-            val = val || IsValidTIMP014Moab_MicUNIT_UNIT_POE_SWITCH_ERROR(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_POE_SWITCH_ERROR);
-            val = val || IsValidTIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_ERROR(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_ERROR);
-            val = val || IsValidTIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_POWER(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_POWER);
-            val = val || IsValidID(_TIMP014Moab_MicUNIT.ID);
-            val = val || IsValidRmrLabel(_TIMP014Moab_MicUNIT.RmrLabel);
+            val = val && IsValidTIMP014Moab_MicUNIT_UNIT_SN(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_SN);
+            val = val && IsValidTIMP014Moab_MicUNIT_UNIT_PCB_NUMBER(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_PCB_NUMBER);
+            val = val && IsValidTIMP014Moab_MicUNIT_UNIT_SWITCH(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_SWITCH);
+            val = val && IsValidTIMP014Moab_MicUNIT_UNIT_POE_SWITCH_ERROR(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_POE_SWITCH_ERROR);
+            val = val && IsValidTIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_ERROR(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_ERROR);
+            val = val && IsValidTIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_POWER(_TIMP014Moab_MicUNIT.TIMP014Moab_MicUNIT_UNIT_POE_INJECTOR_POWER);
+            val = val && IsValidID(_TIMP014Moab_MicUNIT.ID);
+            val = val && IsValidRmrLabel(_TIMP014Moab_MicUNIT.RmrLabel);
             return val;
         }
 
