@@ -272,10 +272,10 @@ RmrLabel = timp017bluetooth_expunit.RmrLabel;
 
 		 public virtual bool IsValid()
 		 {
-return IsValidTIMP017Bluetooth_ExpUNIT_UNIT_MODEL(_TIMP017Bluetooth_ExpUNIT.TIMP017Bluetooth_ExpUNIT_UNIT_MODEL) ||
-IsValidTIMP017Bluetooth_ExpUNIT_UNIT_SN(_TIMP017Bluetooth_ExpUNIT.TIMP017Bluetooth_ExpUNIT_UNIT_SN) ||
-IsValidTIMP017Bluetooth_ExpUNIT_UNIT_PCB_NUMBER(_TIMP017Bluetooth_ExpUNIT.TIMP017Bluetooth_ExpUNIT_UNIT_PCB_NUMBER) ||
-IsValidID(_TIMP017Bluetooth_ExpUNIT.ID) ||
+return IsValidTIMP017Bluetooth_ExpUNIT_UNIT_MODEL(_TIMP017Bluetooth_ExpUNIT.TIMP017Bluetooth_ExpUNIT_UNIT_MODEL) &&
+IsValidTIMP017Bluetooth_ExpUNIT_UNIT_SN(_TIMP017Bluetooth_ExpUNIT.TIMP017Bluetooth_ExpUNIT_UNIT_SN) &&
+IsValidTIMP017Bluetooth_ExpUNIT_UNIT_PCB_NUMBER(_TIMP017Bluetooth_ExpUNIT.TIMP017Bluetooth_ExpUNIT_UNIT_PCB_NUMBER) &&
+IsValidID(_TIMP017Bluetooth_ExpUNIT.ID) &&
 IsValidRmrLabel(_TIMP017Bluetooth_ExpUNIT.RmrLabel);
 		 }
 
