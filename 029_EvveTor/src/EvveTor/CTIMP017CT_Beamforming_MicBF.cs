@@ -610,19 +610,19 @@ namespace EvveTor
         public virtual bool IsValid()
         {
             return (
-                IsValidTIMP017CT_Beamforming_MicBF_BF_BF_MODE(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_1(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_2(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_3(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_4(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_5(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_6(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_ON(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_OFF(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_SER_NUMBER(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER) ||
-                IsValidTIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER) ||
+                IsValidTIMP017CT_Beamforming_MicBF_BF_BF_MODE(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_1(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_2(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_3(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_4(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_5(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_6(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_ON(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_OFF(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_SER_NUMBER(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER) &&
+                IsValidTIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER(_TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER) &&
 
-                IsValidID(_TIMP017CT_Beamforming_MicBF.ID) ||
+                IsValidID(_TIMP017CT_Beamforming_MicBF.ID) &&
                 IsValidRmrLabel(_TIMP017CT_Beamforming_MicBF.RmrLabel)
             );
         }
