@@ -603,14 +603,14 @@ namespace EvveTor
 		/// </summary>
 		public virtual bool IsValid()
 		{
-			return IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE) ||
-			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY) ||
-			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN) ||
-			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE) ||
-			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT) ||
-			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW) ||
-			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE) ||
-			       IsValidID(_TIMP017CT_Beamforming_MicFILTER_1.ID) ||
+			return IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_TYPE) &&
+			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_FCY) &&
+			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_GAIN) &&
+			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SLOPE) &&
+			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_SFT) &&
+			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_BW) &&
+			       IsValidTIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE(_TIMP017CT_Beamforming_MicFILTER_1.TIMP017CT_Beamforming_MicFILTER_1_FILTER_1_ENABLE) &&
+			       IsValidID(_TIMP017CT_Beamforming_MicFILTER_1.ID) &&
 			       IsValidRmrLabel(_TIMP017CT_Beamforming_MicFILTER_1.RmrLabel);
 		}
 
