@@ -278,14 +278,14 @@ namespace EvveTor {
 
         public virtual bool IsValid() {
             return IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_TYPE) 
-                    || IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY) 
-                    || IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN) 
-                    || IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE) 
-                    || IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT) 
-                    || IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW) 
-                    || IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE) 
-                    || IsValidID(MemoryData.ID) 
-                    || IsValidRmrLabel(MemoryData.RmrLabel) 
+                    && IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_FCY) 
+                    && IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_GAIN) 
+                    && IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SLOPE) 
+                    && IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_SFT) 
+                    && IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_BW) 
+                    && IsValidTIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE(MemoryData.TIMP017CT_Beamforming_MicFILTER_4_FILTER_4_ENABLE) 
+                    && IsValidID(MemoryData.ID) 
+                    && IsValidRmrLabel(MemoryData.RmrLabel) 
                     ;
         }
 
