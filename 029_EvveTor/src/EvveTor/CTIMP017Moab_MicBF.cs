@@ -636,23 +636,23 @@ namespace EvveTor
 		}
 		
 		/// <summary>
-		/// The checks are joined with ||, so this returns true as soon as any single field passes
+		/// The checks are joined with &&, so this returns true only when every field passes
 		/// its check.
 		/// </summary>
 		public virtual bool IsValid()
 		{
-			return (IsValidTIMP017Moab_MicBF_BF_BF_MODE(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_BF_MODE) ||
-			        IsValidTIMP017Moab_MicBF_BF_ZONE_1(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_1) ||
-			        IsValidTIMP017Moab_MicBF_BF_ZONE_2(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_2) ||
-			        IsValidTIMP017Moab_MicBF_BF_ZONE_3(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_3) ||
-			        IsValidTIMP017Moab_MicBF_BF_ZONE_4(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_4) ||
-			        IsValidTIMP017Moab_MicBF_BF_ZONE_5(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_5) ||
-			        IsValidTIMP017Moab_MicBF_BF_ZONE_6(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_6) ||
-			        IsValidTIMP017Moab_MicBF_BF_MUTE_ON(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_MUTE_ON) ||
-			        IsValidTIMP017Moab_MicBF_BF_MUTE_OFF(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_MUTE_OFF) ||
-			        IsValidTIMP017Moab_MicBF_BF_SER_NUMBER(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_SER_NUMBER) ||
-			        IsValidTIMP017Moab_MicBF_BF_PCB_NUMBER(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_PCB_NUMBER) ||
-			        IsValidID(_TIMP017Moab_MicBF.ID) ||
+			return (IsValidTIMP017Moab_MicBF_BF_BF_MODE(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_BF_MODE) &&
+			        IsValidTIMP017Moab_MicBF_BF_ZONE_1(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_1) &&
+			        IsValidTIMP017Moab_MicBF_BF_ZONE_2(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_2) &&
+			        IsValidTIMP017Moab_MicBF_BF_ZONE_3(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_3) &&
+			        IsValidTIMP017Moab_MicBF_BF_ZONE_4(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_4) &&
+			        IsValidTIMP017Moab_MicBF_BF_ZONE_5(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_5) &&
+			        IsValidTIMP017Moab_MicBF_BF_ZONE_6(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_ZONE_6) &&
+			        IsValidTIMP017Moab_MicBF_BF_MUTE_ON(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_MUTE_ON) &&
+			        IsValidTIMP017Moab_MicBF_BF_MUTE_OFF(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_MUTE_OFF) &&
+			        IsValidTIMP017Moab_MicBF_BF_SER_NUMBER(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_SER_NUMBER) &&
+			        IsValidTIMP017Moab_MicBF_BF_PCB_NUMBER(_TIMP017Moab_MicBF.TIMP017Moab_MicBF_BF_PCB_NUMBER) &&
+			        IsValidID(_TIMP017Moab_MicBF.ID) &&
 			        IsValidRmrLabel(_TIMP017Moab_MicBF.RmrLabel));
 		}
 		
