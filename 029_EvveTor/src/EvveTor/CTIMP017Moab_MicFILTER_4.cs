@@ -1006,21 +1006,21 @@ namespace EvveTor
         }
 
         /// <summary>
-        /// Checks the properties for validity; true if any property is valid
+        /// Checks the properties for validity; true if every property is valid
         /// </summary>
         public virtual bool IsValid()
         {
             // Every write shown here goes through a setter or stores an empty string, so each
             // stored field already passes its own check. The chain stops at the first check that
-            // passes.
-            return( IsValidTIMP017Moab_MicFILTER_4_FILTER_4_TYPE (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_TYPE) ||
-                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_FCY (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_FCY) ||
-                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_GAIN (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_GAIN) ||
-                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_SLOPE (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_SLOPE) ||
-                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_SFT (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_SFT) ||
-                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_BW (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_BW) ||
-                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_ENABLE (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_ENABLE) ||
-                IsValidID (_TIMP017Moab_MicFILTER_4.ID) ||
+            // fails.
+            return( IsValidTIMP017Moab_MicFILTER_4_FILTER_4_TYPE (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_TYPE) &&
+                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_FCY (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_FCY) &&
+                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_GAIN (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_GAIN) &&
+                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_SLOPE (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_SLOPE) &&
+                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_SFT (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_SFT) &&
+                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_BW (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_BW) &&
+                IsValidTIMP017Moab_MicFILTER_4_FILTER_4_ENABLE (_TIMP017Moab_MicFILTER_4.TIMP017Moab_MicFILTER_4_FILTER_4_ENABLE) &&
+                IsValidID (_TIMP017Moab_MicFILTER_4.ID) &&
                 IsValidRmrLabel (_TIMP017Moab_MicFILTER_4.RmrLabel)
             );
         }
