@@ -391,16 +391,16 @@ namespace EvveTor
         public virtual bool IsValid()
         {
             return IsValidTIMP018Bluetooth_ExpEXP_EXP_SN(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_SN)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE)
-                || IsValidTIMP018Bluetooth_ExpEXP_EXP_DISABLE(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_DISABLE)
-                || IsValidID(_TIMP018Bluetooth_ExpEXP.ID)
-                || IsValidRmrLabel(_TIMP018Bluetooth_ExpEXP.RmrLabel);
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_BT_MAC_ADDRESS)
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_BT_PAIR_NAME)
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_DEVICE_PAIRED_NAME)
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_TIMEOUT)
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_TIMEOUT)
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_OUT_OF_RANGE_ENABLE)
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_NO_AUDIO_ENABLE)
+                && IsValidTIMP018Bluetooth_ExpEXP_EXP_DISABLE(_TIMP018Bluetooth_ExpEXP.TIMP018Bluetooth_ExpEXP_EXP_DISABLE)
+                && IsValidID(_TIMP018Bluetooth_ExpEXP.ID)
+                && IsValidRmrLabel(_TIMP018Bluetooth_ExpEXP.RmrLabel);
         }
 
         /// <summary>
