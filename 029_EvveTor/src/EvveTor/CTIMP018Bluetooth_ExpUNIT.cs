@@ -289,10 +289,10 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-            return IsValidTIMP018Bluetooth_ExpUNIT_UNIT_MODEL(_TIMP018Bluetooth_ExpUNIT.TIMP018Bluetooth_ExpUNIT_UNIT_MODEL) || 
-				IsValidTIMP018Bluetooth_ExpUNIT_UNIT_SN(_TIMP018Bluetooth_ExpUNIT.TIMP018Bluetooth_ExpUNIT_UNIT_SN) || 
-				IsValidTIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER(_TIMP018Bluetooth_ExpUNIT.TIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER) || 
-				IsValidID(_TIMP018Bluetooth_ExpUNIT.ID) || 
+            return IsValidTIMP018Bluetooth_ExpUNIT_UNIT_MODEL(_TIMP018Bluetooth_ExpUNIT.TIMP018Bluetooth_ExpUNIT_UNIT_MODEL) && 
+				IsValidTIMP018Bluetooth_ExpUNIT_UNIT_SN(_TIMP018Bluetooth_ExpUNIT.TIMP018Bluetooth_ExpUNIT_UNIT_SN) && 
+				IsValidTIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER(_TIMP018Bluetooth_ExpUNIT.TIMP018Bluetooth_ExpUNIT_UNIT_PCB_NUMBER) && 
+				IsValidID(_TIMP018Bluetooth_ExpUNIT.ID) && 
 				IsValidRmrLabel(_TIMP018Bluetooth_ExpUNIT.RmrLabel);
 		}
 
