@@ -321,11 +321,11 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-            return IsValidTIMP018Bluetooth_ExpVERSION_VERSION_MDO(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_MDO) || 
-				IsValidTIMP018Bluetooth_ExpVERSION_VERSION_BASE(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_BASE) || 
-				IsValidTIMP018Bluetooth_ExpVERSION_VERSION_APP1(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_APP1) || 
-				IsValidTIMP018Bluetooth_ExpVERSION_VERSION_APP2(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_APP2) || 
-				IsValidID(_TIMP018Bluetooth_ExpVERSION.ID) || 
+            return IsValidTIMP018Bluetooth_ExpVERSION_VERSION_MDO(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_MDO) && 
+				IsValidTIMP018Bluetooth_ExpVERSION_VERSION_BASE(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_BASE) && 
+				IsValidTIMP018Bluetooth_ExpVERSION_VERSION_APP1(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_APP1) && 
+				IsValidTIMP018Bluetooth_ExpVERSION_VERSION_APP2(_TIMP018Bluetooth_ExpVERSION.TIMP018Bluetooth_ExpVERSION_VERSION_APP2) && 
+				IsValidID(_TIMP018Bluetooth_ExpVERSION.ID) && 
 				IsValidRmrLabel(_TIMP018Bluetooth_ExpVERSION.RmrLabel);
 		}
 
