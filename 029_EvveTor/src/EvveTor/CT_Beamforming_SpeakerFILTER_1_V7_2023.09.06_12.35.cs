@@ -457,14 +457,14 @@ namespace EvveTor
 
         public virtual bool IsValid()
         {
-            return (IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE) ||
-                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY) ||
-                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN) ||
-                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE) ||
-                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT) ||
-                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW) ||
-                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE) ||
-                IsValidID(this._TIMP017CT_Beamforming_SpeakerFILTER_1.ID) ||
+            return (IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_TYPE) &&
+                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_FCY) &&
+                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_GAIN) &&
+                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SLOPE) &&
+                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_SFT) &&
+                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_BW) &&
+                IsValidTIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE(this._TIMP017CT_Beamforming_SpeakerFILTER_1.TIMP017CT_Beamforming_SpeakerFILTER_1_FILTER_1_ENABLE) &&
+                IsValidID(this._TIMP017CT_Beamforming_SpeakerFILTER_1.ID) &&
                 IsValidRmrLabel(this._TIMP017CT_Beamforming_SpeakerFILTER_1.RmrLabel));
         }
 
