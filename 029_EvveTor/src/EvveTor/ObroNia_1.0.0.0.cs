@@ -173,10 +173,10 @@ _HUD001Beamforming_MicUNIT.RmrLabel = rmrlabel;
 		public virtual bool IsValid()
         {
 			return IsValidHUD001Beamforming_MicUNIT_UNIT_MODEL(_HUD001Beamforming_MicUNIT.HUD001Beamforming_MicUNIT_UNIT_MODEL)
-				|| IsValidHUD001Beamforming_MicUNIT_UNIT_SN(_HUD001Beamforming_MicUNIT.HUD001Beamforming_MicUNIT_UNIT_SN)
-				|| IsValidHUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER(_HUD001Beamforming_MicUNIT.HUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER)
-				|| IsValidID(_HUD001Beamforming_MicUNIT.ID)
-				|| IsValidRmrLabel(_HUD001Beamforming_MicUNIT.RmrLabel);
+				&& IsValidHUD001Beamforming_MicUNIT_UNIT_SN(_HUD001Beamforming_MicUNIT.HUD001Beamforming_MicUNIT_UNIT_SN)
+				&& IsValidHUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER(_HUD001Beamforming_MicUNIT.HUD001Beamforming_MicUNIT_UNIT_PCB_NUMBER)
+				&& IsValidID(_HUD001Beamforming_MicUNIT.ID)
+				&& IsValidRmrLabel(_HUD001Beamforming_MicUNIT.RmrLabel);
         }
 		public virtual void GetEPAConfigString(ref string configString) {
 			// 0x0010 is formatted as decimal, so ID 5 gives the prefix "16,5,".
@@ -440,10 +440,10 @@ _HUD001Beamforming_MicVERSION.RmrLabel = rmrlabel;
 		public virtual bool IsValid()
         {
 			return IsValidHUD001Beamforming_MicVERSION_VERSION_MDO(_HUD001Beamforming_MicVERSION.HUD001Beamforming_MicVERSION_VERSION_MDO)
-				|| IsValidHUD001Beamforming_MicVERSION_VERSION_APP(_HUD001Beamforming_MicVERSION.HUD001Beamforming_MicVERSION_VERSION_APP)
-				|| IsValidHUD001Beamforming_MicVERSION_VERSION_FPGA(_HUD001Beamforming_MicVERSION.HUD001Beamforming_MicVERSION_VERSION_FPGA)
-				|| IsValidID(_HUD001Beamforming_MicVERSION.ID)
-				|| IsValidRmrLabel(_HUD001Beamforming_MicVERSION.RmrLabel);
+				&& IsValidHUD001Beamforming_MicVERSION_VERSION_APP(_HUD001Beamforming_MicVERSION.HUD001Beamforming_MicVERSION_VERSION_APP)
+				&& IsValidHUD001Beamforming_MicVERSION_VERSION_FPGA(_HUD001Beamforming_MicVERSION.HUD001Beamforming_MicVERSION_VERSION_FPGA)
+				&& IsValidID(_HUD001Beamforming_MicVERSION.ID)
+				&& IsValidRmrLabel(_HUD001Beamforming_MicVERSION.RmrLabel);
         }
 		public virtual void GetEPAConfigString(ref string configString) {
 			// 0x0011 is formatted as decimal, so ID 5 gives the prefix "17,5,".
