@@ -611,6 +611,7 @@ namespace RenroNor
         private bool WriteCameraPresetsToFile(ref EErrorCodes error)
         {
             bool rVal = true;
+            bool failed = false;
             // Need a file for each camera preset position set.
             var epKeys = GetEndPointKeys();
             foreach (var key in epKeys)
@@ -662,15 +663,16 @@ namespace RenroNor
                             error = EErrorCodes.FileCreationFailed;
                         }
                         // This break only leaves the current key's camera loop. Later keys are
-                        // still processed, and a later success can overwrite rVal.
+                        // still processed, and failed keeps the failure for the result.
                         if (!rVal)
                         {
+                            failed = true;
                             break;
                         }
                     }
                 }
             }
-            return rVal;
+            return rVal && !failed;
         }
 
         /// <summary>
@@ -680,6 +682,7 @@ namespace RenroNor
         private bool WriteCameraTruthTablesToFile(ref EErrorCodes error)
         {
             bool rVal = true;
+            bool failed = false;
 
             // For each beam or gate from the main level.  Each preset number that goes with it.
             // Write out a separate file keyed on the camera name and value.
@@ -754,11 +757,12 @@ namespace RenroNor
                     // loop goes on to later keys.
                     if (!rVal)
                     {
+                        failed = true;
                         break;
                     }
                 }
             }
-            return rVal;
+            return rVal && !failed;
         }
         /// <summary>
         /// For presets empty of beam table entries, get the camera preset from the sub room and the device names so camera blade presets can be made automatically.
@@ -766,9 +770,9 @@ namespace RenroNor
         private void GetCamerasAllocated(string key, ref List<string> cameranames)
         {
             // Get the camera device from the subroom auto setup presets and wave it in this file.
-            foreach (var sr in Kernel.PhysicalRooms[0].Subrooms)
+            foreach (var sr in Kernel.PhysicalRooms.SelectMany(r => r.Subrooms))
             {
-                // Only the first physical room is searched. Sub room configurations are matched to
+                // Every physical room is searched. Sub room configurations are matched to
                 // the key by exact, case-sensitive name.
                 foreach (var ac in sr.AudioConfigurations)
                 {
