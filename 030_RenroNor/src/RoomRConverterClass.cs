@@ -85,9 +85,9 @@ namespace RenroNor
 							if (cea.EventCommand.Cmd != null && cea.EventCommand.CmdLength >= 1)
 							{
 								string macroString = string.Empty;
-								// retVal is overwritten by each later call, so a failed macro
-								// conversion here does not by itself stop the loop.
-								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, false);
+								// A failed macro conversion keeps retVal false but does not by itself
+								// stop the loop.
+								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, false) && retVal;
 								// Drops everything up to and including the first comma, keeping
 								// only the arguments. With no comma, IndexOf gives -1, so the
 								// whole string is kept.
@@ -121,7 +121,7 @@ namespace RenroNor
 							if (cea.EventCommand.Cmd != null && cea.EventCommand.CmdLength >= 1)
 							{
 								string macroString = string.Empty;
-								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, false);
+								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, false) && retVal;
 								macroString = macroString.Substring(macroString.IndexOf(',') + 1);
 
 								byte transition = (byte)((int)cea.EventType == (int)Common.Utahsystem.EEventType.Low ? EGpioOutputControlStates.AtU_IsOff : EGpioOutputControlStates.AtU_IsOn); // High = On, Low = Off
@@ -146,7 +146,7 @@ namespace RenroNor
 								// The final true argument gives a different macro form than the
 								// output cases, and the result is kept whole rather than stripped
 								// at the comma.
-								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, true);
+								retVal = GetMacroString(GetCommandFromByteArray(cea.EventCommand.Cmd), ref macroString, ref error, true) && retVal;
 								macroString = macroString.Trim();
 
 								string macroFileName = macroString;
@@ -156,9 +156,9 @@ namespace RenroNor
 								// the "MCCF,"-prefixed name returned in macroFileName.
 								if (!macroFileName.Contains(_MacroFilePrefix))
 								{
-									retVal = CreateMacroForGpioLogicInputCommand(gpioKey, cea.EventID, (Common.Utahsystem.EEventType)cea.EventType, macroString, ref error, out macroFileName);
-									if (!retVal)
+									if (!CreateMacroForGpioLogicInputCommand(gpioKey, cea.EventID, (Common.Utahsystem.EEventType)cea.EventType, macroString, ref error, out macroFileName))
 									{
+										retVal = false;
 										// A failed macro file ends only this action list. The
 										// key's own file is still finished below.
 										break;
@@ -188,11 +188,10 @@ namespace RenroNor
 					error = EErrorCodes.FileCreationFailed;
 				}
 				// Close the file.
-				retVal = FinishFile(streamFilePointer, _MacroTableEnd, ref error); // Close that file!
-				// retVal comes from FinishFile alone, so earlier failures in this key are lost
-				// unless closing also fails.
-				if (!retVal)
+				// A failed close stops the remaining keys; an earlier failure stays in retVal.
+				if (!FinishFile(streamFilePointer, _MacroTableEnd, ref error)) // Close that file!
 				{
+					retVal = false;
 					break;
 				}
 			}
