@@ -146,7 +146,7 @@ namespace RenroNor
             var result = true;
             var eobj = new CFILTERCmd();
             E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel);
-            var freq = string.Format("{0},{1},{2},{3},{4}",
+            var freq = EPPT2RoomRCommon.MyFormat("{0},{1},{2},{3},{4}",
                                         eobj.FILTER.FILTER_FN, eobj.FILTER.FILTER_FE,
                                         eobj.FILTER.FILTER_FT, eobj.FILTER.FILTER_FCY,
                                         eobj.FILTER.FILTER_BW);
@@ -162,7 +162,7 @@ namespace RenroNor
             var result = true;
             var eobj = new CFILTERCmd();
             E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel);
-            var freq = string.Format("{0},{1},{2},{3}",
+            var freq = EPPT2RoomRCommon.MyFormat("{0},{1},{2},{3}",
                                         eobj.FILTER.FILTER_FN, eobj.FILTER.FILTER_FE,
                                         eobj.FILTER.FILTER_FT, eobj.FILTER.FILTER_FCY);
             macrostring = eobj.FILTER.FILTER_GN == string.Empty ?
@@ -175,7 +175,7 @@ namespace RenroNor
             var result = true;
             var eobj = new CFILTERCmd();
             E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel);
-            var freq = string.Format("{0},{1},{2},{3},{4},{5}",
+            var freq = EPPT2RoomRCommon.MyFormat("{0},{1},{2},{3},{4},{5}",
                                         eobj.FILTER.FILTER_FN, eobj.FILTER.FILTER_FE,
                                         eobj.FILTER.FILTER_FT, eobj.FILTER.FILTER_FCY, 
                                         eobj.FILTER.FILTER_GAIN, eobj.FILTER.FILTER_BW);
@@ -462,7 +462,7 @@ namespace RenroNor
             var result = true;
             var eobj = new CFILTERCmd();
             E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel);
-            var freq = string.Format("{0},{1},{2},{3},{4}",
+            var freq = EPPT2RoomRCommon.MyFormat("{0},{1},{2},{3},{4}",
                                         eobj.FILTER.FILTER_FN, eobj.FILTER.FILTER_FE, eobj.FILTER.FILTER_FT, eobj.FILTER.FILTER_FCY, eobj.FILTER.FILTER_GAIN);
             macrostring = eobj.FILTER.FILTER_GN == string.Empty ?
                                         EPPT2RoomRCommon.MyFormat("{0},{1},{2},{3}", _FilterPrefix, eobj.FILTER.FILTER_EPT, eobj.FILTER.FILTER_EPN, freq) :
