@@ -156,9 +156,6 @@ namespace RenroNor
 			{
 				decimal ept = 0;
 				var st = E2RCommon.ConvertGroupNameToSystemNumbering(Kernel, vtable, eobj.EP.EP_GN, ref ept, out forSystemNumbering, ref subObject, ref locIDForSubObj, eobj.EP.EP_BN);
-				// The flag is reset after the group lookup, so the location is always resolved
-				// through system numbering below.
-				subObject = false;
 				// The group lookup rewrites the type and number on the incoming command. Later
 				// steps and the log text see the resolved values, not the ones received.
 				eobj.EP.EP_EPT = st;
