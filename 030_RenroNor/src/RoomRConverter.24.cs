@@ -178,7 +178,7 @@ namespace RenroNor
 
             if (temp.Count > 0)
             {
-                E2RCommon._TelcoRxs.Add(configName, temp);
+                E2RCommon._TelcoRxs[configName] = temp;
             }
 
             return success;
