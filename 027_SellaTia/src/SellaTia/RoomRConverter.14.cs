@@ -172,7 +172,7 @@ namespace SellaTia
                             ggcf, ggmic.GGMIC_GGN, ggmic.GGMIC_BN, ggmic.GGMIC_PN, ggmic.GGMIC_PV));
                     }
 
-                    bResult = FinishFile(fs, _GatingGroupConfigTableEnd, ref error);
+                    bResult = FinishFile(fs, _GatingGroupConfigTableEnd, ref error) && bResult;
                 }
                 else
                 {
@@ -294,7 +294,7 @@ namespace SellaTia
                             if (loA.EventCommand.Cmd != null && loA.EventCommand.CmdLength >= 1)
                             {
                                 string cmd = string.Empty;
-                                bResult = GetMacroString(GetCommandFromByteArray(loA.EventCommand.Cmd), ref cmd, ref error, false);
+                                bResult = GetMacroString(GetCommandFromByteArray(loA.EventCommand.Cmd), ref cmd, ref error, false) && bResult;
 
                                 // Drops everything up to and including the first comma, so
                                 // "MACRO,Name" becomes "Name". With no comma, IndexOf gives -1 and
@@ -328,7 +328,7 @@ namespace SellaTia
                             {
                                 string cmd = string.Empty;
 
-                                bResult = GetMacroString(GetCommandFromByteArray(loA.EventCommand.Cmd), ref cmd, ref error, false);
+                                bResult = GetMacroString(GetCommandFromByteArray(loA.EventCommand.Cmd), ref cmd, ref error, false) && bResult;
                                 
                                 // Same stripping as for open controller actions: the text up to
                                 // the first comma goes, and a command without a comma is kept
@@ -357,7 +357,7 @@ namespace SellaTia
                             if (loA.EventCommand.Cmd != null && loA.EventCommand.CmdLength >= 1)
                             {
                                 string cmd = string.Empty;
-                                bResult = GetMacroString(GetCommandFromByteArray(loA.EventCommand.Cmd), ref cmd, ref error, true);
+                                bResult = GetMacroString(GetCommandFromByteArray(loA.EventCommand.Cmd), ref cmd, ref error, true) && bResult;
                                 cmd = cmd.Trim();
                                 // macroName starts as the trimmed command and is replaced only
                                 // when a macro file is created for it.
@@ -368,13 +368,11 @@ namespace SellaTia
                                 // that file.
                                 if (!cmd.Contains(_MacroFilePrefix))
                                 {
-                                    bResult = CreateMacroForGpioLogicInputCommand(file, loA.EventID, (Common.Utahsystem.EEventType)loA.EventType, cmd, ref error, out macroName);
-
                                     // This stops only the remaining logic input actions for this
                                     // key. The file is still finished below, and the outer loop
                                     // decides whether to go on.
-                                    if (!bResult)
-                                    { break; }
+                                    if (!CreateMacroForGpioLogicInputCommand(file, loA.EventID, (Common.Utahsystem.EEventType)loA.EventType, cmd, ref error, out macroName))
+                                    { bResult = false; break; }
                                 }
 
                                 // The test differs from the output branches: event type 1 maps to
@@ -401,7 +399,7 @@ namespace SellaTia
                     error = EErrorCodes.FileCreationFailed;
                 }
 
-                bResult = FinishFile(fs, _MacroTableEnd, ref error);
+                bResult = FinishFile(fs, _MacroTableEnd, ref error) && bResult;
 
                 // A failure here stops the remaining GPIO keys.
                 if (!bResult)
@@ -664,7 +662,7 @@ namespace SellaTia
                         WriteToFile(fs, line);
                     }
 
-                    bResult = FinishFile(fs, _MacroTableEnd, ref error);
+                    bResult = FinishFile(fs, _MacroTableEnd, ref error) && bResult;
                 }
                 else
                 {
