@@ -661,7 +661,7 @@ namespace CyviVia
                                    obj.GGMIC_GGN, obj.GGMIC_BN, obj.GGMIC_PN, obj.GGMIC_PV), true);
                     }
 
-                    retVal = FinishFile(fout, _GatingGroupConfigTableEnd, ref error);
+                    retVal = FinishFile(fout, _GatingGroupConfigTableEnd, ref error) && retVal;
                 }
                 else
                 {
@@ -794,10 +794,10 @@ namespace CyviVia
                                 continue;
 
                             var macroString = string.Empty;
-                            // retVal is overwritten by each action's result, so only the last
-                            // command built in this list decides the value carried forward.
+                            // A false result stays in retVal through the later actions and
+                            // FinishFile, so it reaches the caller.
                             retVal = GetMacroString(GetCommandFromByteArray(obj.EventCommand.Cmd), 
-                                        ref macroString, ref error, false);
+                                        ref macroString, ref error, false) && retVal;
 
                             // Remove the wind displine
                             macroString = macroString.Substring(macroString.IndexOf(',') + 1);
@@ -828,7 +828,7 @@ namespace CyviVia
 
                             var macroString = string.Empty;
                             retVal = GetMacroString(GetCommandFromByteArray(obj.EventCommand.Cmd), 
-                                        ref macroString, ref error, false);
+                                        ref macroString, ref error, false) && retVal;
 
                             // Remove the wind displine
                             macroString = macroString.Substring(macroString.IndexOf(',') + 1);
@@ -858,7 +858,7 @@ namespace CyviVia
                             // input commands are built in a different form before the macro-file
                             // check.
                             retVal = GetMacroString(GetCommandFromByteArray(obj.EventCommand.Cmd), 
-                                        ref macroString, ref error, true);
+                                        ref macroString, ref error, true) && retVal;
 
                             // Surrounding whitespace is trimmed so the prefix check and the file
                             // name written in the row are not thrown off by padding or line
@@ -874,15 +874,15 @@ namespace CyviVia
                             {
                                 // Not a macro file, we need to write out a command file
                                 // and call it
-                                retVal = CreateMacroForGpioLogicInputCommand(key, 
-                                    obj.EventID, (EEventType)obj.EventType,
-                                    macroString, ref error, out commandMacroFile);
-
                                 // A failure here only leaves this action list. The file is still
-                                // finished below, and later keys are processed only if that finish
-                                // succeeds.
-                                if (!retVal)
+                                // finished below, and no later key is processed.
+                                if (!CreateMacroForGpioLogicInputCommand(key, 
+                                    obj.EventID, (EEventType)obj.EventType,
+                                    macroString, ref error, out commandMacroFile))
+                                {
+                                    retVal = false;
                                     break;
+                                }
                             }
                             
                             // This test runs the other way from the output rows: only Asserted
@@ -908,9 +908,9 @@ namespace CyviVia
                     error = EPAT2RoomR.EErrorCodes.FileCreationFailed;
                 }
 
-                // Each key's file is closed before moving on. A failed finish stops the loop, so
+                // Each key's file is closed before moving on. Any failure in it stops the loop, so
                 // keys after it get no event file.
-                retVal = FinishFile(fout, _MacroTableEnd, ref error);
+                retVal = FinishFile(fout, _MacroTableEnd, ref error) && retVal;
                 if (!retVal)
                 {
                     break;
