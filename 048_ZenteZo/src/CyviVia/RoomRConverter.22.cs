@@ -580,8 +580,8 @@ namespace CyviVia
         }
         /// <summary>
         /// Writes one macro file per _Macros entry. Unlike the group writer it does not stop on
-        /// failure, and success only reflects the last file, so an earlier failure can be
-        /// overwritten by a later success. The error value keeps the last code that was set.
+        /// failure, and a failed file keeps success false through the later files. The error
+        /// value keeps the last code that was set.
         /// </summary>
         private bool WriteMacrosToFile(ref EPAT2RoomR.EErrorCodes error)
         {
@@ -596,7 +596,7 @@ namespace CyviVia
                     {
                         WriteToFile(fs, line, true);
                     }
-                    success = FinishFile(fs, _MacroTableEnd, ref error);
+                    success = FinishFile(fs, _MacroTableEnd, ref error) && success;
                 }
                 else
                 {
