@@ -357,7 +357,7 @@ namespace CyviVia
         {
             error = EErrorCodes.None;
 
-            bool ret;
+            bool ret = true;
 
             FileStream fs = CreateFile(
                 _TimersFileName,
@@ -376,16 +376,15 @@ namespace CyviVia
                         {
                             if (tevt.Value.ID == robj.EventID)
                             {
-                                // Only the result of the last line written reaches ret, and it is
-                                // then overwritten by FinishFile. The error code can still carry a
-                                // failure from any line.
-                                ret = WriteTimedEventLine(fs, tevt.Value, robj, ref error);
+                                // Any failed line makes ret false, and the result of FinishFile
+                                // does not clear it.
+                                ret = WriteTimedEventLine(fs, tevt.Value, robj, ref error) && ret;
                             }
                         }
                     }
                 }
 
-                ret = FinishFile(fs, _TimersTableEnd, ref error);
+                ret = FinishFile(fs, _TimersTableEnd, ref error) && ret;
             }
             else
             {
