@@ -661,13 +661,13 @@ namespace SellaTia
                     range = "1-7";
                     break;
                 case Utahsystem.EMonthlyRecurrenceType.Second:
-                    range = "8-15";
+                    range = "8-14";
                     break;
                 case Utahsystem.EMonthlyRecurrenceType.Third:
-                    range = "16-22";
+                    range = "15-21";
                     break;
                 case Utahsystem.EMonthlyRecurrenceType.Fourth:
-                    range = "23-29";
+                    range = "22-28";
                     break;
                 case Utahsystem.EMonthlyRecurrenceType.Last:
                     range = "23-31";
