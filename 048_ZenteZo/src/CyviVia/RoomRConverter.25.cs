@@ -581,13 +581,13 @@ namespace CyviVia
                     result = "1-7";
                     break;
                 case 1:
-                    result = "8-15";
+                    result = "8-14";
                     break;
                 case 2:
-                    result = "16-22";
+                    result = "15-21";
                     break;
                 case 3:
-                    result = "23-29";
+                    result = "22-28";
                     break;
                 case 4:
                     result = "23-31";
