@@ -232,8 +232,12 @@ namespace EPATimp2RoomR_V3
                     supported = false;
                 }
             }
-            else ThrowNotImplementedException("GetRoomrPropertyIdFromEPA", MyFormat("ept {0} bn {1} pn {2} not implemented", ept, bn, pn), LogLevel.DEVELOP);
-            // An unmapped triple only logs, so 0 is returned with supported still true.
+            else
+            {
+                ThrowNotImplementedException("GetRoomrPropertyIdFromEPA", MyFormat("ept {0} bn {1} pn {2} not implemented", ept, bn, pn), LogLevel.DEVELOP);
+                supported = false;
+            }
+            // An unmapped triple logs, and 0 is returned with supported false.
             return id;
         }
 
