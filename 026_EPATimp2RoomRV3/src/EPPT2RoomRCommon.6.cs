@@ -126,7 +126,7 @@ namespace EPATimp2RoomR_V3
 
         object outputRefProps = GetRoomRObjectFromLocationId(robj.OutputRefCpt.OutputRefPropsLocID, kernel);
 
-        if (_VirtualRefs.ContainsKey("live"))
+        if (outputRefProps is COutputRefCustomProps && _VirtualRefs.ContainsKey("live"))
         {
           // IDNode[0] gives the device and IDNode[1] the zero-based channel. The +1 makes it the
           // one-based index used for system numbering, so channel object 0 is index 1.
