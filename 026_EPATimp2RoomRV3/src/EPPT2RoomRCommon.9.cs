@@ -358,7 +358,7 @@ namespace EPATimp2RoomR_V3
             {
                 // Only entries whose key pairs a type with itself are used for the reverse lookup,
                 // so each mapped block number needs such an entry. Item2 of that key is returned.
-                type = _ObjectToBlockNumberMapping.Where(keyPair => keyPair.Value.Equals(iEpt) && keyPair.Key.Item1 == keyPair.Key.Item2).Select(keyPair => keyPair.Key).FirstOrDefault().Item2;
+                type = _ObjectToBlockNumberMapping.Where(keyPair => keyPair.Value.Equals(iEpt) && keyPair.Key.Item1 == keyPair.Key.Item2).Select(keyPair => keyPair.Key).FirstOrDefault()?.Item2 ?? type;
             }
             else
             {
