@@ -471,6 +471,10 @@ namespace SellaTia
             commandNotSupported = false;
             var d = E2RCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT, eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
             var locationID = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, false, d.Item1, d.Item2, d.Item3);
+            if (locationID == null)
+            {
+                return false;
+            }
             object obj = Kernel.GetLocalObject(locationID);
             // The first ID node's object ID picks which single-entry array receives the object.
             // Any other ID leaves all arrays unset and the method still returns true. The cast
