@@ -247,8 +247,8 @@ namespace SellaTia
             if (_ObjectToBlockNumberMapping.ContainsValue(eptInt))
             {
                 // Only keys whose two types are equal are considered. If the value exists only
-                // under mixed keys, FirstOrDefault yields a null tuple and reading Item2 throws.
-                type = _ObjectToBlockNumberMapping.Where(keyPair => keyPair.Value.Equals(eptInt) && (keyPair.Key.Item1 == keyPair.Key.Item2)).Select(keyPair => keyPair.Key).FirstOrDefault().Item2;
+                // under mixed keys, no key is found and the default type is kept.
+                type = _ObjectToBlockNumberMapping.Where(keyPair => keyPair.Value.Equals(eptInt) && (keyPair.Key.Item1 == keyPair.Key.Item2)).Select(keyPair => keyPair.Key).FirstOrDefault()?.Item2 ?? type;
             }
             else
             {
