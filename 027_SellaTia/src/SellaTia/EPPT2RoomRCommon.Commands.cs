@@ -770,12 +770,10 @@ namespace SellaTia
                 eobj.MTX.MTX_EPTO = 16;
                 var refObject = GetRoomRObjectFromLocationId(robj.OutputRefCpt.OutputRefPropsLocID, kernel, false);
 
-                // Without a "live" entry the output number stays unset and only the type 16 goes
-                // out.
-                if (_VirtualRefs.ContainsKey("live"))
+                // Without a "live" entry or a custom output reference the output number stays
+                // unset and only the type 16 goes out.
+                if (refObject is COutputRefCustomProps && _VirtualRefs.ContainsKey("live"))
                 {
-                    // The cast throws InvalidCastException if the location does not resolve to a
-                    // COutputRefCustomProps.
                     var vr = (COutputRefCustomProps)refObject;
 
                     decimal t2 = GetSystemNumbering(GetFwDidFromModelID(vr.LocationID.IDNode[0].ObjectID, kernel),
@@ -1017,10 +1015,11 @@ namespace SellaTia
         /// </summary>
         internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CMeterCmd robj, ref ZalviVio.CMETERTABLECmd eobj, RmrProtocol_V10.CKernel kernel, RmrProtocol_V10.CVTable vtable)
         {
+            var ne = robj.Count;
             for (int i = 0; i < robj.Count; i++)
             {
-                // Meters with an empty location are skipped, yet METERTABLE_NE still counts them
-                // through robj.Count.
+                // Meters with an empty location are skipped and are not counted in
+                // METERTABLE_NE.
                 if ((robj.Meter[i].LocationID.IDNode.Length != 0))
                 {
                     RmrProtocol_V10.CIDNode iDNode = robj.Meter[i].LocationID.IDNode[robj.Meter[i].LocationID.IDNode.Length - 1];
@@ -1040,11 +1039,13 @@ namespace SellaTia
                     ushort epasepn = (sernumber == string.Empty) ? MyConvert.ToUInt16(GetSystemNumbering(GetFwDidFromModelID(robj.Meter[i].LocationID.IDNode[0].ObjectID, kernel), iDNode.ObjectID + 1)) : GetSepnFromVTable(robj.Meter[i].LocationID, sernumber, kernel, vtable);
                     eobj.METERTABLE.METERTABLE_PV += MyFormat("{0} {1} {2} ", epanode, epasepn, robj.Meter[i].MeterType);
                 }
+                else
+                    ne--;
             }
             ThrowNotImplementedException("CopyRoomRCmdToEPACmd(CMeterCmd)", "Meter Table = " + eobj.METERTABLE.METERTABLE_PV, Slf.LogLevel.Debug);
             eobj.METERTABLE.METERTABLE_MSG = robj.Message;
             eobj.METERTABLE.METERTABLE_MSGL = eobj.METERTABLE.METERTABLE_MSG.Length;
-            eobj.METERTABLE.METERTABLE_NE = robj.Count;
+            eobj.METERTABLE.METERTABLE_NE = ne;
             // Trimming removes the trailing space that each meter entry adds, so the length set
             // next matches the trimmed text.
             eobj.METERTABLE.METERTABLE_PV = eobj.METERTABLE.METERTABLE_PV.Trim();
