@@ -689,7 +689,6 @@ namespace VelviRix
                 decimal epn = 0;
                 ushort epr = E2RCommon.ConvertGroupNameToSystemNumbering(Kernel, vtable,
                     eobj.EP.EP_GN, ref epn, out foundTimpDeviceType, ref subObject, ref subObjLocID, eobj.EP.EP_BN);
-                subObject = false;
                 eobj.EP.EP_EPT = epr;
                 eobj.EP.EP_EPN = epn;
                 if (eobj.EP.EP_EPT == 0)
@@ -2051,6 +2050,10 @@ namespace VelviRix
             commandNotSupported = false;
             var AA = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT, eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
             var locid = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, false, AA.Item1, AA.Item2, AA.Item3, 0);
+            if (locid == null)
+            {
+                return false;
+            }
 
             var ROBJ = Kernel.GetLocalObject(locid);
 
