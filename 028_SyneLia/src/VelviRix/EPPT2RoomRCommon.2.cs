@@ -544,7 +544,7 @@ namespace VelviRix
 			{
                 if (index > 0 && robj.LocationID.IDNode[index].Type == 1095u)
 				{
-					deviceNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
+					deviceNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 2];
 				}
             }
 
