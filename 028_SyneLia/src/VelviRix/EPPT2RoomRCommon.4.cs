@@ -112,7 +112,7 @@ namespace VelviRix
                         return locId;
                     }
                 }
-                else if (obj.Item1 == Constants.EDataType.GPIO_PORT && ept == (ushort)0x20 || ept == (ushort)0x1F)
+                else if (obj.Item1 == Constants.EDataType.GPIO_PORT && (ept == (ushort)0x20 || ept == (ushort)0x1F))
                 {
                     bool handled = false;
 
