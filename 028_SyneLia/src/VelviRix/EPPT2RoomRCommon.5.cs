@@ -827,10 +827,11 @@ namespace VelviRix
             }
             else
             {
-                // For an unknown key the index is 0 and supported stays true. A 0 result alone
+                // For an unknown key the index is 0 and supported is false. A 0 result alone
                 // does not tell the caller whether the key was found.
                 ThrowNotImplementedException("GetRoomrPropertyIdFromEPA", MyFormat("ept {0} bn {1} pn {2} not implemented", ept, bn, pn), LogLevel.Error);
                 rval = (UInt32)0;
+                supported = false;
             }
             return rval;
         }
