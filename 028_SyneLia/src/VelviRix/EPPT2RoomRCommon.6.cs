@@ -505,10 +505,11 @@ namespace VelviRix
 		/// </summary>
 		internal void CopyRoomRCmdToEPACmd(CMeterCmd robj, ref CMETERTABLECmd eobj, CKernel kernel, CVTable vtable)
 		{
+			var ne = robj.Count;
 			for (int i = 0; i < robj.Count; i++)
 			{
-				// Meters with an empty location are skipped, but METERTABLE_NE below still counts
-				// them through robj.Count.
+				// Meters with an empty location are skipped and are not counted in
+				// METERTABLE_NE.
 				if (robj.Meter[i].LocationID.IDNode.Length != 0)
 				{
 					CIDNode lastNode = robj.Meter[i].LocationID.IDNode[robj.Meter[i].LocationID.IDNode.Length - 1];
@@ -541,11 +542,13 @@ namespace VelviRix
 					}
 					eobj.METERTABLE.METERTABLE_PV += MyFormat("{0} {1} {2} ", eptOut, epanOut, robj.Meter[i].MeterType);
 				}
+				else
+					ne--;
 			}
 			ThrowNotImplementedException("CopyRoomRCmdToEPACmd(CMeterCmd)", string.Format("Meter Table = {0}", eobj.METERTABLE.METERTABLE_PV), LogLevel.Info);
 			eobj.METERTABLE.METERTABLE_MSG = robj.Message;
 			eobj.METERTABLE.METERTABLE_MSGL = AdjustStringLength(eobj.METERTABLE.METERTABLE_MSG.Length);
-			eobj.METERTABLE.METERTABLE_NE = robj.Count;
+			eobj.METERTABLE.METERTABLE_NE = ne;
 			eobj.METERTABLE.METERTABLE_PV = eobj.METERTABLE.METERTABLE_PV.Trim();
 			eobj.METERTABLE.METERTABLE_PVL = AdjustStringLength(eobj.METERTABLE.METERTABLE_PV.Length);
 			// Meter reporting is on only when Enable is exactly 1. That gives 75; any other value
