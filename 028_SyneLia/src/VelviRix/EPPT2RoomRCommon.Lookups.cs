@@ -897,11 +897,10 @@ namespace VelviRix
 
             if( _ObjectToBlockNumberMapping.ContainsValue( eptFromEPT ) ) {
                 // Only self-paired keys (Item1 == Item2) count. When the value exists only under
-                // mixed pairs, FirstOrDefault gives a default tuple, and reading Item2 from it
-                // throws.
+                // mixed pairs, no key is found and the default channel type is kept.
                 channelType = _ObjectToBlockNumberMapping
                                 .Where( keyPair => keyPair.Value.Equals( eptFromEPT ) && keyPair.Key.Item1 == keyPair.Key.Item2 )
-                                .Select( keyPair => keyPair.Key).FirstOrDefault().Item2;
+                                .Select( keyPair => keyPair.Key).FirstOrDefault()?.Item2 ?? channelType;
             }else{
                 // After logging, the default enum value 0 is returned if the call does not throw.
                 ThrowNotImplementedException( "GetRoomrChannelTypeFromEPA", MyFormat( "end point type {0} not implemented", ept ), Slf.LogLevel.Error );
