@@ -181,6 +181,10 @@ namespace CyviVia
             Tuple<byte, ushort, ushort> tmp = E2RCommon.GetEPDataFromSystemNumbering(eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPT,
                                                                                             eobj.SYSTEMCHECKSTATS.SYSTEMCHECKSTATS_EPN);
             ER.CLocationID locationId = E2RCommon.GetRoomrLocationIdFromEPA(vtable, Kernel, false, tmp.Item1, tmp.Item2, tmp.Item3, 0, 0, 0);
+            if (locationId == null)
+            {
+                return false;
+            }
 
             // The ObjectID of the first location node picks which single-element array gets this
             // object. The cast must match that array's element type, or an InvalidCastException
