@@ -421,7 +421,7 @@ namespace CyviVia
             int secondLastNodeIndex = robj.LocationID.IDNode.Length - 2;
             if (lastCidNode.Type == 1014 && secondLastNodeIndex > 0 && robj.LocationID.IDNode[secondLastNodeIndex].Type == 1095)
             {
-                endPointCidNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
+                endPointCidNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 2];
             }
 
             // This overload always passes the last node's ObjectID as the physical ID, whatever
