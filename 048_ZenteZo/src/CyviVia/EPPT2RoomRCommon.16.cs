@@ -323,10 +323,10 @@ namespace CyviVia
 
         internal void CopyRoomRCmdToEPACmd(CMeterCmd robj, ref CMETERTABLECmd eobj, CKernel kernel, CVTable vtable)
         {
+            var ne = robj.Count;
             for (int i = 0; i < robj.Count; i++)
             {
-                // Meters with an empty location path add no entry, but they still count toward NE,
-                // which is set from robj.Count.
+                // Meters with an empty location path add no entry and are not counted in NE.
                 if (robj.Meter[i].LocationID.IDNode.Length > 0)
                 {
                     // Each meter is keyed by the last node of its location path. If that node is
@@ -361,13 +361,15 @@ namespace CyviVia
                     // Trim below removes. Two meters give, for example, "a 3 m b 7 n".
                     eobj.METERTABLE.METERTABLE_PV += MyFormat("{0} {1} {2} ", epaEPT, epaEPN, robj.Meter[i].MeterType);
                 }
+                else
+                    ne--;
             }
 
             ThrowNotImplementedException("CopyRoomRCmdToEPACmd(CMeterCmd)", String.Format("Meter Table = {0}", eobj.METERTABLE.METERTABLE_PV), LogLevel.Info);
 
             eobj.METERTABLE.METERTABLE_MSG = robj.Message;
             eobj.METERTABLE.METERTABLE_MSGL = AdjustStringLength(eobj.METERTABLE.METERTABLE_MSG.Length);
-            eobj.METERTABLE.METERTABLE_NE = robj.Count;
+            eobj.METERTABLE.METERTABLE_NE = ne;
             eobj.METERTABLE.METERTABLE_PV = eobj.METERTABLE.METERTABLE_PV.Trim();
             eobj.METERTABLE.METERTABLE_PVL = AdjustStringLength(eobj.METERTABLE.METERTABLE_PV.Length);
             // The table is on (75) only when Enable is exactly 1. Any other value gives 0.
