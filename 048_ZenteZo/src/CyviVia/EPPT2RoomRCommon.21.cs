@@ -726,7 +726,7 @@ namespace CyviVia
                 // block number, the self-paired entry supplies the type, and among several such
                 // entries the first in enumeration order wins.
                 roomrType = _ObjectToBlockNumberMapping.Where(keyPair => keyPair.Value.Equals(blockNumer) && keyPair.Key.Item1 == keyPair.Key.Item2)
-                                                      .Select(keyPair => keyPair.Key).FirstOrDefault().Item2;
+                                                      .Select(keyPair => keyPair.Key).FirstOrDefault()?.Item2 ?? roomrType;
             }
             else
             {
