@@ -108,7 +108,7 @@ namespace CyviVia
                         }
                     }
                 }
-                else if (obj.Item1 == RmrProtocol_V10.Constants.EDataType.OBJ_GPIO_PIN && ept == 32 || ept == 31)
+                else if (obj.Item1 == RmrProtocol_V10.Constants.EDataType.OBJ_GPIO_PIN && (ept == 32 || ept == 31))
                 {
                     bool found = false;
                     foreach (RmrProtocol_V10.CCP2GPIOExpanderDeviceProps gpioExpander in kernel.CP2GPIOExpanderDevicePropsArray)
