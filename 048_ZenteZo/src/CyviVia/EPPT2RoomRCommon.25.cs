@@ -650,8 +650,9 @@ namespace CyviVia
             else
             {
                 // An unknown triple is reported as fatal. If the call returns, the result is 0
-                // with supported still true.
+                // with supported false.
                 ThrowNotImplementedException("GetRoomrPropertyIdFromEPA", MyFormat("ept {0} bn {1} pn {2} not implemented",ept, bn, pn), LogLevel.Fatal);
+                supported = false;
             }
 
             return rid;
@@ -688,8 +689,9 @@ namespace CyviVia
             }
             else
             {
-                // An unknown triple yields index 0 with supported true if this call returns.
+                // An unknown triple yields index 0 with supported false if this call returns.
                 ThrowNotImplementedException("GetRoomrObjectIndexFromEPA", MyFormat("ept {0} bn {1} pn {2} not implemented", ept, bn, pn), LogLevel.Fatal);
+                supported = false;
             }
 
             return rindex;
