@@ -729,23 +729,23 @@ namespace ZenteZo
         public virtual bool IsValid()
         {       
         	return
-        		IsValidVLAN_VOIP_LLDP_ENABLE(_BoxDevVLAN_VOIP.VLAN_VOIP_LLDP_ENABLE) ||    		    		
-        		IsValidVLAN_VOIP_ID(_BoxDevVLAN_VOIP.VLAN_VOIP_ID) ||    		    		
-        		IsValidVLAN_VOIP_PRIORITY(_BoxDevVLAN_VOIP.VLAN_VOIP_PRIORITY) ||    		    		
-        		IsValidVLAN_VOIP_STATIC_IP(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_IP) ||    		    		
-        		IsValidVLAN_VOIP_STATIC_SUBNET(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_SUBNET) ||    		    		
-        		IsValidVLAN_VOIP_STATIC_GATEWAY(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_GATEWAY) ||    		    		
-        		IsValidVLAN_VOIP_STATIC_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_DNS) ||    		    		
-        		IsValidVLAN_VOIP_STATIC_ALT_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_ALT_DNS) ||    		    		
-        		IsValidVLAN_VOIP_DHCP_ENABLE(_BoxDevVLAN_VOIP.VLAN_VOIP_DHCP_ENABLE) ||    		    		
-        		IsValidVLAN_VOIP_IP(_BoxDevVLAN_VOIP.VLAN_VOIP_IP) ||    		    		
-        		IsValidVLAN_VOIP_LINK_STATUS(_BoxDevVLAN_VOIP.VLAN_VOIP_LINK_STATUS) ||    		    		
-        		IsValidVLAN_VOIP_SUBNET(_BoxDevVLAN_VOIP.VLAN_VOIP_SUBNET) ||    		    		
-        		IsValidVLAN_VOIP_GATEWAY(_BoxDevVLAN_VOIP.VLAN_VOIP_GATEWAY) ||    		    		
-        		IsValidVLAN_VOIP_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_DNS) ||    		    		
-        		IsValidVLAN_VOIP_ALT_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_ALT_DNS) ||    		    		
-        		IsValidVLAN_VOIP_UNIQUE_MAC(_BoxDevVLAN_VOIP.VLAN_VOIP_UNIQUE_MAC) ||    		    		
-        		IsValidID(_BoxDevVLAN_VOIP.ID) ||    		    		
+        		IsValidVLAN_VOIP_LLDP_ENABLE(_BoxDevVLAN_VOIP.VLAN_VOIP_LLDP_ENABLE) &&    		    		
+        		IsValidVLAN_VOIP_ID(_BoxDevVLAN_VOIP.VLAN_VOIP_ID) &&    		    		
+        		IsValidVLAN_VOIP_PRIORITY(_BoxDevVLAN_VOIP.VLAN_VOIP_PRIORITY) &&    		    		
+        		IsValidVLAN_VOIP_STATIC_IP(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_IP) &&    		    		
+        		IsValidVLAN_VOIP_STATIC_SUBNET(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_SUBNET) &&    		    		
+        		IsValidVLAN_VOIP_STATIC_GATEWAY(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_GATEWAY) &&    		    		
+        		IsValidVLAN_VOIP_STATIC_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_DNS) &&    		    		
+        		IsValidVLAN_VOIP_STATIC_ALT_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_STATIC_ALT_DNS) &&    		    		
+        		IsValidVLAN_VOIP_DHCP_ENABLE(_BoxDevVLAN_VOIP.VLAN_VOIP_DHCP_ENABLE) &&    		    		
+        		IsValidVLAN_VOIP_IP(_BoxDevVLAN_VOIP.VLAN_VOIP_IP) &&    		    		
+        		IsValidVLAN_VOIP_LINK_STATUS(_BoxDevVLAN_VOIP.VLAN_VOIP_LINK_STATUS) &&    		    		
+        		IsValidVLAN_VOIP_SUBNET(_BoxDevVLAN_VOIP.VLAN_VOIP_SUBNET) &&    		    		
+        		IsValidVLAN_VOIP_GATEWAY(_BoxDevVLAN_VOIP.VLAN_VOIP_GATEWAY) &&    		    		
+        		IsValidVLAN_VOIP_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_DNS) &&    		    		
+        		IsValidVLAN_VOIP_ALT_DNS(_BoxDevVLAN_VOIP.VLAN_VOIP_ALT_DNS) &&    		    		
+        		IsValidVLAN_VOIP_UNIQUE_MAC(_BoxDevVLAN_VOIP.VLAN_VOIP_UNIQUE_MAC) &&    		    		
+        		IsValidID(_BoxDevVLAN_VOIP.ID) &&    		    		
         		IsValidRmrLabel(_BoxDevVLAN_VOIP.RmrLabel);    		
         }
         
