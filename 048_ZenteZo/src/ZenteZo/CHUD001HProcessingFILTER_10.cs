@@ -502,14 +502,14 @@ namespace ZenteZo
         /// Check validity of this object's properties
         /// </summary>
 		public virtual bool IsValid() {
-            return (this.IsValidHUD001HProcessingFILTER_10_FILTER_10_TYPE(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_TYPE) ||
-                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_FCY(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_FCY) ||
-                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_GAIN(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_GAIN) ||
-                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_SLOPE(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_SLOPE) ||
-                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_SFT(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_SFT) ||
-                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_BW(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_BW) ||
-                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_ENABLE(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_ENABLE) ||
-                    this.IsValidID(this.m_HUD001HProcessingFILTER_10.ID) ||
+            return (this.IsValidHUD001HProcessingFILTER_10_FILTER_10_TYPE(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_TYPE) &&
+                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_FCY(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_FCY) &&
+                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_GAIN(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_GAIN) &&
+                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_SLOPE(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_SLOPE) &&
+                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_SFT(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_SFT) &&
+                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_BW(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_BW) &&
+                    this.IsValidHUD001HProcessingFILTER_10_FILTER_10_ENABLE(this.m_HUD001HProcessingFILTER_10.HUD001HProcessingFILTER_10_FILTER_10_ENABLE) &&
+                    this.IsValidID(this.m_HUD001HProcessingFILTER_10.ID) &&
                     this.IsValidRmrLabel(this.m_HUD001HProcessingFILTER_10.RmrLabel));
         }
 
