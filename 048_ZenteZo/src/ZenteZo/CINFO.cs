@@ -331,7 +331,7 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return IsValidINFO_BXNL(_INFO.INFO_BXNL) || IsValidINFO_BXN(_INFO.INFO_BXN) || IsValidINFO_IT(_INFO.INFO_IT) || IsValidINFO_PVL(_INFO.INFO_PVL) || IsValidINFO_PV(_INFO.INFO_PV) || IsValidINFO_MSGL(_INFO.INFO_MSGL) || IsValidINFO_MSG(_INFO.INFO_MSG) || IsValidID(_INFO.ID) || IsValidRmrLabel(_INFO.RmrLabel) ;
+            return IsValidINFO_BXNL(_INFO.INFO_BXNL) && IsValidINFO_BXN(_INFO.INFO_BXN) && IsValidINFO_IT(_INFO.INFO_IT) && IsValidINFO_PVL(_INFO.INFO_PVL) && IsValidINFO_PV(_INFO.INFO_PV) && IsValidINFO_MSGL(_INFO.INFO_MSGL) && IsValidINFO_MSG(_INFO.INFO_MSG) && IsValidID(_INFO.ID) && IsValidRmrLabel(_INFO.RmrLabel) ;
         }
 
         public virtual void GetEPAConfigString(ref string configString)
