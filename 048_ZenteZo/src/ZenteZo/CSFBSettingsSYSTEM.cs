@@ -279,14 +279,14 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return
-                IsValidSYSTEM_AUTO_DETECT_SERVER(_SFBSettingsSYSTEM.SYSTEM_AUTO_DETECT_SERVER) == true ||
-                IsValidSYSTEM_INTERNAL_ADDRESS(_SFBSettingsSYSTEM.SYSTEM_INTERNAL_ADDRESS) == true ||
-                IsValidSYSTEM_INTERNAL_PORT(_SFBSettingsSYSTEM.SYSTEM_INTERNAL_PORT) == true ||
-                IsValidSYSTEM_EXTERNAL_ADDRESS(_SFBSettingsSYSTEM.SYSTEM_EXTERNAL_ADDRESS) == true ||
-                IsValidSYSTEM_EXTERNAL_PORT(_SFBSettingsSYSTEM.SYSTEM_EXTERNAL_PORT) == true ||
-                IsValidSYSTEM_ENABLE_LOGGING(_SFBSettingsSYSTEM.SYSTEM_ENABLE_LOGGING) == true ||
-                IsValidSYSTEM_LOG_LEVEL(_SFBSettingsSYSTEM.SYSTEM_LOG_LEVEL) == true ||
-                IsValidID(_SFBSettingsSYSTEM.ID) == true ||
+                IsValidSYSTEM_AUTO_DETECT_SERVER(_SFBSettingsSYSTEM.SYSTEM_AUTO_DETECT_SERVER) == true &&
+                IsValidSYSTEM_INTERNAL_ADDRESS(_SFBSettingsSYSTEM.SYSTEM_INTERNAL_ADDRESS) == true &&
+                IsValidSYSTEM_INTERNAL_PORT(_SFBSettingsSYSTEM.SYSTEM_INTERNAL_PORT) == true &&
+                IsValidSYSTEM_EXTERNAL_ADDRESS(_SFBSettingsSYSTEM.SYSTEM_EXTERNAL_ADDRESS) == true &&
+                IsValidSYSTEM_EXTERNAL_PORT(_SFBSettingsSYSTEM.SYSTEM_EXTERNAL_PORT) == true &&
+                IsValidSYSTEM_ENABLE_LOGGING(_SFBSettingsSYSTEM.SYSTEM_ENABLE_LOGGING) == true &&
+                IsValidSYSTEM_LOG_LEVEL(_SFBSettingsSYSTEM.SYSTEM_LOG_LEVEL) == true &&
+                IsValidID(_SFBSettingsSYSTEM.ID) == true &&
                 IsValidRmrLabel(_SFBSettingsSYSTEM.RmrLabel) == true;
         }
 
