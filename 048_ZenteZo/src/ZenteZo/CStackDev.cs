@@ -372,7 +372,7 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			return (
-			        IsValidID( _StackDev.ID )            || 
+			        IsValidID( _StackDev.ID )            && 
 			        IsValidRmrLabel( _StackDev.RmrLabel )             );		}
 
 		#region EPA_SUPPORT_METHODS
@@ -834,9 +834,9 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			return (
-			        IsValidADMIN_USERNAME( _StackDevADMIN.ADMIN_USERNAME ) || 
-			        IsValidADMIN_PASSWORD( _StackDevADMIN.ADMIN_PASSWORD ) || 
-			        IsValidID( _StackDevADMIN.ID )            || 
+			        IsValidADMIN_USERNAME( _StackDevADMIN.ADMIN_USERNAME ) && 
+			        IsValidADMIN_PASSWORD( _StackDevADMIN.ADMIN_PASSWORD ) && 
+			        IsValidID( _StackDevADMIN.ID )            && 
 			        IsValidRmrLabel( _StackDevADMIN.RmrLabel )             );		}
 
 		#region EPA_SUPPORT_METHODS
