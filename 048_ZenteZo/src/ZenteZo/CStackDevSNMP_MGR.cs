@@ -260,11 +260,11 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return IsValidSNMP_MGR_IP(_StackDevSNMP_MGR.SNMP_MGR_IP) ||
-                   IsValidSNMP_MGR_PORT(_StackDevSNMP_MGR.SNMP_MGR_PORT) ||
-                   IsValidSNMP_MGR_READ_PASSWORD(_StackDevSNMP_MGR.SNMP_MGR_READ_PASSWORD) ||
-                   IsValidSNMP_MGR_WRITE_PASSWORD(_StackDevSNMP_MGR.SNMP_MGR_WRITE_PASSWORD) ||
-                   IsValidID(_StackDevSNMP_MGR.ID) ||
+            return IsValidSNMP_MGR_IP(_StackDevSNMP_MGR.SNMP_MGR_IP) &&
+                   IsValidSNMP_MGR_PORT(_StackDevSNMP_MGR.SNMP_MGR_PORT) &&
+                   IsValidSNMP_MGR_READ_PASSWORD(_StackDevSNMP_MGR.SNMP_MGR_READ_PASSWORD) &&
+                   IsValidSNMP_MGR_WRITE_PASSWORD(_StackDevSNMP_MGR.SNMP_MGR_WRITE_PASSWORD) &&
+                   IsValidID(_StackDevSNMP_MGR.ID) &&
                    IsValidRmrLabel(_StackDevSNMP_MGR.RmrLabel);
         }
 
