@@ -210,8 +210,8 @@ SetDefaultValues();
   public virtual bool IsValid()
   {
    return(IsValidINPUT_CHANNEL_NUMBER (_TIMP013Beamforming_MicINPUT_CHANNEL.INPUT_CHANNEL_NUMBER ) 
-             || IsValidID (_TIMP013Beamforming_MicINPUT_CHANNEL.ID ) 
-             || IsValidRmrLabel (_TIMP013Beamforming_MicINPUT_CHANNEL.RmrLabel  ));
+             && IsValidID (_TIMP013Beamforming_MicINPUT_CHANNEL.ID ) 
+             && IsValidRmrLabel (_TIMP013Beamforming_MicINPUT_CHANNEL.RmrLabel  ));
  }
 
   #endregion
