@@ -372,13 +372,13 @@ static public uint	RmrLabel_PropertyID
       public virtual bool IsValid()
       {
          return 
-            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_GAIN(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_GAIN) ||
-            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_MUTE(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MUTE) ||
-            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN) ||
-            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN) ||
-            IsValidLEVEL_LOCATE(_TIMP013Beamforming_MicLEVEL.LEVEL_LOCATE) ||
-            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_LABEL(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_LABEL) ||
-            IsValidID(_TIMP013Beamforming_MicLEVEL.ID) ||
+            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_GAIN(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_GAIN) &&
+            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_MUTE(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MUTE) &&
+            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MAX_GAIN) &&
+            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_MIN_GAIN) &&
+            IsValidLEVEL_LOCATE(_TIMP013Beamforming_MicLEVEL.LEVEL_LOCATE) &&
+            IsValidTIMP013Beamforming_MicLEVEL_LEVEL_LABEL(_TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_LABEL) &&
+            IsValidID(_TIMP013Beamforming_MicLEVEL.ID) &&
             IsValidRmrLabel(_TIMP013Beamforming_MicLEVEL.RmrLabel);
       }
 
