@@ -242,10 +242,10 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-			return IsValidVERSION_MDO(_TIMP013Beamforming_MicVERSION.VERSION_MDO) || 
-				IsValidVERSION_APP(_TIMP013Beamforming_MicVERSION.VERSION_APP) || 
-				IsValidVERSION_FPGA(_TIMP013Beamforming_MicVERSION.VERSION_FPGA) || 
-				IsValidID(_TIMP013Beamforming_MicVERSION.ID) || 
+			return IsValidVERSION_MDO(_TIMP013Beamforming_MicVERSION.VERSION_MDO) && 
+				IsValidVERSION_APP(_TIMP013Beamforming_MicVERSION.VERSION_APP) && 
+				IsValidVERSION_FPGA(_TIMP013Beamforming_MicVERSION.VERSION_FPGA) && 
+				IsValidID(_TIMP013Beamforming_MicVERSION.ID) && 
 				IsValidRmrLabel(_TIMP013Beamforming_MicVERSION.RmrLabel);
         }
 
@@ -616,7 +616,7 @@ _TIMP013D20MicrophoneEXP.Equals(((CTIMP013D20Microphone)other)._TIMP013D20Microp
         public virtual bool IsValid()
         {
             return
-IsValidID(_TIMP013D20Microphone.ID) ||
+IsValidID(_TIMP013D20Microphone.ID) &&
 IsValidRmrLabel(_TIMP013D20Microphone.RmrLabel);
         }
 
