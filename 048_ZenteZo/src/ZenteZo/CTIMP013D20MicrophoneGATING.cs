@@ -913,19 +913,19 @@ namespace ZenteZo
             bool isValid;
 
             isValid = IsValidTIMP013D20MicrophoneGATING_GATING_GROUP(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GROUP);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_NONE(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_NONE);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_MODE(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_MODE);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_CHAIRMAN(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_CHAIRMAN);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_PA_ADAPT(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_PA_ADAPT);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_ADAPT_AMB(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_AMB_LEVEL(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_OFF_ATTEN(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_GATE_RATIO(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_HOLD_TIME(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_DECAY_RATE(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_DECAY_RATE);
-            isValid = isValid || IsValidTIMP013D20MicrophoneGATING_GATING_STATUS(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_STATUS);
-            isValid = isValid || IsValidID(_TIMP013D20MicrophoneGATING.ID);
-            isValid = isValid || IsValidRmrLabel(_TIMP013D20MicrophoneGATING.RmrLabel);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_NONE(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_NONE);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_MODE(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_MODE);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_CHAIRMAN(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_CHAIRMAN);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_PA_ADAPT(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_PA_ADAPT);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_ADAPT_AMB(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_ADAPT_AMB);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_AMB_LEVEL(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_AMB_LEVEL);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_OFF_ATTEN(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_OFF_ATTEN);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_GATE_RATIO(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_GATE_RATIO);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_HOLD_TIME(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_HOLD_TIME);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_DECAY_RATE(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_DECAY_RATE);
+            isValid = isValid && IsValidTIMP013D20MicrophoneGATING_GATING_STATUS(_TIMP013D20MicrophoneGATING.TIMP013D20MicrophoneGATING_GATING_STATUS);
+            isValid = isValid && IsValidID(_TIMP013D20MicrophoneGATING.ID);
+            isValid = isValid && IsValidRmrLabel(_TIMP013D20MicrophoneGATING.RmrLabel);
 
             return isValid;
         }
