@@ -283,9 +283,9 @@ namespace ZenteZo
 
     virtual public bool IsValid()
     {
-      return (IsValidGPIO_IN2_MODE(_TIMP013D20Microphone_ExpGPIO_IN2.GPIO_IN2_MODE) ||
-        IsValidGPIO_IN2_STATE(_TIMP013D20Microphone_ExpGPIO_IN2.GPIO_IN2_STATE) ||
-        IsValidID(_TIMP013D20Microphone_ExpGPIO_IN2.ID) ||
+      return (IsValidGPIO_IN2_MODE(_TIMP013D20Microphone_ExpGPIO_IN2.GPIO_IN2_MODE) &&
+        IsValidGPIO_IN2_STATE(_TIMP013D20Microphone_ExpGPIO_IN2.GPIO_IN2_STATE) &&
+        IsValidID(_TIMP013D20Microphone_ExpGPIO_IN2.ID) &&
         IsValidRmrLabel(_TIMP013D20Microphone_ExpGPIO_IN2.RmrLabel));
     }
 
