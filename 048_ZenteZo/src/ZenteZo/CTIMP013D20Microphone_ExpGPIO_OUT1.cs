@@ -283,9 +283,9 @@ namespace ZenteZo
 
     virtual public bool IsValid()
     {
-      return (IsValidGPIO_OUT1_MODE(_TIMP013D20Microphone_ExpGPIO_OUT1.GPIO_OUT1_MODE) ||
-        IsValidGPIO_OUT1_STATE(_TIMP013D20Microphone_ExpGPIO_OUT1.GPIO_OUT1_STATE) ||
-        IsValidID(_TIMP013D20Microphone_ExpGPIO_OUT1.ID) ||
+      return (IsValidGPIO_OUT1_MODE(_TIMP013D20Microphone_ExpGPIO_OUT1.GPIO_OUT1_MODE) &&
+        IsValidGPIO_OUT1_STATE(_TIMP013D20Microphone_ExpGPIO_OUT1.GPIO_OUT1_STATE) &&
+        IsValidID(_TIMP013D20Microphone_ExpGPIO_OUT1.ID) &&
         IsValidRmrLabel(_TIMP013D20Microphone_ExpGPIO_OUT1.RmrLabel));
     }
 
