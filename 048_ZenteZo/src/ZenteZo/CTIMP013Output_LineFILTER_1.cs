@@ -405,14 +405,14 @@ namespace ZenteZo
     {
       return (
             IsValidTIMP013Output_LineFILTER_1_FILTER_1_TYPE(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_TYPE)
-              || IsValidTIMP013Output_LineFILTER_1_FILTER_1_FCY(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_FCY)
-              || IsValidTIMP013Output_LineFILTER_1_FILTER_1_GAIN(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_GAIN)
-              || IsValidTIMP013Output_LineFILTER_1_FILTER_1_SLOPE(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SLOPE)
-              || IsValidTIMP013Output_LineFILTER_1_FILTER_1_SFT(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SFT)
-              || IsValidTIMP013Output_LineFILTER_1_FILTER_1_BW(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW)
-              || IsValidTIMP013Output_LineFILTER_1_FILTER_1_ENABLE(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE)
-              || IsValidID(_TIMP013Output_LineFILTER_1.ID)
-              || IsValidRmrLabel(_TIMP013Output_LineFILTER_1.RmrLabel)
+              && IsValidTIMP013Output_LineFILTER_1_FILTER_1_FCY(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_FCY)
+              && IsValidTIMP013Output_LineFILTER_1_FILTER_1_GAIN(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_GAIN)
+              && IsValidTIMP013Output_LineFILTER_1_FILTER_1_SLOPE(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SLOPE)
+              && IsValidTIMP013Output_LineFILTER_1_FILTER_1_SFT(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SFT)
+              && IsValidTIMP013Output_LineFILTER_1_FILTER_1_BW(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW)
+              && IsValidTIMP013Output_LineFILTER_1_FILTER_1_ENABLE(_TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE)
+              && IsValidID(_TIMP013Output_LineFILTER_1.ID)
+              && IsValidRmrLabel(_TIMP013Output_LineFILTER_1.RmrLabel)
               );
     }
 
