@@ -486,21 +486,21 @@ public class CTIMP013Output_LineFILTER_2 : INotifyPropertyChanged
    {
             return
 			 IsValidTIMP013Output_LineFILTER_2_FILTER_2_TYPE(_TIMP013Output_LineFILTER_2.TIMP013Output_LineFILTER_2_FILTER_2_TYPE) == true
-			 ||
+			 &&
 			 IsValidTIMP013Output_LineFILTER_2_FILTER_2_FCY(_TIMP013Output_LineFILTER_2.TIMP013Output_LineFILTER_2_FILTER_2_FCY) == true
-			 ||
+			 &&
 			 IsValidTIMP013Output_LineFILTER_2_FILTER_2_GAIN(_TIMP013Output_LineFILTER_2.TIMP013Output_LineFILTER_2_FILTER_2_GAIN) == true
-			 ||
+			 &&
 			 IsValidTIMP013Output_LineFILTER_2_FILTER_2_SLOPE(_TIMP013Output_LineFILTER_2.TIMP013Output_LineFILTER_2_FILTER_2_SLOPE) == true
-			 ||
+			 &&
 			 IsValidTIMP013Output_LineFILTER_2_FILTER_2_SFT(_TIMP013Output_LineFILTER_2.TIMP013Output_LineFILTER_2_FILTER_2_SFT) == true
-			 ||
+			 &&
 			 IsValidTIMP013Output_LineFILTER_2_FILTER_2_BW(_TIMP013Output_LineFILTER_2.TIMP013Output_LineFILTER_2_FILTER_2_BW) == true
-			 ||
+			 &&
 			 IsValidTIMP013Output_LineFILTER_2_FILTER_2_ENABLE(_TIMP013Output_LineFILTER_2.TIMP013Output_LineFILTER_2_FILTER_2_ENABLE) == true
-			 ||
+			 &&
 			 IsValidID(_TIMP013Output_LineFILTER_2.ID) == true
-			 ||
+			 &&
 			 IsValidRmrLabel(_TIMP013Output_LineFILTER_2.RmrLabel) == true;
    }
 
