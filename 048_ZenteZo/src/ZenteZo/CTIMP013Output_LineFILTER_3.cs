@@ -660,14 +660,14 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_TYPE(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_TYPE) 
-                        || (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_FCY(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_FCY) 
-                        || (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_GAIN(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_GAIN) 
-                        || (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_SLOPE(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_SLOPE) 
-                        || (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_SFT(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_SFT) 
-                        || (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_BW(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_BW) 
-                        || (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_ENABLE(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_ENABLE) 
-                        || (this.IsValidID(this._TIMP013Output_LineFILTER_3.ID) 
-                        || this.IsValidRmrLabel(this._TIMP013Output_LineFILTER_3.RmrLabel)))))))));
+                        && (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_FCY(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_FCY) 
+                        && (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_GAIN(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_GAIN) 
+                        && (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_SLOPE(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_SLOPE) 
+                        && (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_SFT(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_SFT) 
+                        && (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_BW(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_BW) 
+                        && (this.IsValidTIMP013Output_LineFILTER_3_FILTER_3_ENABLE(this._TIMP013Output_LineFILTER_3.TIMP013Output_LineFILTER_3_FILTER_3_ENABLE) 
+                        && (this.IsValidID(this._TIMP013Output_LineFILTER_3.ID) 
+                        && this.IsValidRmrLabel(this._TIMP013Output_LineFILTER_3.RmrLabel)))))))));
         }
         
         /// <summary>
