@@ -387,16 +387,16 @@ namespace ZenteZo
         virtual public bool IsValid()
 		{
             return
-                IsValidFILTER_11_TYPE(_TIMP013ProcessingFILTER_11.FILTER_11_TYPE) ||
-                IsValidFILTER_11_FCY(_TIMP013ProcessingFILTER_11.FILTER_11_FCY) ||
-                IsValidFILTER_11_GAIN(_TIMP013ProcessingFILTER_11.FILTER_11_GAIN) ||
-                IsValidFILTER_11_SLOPE(_TIMP013ProcessingFILTER_11.FILTER_11_SLOPE) ||
-                IsValidFILTER_11_SFT(_TIMP013ProcessingFILTER_11.FILTER_11_SFT) ||
-                IsValidFILTER_11_BW(_TIMP013ProcessingFILTER_11.FILTER_11_BW) ||
-                IsValidFILTER_11_ENABLE(_TIMP013ProcessingFILTER_11.FILTER_11_ENABLE) ||
-                IsValidID(_TIMP013ProcessingFILTER_11.ID) ||
-                IsValidRmrLabel(_TIMP013ProcessingFILTER_11.RmrLabel) ||
-                false;
+                IsValidFILTER_11_TYPE(_TIMP013ProcessingFILTER_11.FILTER_11_TYPE) &&
+                IsValidFILTER_11_FCY(_TIMP013ProcessingFILTER_11.FILTER_11_FCY) &&
+                IsValidFILTER_11_GAIN(_TIMP013ProcessingFILTER_11.FILTER_11_GAIN) &&
+                IsValidFILTER_11_SLOPE(_TIMP013ProcessingFILTER_11.FILTER_11_SLOPE) &&
+                IsValidFILTER_11_SFT(_TIMP013ProcessingFILTER_11.FILTER_11_SFT) &&
+                IsValidFILTER_11_BW(_TIMP013ProcessingFILTER_11.FILTER_11_BW) &&
+                IsValidFILTER_11_ENABLE(_TIMP013ProcessingFILTER_11.FILTER_11_ENABLE) &&
+                IsValidID(_TIMP013ProcessingFILTER_11.ID) &&
+                IsValidRmrLabel(_TIMP013ProcessingFILTER_11.RmrLabel) &&
+                true;
         }
 
         /// <summary>
