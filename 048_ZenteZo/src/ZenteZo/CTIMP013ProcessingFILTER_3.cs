@@ -493,21 +493,21 @@ namespace ZenteZo
         {
             return 
                 IsValidTIMP013ProcessingFILTER_3_FILTER_3_TYPE(_TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_TYPE)
-                || 
+                && 
                 IsValidTIMP013ProcessingFILTER_3_FILTER_3_FCY(_TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_FCY)
-                || 
+                && 
                 IsValidTIMP013ProcessingFILTER_3_FILTER_3_GAIN(_TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_GAIN)
-                || 
+                && 
                 IsValidTIMP013ProcessingFILTER_3_FILTER_3_SLOPE(_TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_SLOPE)
-                || 
+                && 
                 IsValidTIMP013ProcessingFILTER_3_FILTER_3_SFT(_TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_SFT)
-                || 
+                && 
                 IsValidTIMP013ProcessingFILTER_3_FILTER_3_BW(_TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_BW)
-                || 
+                && 
                 IsValidTIMP013ProcessingFILTER_3_FILTER_3_ENABLE(_TIMP013ProcessingFILTER_3.TIMP013ProcessingFILTER_3_FILTER_3_ENABLE)
-                || 
+                && 
                 IsValidID(_TIMP013ProcessingFILTER_3.ID)
-                || 
+                && 
                 IsValidRmrLabel(_TIMP013ProcessingFILTER_3.RmrLabel)                ;
         }
         /// <summary>
