@@ -451,7 +451,7 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return IsValidFILTER_9_TYPE(_TIMP013ProcessingFILTER_9.FILTER_9_TYPE) || IsValidFILTER_9_FCY(_TIMP013ProcessingFILTER_9.FILTER_9_FCY) || IsValidFILTER_9_GAIN(_TIMP013ProcessingFILTER_9.FILTER_9_GAIN) || IsValidFILTER_9_SLOPE(_TIMP013ProcessingFILTER_9.FILTER_9_SLOPE) || IsValidFILTER_9_SFT(_TIMP013ProcessingFILTER_9.FILTER_9_SFT) || IsValidFILTER_9_BW(_TIMP013ProcessingFILTER_9.FILTER_9_BW) || IsValidFILTER_9_ENABLE(_TIMP013ProcessingFILTER_9.FILTER_9_ENABLE) || IsValidID(_TIMP013ProcessingFILTER_9.ID) || IsValidRmrLabel(_TIMP013ProcessingFILTER_9.RmrLabel);
+            return IsValidFILTER_9_TYPE(_TIMP013ProcessingFILTER_9.FILTER_9_TYPE) && IsValidFILTER_9_FCY(_TIMP013ProcessingFILTER_9.FILTER_9_FCY) && IsValidFILTER_9_GAIN(_TIMP013ProcessingFILTER_9.FILTER_9_GAIN) && IsValidFILTER_9_SLOPE(_TIMP013ProcessingFILTER_9.FILTER_9_SLOPE) && IsValidFILTER_9_SFT(_TIMP013ProcessingFILTER_9.FILTER_9_SFT) && IsValidFILTER_9_BW(_TIMP013ProcessingFILTER_9.FILTER_9_BW) && IsValidFILTER_9_ENABLE(_TIMP013ProcessingFILTER_9.FILTER_9_ENABLE) && IsValidID(_TIMP013ProcessingFILTER_9.ID) && IsValidRmrLabel(_TIMP013ProcessingFILTER_9.RmrLabel);
         }
 
         /// <summary>
