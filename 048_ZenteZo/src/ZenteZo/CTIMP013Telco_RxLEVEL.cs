@@ -407,16 +407,16 @@ namespace ZenteZo
         //Function to validate all the available data in the packet.
         public virtual bool IsValid()
         {
-            return (this.IsValidTIMP013Telco_RxLEVEL_LEVEL_GAIN(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_GAIN) ||
-                    this.IsValidTIMP013Telco_RxLEVEL_LEVEL_MUTE(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MUTE) ||
-                    this.IsValidLEVEL_DIAL_TONE_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_DIAL_TONE_LEVEL) ||
-                    this.IsValidLEVEL_BOOST_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_BOOST_LEVEL) ||
-                    this.IsValidLEVEL_DTMF_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_DTMF_LEVEL) ||
-                    this.IsValidLEVEL_AUDIBLE_CONNECT_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_AUDIBLE_CONNECT_LEVEL) ||
-                    this.IsValidTIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN) ||
-                    this.IsValidTIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN) ||
-                    this.IsValidLEVEL_LABEL(this._TIMP013Telco_RxLEVEL.LEVEL_LABEL) ||
-                    this.IsValidID(this._TIMP013Telco_RxLEVEL.ID) ||
+            return (this.IsValidTIMP013Telco_RxLEVEL_LEVEL_GAIN(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_GAIN) &&
+                    this.IsValidTIMP013Telco_RxLEVEL_LEVEL_MUTE(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MUTE) &&
+                    this.IsValidLEVEL_DIAL_TONE_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_DIAL_TONE_LEVEL) &&
+                    this.IsValidLEVEL_BOOST_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_BOOST_LEVEL) &&
+                    this.IsValidLEVEL_DTMF_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_DTMF_LEVEL) &&
+                    this.IsValidLEVEL_AUDIBLE_CONNECT_LEVEL(this._TIMP013Telco_RxLEVEL.LEVEL_AUDIBLE_CONNECT_LEVEL) &&
+                    this.IsValidTIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MAX_GAIN) &&
+                    this.IsValidTIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN(this._TIMP013Telco_RxLEVEL.TIMP013Telco_RxLEVEL_LEVEL_MIN_GAIN) &&
+                    this.IsValidLEVEL_LABEL(this._TIMP013Telco_RxLEVEL.LEVEL_LABEL) &&
+                    this.IsValidID(this._TIMP013Telco_RxLEVEL.ID) &&
                     this.IsValidRmrLabel(this._TIMP013Telco_RxLEVEL.RmrLabel));
         }
 
