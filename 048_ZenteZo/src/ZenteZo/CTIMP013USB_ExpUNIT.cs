@@ -209,10 +209,10 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return  (IsValidTIMP013USB_ExpUNIT_UNIT_MODEL(_TIMP013USB_ExpUNIT.TIMP013USB_ExpUNIT_UNIT_MODEL))
-                 || (IsValidTIMP013USB_ExpUNIT_UNIT_SN(_TIMP013USB_ExpUNIT.TIMP013USB_ExpUNIT_UNIT_SN))
-                 || (IsValidTIMP013USB_ExpUNIT_UNIT_PCB_NUMBER(_TIMP013USB_ExpUNIT.TIMP013USB_ExpUNIT_UNIT_PCB_NUMBER))
-                 || (IsValidID(_TIMP013USB_ExpUNIT.ID))
-                 || (IsValidRmrLabel(_TIMP013USB_ExpUNIT.RmrLabel));
+                 && (IsValidTIMP013USB_ExpUNIT_UNIT_SN(_TIMP013USB_ExpUNIT.TIMP013USB_ExpUNIT_UNIT_SN))
+                 && (IsValidTIMP013USB_ExpUNIT_UNIT_PCB_NUMBER(_TIMP013USB_ExpUNIT.TIMP013USB_ExpUNIT_UNIT_PCB_NUMBER))
+                 && (IsValidID(_TIMP013USB_ExpUNIT.ID))
+                 && (IsValidRmrLabel(_TIMP013USB_ExpUNIT.RmrLabel));
         }
 
         public virtual void GetEPAConfigString(ref string configString)
