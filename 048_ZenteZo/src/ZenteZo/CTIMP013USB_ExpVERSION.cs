@@ -207,10 +207,10 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return  (IsValidTIMP013USB_ExpVERSION_VERSION_MDO(_TIMP013USB_ExpVERSION.TIMP013USB_ExpVERSION_VERSION_MDO))
-                 || (IsValidTIMP013USB_ExpVERSION_VERSION_APP(_TIMP013USB_ExpVERSION.TIMP013USB_ExpVERSION_VERSION_APP))
-                 || (IsValidTIMP013USB_ExpVERSION_VERSION_FPGA(_TIMP013USB_ExpVERSION.TIMP013USB_ExpVERSION_VERSION_FPGA))
-                 || (IsValidID(_TIMP013USB_ExpVERSION.ID))
-                 || (IsValidRmrLabel(_TIMP013USB_ExpVERSION.RmrLabel));
+                 && (IsValidTIMP013USB_ExpVERSION_VERSION_APP(_TIMP013USB_ExpVERSION.TIMP013USB_ExpVERSION_VERSION_APP))
+                 && (IsValidTIMP013USB_ExpVERSION_VERSION_FPGA(_TIMP013USB_ExpVERSION.TIMP013USB_ExpVERSION_VERSION_FPGA))
+                 && (IsValidID(_TIMP013USB_ExpVERSION.ID))
+                 && (IsValidRmrLabel(_TIMP013USB_ExpVERSION.RmrLabel));
         }
 
         public virtual void GetEPAConfigString(ref string configString)
