@@ -122,7 +122,7 @@ namespace ZenteZo
         #region IsValid
         public virtual bool IsValid()
         {
-            return IsValidTIMP014Beamforming_MicUNIT_UNIT_MODEL(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_MODEL) || IsValidTIMP014Beamforming_MicUNIT_UNIT_SN(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_SN) || IsValidTIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER) || IsValidID(_TIMP014Beamforming_MicUNIT.ID) || IsValidRmrLabel(_TIMP014Beamforming_MicUNIT.RmrLabel);
+            return IsValidTIMP014Beamforming_MicUNIT_UNIT_MODEL(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_MODEL) && IsValidTIMP014Beamforming_MicUNIT_UNIT_SN(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_SN) && IsValidTIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP014Beamforming_MicUNIT.TIMP014Beamforming_MicUNIT_UNIT_PCB_NUMBER) && IsValidID(_TIMP014Beamforming_MicUNIT.ID) && IsValidRmrLabel(_TIMP014Beamforming_MicUNIT.RmrLabel);
         }
         #endregion
         #region GetEPAConfigString
