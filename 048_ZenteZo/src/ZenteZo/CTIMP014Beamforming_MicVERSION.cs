@@ -121,7 +121,7 @@ namespace ZenteZo
         #region IsValid
         public virtual bool IsValid()
         {
-            return IsValidTIMP014Beamforming_MicVERSION_VERSION_MDO(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_MDO) || IsValidTIMP014Beamforming_MicVERSION_VERSION_APP(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_APP) || IsValidTIMP014Beamforming_MicVERSION_VERSION_FPGA(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_FPGA) || IsValidID(_TIMP014Beamforming_MicVERSION.ID) || IsValidRmrLabel(_TIMP014Beamforming_MicVERSION.RmrLabel);
+            return IsValidTIMP014Beamforming_MicVERSION_VERSION_MDO(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_MDO) && IsValidTIMP014Beamforming_MicVERSION_VERSION_APP(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_APP) && IsValidTIMP014Beamforming_MicVERSION_VERSION_FPGA(_TIMP014Beamforming_MicVERSION.TIMP014Beamforming_MicVERSION_VERSION_FPGA) && IsValidID(_TIMP014Beamforming_MicVERSION.ID) && IsValidRmrLabel(_TIMP014Beamforming_MicVERSION.RmrLabel);
         }
         #endregion
         #region GetEPAConfigString
