@@ -226,10 +226,10 @@ namespace ZenteZo
 
 		public virtual bool IsValid()
 		{
-			return( IsValidTIMP014D20MicrophoneUNIT_UNIT_MODEL( this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_MODEL ) ||
-					IsValidTIMP014D20MicrophoneUNIT_UNIT_SN( this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_SN ) ||
-					IsValidTIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER( this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER ) ||
-					IsValidID( this._TIMP014D20MicrophoneUNIT.ID ) ||
+			return( IsValidTIMP014D20MicrophoneUNIT_UNIT_MODEL( this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_MODEL ) &&
+					IsValidTIMP014D20MicrophoneUNIT_UNIT_SN( this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_SN ) &&
+					IsValidTIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER( this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER ) &&
+					IsValidID( this._TIMP014D20MicrophoneUNIT.ID ) &&
 					IsValidRmrLabel( this._TIMP014D20MicrophoneUNIT.RmrLabel ) );
 		}
 
