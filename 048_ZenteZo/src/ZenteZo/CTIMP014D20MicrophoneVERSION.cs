@@ -177,8 +177,8 @@ namespace ZenteZo
 
 		public virtual bool IsValid()
 		{
-			return( IsValidTIMP014D20MicrophoneVERSION_VERSION_APP_TX( this._TIMP014D20MicrophoneVERSION.TIMP014D20MicrophoneVERSION_VERSION_APP_TX ) ||
-					IsValidID( this._TIMP014D20MicrophoneVERSION.ID ) ||
+			return( IsValidTIMP014D20MicrophoneVERSION_VERSION_APP_TX( this._TIMP014D20MicrophoneVERSION.TIMP014D20MicrophoneVERSION_VERSION_APP_TX ) &&
+					IsValidID( this._TIMP014D20MicrophoneVERSION.ID ) &&
 					IsValidRmrLabel( this._TIMP014D20MicrophoneVERSION.RmrLabel ) );
 		}
 
