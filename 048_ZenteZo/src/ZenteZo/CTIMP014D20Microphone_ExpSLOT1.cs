@@ -616,13 +616,13 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return  IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_NAME(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_NAME) ||
-                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM) ||
-                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE) ||
-                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_KEY(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_KEY) ||
-                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE) ||
-                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL) ||
-                    IsValidID(_TIMP014D20Microphone_ExpSLOT1.ID) ||
+            return  IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_NAME(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_NAME) &&
+                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_RF_CHAN_NUM) &&
+                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_TOUR_MODE) &&
+                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_KEY(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_KEY) &&
+                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_MUTE) &&
+                    IsValidTIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL(_TIMP014D20Microphone_ExpSLOT1.TIMP014D20Microphone_ExpSLOT1_SLOT1_OUTPUT_LEVEL) &&
+                    IsValidID(_TIMP014D20Microphone_ExpSLOT1.ID) &&
                     IsValidRmrLabel(_TIMP014D20Microphone_ExpSLOT1.RmrLabel);
         }
 
