@@ -387,7 +387,7 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return ((((this.IsValidTIMP014GPIO_ExpUNIT_UNIT_MODEL(this._TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_MODEL) || this.IsValidTIMP014GPIO_ExpUNIT_UNIT_SN(this._TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_SN)) || this.IsValidTIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER(this._TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER)) || this.IsValidID(this._TIMP014GPIO_ExpUNIT.ID)) || this.IsValidRmrLabel(this._TIMP014GPIO_ExpUNIT.RmrLabel));
+            return ((((this.IsValidTIMP014GPIO_ExpUNIT_UNIT_MODEL(this._TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_MODEL) && this.IsValidTIMP014GPIO_ExpUNIT_UNIT_SN(this._TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_SN)) && this.IsValidTIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER(this._TIMP014GPIO_ExpUNIT.TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER)) && this.IsValidID(this._TIMP014GPIO_ExpUNIT.ID)) && this.IsValidRmrLabel(this._TIMP014GPIO_ExpUNIT.RmrLabel));
         }
 
         /// <summary>
