@@ -297,11 +297,11 @@ using System.Globalization;
         public virtual bool IsValid()
         {
             return
-                IsValidTIMP014MicrophoneAEC_AEC_ENABLE(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_ENABLE) ||
-                IsValidTIMP014MicrophoneAEC_AEC_NLP(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_NLP) ||
-                IsValidTIMP014MicrophoneAEC_AEC_PTT(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_PTT) ||
-                IsValidTIMP014MicrophoneAEC_AEC_PTT_THR(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_PTT_THR) ||
-                IsValidID(_TIMP014MicrophoneAEC.ID) ||
+                IsValidTIMP014MicrophoneAEC_AEC_ENABLE(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_ENABLE) &&
+                IsValidTIMP014MicrophoneAEC_AEC_NLP(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_NLP) &&
+                IsValidTIMP014MicrophoneAEC_AEC_PTT(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_PTT) &&
+                IsValidTIMP014MicrophoneAEC_AEC_PTT_THR(_TIMP014MicrophoneAEC.TIMP014MicrophoneAEC_AEC_PTT_THR) &&
+                IsValidID(_TIMP014MicrophoneAEC.ID) &&
                 IsValidRmrLabel(_TIMP014MicrophoneAEC.RmrLabel);
         }
 
