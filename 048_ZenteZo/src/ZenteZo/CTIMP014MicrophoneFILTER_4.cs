@@ -540,16 +540,16 @@ namespace ZenteZo
         }
         public virtual bool IsValid()
         {
-            return false
-                || IsValidTIMP014MicrophoneFILTER_4_FILTER_4_TYPE(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_TYPE)
-                || IsValidTIMP014MicrophoneFILTER_4_FILTER_4_FCY(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_FCY)
-                || IsValidTIMP014MicrophoneFILTER_4_FILTER_4_GAIN(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_GAIN)
-                || IsValidTIMP014MicrophoneFILTER_4_FILTER_4_SLOPE(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE)
-                || IsValidTIMP014MicrophoneFILTER_4_FILTER_4_SFT(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_SFT)
-                || IsValidTIMP014MicrophoneFILTER_4_FILTER_4_BW(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_BW)
-                || IsValidTIMP014MicrophoneFILTER_4_FILTER_4_ENABLE(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE)
-                || IsValidID(_TIMP014MicrophoneFILTER_4.ID)
-                || IsValidRmrLabel(_TIMP014MicrophoneFILTER_4.RmrLabel);
+            return true
+                && IsValidTIMP014MicrophoneFILTER_4_FILTER_4_TYPE(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_TYPE)
+                && IsValidTIMP014MicrophoneFILTER_4_FILTER_4_FCY(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_FCY)
+                && IsValidTIMP014MicrophoneFILTER_4_FILTER_4_GAIN(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_GAIN)
+                && IsValidTIMP014MicrophoneFILTER_4_FILTER_4_SLOPE(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_SLOPE)
+                && IsValidTIMP014MicrophoneFILTER_4_FILTER_4_SFT(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_SFT)
+                && IsValidTIMP014MicrophoneFILTER_4_FILTER_4_BW(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_BW)
+                && IsValidTIMP014MicrophoneFILTER_4_FILTER_4_ENABLE(_TIMP014MicrophoneFILTER_4.TIMP014MicrophoneFILTER_4_FILTER_4_ENABLE)
+                && IsValidID(_TIMP014MicrophoneFILTER_4.ID)
+                && IsValidRmrLabel(_TIMP014MicrophoneFILTER_4.RmrLabel);
         }
         /// <summary>
         /// The default prefix is "10,&lt;ID&gt;,". For example, with ID 5 and type 3, the first
