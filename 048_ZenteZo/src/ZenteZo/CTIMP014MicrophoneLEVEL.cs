@@ -594,16 +594,16 @@ namespace ZenteZo
 		/// </summary>
 		public virtual bool IsValid()
 		{
-			// Returns true as soon as any one field passes its check.
+			// Returns true only when every field passes its check.
 			return  IsValidTIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_GAIN_FINE) 
-			|| 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_MUTE(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_MUTE) 
-			|| 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_PHAN_PWR(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_PHAN_PWR) 
-			|| 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE) 
-			|| 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN) 
-			|| 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN) 
-			|| 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_DIG_SRC(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC) 
-			|| 	 IsValidID(_TIMP014MicrophoneLEVEL.ID) 
-			|| 	 IsValidRmrLabel(_TIMP014MicrophoneLEVEL.RmrLabel) 
+			&& 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_MUTE(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_MUTE) 
+			&& 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_PHAN_PWR(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_PHAN_PWR) 
+			&& 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_GAIN_COARSE) 
+			&& 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_MAX_GAIN) 
+			&& 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_MIN_GAIN) 
+			&& 	 IsValidTIMP014MicrophoneLEVEL_LEVEL_DIG_SRC(_TIMP014MicrophoneLEVEL.TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC) 
+			&& 	 IsValidID(_TIMP014MicrophoneLEVEL.ID) 
+			&& 	 IsValidRmrLabel(_TIMP014MicrophoneLEVEL.RmrLabel) 
 			;
 
 		}
