@@ -426,11 +426,11 @@ namespace ZenteZo
     public virtual bool IsValid()
     {
       return
-        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE) ||
-        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_FCY(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_FCY) ||
-        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_ENABLE(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_ENABLE) ||
-        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN) ||
-        IsValidID(_TIMP014MicrophoneSIG_GEN.ID) ||
+        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_TYPE) &&
+        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_FCY(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_FCY) &&
+        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_ENABLE(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_ENABLE) &&
+        IsValidTIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN(_TIMP014MicrophoneSIG_GEN.TIMP014MicrophoneSIG_GEN_SIG_GEN_GAIN) &&
+        IsValidID(_TIMP014MicrophoneSIG_GEN.ID) &&
         IsValidRmrLabel(_TIMP014MicrophoneSIG_GEN.RmrLabel);
     }
 
