@@ -318,9 +318,9 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return IsValidTIMP014Output_LineDELAY_DELAY_ENABLE(_TIMP014Output_LineDELAY.TIMP014Output_LineDELAY_DELAY_ENABLE)
-                || IsValidTIMP014Output_LineDELAY_DELAY_VALUE(_TIMP014Output_LineDELAY.TIMP014Output_LineDELAY_DELAY_VALUE)
-                || IsValidID(_TIMP014Output_LineDELAY.ID)
-                || IsValidRmrLabel(_TIMP014Output_LineDELAY.RmrLabel);
+                && IsValidTIMP014Output_LineDELAY_DELAY_VALUE(_TIMP014Output_LineDELAY.TIMP014Output_LineDELAY_DELAY_VALUE)
+                && IsValidID(_TIMP014Output_LineDELAY.ID)
+                && IsValidRmrLabel(_TIMP014Output_LineDELAY.RmrLabel);
         }
 
         //! GetEPAConfigString method build a string to be used in the construction of an XDocument
