@@ -256,8 +256,8 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return IsValidTIMP014Output_LineEBUSS_EBUSS_REF_CHAN(_TIMP014Output_LineEBUSS.TIMP014Output_LineEBUSS_EBUSS_REF_CHAN)
-                || IsValidID(_TIMP014Output_LineEBUSS.ID)
-                || IsValidRmrLabel(_TIMP014Output_LineEBUSS.RmrLabel);
+                && IsValidID(_TIMP014Output_LineEBUSS.ID)
+                && IsValidRmrLabel(_TIMP014Output_LineEBUSS.RmrLabel);
         }
 
         //! GetEPAConfigString method build a string to be used in the construction of an XDocument
