@@ -686,14 +686,14 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_TYPE(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_TYPE)
-                || this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_FCY(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_FCY)
-                || this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_GAIN(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_GAIN)
-                || this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_SLOPE(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_SLOPE)
-                || this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_SFT(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_SFT)
-                || this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_BW(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_BW)
-                || this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_ENABLE(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_ENABLE)
-                || this.IsValidID(_TIMP014Output_LineFILTER_3.ID)
-                || this.IsValidRmrLabel(_TIMP014Output_LineFILTER_3.RmrLabel);
+                && this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_FCY(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_FCY)
+                && this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_GAIN(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_GAIN)
+                && this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_SLOPE(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_SLOPE)
+                && this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_SFT(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_SFT)
+                && this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_BW(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_BW)
+                && this.IsValidTIMP014Output_LineFILTER_3_FILTER_3_ENABLE(_TIMP014Output_LineFILTER_3.TIMP014Output_LineFILTER_3_FILTER_3_ENABLE)
+                && this.IsValidID(_TIMP014Output_LineFILTER_3.ID)
+                && this.IsValidRmrLabel(_TIMP014Output_LineFILTER_3.RmrLabel);
         }
 
         #endregion
