@@ -409,14 +409,14 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return IsValidTIMP014Output_LineLEVEL_LEVEL_GAIN(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_GAIN) ||
-                IsValidTIMP014Output_LineLEVEL_LEVEL_MUTE(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MUTE) ||
-                IsValidTIMP014Output_LineLEVEL_LEVEL_POLARITY(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_POLARITY) ||
-                IsValidTIMP014Output_LineLEVEL_LEVEL_MICLINE(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MICLINE) ||
-                IsValidTIMP014Output_LineLEVEL_LEVEL_MAX_GAIN(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN) ||
-                IsValidTIMP014Output_LineLEVEL_LEVEL_MIN_GAIN(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN) ||
-                IsValidTIMP014Output_LineLEVEL_LEVEL_DIG_CPY(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_DIG_CPY) ||
-                IsValidID(_TIMP014Output_LineLEVEL.ID) ||
+            return IsValidTIMP014Output_LineLEVEL_LEVEL_GAIN(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_GAIN) &&
+                IsValidTIMP014Output_LineLEVEL_LEVEL_MUTE(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MUTE) &&
+                IsValidTIMP014Output_LineLEVEL_LEVEL_POLARITY(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_POLARITY) &&
+                IsValidTIMP014Output_LineLEVEL_LEVEL_MICLINE(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MICLINE) &&
+                IsValidTIMP014Output_LineLEVEL_LEVEL_MAX_GAIN(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MAX_GAIN) &&
+                IsValidTIMP014Output_LineLEVEL_LEVEL_MIN_GAIN(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_MIN_GAIN) &&
+                IsValidTIMP014Output_LineLEVEL_LEVEL_DIG_CPY(_TIMP014Output_LineLEVEL.TIMP014Output_LineLEVEL_LEVEL_DIG_CPY) &&
+                IsValidID(_TIMP014Output_LineLEVEL.ID) &&
                 IsValidRmrLabel(_TIMP014Output_LineLEVEL.RmrLabel);
         }
 
