@@ -589,14 +589,14 @@ namespace ZenteZo
         {
             return 
 				IsValidTIMP014ProcessingFBE_FBE_TARGET_GAIN_BF(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_TARGET_GAIN_BF)			
-				|| IsValidTIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES)			
-				|| IsValidTIMP014ProcessingFBE_FBE_DEPTH_MODE(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_DEPTH_MODE)			
-				|| IsValidTIMP014ProcessingFBE_FBE_MODE(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_MODE)			
-				|| IsValidTIMP014ProcessingFBE_FBE_RING_ELIMINATION(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_RING_ELIMINATION)			
-				|| IsValidTIMP014ProcessingFBE_FBE_Q(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_Q)			
-				|| IsValidTIMP014ProcessingFBE_FBE_ENABLE(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_ENABLE)			
-				|| IsValidID(_TIMP014ProcessingFBE.ID)			
-				|| IsValidRmrLabel(_TIMP014ProcessingFBE.RmrLabel);
+				&& IsValidTIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_MAX_REQ_FIXED_NODES)			
+				&& IsValidTIMP014ProcessingFBE_FBE_DEPTH_MODE(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_DEPTH_MODE)			
+				&& IsValidTIMP014ProcessingFBE_FBE_MODE(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_MODE)			
+				&& IsValidTIMP014ProcessingFBE_FBE_RING_ELIMINATION(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_RING_ELIMINATION)			
+				&& IsValidTIMP014ProcessingFBE_FBE_Q(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_Q)			
+				&& IsValidTIMP014ProcessingFBE_FBE_ENABLE(_TIMP014ProcessingFBE.TIMP014ProcessingFBE_FBE_ENABLE)			
+				&& IsValidID(_TIMP014ProcessingFBE.ID)			
+				&& IsValidRmrLabel(_TIMP014ProcessingFBE.RmrLabel);
         }
 
         public virtual void GetEPAConfigString(ref string configString)
