@@ -197,14 +197,14 @@ namespace ZenteZo
     // Validity check
     public virtual bool IsValid()
     {
-      bool result = IsValidTIMP014ProcessingFILTER_1_FILTER_1_TYPE(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_TYPE) ||
-          IsValidTIMP014ProcessingFILTER_1_FILTER_1_FCY(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_FCY) ||
-          IsValidTIMP014ProcessingFILTER_1_FILTER_1_GAIN(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_GAIN) ||
-          IsValidTIMP014ProcessingFILTER_1_FILTER_1_SLOPE(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_SLOPE) ||
-          IsValidTIMP014ProcessingFILTER_1_FILTER_1_SFT(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_SFT) ||
-          IsValidTIMP014ProcessingFILTER_1_FILTER_1_BW(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_BW) ||
-          IsValidTIMP014ProcessingFILTER_1_FILTER_1_ENABLE(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_ENABLE) ||
-          IsValidID(_TIMP014ProcessingFILTER_1.ID) ||
+      bool result = IsValidTIMP014ProcessingFILTER_1_FILTER_1_TYPE(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_TYPE) &&
+          IsValidTIMP014ProcessingFILTER_1_FILTER_1_FCY(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_FCY) &&
+          IsValidTIMP014ProcessingFILTER_1_FILTER_1_GAIN(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_GAIN) &&
+          IsValidTIMP014ProcessingFILTER_1_FILTER_1_SLOPE(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_SLOPE) &&
+          IsValidTIMP014ProcessingFILTER_1_FILTER_1_SFT(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_SFT) &&
+          IsValidTIMP014ProcessingFILTER_1_FILTER_1_BW(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_BW) &&
+          IsValidTIMP014ProcessingFILTER_1_FILTER_1_ENABLE(_TIMP014ProcessingFILTER_1.TIMP014ProcessingFILTER_1_FILTER_1_ENABLE) &&
+          IsValidID(_TIMP014ProcessingFILTER_1.ID) &&
           IsValidRmrLabel(_TIMP014ProcessingFILTER_1.RmrLabel);
 
       return (result);
