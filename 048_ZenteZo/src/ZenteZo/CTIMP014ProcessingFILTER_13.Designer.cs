@@ -411,13 +411,13 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return (IsValidTIMP014ProcessingFILTER_13_FILTER_13_TYPE(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_TYPE) 
-                        || (IsValidTIMP014ProcessingFILTER_13_FILTER_13_FCY(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_FCY) 
-                        || (IsValidTIMP014ProcessingFILTER_13_FILTER_13_GAIN(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_GAIN) 
-                        || (IsValidTIMP014ProcessingFILTER_13_FILTER_13_SLOPE(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_SLOPE) 
-                        || (IsValidTIMP014ProcessingFILTER_13_FILTER_13_SFT(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_SFT) 
-                        || (IsValidTIMP014ProcessingFILTER_13_FILTER_13_BW(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_BW) 
-                        || (IsValidTIMP014ProcessingFILTER_13_FILTER_13_ENABLE(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_ENABLE) 
-                        || (IsValidID(_TIMP014ProcessingFILTER_13.ID) || IsValidRmrLabel(_TIMP014ProcessingFILTER_13.RmrLabel)))))))));
+                        && (IsValidTIMP014ProcessingFILTER_13_FILTER_13_FCY(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_FCY) 
+                        && (IsValidTIMP014ProcessingFILTER_13_FILTER_13_GAIN(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_GAIN) 
+                        && (IsValidTIMP014ProcessingFILTER_13_FILTER_13_SLOPE(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_SLOPE) 
+                        && (IsValidTIMP014ProcessingFILTER_13_FILTER_13_SFT(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_SFT) 
+                        && (IsValidTIMP014ProcessingFILTER_13_FILTER_13_BW(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_BW) 
+                        && (IsValidTIMP014ProcessingFILTER_13_FILTER_13_ENABLE(_TIMP014ProcessingFILTER_13.TIMP014ProcessingFILTER_13_FILTER_13_ENABLE) 
+                        && (IsValidID(_TIMP014ProcessingFILTER_13.ID) && IsValidRmrLabel(_TIMP014ProcessingFILTER_13.RmrLabel)))))))));
         }
         
         public virtual void GetEPAConfigString(ref string configString)
