@@ -576,14 +576,14 @@ namespace ZenteZo
         virtual public bool IsValid ()
           {
             return (
-                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_TYPE (_TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_TYPE ) ||
-                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_FCY ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_FCY) ||
-                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_GAIN ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_GAIN) ||
-                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_SLOPE ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_SLOPE) ||
-                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_SFT ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_SFT) ||
-                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_BW ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_BW) ||
-                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_ENABLE (_TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_ENABLE ) ||
-                 IsValidID (_TIMP014ProcessingFILTER_5.ID ) ||
+                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_TYPE (_TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_TYPE ) &&
+                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_FCY ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_FCY) &&
+                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_GAIN ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_GAIN) &&
+                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_SLOPE ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_SLOPE) &&
+                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_SFT ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_SFT) &&
+                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_BW ( _TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_BW) &&
+                 IsValidTIMP014ProcessingFILTER_5_FILTER_5_ENABLE (_TIMP014ProcessingFILTER_5.TIMP014ProcessingFILTER_5_FILTER_5_ENABLE ) &&
+                 IsValidID (_TIMP014ProcessingFILTER_5.ID ) &&
                  IsValidRmrLabel ( _TIMP014ProcessingFILTER_5.RmrLabel)
               );
           }
