@@ -514,14 +514,14 @@ namespace ZenteZo
 		
 		public virtual bool IsValid()
 		{
-			return this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_TYPE(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_TYPE) ||
-			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_FCY(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_FCY) ||
-			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_GAIN(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_GAIN) ||
-			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_SLOPE(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_SLOPE) ||
-			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_SFT(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_SFT) ||
-			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_BW(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_BW) ||
-			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_ENABLE(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_ENABLE) ||
-			this.IsValidID(this._TIMP014ProcessingFILTER_8.ID) ||
+			return this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_TYPE(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_TYPE) &&
+			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_FCY(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_FCY) &&
+			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_GAIN(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_GAIN) &&
+			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_SLOPE(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_SLOPE) &&
+			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_SFT(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_SFT) &&
+			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_BW(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_BW) &&
+			this.IsValidTIMP014ProcessingFILTER_8_FILTER_8_ENABLE(this._TIMP014ProcessingFILTER_8.TIMP014ProcessingFILTER_8_FILTER_8_ENABLE) &&
+			this.IsValidID(this._TIMP014ProcessingFILTER_8.ID) &&
 			this.IsValidRmrLabel(this._TIMP014ProcessingFILTER_8.RmrLabel);
 		}
 		
