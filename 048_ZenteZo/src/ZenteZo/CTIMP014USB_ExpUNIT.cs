@@ -306,10 +306,10 @@ namespace ZenteZo
     /// <returns>true if valid, otherwise false.</returns>
     public virtual bool IsValid()
     { 
-        return IsValidTIMP014USB_ExpUNIT_UNIT_MODEL(_TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_MODEL)   ||
-               IsValidTIMP014USB_ExpUNIT_UNIT_SN(_TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_SN)   ||
-               IsValidTIMP014USB_ExpUNIT_UNIT_PCB_NUMBER(_TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER)   ||
-               IsValidID(_TIMP014USB_ExpUNIT.ID)   ||
+        return IsValidTIMP014USB_ExpUNIT_UNIT_MODEL(_TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_MODEL)   &&
+               IsValidTIMP014USB_ExpUNIT_UNIT_SN(_TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_SN)   &&
+               IsValidTIMP014USB_ExpUNIT_UNIT_PCB_NUMBER(_TIMP014USB_ExpUNIT.TIMP014USB_ExpUNIT_UNIT_PCB_NUMBER)   &&
+               IsValidID(_TIMP014USB_ExpUNIT.ID)   &&
                IsValidRmrLabel(_TIMP014USB_ExpUNIT.RmrLabel);
     }
 
