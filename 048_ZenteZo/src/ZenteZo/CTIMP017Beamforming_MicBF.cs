@@ -872,21 +872,21 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			return (IsValidTIMP017Beamforming_MicBF_BF_BF_LED(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_BF_LED))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_DIR(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_DIR))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_DIR_ENABLE(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_DIR_ENABLE))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_BF_MODE(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_BF_MODE))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_ZONE_1(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_1))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_ZONE_2(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_2))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_ZONE_3(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_3))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_ZONE_4(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_4))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_ZONE_5(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_5))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_ZONE_6(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_6))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_MUTE_ON(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_MUTE_ON))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_MUTE_OFF(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_MUTE_OFF))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_SER_NUMBER(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_SER_NUMBER))
-				|| (IsValidTIMP017Beamforming_MicBF_BF_PCB_NUMBER(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_PCB_NUMBER))
-				|| (IsValidID(_TIMP017Beamforming_MicBF.ID))
-				|| (IsValidRmrLabel(_TIMP017Beamforming_MicBF.RmrLabel));
+				&& (IsValidTIMP017Beamforming_MicBF_BF_DIR(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_DIR))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_DIR_ENABLE(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_DIR_ENABLE))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_BF_MODE(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_BF_MODE))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_ZONE_1(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_1))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_ZONE_2(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_2))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_ZONE_3(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_3))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_ZONE_4(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_4))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_ZONE_5(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_5))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_ZONE_6(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_ZONE_6))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_MUTE_ON(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_MUTE_ON))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_MUTE_OFF(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_MUTE_OFF))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_SER_NUMBER(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_SER_NUMBER))
+				&& (IsValidTIMP017Beamforming_MicBF_BF_PCB_NUMBER(_TIMP017Beamforming_MicBF.TIMP017Beamforming_MicBF_BF_PCB_NUMBER))
+				&& (IsValidID(_TIMP017Beamforming_MicBF.ID))
+				&& (IsValidRmrLabel(_TIMP017Beamforming_MicBF.RmrLabel));
 		}
 			
 		/// <summary>
