@@ -361,13 +361,13 @@ namespace ZenteZo
 		{
 			return (
 					(IsValidTIMP017Beamforming_MicUNIT_UNIT_MODEL(_TIMP017Beamforming_MicUNIT.TIMP017Beamforming_MicUNIT_UNIT_MODEL))
-					||
+					&&
 					(IsValidTIMP017Beamforming_MicUNIT_UNIT_SN(_TIMP017Beamforming_MicUNIT.TIMP017Beamforming_MicUNIT_UNIT_SN))
-					||
+					&&
 					(IsValidTIMP017Beamforming_MicUNIT_UNIT_PCB_NUMBER(_TIMP017Beamforming_MicUNIT.TIMP017Beamforming_MicUNIT_UNIT_PCB_NUMBER))
-					||
+					&&
 					(IsValidID(_TIMP017Beamforming_MicUNIT.ID))
-					||
+					&&
 					(IsValidRmrLabel(_TIMP017Beamforming_MicUNIT.RmrLabel))
 					);
 		}
