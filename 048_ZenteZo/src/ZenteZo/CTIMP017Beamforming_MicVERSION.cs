@@ -361,13 +361,13 @@ namespace ZenteZo
 		{
 			return (
 					(IsValidTIMP017Beamforming_MicVERSION_VERSION_MDO(_TIMP017Beamforming_MicVERSION.TIMP017Beamforming_MicVERSION_VERSION_MDO))
-					||
+					&&
 					(IsValidTIMP017Beamforming_MicVERSION_VERSION_APP(_TIMP017Beamforming_MicVERSION.TIMP017Beamforming_MicVERSION_VERSION_APP))
-					||
+					&&
 					(IsValidTIMP017Beamforming_MicVERSION_VERSION_FPGA(_TIMP017Beamforming_MicVERSION.TIMP017Beamforming_MicVERSION_VERSION_FPGA))
-					||
+					&&
 					(IsValidID(_TIMP017Beamforming_MicVERSION.ID))
-					||
+					&&
 					(IsValidRmrLabel(_TIMP017Beamforming_MicVERSION.RmrLabel))
 					);
 		}
