@@ -589,12 +589,12 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return   IsValidTIMP017D20MicrophoneLEVEL_LEVEL_GAIN(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_GAIN)
-                  || IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MUTE(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MUTE)
-                  || IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN)
-                  || IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN)
-                  || IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MODE(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MODE)
-                  || IsValidTIMP017D20MicrophoneLEVEL_LEVEL_LABEL(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_LABEL)
-                  || IsValidID(_TIMP017D20MicrophoneLEVEL.ID) || IsValidRmrLabel(_TIMP017D20MicrophoneLEVEL.RmrLabel);
+                  && IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MUTE(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MUTE)
+                  && IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MAX_GAIN)
+                  && IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MIN_GAIN)
+                  && IsValidTIMP017D20MicrophoneLEVEL_LEVEL_MODE(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_MODE)
+                  && IsValidTIMP017D20MicrophoneLEVEL_LEVEL_LABEL(_TIMP017D20MicrophoneLEVEL.TIMP017D20MicrophoneLEVEL_LEVEL_LABEL)
+                  && IsValidID(_TIMP017D20MicrophoneLEVEL.ID) && IsValidRmrLabel(_TIMP017D20MicrophoneLEVEL.RmrLabel);
         }
 
         public virtual void GetEPAConfigString(ref string configString)
