@@ -238,10 +238,10 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return (IsValidTIMP017D20MicrophoneUNIT_UNIT_MODEL(_TIMP017D20MicrophoneUNIT.TIMP017D20MicrophoneUNIT_UNIT_MODEL) || 
-                IsValidTIMP017D20MicrophoneUNIT_UNIT_SN(_TIMP017D20MicrophoneUNIT.TIMP017D20MicrophoneUNIT_UNIT_SN) || 
-                IsValidTIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER(_TIMP017D20MicrophoneUNIT.TIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER) || 
-                IsValidID(_TIMP017D20MicrophoneUNIT.ID) || 
+            return (IsValidTIMP017D20MicrophoneUNIT_UNIT_MODEL(_TIMP017D20MicrophoneUNIT.TIMP017D20MicrophoneUNIT_UNIT_MODEL) && 
+                IsValidTIMP017D20MicrophoneUNIT_UNIT_SN(_TIMP017D20MicrophoneUNIT.TIMP017D20MicrophoneUNIT_UNIT_SN) && 
+                IsValidTIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER(_TIMP017D20MicrophoneUNIT.TIMP017D20MicrophoneUNIT_UNIT_PCB_NUMBER) && 
+                IsValidID(_TIMP017D20MicrophoneUNIT.ID) && 
                 IsValidRmrLabel(_TIMP017D20MicrophoneUNIT.RmrLabel));
         }
 
