@@ -168,8 +168,8 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return (IsValidTIMP017D20MicrophoneVERSION_VERSION_APP_TX(_TIMP017D20MicrophoneVERSION.TIMP017D20MicrophoneVERSION_VERSION_APP_TX) || 
-                IsValidID(_TIMP017D20MicrophoneVERSION.ID) || 
+            return (IsValidTIMP017D20MicrophoneVERSION_VERSION_APP_TX(_TIMP017D20MicrophoneVERSION.TIMP017D20MicrophoneVERSION_VERSION_APP_TX) && 
+                IsValidID(_TIMP017D20MicrophoneVERSION.ID) && 
                 IsValidRmrLabel(_TIMP017D20MicrophoneVERSION.RmrLabel));
         }
 
