@@ -300,11 +300,11 @@ namespace ZenteZo
     
     public virtual bool IsValid ()
     {
-      return  (IsValidTIMP017D20Microphone_ExpUNIT_UNIT_MODEL (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_MODEL) ||
-        IsValidTIMP017D20Microphone_ExpUNIT_UNIT_SN (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_SN) ||
-        IsValidTIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER) ||
-        IsValidTIMP017D20Microphone_ExpUNIT_UNIT_TEMP (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_TEMP) ||
-        IsValidID (_TIMP017D20Microphone_ExpUNIT.ID) ||
+      return  (IsValidTIMP017D20Microphone_ExpUNIT_UNIT_MODEL (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_MODEL) &&
+        IsValidTIMP017D20Microphone_ExpUNIT_UNIT_SN (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_SN) &&
+        IsValidTIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_PCB_NUMBER) &&
+        IsValidTIMP017D20Microphone_ExpUNIT_UNIT_TEMP (_TIMP017D20Microphone_ExpUNIT.TIMP017D20Microphone_ExpUNIT_UNIT_TEMP) &&
+        IsValidID (_TIMP017D20Microphone_ExpUNIT.ID) &&
         IsValidRmrLabel (_TIMP017D20Microphone_ExpUNIT.RmrLabel));
     }
     
