@@ -385,11 +385,11 @@ namespace ZenteZo
 		// This function will run IsValid on all the class properties
 		virtual public bool IsValid()
 		{
-			return (IsValidTIMP017MicrophoneAEC_AEC_ENABLE(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_ENABLE) ||
-				IsValidTIMP017MicrophoneAEC_AEC_NLP(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_NLP) ||
-				IsValidTIMP017MicrophoneAEC_AEC_PTT(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT) ||
-				IsValidTIMP017MicrophoneAEC_AEC_PTT_THR(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT_THR) ||
-				IsValidID(_TIMP017MicrophoneAEC.ID) ||
+			return (IsValidTIMP017MicrophoneAEC_AEC_ENABLE(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_ENABLE) &&
+				IsValidTIMP017MicrophoneAEC_AEC_NLP(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_NLP) &&
+				IsValidTIMP017MicrophoneAEC_AEC_PTT(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT) &&
+				IsValidTIMP017MicrophoneAEC_AEC_PTT_THR(_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT_THR) &&
+				IsValidID(_TIMP017MicrophoneAEC.ID) &&
 				IsValidRmrLabel(_TIMP017MicrophoneAEC.RmrLabel));
 		}
 
