@@ -567,16 +567,16 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
 
-            bool isValid = false;
-            isValid = isValid || IsValidTIMP017MicrophoneFILTER_1_FILTER_1_TYPE(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_TYPE);
-            isValid = isValid || IsValidTIMP017MicrophoneFILTER_1_FILTER_1_FCY(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_FCY);
-            isValid = isValid || IsValidTIMP017MicrophoneFILTER_1_FILTER_1_GAIN(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_GAIN);
-            isValid = isValid || IsValidTIMP017MicrophoneFILTER_1_FILTER_1_SLOPE(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE);
-            isValid = isValid || IsValidTIMP017MicrophoneFILTER_1_FILTER_1_SFT(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_SFT);
-            isValid = isValid || IsValidTIMP017MicrophoneFILTER_1_FILTER_1_BW(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_BW);
-            isValid = isValid || IsValidTIMP017MicrophoneFILTER_1_FILTER_1_ENABLE(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE);
-            isValid = isValid || IsValidID(_TIMP017MicrophoneFILTER_1.ID);
-            isValid = isValid || IsValidRmrLabel(_TIMP017MicrophoneFILTER_1.RmrLabel);
+            bool isValid = true;
+            isValid = isValid && IsValidTIMP017MicrophoneFILTER_1_FILTER_1_TYPE(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_TYPE);
+            isValid = isValid && IsValidTIMP017MicrophoneFILTER_1_FILTER_1_FCY(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_FCY);
+            isValid = isValid && IsValidTIMP017MicrophoneFILTER_1_FILTER_1_GAIN(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_GAIN);
+            isValid = isValid && IsValidTIMP017MicrophoneFILTER_1_FILTER_1_SLOPE(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_SLOPE);
+            isValid = isValid && IsValidTIMP017MicrophoneFILTER_1_FILTER_1_SFT(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_SFT);
+            isValid = isValid && IsValidTIMP017MicrophoneFILTER_1_FILTER_1_BW(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_BW);
+            isValid = isValid && IsValidTIMP017MicrophoneFILTER_1_FILTER_1_ENABLE(_TIMP017MicrophoneFILTER_1.TIMP017MicrophoneFILTER_1_FILTER_1_ENABLE);
+            isValid = isValid && IsValidID(_TIMP017MicrophoneFILTER_1.ID);
+            isValid = isValid && IsValidRmrLabel(_TIMP017MicrophoneFILTER_1.RmrLabel);
             return isValid;            
         }
 
