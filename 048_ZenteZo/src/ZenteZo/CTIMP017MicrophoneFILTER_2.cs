@@ -676,14 +676,14 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return
-                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_TYPE(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_TYPE) ||
-                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_FCY(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_FCY) ||
-                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_GAIN(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_GAIN) ||
-                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_SLOPE(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE) ||
-                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_SFT(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_SFT) ||
-                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_BW(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_BW) ||
-                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_ENABLE(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE) ||
-                IsValidID(_TIMP017MicrophoneFILTER_2.ID) ||
+                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_TYPE(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_TYPE) &&
+                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_FCY(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_FCY) &&
+                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_GAIN(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_GAIN) &&
+                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_SLOPE(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_SLOPE) &&
+                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_SFT(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_SFT) &&
+                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_BW(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_BW) &&
+                IsValidTIMP017MicrophoneFILTER_2_FILTER_2_ENABLE(_TIMP017MicrophoneFILTER_2.TIMP017MicrophoneFILTER_2_FILTER_2_ENABLE) &&
+                IsValidID(_TIMP017MicrophoneFILTER_2.ID) &&
                 IsValidRmrLabel(_TIMP017MicrophoneFILTER_2.RmrLabel);
         }
 
