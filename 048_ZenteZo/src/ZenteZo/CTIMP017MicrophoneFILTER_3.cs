@@ -477,16 +477,16 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return
-                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_TYPE(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE) || 
-                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_FCY(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_FCY) || 
-                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_GAIN(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_GAIN) || 
-                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_SLOPE(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE) || 
-                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_SFT(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SFT) || 
-                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_BW(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_BW) || 
-                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_ENABLE(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE) || 
-                IsValidID(_TIMP017MicrophoneFILTER_3.ID) || 
-                IsValidRmrLabel(_TIMP017MicrophoneFILTER_3.RmrLabel) || 
-                false;
+                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_TYPE(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_TYPE) && 
+                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_FCY(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_FCY) && 
+                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_GAIN(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_GAIN) && 
+                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_SLOPE(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SLOPE) && 
+                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_SFT(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_SFT) && 
+                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_BW(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_BW) && 
+                IsValidTIMP017MicrophoneFILTER_3_FILTER_3_ENABLE(_TIMP017MicrophoneFILTER_3.TIMP017MicrophoneFILTER_3_FILTER_3_ENABLE) && 
+                IsValidID(_TIMP017MicrophoneFILTER_3.ID) && 
+                IsValidRmrLabel(_TIMP017MicrophoneFILTER_3.RmrLabel) && 
+                true;
         }
 
         public virtual void GetEPAConfigString(ref string configString)
