@@ -406,14 +406,14 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return
-             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_TYPE(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_TYPE)||
-             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_FCY(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_FCY)||
-             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_GAIN(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_GAIN)||
-             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_SLOPE(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE)||
-             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_SFT(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_SFT)||
-             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_BW(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_BW)||
-             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_ENABLE(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE)||
-             IsValidID(_TIMP017MicrophoneFILTER_4.ID)||
+             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_TYPE(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_TYPE)&&
+             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_FCY(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_FCY)&&
+             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_GAIN(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_GAIN)&&
+             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_SLOPE(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_SLOPE)&&
+             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_SFT(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_SFT)&&
+             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_BW(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_BW)&&
+             IsValidTIMP017MicrophoneFILTER_4_FILTER_4_ENABLE(_TIMP017MicrophoneFILTER_4.TIMP017MicrophoneFILTER_4_FILTER_4_ENABLE)&&
+             IsValidID(_TIMP017MicrophoneFILTER_4.ID)&&
              IsValidRmrLabel(_TIMP017MicrophoneFILTER_4.RmrLabel);
         }
 
