@@ -568,14 +568,14 @@ namespace ZenteZo
 
         public virtual bool IsValid() 
         {
-            return IsValidTIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE)||
-                   IsValidTIMP017MicrophoneLEVEL_LEVEL_MUTE(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_MUTE)||
-                   IsValidTIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR)||
-                   IsValidTIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE)||
-                   IsValidTIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN)||
-                   IsValidTIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN)||
-                   IsValidTIMP017MicrophoneLEVEL_LEVEL_DIG_SRC(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC)||
-                   IsValidID(_TIMP017MicrophoneLEVEL.ID)||
+            return IsValidTIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_GAIN_FINE)&&
+                   IsValidTIMP017MicrophoneLEVEL_LEVEL_MUTE(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_MUTE)&&
+                   IsValidTIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_PHAN_PWR)&&
+                   IsValidTIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_GAIN_COARSE)&&
+                   IsValidTIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_MAX_GAIN)&&
+                   IsValidTIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_MIN_GAIN)&&
+                   IsValidTIMP017MicrophoneLEVEL_LEVEL_DIG_SRC(_TIMP017MicrophoneLEVEL.TIMP017MicrophoneLEVEL_LEVEL_DIG_SRC)&&
+                   IsValidID(_TIMP017MicrophoneLEVEL.ID)&&
                    IsValidRmrLabel(_TIMP017MicrophoneLEVEL.RmrLabel);
         }
 
