@@ -289,9 +289,9 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return (
-                    IsValidDRAVETRO017MicrophoneNC_NC_ENABLE(_DRAVETRO017MicrophoneNC.DRAVETRO017MicrophoneNC_NC_ENABLE) == true ||
-                    IsValidDRAVETRO017MicrophoneNC_NC_DEPTH(_DRAVETRO017MicrophoneNC.DRAVETRO017MicrophoneNC_NC_DEPTH) == true ||
-                    IsValidID(_DRAVETRO017MicrophoneNC.ID) == true ||
+                    IsValidDRAVETRO017MicrophoneNC_NC_ENABLE(_DRAVETRO017MicrophoneNC.DRAVETRO017MicrophoneNC_NC_ENABLE) == true &&
+                    IsValidDRAVETRO017MicrophoneNC_NC_DEPTH(_DRAVETRO017MicrophoneNC.DRAVETRO017MicrophoneNC_NC_DEPTH) == true &&
+                    IsValidID(_DRAVETRO017MicrophoneNC.ID) == true &&
                     IsValidRmrLabel(_DRAVETRO017MicrophoneNC.RmrLabel) == true  );
         }
 
