@@ -351,14 +351,14 @@ namespace ZenteZo
         
         public virtual bool IsValid()
         {
-            return (IsValidTIMP017Output_LineFILTER_1_FILTER_1_TYPE(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_TYPE) ||
-                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_FCY(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_FCY) ||
-                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_GAIN(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN) ||
-                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_SLOPE(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE) ||
-                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_SFT(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT) ||
-                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_BW(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW) ||
-                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_ENABLE(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE) ||
-                    IsValidID(_TIMP017Output_LineFILTER_1.ID) ||
+            return (IsValidTIMP017Output_LineFILTER_1_FILTER_1_TYPE(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_TYPE) &&
+                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_FCY(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_FCY) &&
+                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_GAIN(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN) &&
+                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_SLOPE(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE) &&
+                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_SFT(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT) &&
+                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_BW(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW) &&
+                    IsValidTIMP017Output_LineFILTER_1_FILTER_1_ENABLE(_TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE) &&
+                    IsValidID(_TIMP017Output_LineFILTER_1.ID) &&
                     IsValidRmrLabel(_TIMP017Output_LineFILTER_1.RmrLabel)) ? true : false;
         }
         
