@@ -527,20 +527,20 @@ namespace ZenteZo
 			}
 			
 			/// <summary>
-			/// The checks are joined with ||, so the result is true as soon as any one field passes
+			/// The checks are joined with &&, so the result is true only when every field passes
 			/// its own check.
 			/// </summary>
 			public virtual bool IsValid()
 			{
 				return
-					IsValidTIMP017Output_LineFILTER_3_FILTER_3_TYPE(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_TYPE) ||
-					IsValidTIMP017Output_LineFILTER_3_FILTER_3_FCY(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_FCY) ||
-					IsValidTIMP017Output_LineFILTER_3_FILTER_3_GAIN(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_GAIN) ||
-					IsValidTIMP017Output_LineFILTER_3_FILTER_3_SLOPE(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_SLOPE) ||
-					IsValidTIMP017Output_LineFILTER_3_FILTER_3_SFT(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_SFT) ||
-					IsValidTIMP017Output_LineFILTER_3_FILTER_3_BW(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_BW) ||
-					IsValidTIMP017Output_LineFILTER_3_FILTER_3_ENABLE(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_ENABLE) ||
-					IsValidID(_TIMP017Output_LineFILTER_3.ID) ||
+					IsValidTIMP017Output_LineFILTER_3_FILTER_3_TYPE(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_TYPE) &&
+					IsValidTIMP017Output_LineFILTER_3_FILTER_3_FCY(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_FCY) &&
+					IsValidTIMP017Output_LineFILTER_3_FILTER_3_GAIN(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_GAIN) &&
+					IsValidTIMP017Output_LineFILTER_3_FILTER_3_SLOPE(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_SLOPE) &&
+					IsValidTIMP017Output_LineFILTER_3_FILTER_3_SFT(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_SFT) &&
+					IsValidTIMP017Output_LineFILTER_3_FILTER_3_BW(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_BW) &&
+					IsValidTIMP017Output_LineFILTER_3_FILTER_3_ENABLE(_TIMP017Output_LineFILTER_3.TIMP017Output_LineFILTER_3_FILTER_3_ENABLE) &&
+					IsValidID(_TIMP017Output_LineFILTER_3.ID) &&
 					IsValidRmrLabel(_TIMP017Output_LineFILTER_3.RmrLabel);
 			}
 			/// <summary>
