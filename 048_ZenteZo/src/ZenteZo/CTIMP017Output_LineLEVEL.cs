@@ -435,14 +435,14 @@ namespace ZenteZo
 	    }
         public virtual bool IsValid()
         {
-            return IsValidTIMP017Output_LineLEVEL_LEVEL_GAIN(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_GAIN) ||
-                IsValidTIMP017Output_LineLEVEL_LEVEL_MUTE(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MUTE) ||
-                IsValidTIMP017Output_LineLEVEL_LEVEL_POLARITY(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_POLARITY) ||
-                IsValidTIMP017Output_LineLEVEL_LEVEL_MICLINE(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MICLINE) ||
-                IsValidTIMP017Output_LineLEVEL_LEVEL_MAX_GAIN(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN) ||
-                IsValidTIMP017Output_LineLEVEL_LEVEL_MIN_GAIN(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN) ||
-                IsValidTIMP017Output_LineLEVEL_LEVEL_DIG_CPY(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_DIG_CPY) ||
-                IsValidID(_TIMP017Output_LineLEVEL.ID) ||
+            return IsValidTIMP017Output_LineLEVEL_LEVEL_GAIN(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_GAIN) &&
+                IsValidTIMP017Output_LineLEVEL_LEVEL_MUTE(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MUTE) &&
+                IsValidTIMP017Output_LineLEVEL_LEVEL_POLARITY(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_POLARITY) &&
+                IsValidTIMP017Output_LineLEVEL_LEVEL_MICLINE(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MICLINE) &&
+                IsValidTIMP017Output_LineLEVEL_LEVEL_MAX_GAIN(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MAX_GAIN) &&
+                IsValidTIMP017Output_LineLEVEL_LEVEL_MIN_GAIN(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_MIN_GAIN) &&
+                IsValidTIMP017Output_LineLEVEL_LEVEL_DIG_CPY(_TIMP017Output_LineLEVEL.TIMP017Output_LineLEVEL_LEVEL_DIG_CPY) &&
+                IsValidID(_TIMP017Output_LineLEVEL.ID) &&
                 IsValidRmrLabel(_TIMP017Output_LineLEVEL.RmrLabel);
         }
 
