@@ -518,12 +518,11 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Returns true as soon as any one field passes its check. It does not require every field
-        /// to pass.
+        /// Returns true only when every field passes its check.
         /// </summary>
         public virtual bool IsValid()
         {
-            return (IsValidTIMP017ProcessingFILTER_1_FILTER_1_TYPE(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_TYPE) || IsValidTIMP017ProcessingFILTER_1_FILTER_1_FCY(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_FCY) || IsValidTIMP017ProcessingFILTER_1_FILTER_1_GAIN(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_GAIN) || IsValidTIMP017ProcessingFILTER_1_FILTER_1_SLOPE(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_SLOPE) || IsValidTIMP017ProcessingFILTER_1_FILTER_1_SFT(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_SFT) || IsValidTIMP017ProcessingFILTER_1_FILTER_1_BW(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_BW) || IsValidTIMP017ProcessingFILTER_1_FILTER_1_ENABLE(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_ENABLE) || IsValidID(_TIMP017ProcessingFILTER_1.ID) || IsValidRmrLabel(_TIMP017ProcessingFILTER_1.RmrLabel));
+            return (IsValidTIMP017ProcessingFILTER_1_FILTER_1_TYPE(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_TYPE) && IsValidTIMP017ProcessingFILTER_1_FILTER_1_FCY(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_FCY) && IsValidTIMP017ProcessingFILTER_1_FILTER_1_GAIN(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_GAIN) && IsValidTIMP017ProcessingFILTER_1_FILTER_1_SLOPE(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_SLOPE) && IsValidTIMP017ProcessingFILTER_1_FILTER_1_SFT(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_SFT) && IsValidTIMP017ProcessingFILTER_1_FILTER_1_BW(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_BW) && IsValidTIMP017ProcessingFILTER_1_FILTER_1_ENABLE(_TIMP017ProcessingFILTER_1.TIMP017ProcessingFILTER_1_FILTER_1_ENABLE) && IsValidID(_TIMP017ProcessingFILTER_1.ID) && IsValidRmrLabel(_TIMP017ProcessingFILTER_1.RmrLabel));
         }
  
 		
