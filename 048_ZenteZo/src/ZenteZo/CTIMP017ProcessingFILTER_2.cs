@@ -373,14 +373,14 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return
-            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_TYPE(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_TYPE) ||
-            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_FCY(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_FCY) ||
-            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_GAIN(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_GAIN) ||
-            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SLOPE(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE) ||
-            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SFT(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SFT) ||
-            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_BW(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_BW) ||
-            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_ENABLE(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE) ||
-            this.IsValidID(_TIMP017ProcessingFILTER_2.ID) ||
+            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_TYPE(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_TYPE) &&
+            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_FCY(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_FCY) &&
+            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_GAIN(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_GAIN) &&
+            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SLOPE(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE) &&
+            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SFT(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SFT) &&
+            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_BW(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_BW) &&
+            this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_ENABLE(_TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE) &&
+            this.IsValidID(_TIMP017ProcessingFILTER_2.ID) &&
             this.IsValidRmrLabel(_TIMP017ProcessingFILTER_2.RmrLabel);
         }
         /// <summary>
