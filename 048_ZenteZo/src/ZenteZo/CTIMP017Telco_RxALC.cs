@@ -231,8 +231,8 @@ public class CTIMP017Telco_RxALC: INotifyPropertyChanged
 		public virtual Boolean IsValid ()
 		{
 			return IsValidTIMP017Telco_RxALC_ALC_ENABLE (_TIMP017Telco_RxALC.TIMP017Telco_RxALC_ALC_ENABLE)
-				|| IsValidID (_TIMP017Telco_RxALC.ID)
-				|| IsValidRmrLabel (_TIMP017Telco_RxALC.RmrLabel);
+				&& IsValidID (_TIMP017Telco_RxALC.ID)
+				&& IsValidRmrLabel (_TIMP017Telco_RxALC.RmrLabel);
 		}
 
 		public virtual void GetEPAConfigString (ref String configString)
