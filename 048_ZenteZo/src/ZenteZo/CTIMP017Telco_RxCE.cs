@@ -230,8 +230,8 @@ public class CTIMP017Telco_RxCE: INotifyPropertyChanged
 		public virtual Boolean IsValid ()
 		{
 			return IsValidTIMP017Telco_RxCE_CE_ENABLE (_TIMP017Telco_RxCE.TIMP017Telco_RxCE_CE_ENABLE)
-				|| IsValidID (_TIMP017Telco_RxCE.ID)
-				|| IsValidRmrLabel (_TIMP017Telco_RxCE.RmrLabel);
+				&& IsValidID (_TIMP017Telco_RxCE.ID)
+				&& IsValidRmrLabel (_TIMP017Telco_RxCE.RmrLabel);
 		}
 
 		public virtual void GetEPAConfigString (ref String configString)
