@@ -231,8 +231,8 @@ public class CTIMP017Telco_RxEC: INotifyPropertyChanged
 		public virtual Boolean IsValid ()
 		{
 			return IsValidTIMP017Telco_RxEC_EC_ENABLE (_TIMP017Telco_RxEC.TIMP017Telco_RxEC_EC_ENABLE)
-				|| IsValidID (_TIMP017Telco_RxEC.ID)
-				|| IsValidRmrLabel (_TIMP017Telco_RxEC.RmrLabel);
+				&& IsValidID (_TIMP017Telco_RxEC.ID)
+				&& IsValidRmrLabel (_TIMP017Telco_RxEC.RmrLabel);
 		}
 
 		public virtual void GetEPAConfigString (ref String configString)
