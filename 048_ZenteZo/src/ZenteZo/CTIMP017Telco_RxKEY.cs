@@ -382,14 +382,14 @@ namespace ZenteZo
         {
             return
                 IsValidTIMP017Telco_RxKEY_KEY_KEY_CALL(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_CALL)
-                || IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH)
-                || IsValidTIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL)
-                || IsValidTIMP017Telco_RxKEY_KEY_KEY_REDIAL(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_REDIAL)
-                || IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK)
-                || IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED)
-                || IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED)
-                || IsValidID(_TIMP017Telco_RxKEY.ID)
-                || IsValidRmrLabel(_TIMP017Telco_RxKEY.RmrLabel)
+                && IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH)
+                && IsValidTIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL)
+                && IsValidTIMP017Telco_RxKEY_KEY_KEY_REDIAL(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_REDIAL)
+                && IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK)
+                && IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED)
+                && IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED(_TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED)
+                && IsValidID(_TIMP017Telco_RxKEY.ID)
+                && IsValidRmrLabel(_TIMP017Telco_RxKEY.RmrLabel)
                 ;
         }
         public virtual void GetEPAConfigString(ref String configString)
