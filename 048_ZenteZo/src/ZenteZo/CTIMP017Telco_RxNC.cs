@@ -246,7 +246,7 @@ public class CTIMP017Telco_RxNC : INotifyPropertyChanged
   }
   public virtual bool IsValid()
   {
-    return IsValidTIMP017Telco_RxNC_NC_ENABLE(_TIMP017Telco_RxNC.TIMP017Telco_RxNC_NC_ENABLE) || IsValidTIMP017Telco_RxNC_NC_DEPTH(_TIMP017Telco_RxNC.TIMP017Telco_RxNC_NC_DEPTH) || IsValidID(_TIMP017Telco_RxNC.ID) || IsValidRmrLabel(_TIMP017Telco_RxNC.RmrLabel);
+    return IsValidTIMP017Telco_RxNC_NC_ENABLE(_TIMP017Telco_RxNC.TIMP017Telco_RxNC_NC_ENABLE) && IsValidTIMP017Telco_RxNC_NC_DEPTH(_TIMP017Telco_RxNC.TIMP017Telco_RxNC_NC_DEPTH) && IsValidID(_TIMP017Telco_RxNC.ID) && IsValidRmrLabel(_TIMP017Telco_RxNC.RmrLabel);
   }
   public virtual void GetEPAConfigString(ref string configString)
   {
