@@ -233,9 +233,9 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             bool result = IsValidTIMP017USB_ExpLOCATE_LOCATE_MODE(_TIMP017USB_ExpLOCATE.TIMP017USB_ExpLOCATE_LOCATE_MODE);
-            result = result || IsValidTIMP017USB_ExpLOCATE_LOCATE_TIMEOUT(_TIMP017USB_ExpLOCATE.TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT);
-            result = result || IsValidID(_TIMP017USB_ExpLOCATE.ID);
-            result = result || IsValidRmrLabel(_TIMP017USB_ExpLOCATE.RmrLabel);
+            result = result && IsValidTIMP017USB_ExpLOCATE_LOCATE_TIMEOUT(_TIMP017USB_ExpLOCATE.TIMP017USB_ExpLOCATE_LOCATE_TIMEOUT);
+            result = result && IsValidID(_TIMP017USB_ExpLOCATE.ID);
+            result = result && IsValidRmrLabel(_TIMP017USB_ExpLOCATE.RmrLabel);
             return result;
         }
 
