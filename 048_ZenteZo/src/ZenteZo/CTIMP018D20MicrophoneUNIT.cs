@@ -398,10 +398,10 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			
-			return ( IsValidTIMP018D20MicrophoneUNIT_UNIT_MODEL(_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_MODEL) )	||
-				( IsValidTIMP018D20MicrophoneUNIT_UNIT_SN(_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_SN) )	||
-				( IsValidTIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER(_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER) )	||
-				( IsValidID(_TIMP018D20MicrophoneUNIT.ID) )	||
+			return ( IsValidTIMP018D20MicrophoneUNIT_UNIT_MODEL(_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_MODEL) )	&&
+				( IsValidTIMP018D20MicrophoneUNIT_UNIT_SN(_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_SN) )	&&
+				( IsValidTIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER(_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER) )	&&
+				( IsValidID(_TIMP018D20MicrophoneUNIT.ID) )	&&
 				( IsValidRmrLabel(_TIMP018D20MicrophoneUNIT.RmrLabel) );
 		}
 
