@@ -272,8 +272,8 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			
-			return ( IsValidTIMP018D20MicrophoneVERSION_VERSION_APP_TX(_TIMP018D20MicrophoneVERSION.TIMP018D20MicrophoneVERSION_VERSION_APP_TX) )	||
-				( IsValidID(_TIMP018D20MicrophoneVERSION.ID) )	||
+			return ( IsValidTIMP018D20MicrophoneVERSION_VERSION_APP_TX(_TIMP018D20MicrophoneVERSION.TIMP018D20MicrophoneVERSION_VERSION_APP_TX) )	&&
+				( IsValidID(_TIMP018D20MicrophoneVERSION.ID) )	&&
 				( IsValidRmrLabel(_TIMP018D20MicrophoneVERSION.RmrLabel) );
 		}
 
