@@ -303,7 +303,7 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return this.IsValidTIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE(_TIMP018D20Microphone_ExpGPIO_OUT2.TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE) || this.IsValidTIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE(_TIMP018D20Microphone_ExpGPIO_OUT2.TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE) || this.IsValidID(_TIMP018D20Microphone_ExpGPIO_OUT2.ID) || this.IsValidRmrLabel(_TIMP018D20Microphone_ExpGPIO_OUT2.RmrLabel);
+            return this.IsValidTIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE(_TIMP018D20Microphone_ExpGPIO_OUT2.TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE) && this.IsValidTIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE(_TIMP018D20Microphone_ExpGPIO_OUT2.TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE) && this.IsValidID(_TIMP018D20Microphone_ExpGPIO_OUT2.ID) && this.IsValidRmrLabel(_TIMP018D20Microphone_ExpGPIO_OUT2.RmrLabel);
         }
 
         public virtual void GetEPAConfigString(ref string configString)
