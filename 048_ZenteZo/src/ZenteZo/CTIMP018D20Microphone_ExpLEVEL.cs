@@ -284,7 +284,7 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return this.IsValidTIMP018D20Microphone_ExpLEVEL_LEVEL_LED(_TIMP018D20Microphone_ExpLEVEL.TIMP018D20Microphone_ExpLEVEL_LEVEL_LED) || this.IsValidTIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL(_TIMP018D20Microphone_ExpLEVEL.TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL) || this.IsValidID(_TIMP018D20Microphone_ExpLEVEL.ID) || this.IsValidRmrLabel(_TIMP018D20Microphone_ExpLEVEL.RmrLabel);
+            return this.IsValidTIMP018D20Microphone_ExpLEVEL_LEVEL_LED(_TIMP018D20Microphone_ExpLEVEL.TIMP018D20Microphone_ExpLEVEL_LEVEL_LED) && this.IsValidTIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL(_TIMP018D20Microphone_ExpLEVEL.TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL) && this.IsValidID(_TIMP018D20Microphone_ExpLEVEL.ID) && this.IsValidRmrLabel(_TIMP018D20Microphone_ExpLEVEL.RmrLabel);
         }
 
         public virtual void GetEPAConfigString(ref string configString)
