@@ -380,11 +380,11 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            return IsValidTIMP018D20Microphone_ExpUNIT_UNIT_MODEL(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_MODEL) ||
-                IsValidTIMP018D20Microphone_ExpUNIT_UNIT_SN(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_SN) ||
-                IsValidTIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER) ||
-                IsValidTIMP018D20Microphone_ExpUNIT_UNIT_TEMP(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_TEMP) ||
-                IsValidID(_TIMP018D20Microphone_ExpUNIT.ID) ||
+            return IsValidTIMP018D20Microphone_ExpUNIT_UNIT_MODEL(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_MODEL) &&
+                IsValidTIMP018D20Microphone_ExpUNIT_UNIT_SN(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_SN) &&
+                IsValidTIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_PCB_NUMBER) &&
+                IsValidTIMP018D20Microphone_ExpUNIT_UNIT_TEMP(_TIMP018D20Microphone_ExpUNIT.TIMP018D20Microphone_ExpUNIT_UNIT_TEMP) &&
+                IsValidID(_TIMP018D20Microphone_ExpUNIT.ID) &&
                 IsValidRmrLabel(_TIMP018D20Microphone_ExpUNIT.RmrLabel);
         }
 
