@@ -182,7 +182,7 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			return 
-				IsValidID(_TIMP018Fader.ID) ||
+				IsValidID(_TIMP018Fader.ID) &&
 				IsValidRmrLabel(_TIMP018Fader.RmrLabel);
 		}
 
