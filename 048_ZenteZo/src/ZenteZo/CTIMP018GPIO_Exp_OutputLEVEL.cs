@@ -160,9 +160,9 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			return
-			IsValidTIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL(_TIMP018GPIO_Exp_OutputLEVEL.TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL) ||
+			IsValidTIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL(_TIMP018GPIO_Exp_OutputLEVEL.TIMP018GPIO_Exp_OutputLEVEL_LEVEL_LABEL) &&
 
-			IsValidID(_TIMP018GPIO_Exp_OutputLEVEL.ID) ||
+			IsValidID(_TIMP018GPIO_Exp_OutputLEVEL.ID) &&
 
 			IsValidRmrLabel(_TIMP018GPIO_Exp_OutputLEVEL.RmrLabel);
 		}
