@@ -159,9 +159,9 @@ namespace ZenteZo
 		public virtual bool IsValid()
 		{
 			return
-			IsValidTIMP018GPIO_Exp_OutputPIN_PIN_STATE(_TIMP018GPIO_Exp_OutputPIN.TIMP018GPIO_Exp_OutputPIN_PIN_STATE) ||
+			IsValidTIMP018GPIO_Exp_OutputPIN_PIN_STATE(_TIMP018GPIO_Exp_OutputPIN.TIMP018GPIO_Exp_OutputPIN_PIN_STATE) &&
 
-			IsValidID(_TIMP018GPIO_Exp_OutputPIN.ID) ||
+			IsValidID(_TIMP018GPIO_Exp_OutputPIN.ID) &&
 
 			IsValidRmrLabel(_TIMP018GPIO_Exp_OutputPIN.RmrLabel);
 		}
