@@ -391,14 +391,14 @@ namespace ZenteZo
         // Generic validation based on attributes
         public virtual bool IsValid()
         {
-            return IsValidTIMP018Output_LineFILTER_1_FILTER_1_TYPE (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_TYPE) || 
-                IsValidTIMP018Output_LineFILTER_1_FILTER_1_FCY (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_FCY) || 
-                IsValidTIMP018Output_LineFILTER_1_FILTER_1_GAIN (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_GAIN) || 
-                IsValidTIMP018Output_LineFILTER_1_FILTER_1_SLOPE (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_SLOPE) || 
-                IsValidTIMP018Output_LineFILTER_1_FILTER_1_SFT (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_SFT) || 
-                IsValidTIMP018Output_LineFILTER_1_FILTER_1_BW (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_BW) || 
-                IsValidTIMP018Output_LineFILTER_1_FILTER_1_ENABLE (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_ENABLE) || 
-                IsValidID (_TIMP018Output_LineFILTER_1.ID) || 
+            return IsValidTIMP018Output_LineFILTER_1_FILTER_1_TYPE (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_TYPE) && 
+                IsValidTIMP018Output_LineFILTER_1_FILTER_1_FCY (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_FCY) && 
+                IsValidTIMP018Output_LineFILTER_1_FILTER_1_GAIN (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_GAIN) && 
+                IsValidTIMP018Output_LineFILTER_1_FILTER_1_SLOPE (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_SLOPE) && 
+                IsValidTIMP018Output_LineFILTER_1_FILTER_1_SFT (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_SFT) && 
+                IsValidTIMP018Output_LineFILTER_1_FILTER_1_BW (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_BW) && 
+                IsValidTIMP018Output_LineFILTER_1_FILTER_1_ENABLE (_TIMP018Output_LineFILTER_1.TIMP018Output_LineFILTER_1_FILTER_1_ENABLE) && 
+                IsValidID (_TIMP018Output_LineFILTER_1.ID) && 
                 IsValidRmrLabel (_TIMP018Output_LineFILTER_1.RmrLabel);
         } // End IsValid
         #endregion
