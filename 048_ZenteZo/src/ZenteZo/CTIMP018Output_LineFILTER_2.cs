@@ -439,14 +439,14 @@ namespace ZenteZo
         {
             return 
                     this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_TYPE( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_TYPE )
-                || this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_FCY( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_FCY )
-                || this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_GAIN( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_GAIN )
-                || this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_SLOPE( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_SLOPE )
-                || this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_SFT( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_SFT )
-                || this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_BW( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_BW )
-                || this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_ENABLE( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_ENABLE )
-                || this.IsValidID( this._TIMP018Output_LineFILTER_2.ID )
-                || this.IsValidRmrLabel( this._TIMP018Output_LineFILTER_2.RmrLabel )
+                && this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_FCY( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_FCY )
+                && this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_GAIN( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_GAIN )
+                && this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_SLOPE( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_SLOPE )
+                && this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_SFT( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_SFT )
+                && this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_BW( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_BW )
+                && this.IsValidTIMP018Output_LineFILTER_2_FILTER_2_ENABLE( this._TIMP018Output_LineFILTER_2.TIMP018Output_LineFILTER_2_FILTER_2_ENABLE )
+                && this.IsValidID( this._TIMP018Output_LineFILTER_2.ID )
+                && this.IsValidRmrLabel( this._TIMP018Output_LineFILTER_2.RmrLabel )
 				;
         }
 
