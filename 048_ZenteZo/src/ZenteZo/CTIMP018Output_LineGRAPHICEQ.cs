@@ -502,18 +502,18 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9) == true
-                    || IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10) == true
-                    || IsValidID(_TIMP018Output_LineGRAPHICEQ.ID) == true
-                    || IsValidRmrLabel(_TIMP018Output_LineGRAPHICEQ.RmrLabel) == true;
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9) == true
+                    && IsValidTIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10(_TIMP018Output_LineGRAPHICEQ.TIMP018Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10) == true
+                    && IsValidID(_TIMP018Output_LineGRAPHICEQ.ID) == true
+                    && IsValidRmrLabel(_TIMP018Output_LineGRAPHICEQ.RmrLabel) == true;
         }
         /// <summary>
         /// Gets the configuration string that configures all properties of the Line GRAPHICEQ EPA Output
