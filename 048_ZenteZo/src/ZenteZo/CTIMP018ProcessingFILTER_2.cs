@@ -538,14 +538,14 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return (
-                IsValidTIMP018ProcessingFILTER_2_FILTER_2_TYPE(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_TYPE) ||
-                IsValidTIMP018ProcessingFILTER_2_FILTER_2_FCY(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_FCY) ||
-                IsValidTIMP018ProcessingFILTER_2_FILTER_2_GAIN(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_GAIN) ||
-                IsValidTIMP018ProcessingFILTER_2_FILTER_2_SLOPE(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_SLOPE) ||
-                IsValidTIMP018ProcessingFILTER_2_FILTER_2_SFT(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_SFT) ||
-                IsValidTIMP018ProcessingFILTER_2_FILTER_2_BW(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_BW) ||
-                IsValidTIMP018ProcessingFILTER_2_FILTER_2_ENABLE(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_ENABLE) ||
-                IsValidID(_TIMP018ProcessingFILTER_2.ID) ||
+                IsValidTIMP018ProcessingFILTER_2_FILTER_2_TYPE(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_TYPE) &&
+                IsValidTIMP018ProcessingFILTER_2_FILTER_2_FCY(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_FCY) &&
+                IsValidTIMP018ProcessingFILTER_2_FILTER_2_GAIN(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_GAIN) &&
+                IsValidTIMP018ProcessingFILTER_2_FILTER_2_SLOPE(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_SLOPE) &&
+                IsValidTIMP018ProcessingFILTER_2_FILTER_2_SFT(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_SFT) &&
+                IsValidTIMP018ProcessingFILTER_2_FILTER_2_BW(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_BW) &&
+                IsValidTIMP018ProcessingFILTER_2_FILTER_2_ENABLE(_TIMP018ProcessingFILTER_2.TIMP018ProcessingFILTER_2_FILTER_2_ENABLE) &&
+                IsValidID(_TIMP018ProcessingFILTER_2.ID) &&
                 IsValidRmrLabel(_TIMP018ProcessingFILTER_2.RmrLabel));
         }
 
