@@ -475,20 +475,20 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             return (IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE(_TIMP018SRMicrophoneFILTER_2.
-                TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE) ||
+                TIMP018SRMicrophoneFILTER_2_FILTER_2_TYPE) &&
                     IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_FCY(_TIMP018SRMicrophoneFILTER_2.
-                        TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY) ||
+                        TIMP018SRMicrophoneFILTER_2_FILTER_2_FCY) &&
                     IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN(_TIMP018SRMicrophoneFILTER_2.
-                        TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN) ||
+                        TIMP018SRMicrophoneFILTER_2_FILTER_2_GAIN) &&
                     IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE(_TIMP018SRMicrophoneFILTER_2.
-                        TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE) ||
+                        TIMP018SRMicrophoneFILTER_2_FILTER_2_SLOPE) &&
                     IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_SFT(_TIMP018SRMicrophoneFILTER_2.
-                        TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT) ||
+                        TIMP018SRMicrophoneFILTER_2_FILTER_2_SFT) &&
                     IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_BW(_TIMP018SRMicrophoneFILTER_2.
-                        TIMP018SRMicrophoneFILTER_2_FILTER_2_BW) ||
+                        TIMP018SRMicrophoneFILTER_2_FILTER_2_BW) &&
                     IsValidTIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE(_TIMP018SRMicrophoneFILTER_2.
-                        TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE) ||
-                    IsValidID(_TIMP018SRMicrophoneFILTER_2.ID) ||
+                        TIMP018SRMicrophoneFILTER_2_FILTER_2_ENABLE) &&
+                    IsValidID(_TIMP018SRMicrophoneFILTER_2.ID) &&
                     IsValidRmrLabel(_TIMP018SRMicrophoneFILTER_2.RmrLabel));
         }
 
