@@ -330,16 +330,16 @@ namespace ZenteZo {
 			return 
 			
 			IsValidTIMP018USB_ExpUNIT_UNIT_MODEL(_TIMP018USB_ExpUNIT.TIMP018USB_ExpUNIT_UNIT_MODEL) 
- 			 || 
+ 			 && 
 			
 			IsValidTIMP018USB_ExpUNIT_UNIT_SN(_TIMP018USB_ExpUNIT.TIMP018USB_ExpUNIT_UNIT_SN) 
- 			 || 
+ 			 && 
 			
 			IsValidTIMP018USB_ExpUNIT_UNIT_PCB_NUMBER(_TIMP018USB_ExpUNIT.TIMP018USB_ExpUNIT_UNIT_PCB_NUMBER) 
- 			 || 
+ 			 && 
 			
 			IsValidID(_TIMP018USB_ExpUNIT.ID) 
-			 || 
+			 && 
 			
 			IsValidRmrLabel(_TIMP018USB_ExpUNIT.RmrLabel) 
 			
