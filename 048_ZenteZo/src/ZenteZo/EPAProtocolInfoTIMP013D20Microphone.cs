@@ -370,10 +370,10 @@ public  string RmrLabel;
         public virtual Boolean IsValid()
         {
             return
-                this.IsValidTIMP013D20MicrophoneUNIT_UNIT_MODEL(_TIMP013D20MicrophoneUNIT.TIMP013D20MicrophoneUNIT_UNIT_MODEL)||
-                this.IsValidTIMP013D20MicrophoneUNIT_UNIT_SN(_TIMP013D20MicrophoneUNIT.TIMP013D20MicrophoneUNIT_UNIT_SN)||
-                this.IsValidTIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER(_TIMP013D20MicrophoneUNIT.TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER)||
-                this.IsValidID(_TIMP013D20MicrophoneUNIT.ID)||
+                this.IsValidTIMP013D20MicrophoneUNIT_UNIT_MODEL(_TIMP013D20MicrophoneUNIT.TIMP013D20MicrophoneUNIT_UNIT_MODEL)&&
+                this.IsValidTIMP013D20MicrophoneUNIT_UNIT_SN(_TIMP013D20MicrophoneUNIT.TIMP013D20MicrophoneUNIT_UNIT_SN)&&
+                this.IsValidTIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER(_TIMP013D20MicrophoneUNIT.TIMP013D20MicrophoneUNIT_UNIT_PCB_NUMBER)&&
+                this.IsValidID(_TIMP013D20MicrophoneUNIT.ID)&&
                 this.IsValidRmrLabel(_TIMP013D20MicrophoneUNIT.RmrLabel);
         }
     
@@ -755,8 +755,8 @@ public  string RmrLabel;
         public virtual Boolean IsValid()
         {
             return
-                this.IsValidVERSION_APP_TX(_TIMP013D20MicrophoneVERSION.VERSION_APP_TX)||
-                this.IsValidID(_TIMP013D20MicrophoneVERSION.ID)||
+                this.IsValidVERSION_APP_TX(_TIMP013D20MicrophoneVERSION.VERSION_APP_TX)&&
+                this.IsValidID(_TIMP013D20MicrophoneVERSION.ID)&&
                 this.IsValidRmrLabel(_TIMP013D20MicrophoneVERSION.RmrLabel);
         }
     
