@@ -637,16 +637,16 @@ public class CTIMP017Telco_RxKEY : INotifyPropertyChanged
 
 	public virtual bool IsValid()
 	{
-		// The checks are joined with ||, so this returns true as soon as any one field passes its
-		// own check, not only when every field passes.
-		return this.IsValidTIMP017Telco_RxKEY_KEY_KEY_CALL(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_CALL) || 
-			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH) || 
-			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL) || 
-			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_REDIAL(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_REDIAL) || 
-			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK) || 
-			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED) || 
-			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED) || 
-			this.IsValidID(this._TIMP017Telco_RxKEY.ID) || 
+		// The checks are joined with &&, so this returns true only when every field passes its
+		// own check.
+		return this.IsValidTIMP017Telco_RxKEY_KEY_KEY_CALL(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_CALL) && 
+			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK_FLASH) && 
+			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_SPEED_DIAL) && 
+			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_REDIAL(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_REDIAL) && 
+			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_HOOK(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_HOOK) && 
+			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_PRESSED) && 
+			this.IsValidTIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED(this._TIMP017Telco_RxKEY.TIMP017Telco_RxKEY_KEY_KEY_DIGIT_RELEASED) && 
+			this.IsValidID(this._TIMP017Telco_RxKEY.ID) && 
 			this.IsValidRmrLabel(this._TIMP017Telco_RxKEY.RmrLabel);
 	}
 	
