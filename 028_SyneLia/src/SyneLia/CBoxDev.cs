@@ -396,11 +396,11 @@ namespace SyneLia
 		}
 		public override int GetHashCode() { return ID.GetHashCode(); }
 		/// <summary>
-		/// True when either check passes, not only when both do.
+		/// True only when both checks pass.
 		/// </summary>
 		public virtual bool IsValid()
 		{
-			return IsValidID(_BoxDev.ID) ||
+			return IsValidID(_BoxDev.ID) &&
 				IsValidRmrLabel(_BoxDev.RmrLabel);
 		}
         /// <summary>
