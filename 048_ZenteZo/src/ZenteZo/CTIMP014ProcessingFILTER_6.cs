@@ -267,12 +267,12 @@ namespace ZenteZo
 			return ID.GetHashCode();
 		}
 		/// <summary>
-		/// Individual checks are joined with ||, so the result is true as soon as any single field
+		/// Individual checks are joined with &&, so the result is true only when every field
 		/// passes its check.
 		/// </summary>
 		public virtual bool IsValid()
 		{
-			return ((((((((IsValidTIMP014ProcessingFILTER_6_FILTER_6_TYPE(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_TYPE) || IsValidTIMP014ProcessingFILTER_6_FILTER_6_FCY(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_FCY)) || IsValidTIMP014ProcessingFILTER_6_FILTER_6_GAIN(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_GAIN)) || IsValidTIMP014ProcessingFILTER_6_FILTER_6_SLOPE(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_SLOPE)) || IsValidTIMP014ProcessingFILTER_6_FILTER_6_SFT(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_SFT)) || IsValidTIMP014ProcessingFILTER_6_FILTER_6_BW(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_BW)) || IsValidTIMP014ProcessingFILTER_6_FILTER_6_ENABLE(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_ENABLE)) || IsValidID(this._TIMP014ProcessingFILTER_6.Id)) || IsValidRmrLabel(this._TIMP014ProcessingFILTER_6.RmrLabel));
+			return ((((((((IsValidTIMP014ProcessingFILTER_6_FILTER_6_TYPE(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_TYPE) && IsValidTIMP014ProcessingFILTER_6_FILTER_6_FCY(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_FCY)) && IsValidTIMP014ProcessingFILTER_6_FILTER_6_GAIN(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_GAIN)) && IsValidTIMP014ProcessingFILTER_6_FILTER_6_SLOPE(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_SLOPE)) && IsValidTIMP014ProcessingFILTER_6_FILTER_6_SFT(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_SFT)) && IsValidTIMP014ProcessingFILTER_6_FILTER_6_BW(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_BW)) && IsValidTIMP014ProcessingFILTER_6_FILTER_6_ENABLE(this._TIMP014ProcessingFILTER_6.TIMP014ProcessingFILTER_6_FILTER_6_ENABLE)) && IsValidID(this._TIMP014ProcessingFILTER_6.Id)) && IsValidRmrLabel(this._TIMP014ProcessingFILTER_6.RmrLabel));
 		}
 		/// <summary>
 		/// Appends one line per parameter to the caller's string. With ID 5 and TYPE 0, the first
