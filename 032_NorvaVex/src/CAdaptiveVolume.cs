@@ -477,7 +477,7 @@ namespace NorvaVex
         // This will return the HashCode of the object
         override public int GetHashCode() 
         {
-            return base.GetHashCode();
+            return _AdaptiveVolume.ID.GetHashCode();
         }
 
         // This will check whether the data is valid
