@@ -584,24 +584,24 @@ namespace NorvaVex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Compressor.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return ( 
-		IsValidCompressorRatio(_Compressor.CompressorRatio) ||
-		IsValidRelease(_Compressor.Release) ||
-		IsValidDelayTime(_Compressor.DelayTime) ||
-		IsValidID(_Compressor.ID) ||
-		IsValidCompressorGroup(_Compressor.CompressorGroup) ||
-		IsValidFutureData(_Compressor.FutureData) ||
-		IsValidFutureDataLength(_Compressor.FutureDataLength) ||
-		IsValidEnable(_Compressor.Enable) ||
-		IsValidGain(_Compressor.Gain) ||
-		IsValidThreshold(_Compressor.Threshold) ||
-		IsValidGateRatio(_Compressor.GateRatio) ||
-		IsValidAttack(_Compressor.Attack) ||
+		IsValidCompressorRatio(_Compressor.CompressorRatio) &&
+		IsValidRelease(_Compressor.Release) &&
+		IsValidDelayTime(_Compressor.DelayTime) &&
+		IsValidID(_Compressor.ID) &&
+		IsValidCompressorGroup(_Compressor.CompressorGroup) &&
+		IsValidFutureData(_Compressor.FutureData) &&
+		IsValidFutureDataLength(_Compressor.FutureDataLength) &&
+		IsValidEnable(_Compressor.Enable) &&
+		IsValidGain(_Compressor.Gain) &&
+		IsValidThreshold(_Compressor.Threshold) &&
+		IsValidGateRatio(_Compressor.GateRatio) &&
+		IsValidAttack(_Compressor.Attack) &&
 		IsValidDelayEnable(_Compressor.DelayEnable));
         }
 
