@@ -1165,10 +1165,10 @@ namespace NorvaVex
             return equals;
         }
 
-        /* Uses the default Object hash code. */
+        /* Uses the ID, which Equals compares. */
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._Crosspoint.ID.GetHashCode();
         }
 
         /* implemented by Object and Packet classes to ensure the values are inside the required ranges */
@@ -1417,9 +1417,6 @@ namespace NorvaVex
         
         public virtual Boolean SetLocalObject(CLocationID locationid, Object obj)
         {
-            // Nodes are matched by reference, not by value. The path must be built from the same
-            // CIDNode instances as this object's LocationID, and an equal but separately built
-            // path does not match.
             Boolean success = false;
             CLocationID currentLocationID = this.LocationID;
             if (currentLocationID.Count <= locationid.Count)
@@ -1428,7 +1425,7 @@ namespace NorvaVex
                 for (UInt16 i = 0; i < currentLocationID.Count; i++)
                 {
                     // this is so we don't have to check all the values in the ID
-                    if ((Object)currentLocationID.IDNode[i] != (Object)locationid.IDNode[i])
+                    if (!currentLocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         locationIDsMatch = false;
                         break;
