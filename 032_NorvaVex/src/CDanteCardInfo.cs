@@ -1210,7 +1210,7 @@ namespace NorvaVex
 
 		public override Int32 GetHashCode() 
 		{
-        		return base.GetHashCode();
+        		return _DanteCardInfo.ID.GetHashCode();
         	}
 
 		//As per the compiler recommendation to have a toString() if you use Equals().
@@ -1466,7 +1466,7 @@ namespace NorvaVex
 				bool ContinueCheckingIDs = true;
 				for(ushort i = 0; i < ThisLocationID.Count; i++)
 				{
-					if(ThisLocationID.IDNode[i] != locationid.IDNode[i]) //The objects are the same or the user's default id is more inclusive 
+					if(!ThisLocationID.IDNode[i].Equals(locationid.IDNode[i])) //The objects are the same or the user's default id is more inclusive 
 					{
 						ContinueCheckingIDs = false;
 						break;
