@@ -190,7 +190,7 @@ namespace NorvaVex
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DeleteFiles.ID.GetHashCode();
         }
 
         /// <summary>
@@ -198,10 +198,10 @@ namespace NorvaVex
         /// </summary>
         virtual public bool IsValid()
         {
-            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) ||
-                IsValidID(_DeleteFiles.ID) ||
-                IsValidCommandType(_DeleteFiles.CommandType) ||
-                IsValidMessage(_DeleteFiles.Message) ||
+            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) &&
+                IsValidID(_DeleteFiles.ID) &&
+                IsValidCommandType(_DeleteFiles.CommandType) &&
+                IsValidMessage(_DeleteFiles.Message) &&
                 IsValidFileName(_DeleteFiles.FileName)
                 );
         }
