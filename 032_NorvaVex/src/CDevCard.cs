@@ -817,7 +817,7 @@ namespace NorvaVex
 
         public override Int32 GetHashCode()
         {
-            return base.GetHashCode();
+            return _DevCard.ID.GetHashCode();
         }
 
         public virtual Boolean IsValid()
