@@ -219,7 +219,7 @@ namespace NorvaVex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DevicePoolResource.ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
