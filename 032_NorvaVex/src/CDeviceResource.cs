@@ -608,7 +608,7 @@ namespace NorvaVex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._DeviceResource.ID.GetHashCode();
         }
         
         /// <summary>
@@ -626,18 +626,18 @@ namespace NorvaVex
     
         public virtual bool IsValid()
         {
-            // Currently returns the logical OR of all validation functions
-            return (IsValidName(this._DeviceResource.Name) ||
-                    IsValidID(this._DeviceResource.ID) ||
-                    IsValidPropertyID(this._DeviceResource.PropertyID) ||
-                    IsValidFutureData(this._DeviceResource.FutureData) ||
-                    IsValidFutureDataLength(this._DeviceResource.FutureDataLength) ||
-                    IsValidDevicePoolResourceID(this._DeviceResource.DevicePoolResourceID) ||
-                    IsValidSubroomID(this._DeviceResource.SubroomID) ||
-                    IsValidDeviceResourceType(this._DeviceResource.DeviceResourceType) ||
-                    IsValidDeviceProductID(this._DeviceResource.DeviceProductID) ||
-                    IsValidIndex(this._DeviceResource.Index) ||
-                    IsValidIsEnabled(this._DeviceResource.IsEnabled) ||
+            // Currently returns the logical AND of all validation functions
+            return (IsValidName(this._DeviceResource.Name) &&
+                    IsValidID(this._DeviceResource.ID) &&
+                    IsValidPropertyID(this._DeviceResource.PropertyID) &&
+                    IsValidFutureData(this._DeviceResource.FutureData) &&
+                    IsValidFutureDataLength(this._DeviceResource.FutureDataLength) &&
+                    IsValidDevicePoolResourceID(this._DeviceResource.DevicePoolResourceID) &&
+                    IsValidSubroomID(this._DeviceResource.SubroomID) &&
+                    IsValidDeviceResourceType(this._DeviceResource.DeviceResourceType) &&
+                    IsValidDeviceProductID(this._DeviceResource.DeviceProductID) &&
+                    IsValidIndex(this._DeviceResource.Index) &&
+                    IsValidIsEnabled(this._DeviceResource.IsEnabled) &&
                     IsValidIDofDevice(this._DeviceResource.IDofDevice));
         }
 
