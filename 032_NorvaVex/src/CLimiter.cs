@@ -416,7 +416,7 @@ namespace NorvaVex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Limiter.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
