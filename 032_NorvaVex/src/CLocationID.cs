@@ -63,7 +63,7 @@ namespace NorvaVex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (int)TotalSize ^ Count;
         }
 
         public Boolean IDNodeEquals(CIDNode[] other)
