@@ -398,16 +398,16 @@ namespace NorvaVex
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _NoiseCancellation.ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid()
 		{
 			return IsValidNoiseCancellationLevel(_NoiseCancellation.NoiseCancellationLevel)
-			|| IsValidID(_NoiseCancellation.ID)
-			|| IsValidFutureData(_NoiseCancellation.FutureData)
-			|| IsValidFutureDataLength(_NoiseCancellation.FutureDataLength)
-			|| IsValidEnable(_NoiseCancellation.Enable)
+			&& IsValidID(_NoiseCancellation.ID)
+			&& IsValidFutureData(_NoiseCancellation.FutureData)
+			&& IsValidFutureDataLength(_NoiseCancellation.FutureDataLength)
+			&& IsValidEnable(_NoiseCancellation.Enable)
 			;
 		}
 		#endregion methods
