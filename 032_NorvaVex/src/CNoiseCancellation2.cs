@@ -291,10 +291,10 @@ namespace NorvaVex
         public virtual Boolean IsValid()
         {
             return
-                IsValidID(_NoiseCancellation2.ID) ||
-                IsValidFutureData(_NoiseCancellation2.FutureData) ||
-                IsValidFutureDataLength(_NoiseCancellation2.FutureDataLength) ||
-                IsValidEnable(_NoiseCancellation2.Enable) ||
+                IsValidID(_NoiseCancellation2.ID) &&
+                IsValidFutureData(_NoiseCancellation2.FutureData) &&
+                IsValidFutureDataLength(_NoiseCancellation2.FutureDataLength) &&
+                IsValidEnable(_NoiseCancellation2.Enable) &&
                 IsValidNoiseCancellationLevel(_NoiseCancellation2.NoiseCancellationLevel);
         }
 
