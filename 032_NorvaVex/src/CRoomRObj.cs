@@ -192,7 +192,7 @@ namespace NorvaVex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         /// <summary>
