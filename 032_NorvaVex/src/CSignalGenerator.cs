@@ -518,26 +518,26 @@ namespace NorvaVex
                 _LocationID.Equals(((CSignalGenerator)other)._LocationID));
         }
 
-        // hash code for class CSignalGenerator is the default hash code
+        // hash code for class CSignalGenerator is the hash of its ID, which Equals compares
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SignalGenerator.ID.GetHashCode();
         }
 
 
         public virtual bool IsValid()
         {
-            return (IsValidFrequency(_SignalGenerator.Frequency) ||
-                IsValidSignalGeneratorType(_SignalGenerator.SignalGeneratorType) ||
-                IsValidSweepRate(_SignalGenerator.SweepRate) ||
-                IsValidSweepRepeat(_SignalGenerator.SweepRepeat) ||
-                IsValidID(_SignalGenerator.ID) ||
-                IsValidFutureData(_SignalGenerator.FutureData) ||
-                IsValidFutureDataLength(_SignalGenerator.FutureDataLength) ||
-                IsValidEnable(_SignalGenerator.Enable) ||
-                IsValidSweepEndFrequency(_SignalGenerator.SweepEndFrequency) ||
-                IsValidSweepIncrementFrequency(_SignalGenerator.SweepIncrementFrequency) ||
-                IsValidSweepStartFrequency(_SignalGenerator.SweepStartFrequency) ||
+            return (IsValidFrequency(_SignalGenerator.Frequency) &&
+                IsValidSignalGeneratorType(_SignalGenerator.SignalGeneratorType) &&
+                IsValidSweepRate(_SignalGenerator.SweepRate) &&
+                IsValidSweepRepeat(_SignalGenerator.SweepRepeat) &&
+                IsValidID(_SignalGenerator.ID) &&
+                IsValidFutureData(_SignalGenerator.FutureData) &&
+                IsValidFutureDataLength(_SignalGenerator.FutureDataLength) &&
+                IsValidEnable(_SignalGenerator.Enable) &&
+                IsValidSweepEndFrequency(_SignalGenerator.SweepEndFrequency) &&
+                IsValidSweepIncrementFrequency(_SignalGenerator.SweepIncrementFrequency) &&
+                IsValidSweepStartFrequency(_SignalGenerator.SweepStartFrequency) &&
                 IsValidAmplitude(_SignalGenerator.Amplitude));
         }
 
@@ -855,7 +855,7 @@ namespace NorvaVex
 
                 for (int index = 0; index < LocationID.Count; index++)
                 {
-                    if (LocationID.IDNode[index] != locationid.IDNode[index])
+                    if (!LocationID.IDNode[index].Equals(locationid.IDNode[index]))
                     {
                         nodematched = false;
                         break;
