@@ -50,7 +50,7 @@ public class CSoundMask : IRRoomRObj, INotifyPropertyChanged
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _SoundMask.ID.GetHashCode();
 		}
 		public virtual bool IsValid()
 		{
