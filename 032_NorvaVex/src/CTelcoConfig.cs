@@ -764,7 +764,7 @@ namespace NorvaVex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TelcoConfig.ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
