@@ -1166,7 +1166,7 @@ namespace NorvaVex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TelcoReceive.ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
