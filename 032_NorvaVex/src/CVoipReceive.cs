@@ -2068,7 +2068,7 @@ namespace NorvaVex
 	}
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return _VoipReceive.ID.GetHashCode();
 	}
 	public virtual bool IsValid()
 	{
@@ -2555,7 +2555,7 @@ namespace NorvaVex
 				bool setChild = true;
 				for (ushort i = 0; i < localids.Count; i++)
 				{
-					if (localids.IDNode[i] != locationid.IDNode[i])
+					if (!localids.IDNode[i].Equals(locationid.IDNode[i]))
 					{	
 						setChild = false;
 						break;
