@@ -506,7 +506,7 @@ namespace NorvaVex
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _NoiseGate.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
