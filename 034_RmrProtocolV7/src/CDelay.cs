@@ -503,20 +503,16 @@ namespace RmrProtocol_V7
         /// <returns>HashCode for this object</returns>
         public override int GetHashCode()
         {
-            // Returns the reference-based hash from object, not one built from the compared
-            // fields.
-            return base.GetHashCode();
+            return _Delay.ID.GetHashCode();
         }
         
         /// <summary>
-        /// Checks if any attributes are valid.
+        /// Checks if all attributes are valid.
         /// </summary>
-        /// <returns>True if any attributes are valid</returns>
+        /// <returns>True if all attributes are valid</returns>
         public virtual bool IsValid()
         {
-            // One valid attribute is enough for true. IsValidID accepts every uint and is checked
-            // first, so this always returns true.
-            return (IsValidID(_Delay.ID) || IsValidFutureData(_Delay.FutureData) || IsValidEnable(_Delay.Enable) || IsValidFutureDataLength(_Delay.FutureDataLength) || IsValidDelayTiming(_Delay.DelayTiming) );
+            return (IsValidID(_Delay.ID) && IsValidFutureData(_Delay.FutureData) && IsValidEnable(_Delay.Enable) && IsValidFutureDataLength(_Delay.FutureDataLength) && IsValidDelayTiming(_Delay.DelayTiming) );
         }
         
         /// <summary>
@@ -728,7 +724,7 @@ namespace RmrProtocol_V7
                 bool isMatch = true;
                 for (UInt16 i = 0; i < LocationID.Count; i++)
                 {
-                    if (LocationID.IDNode[i] != locationid.IDNode[i])
+                    if (!LocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         isMatch = false;
                         break;
