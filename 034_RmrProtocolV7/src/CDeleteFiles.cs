@@ -221,13 +221,12 @@ namespace RmrProtocol_V7
         }
         
         /// <summary>
-        /// Checks if any attributes are valid.
+        /// Checks if all attributes are valid.
         /// </summary>
-        /// <returns>True if any attributes are valid</returns>
+        /// <returns>True if all attributes are valid</returns>
         public virtual bool IsValid()
         {
-            // IsValidSuccessStatus always returns true, so this always returns true.
-            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) || IsValidID(_DeleteFiles.ID) || IsValidCommandType(_DeleteFiles.CommandType) || IsValidMessage(_DeleteFiles.Message) || IsValidFileName(_DeleteFiles.FileName) );
+            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) && IsValidID(_DeleteFiles.ID) && IsValidCommandType(_DeleteFiles.CommandType) && IsValidMessage(_DeleteFiles.Message) && IsValidFileName(_DeleteFiles.FileName) );
         }
         
         /// <summary>
