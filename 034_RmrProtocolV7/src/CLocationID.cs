@@ -94,7 +94,7 @@ namespace RmrProtocol_V7
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return (int)_LocationID.TotalSize ^ _LocationID.Count;
         }
 
         /// <summary>
