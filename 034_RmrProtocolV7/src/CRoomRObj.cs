@@ -234,7 +234,7 @@ namespace RmrProtocol_V7
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         public override string ToString()
@@ -406,6 +406,7 @@ namespace RmrProtocol_V7
                             index += 4;
                             if (valueCount > data.Length - index)
                             {
+                                if (!sendNotifications) { _SendNotification = true; }
                                 return false;
                             }
                             Array values = Array.CreateInstance(member.ValueType, valueCount);
@@ -429,6 +430,7 @@ namespace RmrProtocol_V7
                             index += 4;
                             if (count > data.Length - index)
                             {
+                                if (!sendNotifications) { _SendNotification = true; }
                                 return false;
                             }
                             Array array = Array.CreateInstance(member.ValueType, count);
