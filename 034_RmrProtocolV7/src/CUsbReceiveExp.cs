@@ -227,9 +227,6 @@ namespace RmrProtocol_V7
                 if (localobj is CUsbReceiveExp)
                 {
                     success = base.SetValue(locationid, propertyid, value);
-                    // True is returned once the address resolves to this object, whatever the base
-                    // setter reported.
-                    success = true;
                 }
             }
 
