@@ -139,7 +139,7 @@ namespace RmrProtocol_V4
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         #region Payload
