@@ -1068,7 +1068,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ChannelTemplate.RoutableType.GetHashCode();
         }
 
         public override string ToString()
@@ -1087,7 +1087,7 @@ namespace RmrProtocol_V10
         {
             bool result = false;
             
-            result = IsValidName(_ChannelTemplate.Name) || IsValidDescription(_ChannelTemplate.Description) || IsValidRoutableType(_ChannelTemplate.RoutableType);
+            result = IsValidName(_ChannelTemplate.Name) && IsValidDescription(_ChannelTemplate.Description) && IsValidRoutableType(_ChannelTemplate.RoutableType);
             
             return result;
         }
@@ -1960,7 +1960,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] MicrophoneDataPayload = new C1Packet.SPayload[_Microphone.Length];
 		for (int i = 0; i < _Microphone.Length; i++)
            	{
-		     _Microphone[i].GetPayloadData(out MicrophoneDataPayload[i]);
+		     result &= _Microphone[i].GetPayloadData(out MicrophoneDataPayload[i]);
 		     sizeMicrophone = sizeMicrophone + MicrophoneDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -1968,7 +1968,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] OutputDataPayload = new C1Packet.SPayload[_Output.Length];
 		for (int i = 0; i < _Output.Length; i++)
            	{
-		     _Output[i].GetPayloadData(out OutputDataPayload[i]);
+		     result &= _Output[i].GetPayloadData(out OutputDataPayload[i]);
 		     sizeOutput = sizeOutput + OutputDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -1976,7 +1976,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] TelcoReceiveDataPayload = new C1Packet.SPayload[_TelcoReceive.Length];
 		for (int i = 0; i < _TelcoReceive.Length; i++)
            	{
-		     _TelcoReceive[i].GetPayloadData(out TelcoReceiveDataPayload[i]);
+		     result &= _TelcoReceive[i].GetPayloadData(out TelcoReceiveDataPayload[i]);
 		     sizeTelcoReceive = sizeTelcoReceive + TelcoReceiveDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -1984,7 +1984,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] TelcoTransmitDataPayload = new C1Packet.SPayload[_TelcoTransmit.Length];
 		for (int i = 0; i < _TelcoTransmit.Length; i++)
            	{
-		     _TelcoTransmit[i].GetPayloadData(out TelcoTransmitDataPayload[i]);
+		     result &= _TelcoTransmit[i].GetPayloadData(out TelcoTransmitDataPayload[i]);
 		     sizeTelcoTransmit = sizeTelcoTransmit + TelcoTransmitDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -1992,7 +1992,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] VoipTransmitDataPayload = new C1Packet.SPayload[_VoipTransmit.Length];
 		for (int i = 0; i < _VoipTransmit.Length; i++)
            	{
-		     _VoipTransmit[i].GetPayloadData(out VoipTransmitDataPayload[i]);
+		     result &= _VoipTransmit[i].GetPayloadData(out VoipTransmitDataPayload[i]);
 		     sizeVoipTransmit = sizeVoipTransmit + VoipTransmitDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2000,7 +2000,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] UsbTransmitDataPayload = new C1Packet.SPayload[_UsbTransmit.Length];
 		for (int i = 0; i < _UsbTransmit.Length; i++)
            	{
-		     _UsbTransmit[i].GetPayloadData(out UsbTransmitDataPayload[i]);
+		     result &= _UsbTransmit[i].GetPayloadData(out UsbTransmitDataPayload[i]);
 		     sizeUsbTransmit = sizeUsbTransmit + UsbTransmitDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2008,7 +2008,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] ProcBlockDataPayload = new C1Packet.SPayload[_ProcBlock.Length];
 		for (int i = 0; i < _ProcBlock.Length; i++)
            	{
-		     _ProcBlock[i].GetPayloadData(out ProcBlockDataPayload[i]);
+		     result &= _ProcBlock[i].GetPayloadData(out ProcBlockDataPayload[i]);
 		     sizeProcBlock = sizeProcBlock + ProcBlockDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2016,7 +2016,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] FaderDataPayload = new C1Packet.SPayload[_Fader.Length];
 		for (int i = 0; i < _Fader.Length; i++)
            	{
-		     _Fader[i].GetPayloadData(out FaderDataPayload[i]);
+		     result &= _Fader[i].GetPayloadData(out FaderDataPayload[i]);
 		     sizeFader = sizeFader + FaderDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2024,7 +2024,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] UsbReceiveDataPayload = new C1Packet.SPayload[_UsbReceive.Length];
 		for (int i = 0; i < _UsbReceive.Length; i++)
            	{
-		     _UsbReceive[i].GetPayloadData(out UsbReceiveDataPayload[i]);
+		     result &= _UsbReceive[i].GetPayloadData(out UsbReceiveDataPayload[i]);
 		     sizeUsbReceive = sizeUsbReceive + UsbReceiveDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2032,7 +2032,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] VoipReceiveDataPayload = new C1Packet.SPayload[_VoipReceive.Length];
 		for (int i = 0; i < _VoipReceive.Length; i++)
            	{
-		     _VoipReceive[i].GetPayloadData(out VoipReceiveDataPayload[i]);
+		     result &= _VoipReceive[i].GetPayloadData(out VoipReceiveDataPayload[i]);
 		     sizeVoipReceive = sizeVoipReceive + VoipReceiveDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2040,7 +2040,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] SpeakerOutputDataPayload = new C1Packet.SPayload[_SpeakerOutput.Length];
 		for (int i = 0; i < _SpeakerOutput.Length; i++)
            	{
-		     _SpeakerOutput[i].GetPayloadData(out SpeakerOutputDataPayload[i]);
+		     result &= _SpeakerOutput[i].GetPayloadData(out SpeakerOutputDataPayload[i]);
 		     sizeSpeakerOutput = sizeSpeakerOutput + SpeakerOutputDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2048,7 +2048,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] BeamFormingMicrophoneDataPayload = new C1Packet.SPayload[_BeamFormingMicrophone.Length];
 		for (int i = 0; i < _BeamFormingMicrophone.Length; i++)
            	{
-		     _BeamFormingMicrophone[i].GetPayloadData(out BeamFormingMicrophoneDataPayload[i]);
+		     result &= _BeamFormingMicrophone[i].GetPayloadData(out BeamFormingMicrophoneDataPayload[i]);
 		     sizeBeamFormingMicrophone = sizeBeamFormingMicrophone + BeamFormingMicrophoneDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2056,7 +2056,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] DialogMicrophoneDataPayload = new C1Packet.SPayload[_DialogMicrophone.Length];
 		for (int i = 0; i < _DialogMicrophone.Length; i++)
            	{
-		     _DialogMicrophone[i].GetPayloadData(out DialogMicrophoneDataPayload[i]);
+		     result &= _DialogMicrophone[i].GetPayloadData(out DialogMicrophoneDataPayload[i]);
 		     sizeDialogMicrophone = sizeDialogMicrophone + DialogMicrophoneDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2064,7 +2064,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] UsbReceiveExpDataPayload = new C1Packet.SPayload[_UsbReceiveExp.Length];
 		for (int i = 0; i < _UsbReceiveExp.Length; i++)
            	{
-		     _UsbReceiveExp[i].GetPayloadData(out UsbReceiveExpDataPayload[i]);
+		     result &= _UsbReceiveExp[i].GetPayloadData(out UsbReceiveExpDataPayload[i]);
 		     sizeUsbReceiveExp = sizeUsbReceiveExp + UsbReceiveExpDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2072,7 +2072,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] UsbTransmitExpDataPayload = new C1Packet.SPayload[_UsbTransmitExp.Length];
 		for (int i = 0; i < _UsbTransmitExp.Length; i++)
            	{
-		     _UsbTransmitExp[i].GetPayloadData(out UsbTransmitExpDataPayload[i]);
+		     result &= _UsbTransmitExp[i].GetPayloadData(out UsbTransmitExpDataPayload[i]);
 		     sizeUsbTransmitExp = sizeUsbTransmitExp + UsbTransmitExpDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2080,7 +2080,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] HuddleAuxReceiveDataPayload = new C1Packet.SPayload[_HuddleAuxReceive.Length];
 		for (int i = 0; i < _HuddleAuxReceive.Length; i++)
            	{
-		     _HuddleAuxReceive[i].GetPayloadData(out HuddleAuxReceiveDataPayload[i]);
+		     result &= _HuddleAuxReceive[i].GetPayloadData(out HuddleAuxReceiveDataPayload[i]);
 		     sizeHuddleAuxReceive = sizeHuddleAuxReceive + HuddleAuxReceiveDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2088,7 +2088,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] HuddleAuxTransmitDataPayload = new C1Packet.SPayload[_HuddleAuxTransmit.Length];
 		for (int i = 0; i < _HuddleAuxTransmit.Length; i++)
            	{
-		     _HuddleAuxTransmit[i].GetPayloadData(out HuddleAuxTransmitDataPayload[i]);
+		     result &= _HuddleAuxTransmit[i].GetPayloadData(out HuddleAuxTransmitDataPayload[i]);
 		     sizeHuddleAuxTransmit = sizeHuddleAuxTransmit + HuddleAuxTransmitDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2096,7 +2096,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] BluetoothReceiveDataPayload = new C1Packet.SPayload[_BluetoothReceive.Length];
 		for (int i = 0; i < _BluetoothReceive.Length; i++)
            	{
-		     _BluetoothReceive[i].GetPayloadData(out BluetoothReceiveDataPayload[i]);
+		     result &= _BluetoothReceive[i].GetPayloadData(out BluetoothReceiveDataPayload[i]);
 		     sizeBluetoothReceive = sizeBluetoothReceive + BluetoothReceiveDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2104,7 +2104,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] BluetoothTransmitDataPayload = new C1Packet.SPayload[_BluetoothTransmit.Length];
 		for (int i = 0; i < _BluetoothTransmit.Length; i++)
            	{
-		     _BluetoothTransmit[i].GetPayloadData(out BluetoothTransmitDataPayload[i]);
+		     result &= _BluetoothTransmit[i].GetPayloadData(out BluetoothTransmitDataPayload[i]);
 		     sizeBluetoothTransmit = sizeBluetoothTransmit + BluetoothTransmitDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2112,7 +2112,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] HuddleLineInputDataPayload = new C1Packet.SPayload[_HuddleLineInput.Length];
 		for (int i = 0; i < _HuddleLineInput.Length; i++)
            	{
-		     _HuddleLineInput[i].GetPayloadData(out HuddleLineInputDataPayload[i]);
+		     result &= _HuddleLineInput[i].GetPayloadData(out HuddleLineInputDataPayload[i]);
 		     sizeHuddleLineInput = sizeHuddleLineInput + HuddleLineInputDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2120,7 +2120,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] HuddleMicrophoneDataPayload = new C1Packet.SPayload[_HuddleMicrophone.Length];
 		for (int i = 0; i < _HuddleMicrophone.Length; i++)
            	{
-		     _HuddleMicrophone[i].GetPayloadData(out HuddleMicrophoneDataPayload[i]);
+		     result &= _HuddleMicrophone[i].GetPayloadData(out HuddleMicrophoneDataPayload[i]);
 		     sizeHuddleMicrophone = sizeHuddleMicrophone + HuddleMicrophoneDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2128,7 +2128,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] HuddleOutputDataPayload = new C1Packet.SPayload[_HuddleOutput.Length];
 		for (int i = 0; i < _HuddleOutput.Length; i++)
            	{
-		     _HuddleOutput[i].GetPayloadData(out HuddleOutputDataPayload[i]);
+		     result &= _HuddleOutput[i].GetPayloadData(out HuddleOutputDataPayload[i]);
 		     sizeHuddleOutput = sizeHuddleOutput + HuddleOutputDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2136,7 +2136,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] HuddleProcBlockDataPayload = new C1Packet.SPayload[_HuddleProcBlock.Length];
 		for (int i = 0; i < _HuddleProcBlock.Length; i++)
            	{
-		     _HuddleProcBlock[i].GetPayloadData(out HuddleProcBlockDataPayload[i]);
+		     result &= _HuddleProcBlock[i].GetPayloadData(out HuddleProcBlockDataPayload[i]);
 		     sizeHuddleProcBlock = sizeHuddleProcBlock + HuddleProcBlockDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2144,7 +2144,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] HuddleSpeakerOutputDataPayload = new C1Packet.SPayload[_HuddleSpeakerOutput.Length];
 		for (int i = 0; i < _HuddleSpeakerOutput.Length; i++)
            	{
-		     _HuddleSpeakerOutput[i].GetPayloadData(out HuddleSpeakerOutputDataPayload[i]);
+		     result &= _HuddleSpeakerOutput[i].GetPayloadData(out HuddleSpeakerOutputDataPayload[i]);
 		     sizeHuddleSpeakerOutput = sizeHuddleSpeakerOutput + HuddleSpeakerOutputDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2152,7 +2152,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] StandardMicrophoneDataPayload = new C1Packet.SPayload[_StandardMicrophone.Length];
 		for (int i = 0; i < _StandardMicrophone.Length; i++)
            	{
-		     _StandardMicrophone[i].GetPayloadData(out StandardMicrophoneDataPayload[i]);
+		     result &= _StandardMicrophone[i].GetPayloadData(out StandardMicrophoneDataPayload[i]);
 		     sizeStandardMicrophone = sizeStandardMicrophone + StandardMicrophoneDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2160,7 +2160,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] CTBeamFormingMicrophoneDataPayload = new C1Packet.SPayload[_CTBeamFormingMicrophone.Length];
 		for (int i = 0; i < _CTBeamFormingMicrophone.Length; i++)
            	{
-		     _CTBeamFormingMicrophone[i].GetPayloadData(out CTBeamFormingMicrophoneDataPayload[i]);
+		     result &= _CTBeamFormingMicrophone[i].GetPayloadData(out CTBeamFormingMicrophoneDataPayload[i]);
 		     sizeCTBeamFormingMicrophone = sizeCTBeamFormingMicrophone + CTBeamFormingMicrophoneDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2168,7 +2168,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] CTDBeamFormingMicrophoneDataPayload = new C1Packet.SPayload[_CTDBeamFormingMicrophone.Length];
 		for (int i = 0; i < _CTDBeamFormingMicrophone.Length; i++)
            	{
-		     _CTDBeamFormingMicrophone[i].GetPayloadData(out CTDBeamFormingMicrophoneDataPayload[i]);
+		     result &= _CTDBeamFormingMicrophone[i].GetPayloadData(out CTDBeamFormingMicrophoneDataPayload[i]);
 		     sizeCTDBeamFormingMicrophone = sizeCTDBeamFormingMicrophone + CTDBeamFormingMicrophoneDataPayload[i].Header.PayloadLength;
 		}
            	
@@ -2176,7 +2176,7 @@ namespace RmrProtocol_V10
 		C1Packet.SPayload[] CTSpeakerOutputDataPayload = new C1Packet.SPayload[_CTSpeakerOutput.Length];
 		for (int i = 0; i < _CTSpeakerOutput.Length; i++)
            	{
-		     _CTSpeakerOutput[i].GetPayloadData(out CTSpeakerOutputDataPayload[i]);
+		     result &= _CTSpeakerOutput[i].GetPayloadData(out CTSpeakerOutputDataPayload[i]);
 		     sizeCTSpeakerOutput = sizeCTSpeakerOutput + CTSpeakerOutputDataPayload[i].Header.PayloadLength;
 		}
 
@@ -2818,6 +2818,7 @@ namespace RmrProtocol_V10
                 }
                 catch (System.Exception) 
                 {
+                	if (sendNotifications == false) { _SendNotification = true; }
                 	result = false;
                 }
             }
@@ -3294,7 +3295,7 @@ namespace RmrProtocol_V10
                         break;                }
             }
             
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 switch (node.Name.LocalName)
                 {
@@ -3304,7 +3305,7 @@ namespace RmrProtocol_V10
                         {
                            	Microphone = new CMicrophone[_MicrophoneCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "Microphone" ||xsiType == "Microphone_Microphone")
@@ -3317,6 +3318,7 @@ namespace RmrProtocol_V10
 		                        result = Microphone[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3332,7 +3334,7 @@ namespace RmrProtocol_V10
                         {
                            	Output = new COutput[_OutputCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "Output" ||xsiType == "Output_Output")
@@ -3345,6 +3347,7 @@ namespace RmrProtocol_V10
 		                        result = Output[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3360,7 +3363,7 @@ namespace RmrProtocol_V10
                         {
                            	TelcoReceive = new CTelcoReceive[_TelcoReceiveCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "TelcoReceive" ||xsiType == "TelcoReceive_TelcoReceive")
@@ -3373,6 +3376,7 @@ namespace RmrProtocol_V10
 		                        result = TelcoReceive[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3388,7 +3392,7 @@ namespace RmrProtocol_V10
                         {
                            	TelcoTransmit = new CTelcoTransmit[_TelcoTransmitCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "TelcoTransmit" ||xsiType == "TelcoTransmit_TelcoTransmit")
@@ -3401,6 +3405,7 @@ namespace RmrProtocol_V10
 		                        result = TelcoTransmit[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3416,7 +3421,7 @@ namespace RmrProtocol_V10
                         {
                            	VoipTransmit = new CVoipTransmit[_VoipTransmitCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "VoipTransmit" ||xsiType == "VoipTransmit_VoipTransmit")
@@ -3429,6 +3434,7 @@ namespace RmrProtocol_V10
 		                        result = VoipTransmit[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3444,7 +3450,7 @@ namespace RmrProtocol_V10
                         {
                            	UsbTransmit = new CUsbTransmit[_UsbTransmitCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "UsbTransmit" ||xsiType == "UsbTransmit_UsbTransmit")
@@ -3457,6 +3463,7 @@ namespace RmrProtocol_V10
 		                        result = UsbTransmit[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3472,7 +3479,7 @@ namespace RmrProtocol_V10
                         {
                            	ProcBlock = new CProcBlock[_ProcBlockCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "ProcBlock" ||xsiType == "ProcBlock_ProcBlock")
@@ -3485,6 +3492,7 @@ namespace RmrProtocol_V10
 		                        result = ProcBlock[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3500,7 +3508,7 @@ namespace RmrProtocol_V10
                         {
                            	Fader = new CFader[_FaderCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "Fader" ||xsiType == "Fader_Fader")
@@ -3513,6 +3521,7 @@ namespace RmrProtocol_V10
 		                        result = Fader[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3528,7 +3537,7 @@ namespace RmrProtocol_V10
                         {
                            	UsbReceive = new CUsbReceive[_UsbReceiveCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "UsbReceive" ||xsiType == "UsbReceive_UsbReceive")
@@ -3541,6 +3550,7 @@ namespace RmrProtocol_V10
 		                        result = UsbReceive[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3556,7 +3566,7 @@ namespace RmrProtocol_V10
                         {
                            	VoipReceive = new CVoipReceive[_VoipReceiveCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "VoipReceive" ||xsiType == "VoipReceive_VoipReceive")
@@ -3569,6 +3579,7 @@ namespace RmrProtocol_V10
 		                        result = VoipReceive[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3584,7 +3595,7 @@ namespace RmrProtocol_V10
                         {
                            	SpeakerOutput = new CSpeakerOutput[_SpeakerOutputCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "SpeakerOutput" ||xsiType == "SpeakerOutput_SpeakerOutput")
@@ -3597,6 +3608,7 @@ namespace RmrProtocol_V10
 		                        result = SpeakerOutput[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3612,7 +3624,7 @@ namespace RmrProtocol_V10
                         {
                            	BeamFormingMicrophone = new CBeamFormingMicrophone[_BeamFormingMicrophoneCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "BeamFormingMicrophone" ||xsiType == "BeamFormingMicrophone_BeamFormingMicrophone")
@@ -3625,6 +3637,7 @@ namespace RmrProtocol_V10
 		                        result = BeamFormingMicrophone[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3640,7 +3653,7 @@ namespace RmrProtocol_V10
                         {
                            	DialogMicrophone = new CDialogMicrophone[_DialogMicrophoneCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "DialogMicrophone" ||xsiType == "DialogMicrophone_DialogMicrophone")
@@ -3653,6 +3666,7 @@ namespace RmrProtocol_V10
 		                        result = DialogMicrophone[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3668,7 +3682,7 @@ namespace RmrProtocol_V10
                         {
                            	UsbReceiveExp = new CUsbReceiveExp[_UsbReceiveExpCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "UsbReceiveExp" ||xsiType == "UsbReceiveExp_UsbReceiveExp")
@@ -3681,6 +3695,7 @@ namespace RmrProtocol_V10
 		                        result = UsbReceiveExp[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3696,7 +3711,7 @@ namespace RmrProtocol_V10
                         {
                            	UsbTransmitExp = new CUsbTransmitExp[_UsbTransmitExpCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "UsbTransmitExp" ||xsiType == "UsbTransmitExp_UsbTransmitExp")
@@ -3709,6 +3724,7 @@ namespace RmrProtocol_V10
 		                        result = UsbTransmitExp[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3724,7 +3740,7 @@ namespace RmrProtocol_V10
                         {
                            	HuddleAuxReceive = new CHuddleAuxReceive[_HuddleAuxReceiveCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "HuddleAuxReceive" ||xsiType == "HuddleAuxReceive_HuddleAuxReceive")
@@ -3737,6 +3753,7 @@ namespace RmrProtocol_V10
 		                        result = HuddleAuxReceive[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3752,7 +3769,7 @@ namespace RmrProtocol_V10
                         {
                            	HuddleAuxTransmit = new CHuddleAuxTransmit[_HuddleAuxTransmitCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "HuddleAuxTransmit" ||xsiType == "HuddleAuxTransmit_HuddleAuxTransmit")
@@ -3765,6 +3782,7 @@ namespace RmrProtocol_V10
 		                        result = HuddleAuxTransmit[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3780,7 +3798,7 @@ namespace RmrProtocol_V10
                         {
                            	BluetoothReceive = new CBluetoothReceive[_BluetoothReceiveCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "BluetoothReceive" ||xsiType == "BluetoothReceive_BluetoothReceive")
@@ -3793,6 +3811,7 @@ namespace RmrProtocol_V10
 		                        result = BluetoothReceive[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3808,7 +3827,7 @@ namespace RmrProtocol_V10
                         {
                            	BluetoothTransmit = new CBluetoothTransmit[_BluetoothTransmitCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "BluetoothTransmit" ||xsiType == "BluetoothTransmit_BluetoothTransmit")
@@ -3821,6 +3840,7 @@ namespace RmrProtocol_V10
 		                        result = BluetoothTransmit[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3836,7 +3856,7 @@ namespace RmrProtocol_V10
                         {
                            	HuddleLineInput = new CHuddleLineInput[_HuddleLineInputCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "HuddleLineInput" ||xsiType == "HuddleLineInput_HuddleLineInput")
@@ -3849,6 +3869,7 @@ namespace RmrProtocol_V10
 		                        result = HuddleLineInput[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3864,7 +3885,7 @@ namespace RmrProtocol_V10
                         {
                            	HuddleMicrophone = new CHuddleMicrophone[_HuddleMicrophoneCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "HuddleMicrophone" ||xsiType == "HuddleMicrophone_HuddleMicrophone")
@@ -3877,6 +3898,7 @@ namespace RmrProtocol_V10
 		                        result = HuddleMicrophone[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3892,7 +3914,7 @@ namespace RmrProtocol_V10
                         {
                            	HuddleOutput = new CHuddleOutput[_HuddleOutputCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "HuddleOutput" ||xsiType == "HuddleOutput_HuddleOutput")
@@ -3905,6 +3927,7 @@ namespace RmrProtocol_V10
 		                        result = HuddleOutput[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3920,7 +3943,7 @@ namespace RmrProtocol_V10
                         {
                            	HuddleProcBlock = new CHuddleProcBlock[_HuddleProcBlockCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "HuddleProcBlock" ||xsiType == "HuddleProcBlock_HuddleProcBlock")
@@ -3933,6 +3956,7 @@ namespace RmrProtocol_V10
 		                        result = HuddleProcBlock[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3948,7 +3972,7 @@ namespace RmrProtocol_V10
                         {
                            	HuddleSpeakerOutput = new CHuddleSpeakerOutput[_HuddleSpeakerOutputCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "HuddleSpeakerOutput" ||xsiType == "HuddleSpeakerOutput_HuddleSpeakerOutput")
@@ -3961,6 +3985,7 @@ namespace RmrProtocol_V10
 		                        result = HuddleSpeakerOutput[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -3976,7 +4001,7 @@ namespace RmrProtocol_V10
                         {
                            	StandardMicrophone = new CStandardMicrophone[_StandardMicrophoneCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "StandardMicrophone" ||xsiType == "StandardMicrophone_StandardMicrophone")
@@ -3989,6 +4014,7 @@ namespace RmrProtocol_V10
 		                        result = StandardMicrophone[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -4004,7 +4030,7 @@ namespace RmrProtocol_V10
                         {
                            	CTBeamFormingMicrophone = new CCTBeamFormingMicrophone[_CTBeamFormingMicrophoneCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "CTBeamFormingMicrophone" ||xsiType == "CTBeamFormingMicrophone_CTBeamFormingMicrophone")
@@ -4017,6 +4043,7 @@ namespace RmrProtocol_V10
 		                        result = CTBeamFormingMicrophone[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -4032,7 +4059,7 @@ namespace RmrProtocol_V10
                         {
                            	CTDBeamFormingMicrophone = new CCTDBeamFormingMicrophone[_CTDBeamFormingMicrophoneCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "CTDBeamFormingMicrophone" ||xsiType == "CTDBeamFormingMicrophone_CTDBeamFormingMicrophone")
@@ -4045,6 +4072,7 @@ namespace RmrProtocol_V10
 		                        result = CTDBeamFormingMicrophone[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
@@ -4060,7 +4088,7 @@ namespace RmrProtocol_V10
                         {
                            	CTSpeakerOutput = new CCTSpeakerOutput[_CTSpeakerOutputCount];
                         }
-                        foreach (XElement xElem in node.Nodes())
+                        foreach (XElement xElem in node.Elements())
                         {
                         	string xsiType = xElem.Name.LocalName;
 							if (xsiType == "CTSpeakerOutput" ||xsiType == "CTSpeakerOutput_CTSpeakerOutput")
@@ -4073,6 +4101,7 @@ namespace RmrProtocol_V10
 		                        result = CTSpeakerOutput[xl_index].FromXml(xElem, "", isCopy, sendNotifications);
 		                        if (!result)
 		                        { 
+		                        	_SendNotification = true;
 		                        	return result;
 		                        }
 		                    }
