@@ -154,14 +154,14 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ClearMatrix.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return (IsValidSuccessStatus(_ClearMatrix.SuccessStatus)
-            || IsValidID(_ClearMatrix.ID)
-            || IsValidMessage(_ClearMatrix.Message));
+            && IsValidID(_ClearMatrix.ID)
+            && IsValidMessage(_ClearMatrix.Message));
         }
 
         public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.ClearMatrix; } }
@@ -288,7 +288,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string strElementName = node.Name.LocalName;
                 switch (strElementName)
@@ -296,7 +296,7 @@ namespace RmrProtocol_V10
                     case "LocationID":
                     case "LocationID_LocationID":
                         bSuccess = LocationID.FromXml(node, "", false, true);
-                        if (bSuccess == false) return bSuccess;
+                        if (bSuccess == false) { _SendNotification = true; return bSuccess; }
                         break;
                     default:
                         _UnknownNodes.Add(node);
