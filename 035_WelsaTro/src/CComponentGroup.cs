@@ -1283,7 +1283,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ComponentGroup.ID.GetHashCode();
         }
 
         public override string ToString()
@@ -1306,12 +1306,12 @@ namespace RmrProtocol_V10
         public virtual bool IsValid()
         {
             return IsValidName(_ComponentGroup.Name)
-                  || IsValidID(_ComponentGroup.ID)
-                  || IsValidPropertyID(_ComponentGroup.PropertyID)
-                  || IsValidIsSelected(_ComponentGroup.IsSelected)
-                  || IsValidSubroomID(_ComponentGroup.SubroomID)
-                  || IsValidControlGroup(_ComponentGroup.ControlGroup)
-                  || IsValidRoutableComponentGrpType(_ComponentGroup.RoutableComponentGrpType);
+                  && IsValidID(_ComponentGroup.ID)
+                  && IsValidPropertyID(_ComponentGroup.PropertyID)
+                  && IsValidIsSelected(_ComponentGroup.IsSelected)
+                  && IsValidSubroomID(_ComponentGroup.SubroomID)
+                  && IsValidControlGroup(_ComponentGroup.ControlGroup)
+                  && IsValidRoutableComponentGrpType(_ComponentGroup.RoutableComponentGrpType);
         }
         #endregion
 
@@ -1333,12 +1333,12 @@ namespace RmrProtocol_V10
                  //Create the array of bytes for the object.  This will be attached to the payload at the end of this method.
                     C1Packet.SPayload payloadname = C1Packet.CreateStringPayload(_ComponentGroup.Name, 0);
                     C1Packet.SPayload payloadlocationid;
-                _LocationID.GetPayloadData(out payloadlocationid);
+                result &= _LocationID.GetPayloadData(out payloadlocationid);
                     UInt32 totalchildsize = 0;
                 C1Packet.SPayload[] tempmemberids = new C1Packet.SPayload[_MemberIDs.Length];
                        for(int i=0; i<_MemberIDs.Length; i++)
                  {
-                     _MemberIDs[i].GetPayloadData(out tempmemberids[i]);
+                     result &= _MemberIDs[i].GetPayloadData(out tempmemberids[i]);
                      totalchildsize += tempmemberids[i].Header.PayloadLength;
                 }
 
@@ -1450,6 +1450,7 @@ namespace RmrProtocol_V10
                 catch
                 {
                     result = false;
+                    if (!sendNotifications) { _SendNotification = true; }
                 }
             }
             else
@@ -1780,7 +1781,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string localName = node.Name.LocalName;
                 switch(localName)
@@ -1788,7 +1789,7 @@ namespace RmrProtocol_V10
                     case "LocationID":
                     case "LocationID_LocationID":
                         result = _LocationID.FromXml(node, "");
-                        if (!result) return result;
+                        if (!result) { _SendNotification = true; return result; }
                         continue;
                 }
                 if (localName == "MemberIDs" || localName == "MemberIDs_IDList")
@@ -1797,7 +1798,7 @@ namespace RmrProtocol_V10
                     {
                         MemberIDs = new CIDList[_MemberIDsCount];
                     }
-                    foreach (XElement childNode in node.Nodes())
+                    foreach (XElement childNode in node.Elements())
                     {
                         localName = childNode.Name.LocalName;
                         if (localName == "MemberIDs" || localName == "MemberIDs_IDList")
@@ -1805,7 +1806,7 @@ namespace RmrProtocol_V10
                             XmlArrayIndex = Convert.ToUInt32(childNode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                             if (MemberIDs[XmlArrayIndex] == null) { MemberIDs[XmlArrayIndex] = new CIDList(); }
                             result = MemberIDs[XmlArrayIndex].FromXml(childNode, "", isCopy, sendNotifications);
-                            if (!result) return result;
+                            if (!result) { _SendNotification = true; return result; }
                         }
                         else
                         {
