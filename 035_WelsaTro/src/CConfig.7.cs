@@ -217,7 +217,7 @@ namespace RmrProtocol_V10{
 					}
 				}
 			}
-			foreach(XNode node in rootNode.Nodes()){
+			foreach(XNode node in rootNode.Elements()){
 				XElement el = (XElement)node;
 				string localName = el.Name.LocalName;
 				switch(localName){
@@ -226,7 +226,7 @@ namespace RmrProtocol_V10{
 						if (Inputs.Length != (int)_InputsCount){
 							Inputs = new CInput[(int)_InputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Inputs" || localName=="Inputs_Input"){
@@ -235,7 +235,7 @@ namespace RmrProtocol_V10{
 									Inputs[(int)tmpArrayIndex] = new CInput();
 								}
 								retVal &= Inputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -247,7 +247,7 @@ namespace RmrProtocol_V10{
 						if (Microphones.Length != (int)_MicrophonesCount){
 							Microphones = new CMicrophone[(int)_MicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Microphones" || localName=="Microphones_Microphone"){
@@ -256,7 +256,7 @@ namespace RmrProtocol_V10{
 									Microphones[(int)tmpArrayIndex] = new CMicrophone();
 								}
 								retVal &= Microphones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -268,7 +268,7 @@ namespace RmrProtocol_V10{
 						if (Outputs.Length != (int)_OutputsCount){
 							Outputs = new COutput[(int)_OutputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Outputs" || localName=="Outputs_Output"){
@@ -277,7 +277,7 @@ namespace RmrProtocol_V10{
 									Outputs[(int)tmpArrayIndex] = new COutput();
 								}
 								retVal &= Outputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -289,7 +289,7 @@ namespace RmrProtocol_V10{
 						if (TelcoReceives.Length != (int)_TelcoReceivesCount){
 							TelcoReceives = new CTelcoReceive[(int)_TelcoReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="TelcoReceives" || localName=="TelcoReceives_TelcoReceive"){
@@ -298,7 +298,7 @@ namespace RmrProtocol_V10{
 									TelcoReceives[(int)tmpArrayIndex] = new CTelcoReceive();
 								}
 								retVal &= TelcoReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -310,7 +310,7 @@ namespace RmrProtocol_V10{
 						if (TelcoTransmits.Length != (int)_TelcoTransmitsCount){
 							TelcoTransmits = new CTelcoTransmit[(int)_TelcoTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="TelcoTransmits" || localName=="TelcoTransmits_TelcoTransmit"){
@@ -319,7 +319,7 @@ namespace RmrProtocol_V10{
 									TelcoTransmits[(int)tmpArrayIndex] = new CTelcoTransmit();
 								}
 								retVal &= TelcoTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -331,7 +331,7 @@ namespace RmrProtocol_V10{
 						if (SkypeTransmits.Length != (int)_SkypeTransmitsCount){
 							SkypeTransmits = new CVoipTransmit[(int)_SkypeTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="SkypeTransmits" || localName=="SkypeTransmits_VoipTransmit"){
@@ -340,7 +340,7 @@ namespace RmrProtocol_V10{
 									SkypeTransmits[(int)tmpArrayIndex] = new CVoipTransmit();
 								}
 								retVal &= SkypeTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -352,7 +352,7 @@ namespace RmrProtocol_V10{
 						if (VoipTransmits.Length != (int)_VoipTransmitsCount){
 							VoipTransmits = new CVoipTransmit[(int)_VoipTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="VoipTransmits" || localName=="VoipTransmits_VoipTransmit"){
@@ -361,7 +361,7 @@ namespace RmrProtocol_V10{
 									VoipTransmits[(int)tmpArrayIndex] = new CVoipTransmit();
 								}
 								retVal &= VoipTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -373,7 +373,7 @@ namespace RmrProtocol_V10{
 						if (UsbTransmits.Length != (int)_UsbTransmitsCount){
 							UsbTransmits = new CUsbTransmit[(int)_UsbTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbTransmits" || localName=="UsbTransmits_UsbTransmit"){
@@ -382,7 +382,7 @@ namespace RmrProtocol_V10{
 									UsbTransmits[(int)tmpArrayIndex] = new CUsbTransmit();
 								}
 								retVal &= UsbTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -394,7 +394,7 @@ namespace RmrProtocol_V10{
 						if (ProcBlocks.Length != (int)_ProcBlocksCount){
 							ProcBlocks = new CProcBlock[(int)_ProcBlocksCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="ProcBlocks" || localName=="ProcBlocks_ProcBlock"){
@@ -403,7 +403,7 @@ namespace RmrProtocol_V10{
 									ProcBlocks[(int)tmpArrayIndex] = new CProcBlock();
 								}
 								retVal &= ProcBlocks[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -415,7 +415,7 @@ namespace RmrProtocol_V10{
 						if (Faders.Length != (int)_FadersCount){
 							Faders = new CFader[(int)_FadersCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Faders" || localName=="Faders_Fader"){
@@ -424,7 +424,7 @@ namespace RmrProtocol_V10{
 									Faders[(int)tmpArrayIndex] = new CFader();
 								}
 								retVal &= Faders[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -436,7 +436,7 @@ namespace RmrProtocol_V10{
 						if (UsbReceives.Length != (int)_UsbReceivesCount){
 							UsbReceives = new CUsbReceive[(int)_UsbReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbReceives" || localName=="UsbReceives_UsbReceive"){
@@ -445,7 +445,7 @@ namespace RmrProtocol_V10{
 									UsbReceives[(int)tmpArrayIndex] = new CUsbReceive();
 								}
 								retVal &= UsbReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -457,7 +457,7 @@ namespace RmrProtocol_V10{
 						if (SkypeReceives.Length != (int)_SkypeReceivesCount){
 							SkypeReceives = new CVoipReceive[(int)_SkypeReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="SkypeReceives" || localName=="SkypeReceives_VoipReceive"){
@@ -466,7 +466,7 @@ namespace RmrProtocol_V10{
 									SkypeReceives[(int)tmpArrayIndex] = new CVoipReceive();
 								}
 								retVal &= SkypeReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -478,7 +478,7 @@ namespace RmrProtocol_V10{
 						if (VoipReceives.Length != (int)_VoipReceivesCount){
 							VoipReceives = new CVoipReceive[(int)_VoipReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="VoipReceives" || localName=="VoipReceives_VoipReceive"){
@@ -487,7 +487,7 @@ namespace RmrProtocol_V10{
 									VoipReceives[(int)tmpArrayIndex] = new CVoipReceive();
 								}
 								retVal &= VoipReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -499,7 +499,7 @@ namespace RmrProtocol_V10{
 						if (SpeakerOutput.Length != (int)_SpeakerOutputCount){
 							SpeakerOutput = new CSpeakerOutput[(int)_SpeakerOutputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="SpeakerOutput" || localName=="SpeakerOutput_SpeakerOutput"){
@@ -508,7 +508,7 @@ namespace RmrProtocol_V10{
 									SpeakerOutput[(int)tmpArrayIndex] = new CSpeakerOutput();
 								}
 								retVal &= SpeakerOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -520,7 +520,7 @@ namespace RmrProtocol_V10{
 						if (BeamFormingMicrophones.Length != (int)_BeamFormingMicrophonesCount){
 							BeamFormingMicrophones = new CBeamFormingMicrophone[(int)_BeamFormingMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BeamFormingMicrophones" || localName=="BeamFormingMicrophones_BeamFormingMicrophone"){
@@ -529,7 +529,7 @@ namespace RmrProtocol_V10{
 									BeamFormingMicrophones[(int)tmpArrayIndex] = new CBeamFormingMicrophone();
 								}
 								retVal &= BeamFormingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -541,7 +541,7 @@ namespace RmrProtocol_V10{
 						if (GatingGroupPropsObjs.Length != (int)_GatingGroupPropsObjsCount){
 							GatingGroupPropsObjs = new CGatingGroupProps[(int)_GatingGroupPropsObjsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="GatingGroupPropsObjs" || localName=="GatingGroupPropsObjs_GatingGroupProps"){
@@ -550,7 +550,7 @@ namespace RmrProtocol_V10{
 									GatingGroupPropsObjs[(int)tmpArrayIndex] = new CGatingGroupProps();
 								}
 								retVal &= GatingGroupPropsObjs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -562,7 +562,7 @@ namespace RmrProtocol_V10{
 						if (Crosspoints.Length != (int)_CrosspointsCount){
 							Crosspoints = new CCrosspoint[(int)_CrosspointsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Crosspoints" || localName=="Crosspoints_Crosspoint"){
@@ -571,7 +571,7 @@ namespace RmrProtocol_V10{
 									Crosspoints[(int)tmpArrayIndex] = new CCrosspoint();
 								}
 								retVal &= Crosspoints[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -583,7 +583,7 @@ namespace RmrProtocol_V10{
 						if (BasicMicrophones.Length != (int)_BasicMicrophonesCount){
 							BasicMicrophones = new CBasicMicrophone[(int)_BasicMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BasicMicrophones" || localName=="BasicMicrophones_BasicMicrophone"){
@@ -592,7 +592,7 @@ namespace RmrProtocol_V10{
 									BasicMicrophones[(int)tmpArrayIndex] = new CBasicMicrophone();
 								}
 								retVal &= BasicMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -602,7 +602,7 @@ namespace RmrProtocol_V10{
 					case "LocationID":
 					case "LocationID_LocationID":{
 						retVal &= LocationID.FromXml(el,"", false, true);
-						if(!retVal) return retVal;
+						if(!retVal) { _SendNotification = true; return retVal; }
 						break;
 					}
 					case "DanteInput":
@@ -610,7 +610,7 @@ namespace RmrProtocol_V10{
 						if (DanteInput.Length != (int)_DanteInputCount){
 							DanteInput = new CDanteInput[(int)_DanteInputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="DanteInput" || localName=="DanteInput_DanteInput"){
@@ -619,7 +619,7 @@ namespace RmrProtocol_V10{
 									DanteInput[(int)tmpArrayIndex] = new CDanteInput();
 								}
 								retVal &= DanteInput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -631,7 +631,7 @@ namespace RmrProtocol_V10{
 						if (AECRefs.Length != (int)_AECRefsCount){
 							AECRefs = new COutputRef[(int)_AECRefsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="AECRefs" || localName=="AECRefs_OutputRef"){
@@ -640,7 +640,7 @@ namespace RmrProtocol_V10{
 									AECRefs[(int)tmpArrayIndex] = new COutputRef();
 								}
 								retVal &= AECRefs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -652,7 +652,7 @@ namespace RmrProtocol_V10{
 						if (EventActions.Length != (int)_EventActionsCount){
 							EventActions = new CEventAction[(int)_EventActionsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="EventActions" || localName=="EventActions_EventAction"){
@@ -661,7 +661,7 @@ namespace RmrProtocol_V10{
 									EventActions[(int)tmpArrayIndex] = new CEventAction();
 								}
 								retVal &= EventActions[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -673,7 +673,7 @@ namespace RmrProtocol_V10{
 						if (OutputGRs.Length != (int)_OutputGRsCount){
 							OutputGRs = new COutputGR[(int)_OutputGRsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="OutputGRs" || localName=="OutputGRs_OutputGR"){
@@ -682,7 +682,7 @@ namespace RmrProtocol_V10{
 									OutputGRs[(int)tmpArrayIndex] = new COutputGR();
 								}
 								retVal &= OutputGRs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -694,7 +694,7 @@ namespace RmrProtocol_V10{
 						if (ConvergeMatrixEvents.Length != (int)_ConvergeMatrixEventsCount){
 							ConvergeMatrixEvents = new CConvergeMatrixEvent[(int)_ConvergeMatrixEventsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="ConvergeMatrixEvents" || localName=="ConvergeMatrixEvents_ConvergeMatrixEvent"){
@@ -703,7 +703,7 @@ namespace RmrProtocol_V10{
 									ConvergeMatrixEvents[(int)tmpArrayIndex] = new CConvergeMatrixEvent();
 								}
 								retVal &= ConvergeMatrixEvents[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -715,7 +715,7 @@ namespace RmrProtocol_V10{
 						if (DanteOutput.Length != (int)_DanteOutputCount){
 							DanteOutput = new CDanteOutput[(int)_DanteOutputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="DanteOutput" || localName=="DanteOutput_DanteOutput"){
@@ -724,7 +724,7 @@ namespace RmrProtocol_V10{
 									DanteOutput[(int)tmpArrayIndex] = new CDanteOutput();
 								}
 								retVal &= DanteOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -736,7 +736,7 @@ namespace RmrProtocol_V10{
 						if (StandardMicrophone.Length != (int)_StandardMicrophoneCount){
 							StandardMicrophone = new CStandardMicrophone[(int)_StandardMicrophoneCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="StandardMicrophone" || localName=="StandardMicrophone_StandardMicrophone"){
@@ -745,7 +745,7 @@ namespace RmrProtocol_V10{
 									StandardMicrophone[(int)tmpArrayIndex] = new CStandardMicrophone();
 								}
 								retVal &= StandardMicrophone[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -757,7 +757,7 @@ namespace RmrProtocol_V10{
 						if (OutputRefCustomPropsArray.Length != (int)_OutputRefCustomPropsArrayCount){
 							OutputRefCustomPropsArray = new COutputRefCustomProps[(int)_OutputRefCustomPropsArrayCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="OutputRefCustomPropsArray" || localName=="OutputRefCustomPropsArray_OutputRefCustomProps"){
@@ -766,7 +766,7 @@ namespace RmrProtocol_V10{
 									OutputRefCustomPropsArray[(int)tmpArrayIndex] = new COutputRefCustomProps();
 								}
 								retVal &= OutputRefCustomPropsArray[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -778,7 +778,7 @@ namespace RmrProtocol_V10{
 						if (OutputRefPropsArray.Length != (int)_OutputRefPropsArrayCount){
 							OutputRefPropsArray = new COutputRefProps[(int)_OutputRefPropsArrayCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="OutputRefPropsArray" || localName=="OutputRefPropsArray_OutputRefProps"){
@@ -787,7 +787,7 @@ namespace RmrProtocol_V10{
 									OutputRefPropsArray[(int)tmpArrayIndex] = new COutputRefProps();
 								}
 								retVal &= OutputRefPropsArray[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -799,7 +799,7 @@ namespace RmrProtocol_V10{
 						if (DialogMicrophones.Length != (int)_DialogMicrophonesCount){
 							DialogMicrophones = new CDialogMicrophone[(int)_DialogMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="DialogMicrophones" || localName=="DialogMicrophones_DialogMicrophone"){
@@ -808,7 +808,7 @@ namespace RmrProtocol_V10{
 									DialogMicrophones[(int)tmpArrayIndex] = new CDialogMicrophone();
 								}
 								retVal &= DialogMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -820,7 +820,7 @@ namespace RmrProtocol_V10{
 						if (UsbReceiveExps.Length != (int)_UsbReceiveExpsCount){
 							UsbReceiveExps = new CUsbReceiveExp[(int)_UsbReceiveExpsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbReceiveExps" || localName=="UsbReceiveExps_UsbReceiveExp"){
@@ -829,7 +829,7 @@ namespace RmrProtocol_V10{
 									UsbReceiveExps[(int)tmpArrayIndex] = new CUsbReceiveExp();
 								}
 								retVal &= UsbReceiveExps[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -841,7 +841,7 @@ namespace RmrProtocol_V10{
 						if (UsbTransmitExps.Length != (int)_UsbTransmitExpsCount){
 							UsbTransmitExps = new CUsbTransmitExp[(int)_UsbTransmitExpsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbTransmitExps" || localName=="UsbTransmitExps_UsbTransmitExp"){
@@ -850,7 +850,7 @@ namespace RmrProtocol_V10{
 									UsbTransmitExps[(int)tmpArrayIndex] = new CUsbTransmitExp();
 								}
 								retVal &= UsbTransmitExps[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -862,7 +862,7 @@ namespace RmrProtocol_V10{
 						if (HuddleAuxReceives.Length != (int)_HuddleAuxReceivesCount){
 							HuddleAuxReceives = new CHuddleAuxReceive[(int)_HuddleAuxReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleAuxReceives" || localName=="HuddleAuxReceives_HuddleAuxReceive"){
@@ -871,7 +871,7 @@ namespace RmrProtocol_V10{
 									HuddleAuxReceives[(int)tmpArrayIndex] = new CHuddleAuxReceive();
 								}
 								retVal &= HuddleAuxReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -883,7 +883,7 @@ namespace RmrProtocol_V10{
 						if (HuddleAuxTransmits.Length != (int)_HuddleAuxTransmitsCount){
 							HuddleAuxTransmits = new CHuddleAuxTransmit[(int)_HuddleAuxTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleAuxTransmits" || localName=="HuddleAuxTransmits_HuddleAuxTransmit"){
@@ -892,7 +892,7 @@ namespace RmrProtocol_V10{
 									HuddleAuxTransmits[(int)tmpArrayIndex] = new CHuddleAuxTransmit();
 								}
 								retVal &= HuddleAuxTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -904,7 +904,7 @@ namespace RmrProtocol_V10{
 						if (HuddleMicrophones.Length != (int)_HuddleMicrophonesCount){
 							HuddleMicrophones = new CHuddleMicrophone[(int)_HuddleMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleMicrophones" || localName=="HuddleMicrophones_HuddleMicrophone"){
@@ -913,7 +913,7 @@ namespace RmrProtocol_V10{
 									HuddleMicrophones[(int)tmpArrayIndex] = new CHuddleMicrophone();
 								}
 								retVal &= HuddleMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -925,7 +925,7 @@ namespace RmrProtocol_V10{
 						if (HuddleOutputs.Length != (int)_HuddleOutputsCount){
 							HuddleOutputs = new CHuddleOutput[(int)_HuddleOutputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleOutputs" || localName=="HuddleOutputs_HuddleOutput"){
@@ -934,7 +934,7 @@ namespace RmrProtocol_V10{
 									HuddleOutputs[(int)tmpArrayIndex] = new CHuddleOutput();
 								}
 								retVal &= HuddleOutputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -946,7 +946,7 @@ namespace RmrProtocol_V10{
 						if (HuddleLineInputs.Length != (int)_HuddleLineInputsCount){
 							HuddleLineInputs = new CHuddleLineInput[(int)_HuddleLineInputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleLineInputs" || localName=="HuddleLineInputs_HuddleLineInput"){
@@ -955,7 +955,7 @@ namespace RmrProtocol_V10{
 									HuddleLineInputs[(int)tmpArrayIndex] = new CHuddleLineInput();
 								}
 								retVal &= HuddleLineInputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -967,7 +967,7 @@ namespace RmrProtocol_V10{
 						if (HuddleSpeakerOutputs.Length != (int)_HuddleSpeakerOutputsCount){
 							HuddleSpeakerOutputs = new CHuddleSpeakerOutput[(int)_HuddleSpeakerOutputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleSpeakerOutputs" || localName=="HuddleSpeakerOutputs_HuddleSpeakerOutput"){
@@ -976,7 +976,7 @@ namespace RmrProtocol_V10{
 									HuddleSpeakerOutputs[(int)tmpArrayIndex] = new CHuddleSpeakerOutput();
 								}
 								retVal &= HuddleSpeakerOutputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -988,7 +988,7 @@ namespace RmrProtocol_V10{
 						if (BluetoothReceives.Length != (int)_BluetoothReceivesCount){
 							BluetoothReceives = new CBluetoothReceive[(int)_BluetoothReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BluetoothReceives" || localName=="BluetoothReceives_BluetoothReceive"){
@@ -997,7 +997,7 @@ namespace RmrProtocol_V10{
 									BluetoothReceives[(int)tmpArrayIndex] = new CBluetoothReceive();
 								}
 								retVal &= BluetoothReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -1009,7 +1009,7 @@ namespace RmrProtocol_V10{
 						if (BluetoothTransmits.Length != (int)_BluetoothTransmitsCount){
 							BluetoothTransmits = new CBluetoothTransmit[(int)_BluetoothTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BluetoothTransmits" || localName=="BluetoothTransmits_BluetoothTransmit"){
@@ -1018,7 +1018,7 @@ namespace RmrProtocol_V10{
 									BluetoothTransmits[(int)tmpArrayIndex] = new CBluetoothTransmit();
 								}
 								retVal &= BluetoothTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -1030,7 +1030,7 @@ namespace RmrProtocol_V10{
 						if (HuddleProcBlocks.Length != (int)_HuddleProcBlocksCount){
 							HuddleProcBlocks = new CHuddleProcBlock[(int)_HuddleProcBlocksCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleProcBlocks" || localName=="HuddleProcBlocks_HuddleProcBlock"){
@@ -1039,7 +1039,7 @@ namespace RmrProtocol_V10{
 									HuddleProcBlocks[(int)tmpArrayIndex] = new CHuddleProcBlock();
 								}
 								retVal &= HuddleProcBlocks[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -1051,7 +1051,7 @@ namespace RmrProtocol_V10{
 						if (CTBeamformingMicrophones.Length != (int)_CTBeamformingMicrophonesCount){
 							CTBeamformingMicrophones = new CCTBeamFormingMicrophone[(int)_CTBeamformingMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="CTBeamformingMicrophones" || localName=="CTBeamformingMicrophones_CTBeamFormingMicrophone"){
@@ -1060,7 +1060,7 @@ namespace RmrProtocol_V10{
 									CTBeamformingMicrophones[(int)tmpArrayIndex] = new CCTBeamFormingMicrophone();
 								}
 								retVal &= CTBeamformingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -1072,7 +1072,7 @@ namespace RmrProtocol_V10{
 						if (CTDBeamformingMicrophones.Length != (int)_CTDBeamformingMicrophonesCount){
 							CTDBeamformingMicrophones = new CCTDBeamFormingMicrophone[(int)_CTDBeamformingMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="CTDBeamformingMicrophones" || localName=="CTDBeamformingMicrophones_CTDBeamFormingMicrophone"){
@@ -1081,7 +1081,7 @@ namespace RmrProtocol_V10{
 									CTDBeamformingMicrophones[(int)tmpArrayIndex] = new CCTDBeamFormingMicrophone();
 								}
 								retVal &= CTDBeamformingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -1093,7 +1093,7 @@ namespace RmrProtocol_V10{
 						if (MixerBlock.Length != (int)_MixerBlockCount){
 							MixerBlock = new CMixerBlock[(int)_MixerBlockCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="MixerBlock" || localName=="MixerBlock_MixerBlock"){
@@ -1102,7 +1102,7 @@ namespace RmrProtocol_V10{
 									MixerBlock[(int)tmpArrayIndex] = new CMixerBlock();
 								}
 								retVal &= MixerBlock[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -1114,7 +1114,7 @@ namespace RmrProtocol_V10{
 						if (CTSpeakerOutput.Length != (int)_CTSpeakerOutputCount){
 							CTSpeakerOutput = new CCTSpeakerOutput[(int)_CTSpeakerOutputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="CTSpeakerOutput" || localName=="CTSpeakerOutput_CTSpeakerOutput"){
@@ -1123,7 +1123,7 @@ namespace RmrProtocol_V10{
 									CTSpeakerOutput[(int)tmpArrayIndex] = new CCTSpeakerOutput();
 								}
 								retVal &= CTSpeakerOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
@@ -1135,7 +1135,7 @@ namespace RmrProtocol_V10{
 						if (MixerBlockGroup.Length != (int)_MixerBlockGroupCount){
 							MixerBlockGroup = new CMixerBlockGroup[(int)_MixerBlockGroupCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="MixerBlockGroup" || localName=="MixerBlockGroup_MixerBlockGroup"){
@@ -1144,7 +1144,7 @@ namespace RmrProtocol_V10{
 									MixerBlockGroup[(int)tmpArrayIndex] = new CMixerBlockGroup();
 								}
 								retVal &= MixerBlockGroup[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
 								_UnknownNodes.Add(el);
 							}
