@@ -218,7 +218,7 @@ namespace RmrProtocol_V10
         /// <returns>Hash code for this class.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Connect.Message.GetHashCode();
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace RmrProtocol_V10
         /// <returns>True if values are valid else false.</returns>
         public virtual bool IsValid()
         {
-            return (IsValidSuccessStatus(_Connect.SuccessStatus) || IsValidMessage(_Connect.Message));
+            return (IsValidSuccessStatus(_Connect.SuccessStatus) && IsValidMessage(_Connect.Message));
         }
         #endregion Data Validation
 
@@ -410,9 +410,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            // Every child node must be an element, because the foreach casts each node to
-            // XElement.
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
             {
                 switch (element.Name.LocalName)
                 {
@@ -424,6 +422,7 @@ namespace RmrProtocol_V10
                             success = Connection.FromXml(element, "", false, true);
                             if (!success)
                             {
+                                _SendNotification = true;
                                 return success;
                             }
                         }
