@@ -377,21 +377,21 @@ namespace RmrProtocol_V10
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _CrossoverFilterCmd.ID.GetHashCode();
 		}// GetHashCode
 
 		virtual public bool IsValid()
 		{
-			return IsValidFrequency(_CrossoverFilterCmd.Frequency) || 
-				   IsValidType(_CrossoverFilterCmd.Type) || 
-				   IsValidSuccessStatus(_CrossoverFilterCmd.SuccessStatus) || 
-				   IsValidID(_CrossoverFilterCmd.ID) || 
-				   IsValidEnable(_CrossoverFilterCmd.Enable) || 
-				   IsValidMessage(_CrossoverFilterCmd.Message) || 
-				   IsValidGroupName(_CrossoverFilterCmd.GroupName) || 
-				   IsValidGroupID(_CrossoverFilterCmd.GroupID) || 
-				   IsValidGroupType(_CrossoverFilterCmd.GroupType) || 
-				   IsValidSlope(_CrossoverFilterCmd.Slope) || 
+			return IsValidFrequency(_CrossoverFilterCmd.Frequency) && 
+				   IsValidType(_CrossoverFilterCmd.Type) && 
+				   IsValidSuccessStatus(_CrossoverFilterCmd.SuccessStatus) && 
+				   IsValidID(_CrossoverFilterCmd.ID) && 
+				   IsValidEnable(_CrossoverFilterCmd.Enable) && 
+				   IsValidMessage(_CrossoverFilterCmd.Message) && 
+				   IsValidGroupName(_CrossoverFilterCmd.GroupName) && 
+				   IsValidGroupID(_CrossoverFilterCmd.GroupID) && 
+				   IsValidGroupType(_CrossoverFilterCmd.GroupType) && 
+				   IsValidSlope(_CrossoverFilterCmd.Slope) && 
 				   IsValidFilterSubType(_CrossoverFilterCmd.FilterSubType);
 		}// IsValid
 
@@ -682,7 +682,7 @@ namespace RmrProtocol_V10
 				}// switch
 			}// foreach attributes
 
-			foreach (XElement Node in rootNode.Nodes())
+			foreach (XElement Node in rootNode.Elements())
 			{
 				switch (Node.Name.LocalName)
 				{
@@ -692,7 +692,10 @@ namespace RmrProtocol_V10
 					{
 						Success = LocationID.FromXml(Node);
 						if (!Success)
+						{
+							_SendNotification = true;
 							return Success;
+						}
 						break;
 					}// case "LocationID"
 
