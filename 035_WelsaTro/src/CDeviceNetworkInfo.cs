@@ -146,7 +146,7 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DeviceNetworkInfo.SerialNumber.GetHashCode();
         }
         public virtual bool IsValid() {
             bool valid = true;
@@ -163,7 +163,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] ethernetValuesPayloads = new C1Packet.SPayload[_EthernetValues.Length];
                 for(int i = 0; i<_EthernetValues.Length; i++)
                 {
-                    _EthernetValues[i].GetPayloadData(out ethernetValuesPayloads[i]);
+                    success &= _EthernetValues[i].GetPayloadData(out ethernetValuesPayloads[i]);
                     ethernetValuesPayloadsSize+=ethernetValuesPayloads[i].Header.PayloadLength;
                 }
                 // payload data is only used to store SerialNumber and EthernetValues data
@@ -204,6 +204,7 @@ namespace RmrProtocol_V10
                     byteCounter += 4;
                     // every element occupies at least one byte of the remaining payload
                     if (ethernetValuesCount > (UInt32)payload.Payload.Length - byteCounter) {
+                        _SendNotification = true;
                         return false;
                     }
                     _EthernetValuesCount = ethernetValuesCount;
@@ -223,6 +224,7 @@ namespace RmrProtocol_V10
                         OnPropertyChanged("DeviceNetworkInfo");
                     }
                 } catch   {
+                        _SendNotification = true;
                         return false;
                 }
             } else {
@@ -293,7 +295,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XElement node in rootNode.Nodes()) {
+            foreach (XElement node in rootNode.Elements()) {
                 string temp;
                 temp = node.Name.LocalName;
                 switch (temp) {
@@ -302,7 +304,7 @@ namespace RmrProtocol_V10
                         if (EthernetValues.Length != _EthernetValuesCount) {
                             EthernetValues = new CEthernetValues[_EthernetValuesCount];
                         }
-                        foreach (XElement subNode in node.Nodes()) {
+                        foreach (XElement subNode in node.Elements()) {
                             string temp2;
                             temp2 = subNode.Name.LocalName;
                             switch (temp2) {
@@ -314,6 +316,7 @@ namespace RmrProtocol_V10
                                     }
                                     success = EthernetValues[xmlArrayIndex].FromXml(subNode, "", isCopy, sendNotifications);
                                     if (!success) {
+                                        _SendNotification = true;
                                         return success;
                                     }
                                     break;
