@@ -1092,7 +1092,7 @@ public bool IsUsedDefaultTemplate;
 
 		public override int GetHashCode ()
 		{
-			return base.GetHashCode ();
+			return _FVData.ConfigurationID.GetHashCode ();
 		}
 
 		/// <summary>
@@ -1101,10 +1101,10 @@ public bool IsUsedDefaultTemplate;
 		public virtual bool IsValid ()
 		{
 			return IsValidConfigurationID (_FVData.ConfigurationID)
-				|| IsValidNextAnnotationID (_FVData.NextAnnotationID)
-				|| IsValidFlowCanvasExtentWidth (_FVData.FlowCanvasExtentWidth)
-				|| IsValidFlowCanvasExtentHeight (_FVData.FlowCanvasExtentHeight)
-				|| IsValidIsUsedDefaultTemplate (_FVData.IsUsedDefaultTemplate);
+				&& IsValidNextAnnotationID (_FVData.NextAnnotationID)
+				&& IsValidFlowCanvasExtentWidth (_FVData.FlowCanvasExtentWidth)
+				&& IsValidFlowCanvasExtentHeight (_FVData.FlowCanvasExtentHeight)
+				&& IsValidIsUsedDefaultTemplate (_FVData.IsUsedDefaultTemplate);
 		}
 
 		public virtual bool GetPayloadData (out C1Packet.SPayload payload)
@@ -1121,112 +1121,112 @@ public bool IsUsedDefaultTemplate;
 				for (int i = 0; i < _CanvasAnnotations.Length; i++) {
 					// Every element must be non-null. A null element throws here, and the method
 					// returns false.
-					_CanvasAnnotations [i].GetPayloadData (out canvasannotations [i]);
+					status &= _CanvasAnnotations [i].GetPayloadData (out canvasannotations [i]);
 					dataLength += canvasannotations [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] channelannotations = new C1Packet.SPayload[_ChannelAnnotations.Length];
 				for (int i = 0; i < _ChannelAnnotations.Length; i++) {
-					_ChannelAnnotations [i].GetPayloadData (out channelannotations [i]);
+					status &= _ChannelAnnotations [i].GetPayloadData (out channelannotations [i]);
 					dataLength += channelannotations [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] gatinggroupannotations = new C1Packet.SPayload[_GatingGroupAnnotations.Length];
 				for (int i = 0; i < _GatingGroupAnnotations.Length; i++) {
-					_GatingGroupAnnotations [i].GetPayloadData (out gatinggroupannotations [i]);
+					status &= _GatingGroupAnnotations [i].GetPayloadData (out gatinggroupannotations [i]);
 					dataLength += gatinggroupannotations [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] groupannotations = new C1Packet.SPayload[_GroupAnnotations.Length];
 				for (int i = 0; i < _GroupAnnotations.Length; i++) {
-					_GroupAnnotations [i].GetPayloadData (out groupannotations [i]);
+					status &= _GroupAnnotations [i].GetPayloadData (out groupannotations [i]);
 					dataLength += groupannotations [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] annotationdetailpositions = new C1Packet.SPayload[_AnnotationDetailPositions.Length];
 				for (int i = 0; i < _AnnotationDetailPositions.Length; i++) {
-					_AnnotationDetailPositions [i].GetPayloadData (out annotationdetailpositions [i]);
+					status &= _AnnotationDetailPositions [i].GetPayloadData (out annotationdetailpositions [i]);
 					dataLength += annotationdetailpositions [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] canvasannotationpositions = new C1Packet.SPayload[_CanvasAnnotationPositions.Length];
 				for (int i = 0; i < _CanvasAnnotationPositions.Length; i++) {
-					_CanvasAnnotationPositions [i].GetPayloadData (out canvasannotationpositions [i]);
+					status &= _CanvasAnnotationPositions [i].GetPayloadData (out canvasannotationpositions [i]);
 					dataLength += canvasannotationpositions [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositioninouts = new C1Packet.SPayload[_FlowPositionInOuts.Length];
 				for (int i = 0; i < _FlowPositionInOuts.Length; i++) {
-					_FlowPositionInOuts [i].GetPayloadData (out flowpositioninouts [i]);
+					status &= _FlowPositionInOuts [i].GetPayloadData (out flowpositioninouts [i]);
 					dataLength += flowpositioninouts [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositioninputgroups = new C1Packet.SPayload[_FlowPositionInputGroups.Length];
 				for (int i = 0; i < _FlowPositionInputGroups.Length; i++) {
-					_FlowPositionInputGroups [i].GetPayloadData (out flowpositioninputgroups [i]);
+					status &= _FlowPositionInputGroups [i].GetPayloadData (out flowpositioninputgroups [i]);
 					dataLength += flowpositioninputgroups [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositioninputs = new C1Packet.SPayload[_FlowPositionInputs.Length];
 				for (int i = 0; i < _FlowPositionInputs.Length; i++) {
-					_FlowPositionInputs [i].GetPayloadData (out flowpositioninputs [i]);
+					status &= _FlowPositionInputs [i].GetPayloadData (out flowpositioninputs [i]);
 					dataLength += flowpositioninputs [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositionoutputs = new C1Packet.SPayload[_FlowPositionOutputs.Length];
 				for (int i = 0; i < _FlowPositionOutputs.Length; i++) {
-					_FlowPositionOutputs [i].GetPayloadData (out flowpositionoutputs [i]);
+					status &= _FlowPositionOutputs [i].GetPayloadData (out flowpositionoutputs [i]);
 					dataLength += flowpositionoutputs [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositionoutputgroups = new C1Packet.SPayload[_FlowPositionOutputGroups.Length];
 				for (int i = 0; i < _FlowPositionOutputGroups.Length; i++) {
-					_FlowPositionOutputGroups [i].GetPayloadData (out flowpositionoutputgroups [i]);
+					status &= _FlowPositionOutputGroups [i].GetPayloadData (out flowpositionoutputgroups [i]);
 					dataLength += flowpositionoutputgroups [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositiongatinggroups = new C1Packet.SPayload[_FlowPositionGatingGroups.Length];
 				for (int i = 0; i < _FlowPositionGatingGroups.Length; i++) {
-					_FlowPositionGatingGroups [i].GetPayloadData (out flowpositiongatinggroups [i]);
+					status &= _FlowPositionGatingGroups [i].GetPayloadData (out flowpositiongatinggroups [i]);
 					dataLength += flowpositiongatinggroups [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositioninoutgroups = new C1Packet.SPayload[_FlowPositionInOutGroups.Length];
 				for (int i = 0; i < _FlowPositionInOutGroups.Length; i++) {
-					_FlowPositionInOutGroups [i].GetPayloadData (out flowpositioninoutgroups [i]);
+					status &= _FlowPositionInOutGroups [i].GetPayloadData (out flowpositioninoutgroups [i]);
 					dataLength += flowpositioninoutgroups [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowunavailablepositioninputs = new C1Packet.SPayload[_FlowUnavailablePositionInputs.Length];
 				for (int i = 0; i < _FlowUnavailablePositionInputs.Length; i++) {
-					_FlowUnavailablePositionInputs [i].GetPayloadData (out flowunavailablepositioninputs [i]);
+					status &= _FlowUnavailablePositionInputs [i].GetPayloadData (out flowunavailablepositioninputs [i]);
 					dataLength += flowunavailablepositioninputs [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowunavailablepositionoutputs = new C1Packet.SPayload[_FlowUnavailablePositionOutputs.Length];
 				for (int i = 0; i < _FlowUnavailablePositionOutputs.Length; i++) {
-					_FlowUnavailablePositionOutputs [i].GetPayloadData (out flowunavailablepositionoutputs [i]);
+					status &= _FlowUnavailablePositionOutputs [i].GetPayloadData (out flowunavailablepositionoutputs [i]);
 					dataLength += flowunavailablepositionoutputs [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] gatinggrouplocks = new C1Packet.SPayload[_GatingGroupLocks.Length];
 				for (int i = 0; i < _GatingGroupLocks.Length; i++) {
-					_GatingGroupLocks [i].GetPayloadData (out gatinggrouplocks [i]);
+					status &= _GatingGroupLocks [i].GetPayloadData (out gatinggrouplocks [i]);
 					dataLength += gatinggrouplocks [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] routablelocks = new C1Packet.SPayload[_RoutableLocks.Length];
 				for (int i = 0; i < _RoutableLocks.Length; i++) {
-					_RoutableLocks [i].GetPayloadData (out routablelocks [i]);
+					status &= _RoutableLocks [i].GetPayloadData (out routablelocks [i]);
 					dataLength += routablelocks [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositionofinvisibleinoutgroups = new C1Packet.SPayload[_FlowPositionOfInvisibleInOutGroups.Length];
 				for (int i = 0; i < _FlowPositionOfInvisibleInOutGroups.Length; i++) {
-					_FlowPositionOfInvisibleInOutGroups [i].GetPayloadData (out flowpositionofinvisibleinoutgroups [i]);
+					status &= _FlowPositionOfInvisibleInOutGroups [i].GetPayloadData (out flowpositionofinvisibleinoutgroups [i]);
 					dataLength += flowpositionofinvisibleinoutgroups [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositionofinvisibleinputgroups = new C1Packet.SPayload[_FlowPositionOfInvisibleInputGroups.Length];
 				for (int i = 0; i < _FlowPositionOfInvisibleInputGroups.Length; i++) {
-					_FlowPositionOfInvisibleInputGroups [i].GetPayloadData (out flowpositionofinvisibleinputgroups [i]);
+					status &= _FlowPositionOfInvisibleInputGroups [i].GetPayloadData (out flowpositionofinvisibleinputgroups [i]);
 					dataLength += flowpositionofinvisibleinputgroups [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositionofinvisibleoutputgroups = new C1Packet.SPayload[_FlowPositionOfInvisibleOutputGroups.Length];
 				for (int i = 0; i < _FlowPositionOfInvisibleOutputGroups.Length; i++) {
-					_FlowPositionOfInvisibleOutputGroups [i].GetPayloadData (out flowpositionofinvisibleoutputgroups [i]);
+					status &= _FlowPositionOfInvisibleOutputGroups [i].GetPayloadData (out flowpositionofinvisibleoutputgroups [i]);
 					dataLength += flowpositionofinvisibleoutputgroups [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] flowpositionofmixerblocks = new C1Packet.SPayload[_FlowPositionOfMixerBlocks.Length];
 				for (int i = 0; i < _FlowPositionOfMixerBlocks.Length; i++) {
-					_FlowPositionOfMixerBlocks [i].GetPayloadData (out flowpositionofmixerblocks [i]);
+					status &= _FlowPositionOfMixerBlocks [i].GetPayloadData (out flowpositionofmixerblocks [i]);
 					dataLength += flowpositionofmixerblocks [i].Header.PayloadLength;
 				}
 				C1Packet.SPayload[] customlines = new C1Packet.SPayload[_CustomLines.Length];
 				for (int i = 0; i < _CustomLines.Length; i++) {
-					_CustomLines [i].GetPayloadData (out customlines [i]);
+					status &= _CustomLines [i].GetPayloadData (out customlines [i]);
 					dataLength += customlines [i].Header.PayloadLength;
 				}
 				// Fixed offsets in the buffer: ConfigurationID at 0, NextAnnotationID at 4, width
@@ -1522,7 +1522,7 @@ public bool IsUsedDefaultTemplate;
 					break;
 				}
 			}
-			foreach (XNode node in rootNode.Nodes()) {
+			foreach (XNode node in rootNode.Elements()) {
 				XElement element = (XElement)node;
 				string nodeName = element.Name.LocalName;
 				switch (nodeName) {
@@ -1540,9 +1540,9 @@ public bool IsUsedDefaultTemplate;
 						// exception reaches the caller.
 						this.CanvasAnnotations = new CFVAnnotation[CheckedCount (this._CanvasAnnotationsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
-						// Every child node must be an element. A comment or text node inside the
-						// container makes this cast throw.
+					foreach (XNode childNode in element.Elements()) {
+						// Only the container's child elements are read; a comment or text node inside
+						// it is skipped.
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "CanvasAnnotations" || nodeName == "CanvasAnnotations_FVAnnotation") {
@@ -1559,6 +1559,7 @@ public bool IsUsedDefaultTemplate;
 							// already matched the element.
 							status = this.CanvasAnnotations [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1571,7 +1572,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.ChannelAnnotations.Length != this._ChannelAnnotationsCount) {
 						this.ChannelAnnotations = new CFVAnnotation[CheckedCount (this._ChannelAnnotationsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "ChannelAnnotations" || nodeName == "ChannelAnnotations_FVAnnotation") {
@@ -1581,6 +1582,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.ChannelAnnotations [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1593,7 +1595,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.GatingGroupAnnotations.Length != this._GatingGroupAnnotationsCount) {
 						this.GatingGroupAnnotations = new CFVAnnotation[CheckedCount (this._GatingGroupAnnotationsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "GatingGroupAnnotations" || nodeName == "GatingGroupAnnotations_FVAnnotation") {
@@ -1603,6 +1605,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.GatingGroupAnnotations [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1615,7 +1618,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.GroupAnnotations.Length != this._GroupAnnotationsCount) {
 						this.GroupAnnotations = new CFVAnnotation[CheckedCount (this._GroupAnnotationsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "GroupAnnotations" || nodeName == "GroupAnnotations_FVAnnotation") {
@@ -1625,6 +1628,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.GroupAnnotations [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1637,7 +1641,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.AnnotationDetailPositions.Length != this._AnnotationDetailPositionsCount) {
 						this.AnnotationDetailPositions = new CFVPosition[CheckedCount (this._AnnotationDetailPositionsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "AnnotationDetailPositions" || nodeName == "AnnotationDetailPositions_FVPosition") {
@@ -1647,6 +1651,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.AnnotationDetailPositions [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1659,7 +1664,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.CanvasAnnotationPositions.Length != this._CanvasAnnotationPositionsCount) {
 						this.CanvasAnnotationPositions = new CFVPosition[CheckedCount (this._CanvasAnnotationPositionsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "CanvasAnnotationPositions" || nodeName == "CanvasAnnotationPositions_FVPosition") {
@@ -1669,6 +1674,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.CanvasAnnotationPositions [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1681,7 +1687,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionInOuts.Length != this._FlowPositionInOutsCount) {
 						this.FlowPositionInOuts = new CFVPosition[CheckedCount (this._FlowPositionInOutsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionInOuts" || nodeName == "FlowPositionInOuts_FVPosition") {
@@ -1691,6 +1697,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionInOuts [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1703,7 +1710,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionInputGroups.Length != this._FlowPositionInputGroupsCount) {
 						this.FlowPositionInputGroups = new CFVPosition[CheckedCount (this._FlowPositionInputGroupsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionInputGroups" || nodeName == "FlowPositionInputGroups_FVPosition") {
@@ -1713,6 +1720,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionInputGroups [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1725,7 +1733,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionInputs.Length != this._FlowPositionInputsCount) {
 						this.FlowPositionInputs = new CFVPosition[CheckedCount (this._FlowPositionInputsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionInputs" || nodeName == "FlowPositionInputs_FVPosition") {
@@ -1735,6 +1743,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionInputs [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1747,7 +1756,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionOutputs.Length != this._FlowPositionOutputsCount) {
 						this.FlowPositionOutputs = new CFVPosition[CheckedCount (this._FlowPositionOutputsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionOutputs" || nodeName == "FlowPositionOutputs_FVPosition") {
@@ -1757,6 +1766,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionOutputs [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1769,7 +1779,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionOutputGroups.Length != this._FlowPositionOutputGroupsCount) {
 						this.FlowPositionOutputGroups = new CFVPosition[CheckedCount (this._FlowPositionOutputGroupsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionOutputGroups" || nodeName == "FlowPositionOutputGroups_FVPosition") {
@@ -1779,6 +1789,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionOutputGroups [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1791,7 +1802,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionGatingGroups.Length != this._FlowPositionGatingGroupsCount) {
 						this.FlowPositionGatingGroups = new CFVPosition[CheckedCount (this._FlowPositionGatingGroupsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionGatingGroups" || nodeName == "FlowPositionGatingGroups_FVPosition") {
@@ -1801,6 +1812,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionGatingGroups [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1813,7 +1825,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionInOutGroups.Length != this._FlowPositionInOutGroupsCount) {
 						this.FlowPositionInOutGroups = new CFVPosition[CheckedCount (this._FlowPositionInOutGroupsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionInOutGroups" || nodeName == "FlowPositionInOutGroups_FVPosition") {
@@ -1823,6 +1835,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionInOutGroups [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1835,7 +1848,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowUnavailablePositionInputs.Length != this._FlowUnavailablePositionInputsCount) {
 						this.FlowUnavailablePositionInputs = new CFVPosition[CheckedCount (this._FlowUnavailablePositionInputsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowUnavailablePositionInputs" || nodeName == "FlowUnavailablePositionInputs_FVPosition") {
@@ -1845,6 +1858,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowUnavailablePositionInputs [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1857,7 +1871,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowUnavailablePositionOutputs.Length != this._FlowUnavailablePositionOutputsCount) {
 						this.FlowUnavailablePositionOutputs = new CFVPosition[CheckedCount (this._FlowUnavailablePositionOutputsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowUnavailablePositionOutputs" || nodeName == "FlowUnavailablePositionOutputs_FVPosition") {
@@ -1867,6 +1881,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowUnavailablePositionOutputs [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1879,7 +1894,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.GatingGroupLocks.Length != this._GatingGroupLocksCount) {
 						this.GatingGroupLocks = new CFVLock[CheckedCount (this._GatingGroupLocksCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "GatingGroupLocks" || nodeName == "GatingGroupLocks_FVLock") {
@@ -1889,6 +1904,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.GatingGroupLocks [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1901,7 +1917,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.RoutableLocks.Length != this._RoutableLocksCount) {
 						this.RoutableLocks = new CFVLock[CheckedCount (this._RoutableLocksCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "RoutableLocks" || nodeName == "RoutableLocks_FVLock") {
@@ -1911,6 +1927,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.RoutableLocks [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1923,7 +1940,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionOfInvisibleInOutGroups.Length != this._FlowPositionOfInvisibleInOutGroupsCount) {
 						this.FlowPositionOfInvisibleInOutGroups = new CFVPosition[CheckedCount (this._FlowPositionOfInvisibleInOutGroupsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionOfInvisibleInOutGroups" || nodeName == "FlowPositionOfInvisibleInOutGroups_FVPosition") {
@@ -1933,6 +1950,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionOfInvisibleInOutGroups [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1945,7 +1963,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionOfInvisibleInputGroups.Length != this._FlowPositionOfInvisibleInputGroupsCount) {
 						this.FlowPositionOfInvisibleInputGroups = new CFVPosition[CheckedCount (this._FlowPositionOfInvisibleInputGroupsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionOfInvisibleInputGroups" || nodeName == "FlowPositionOfInvisibleInputGroups_FVPosition") {
@@ -1955,6 +1973,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionOfInvisibleInputGroups [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1967,7 +1986,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionOfInvisibleOutputGroups.Length != this._FlowPositionOfInvisibleOutputGroupsCount) {
 						this.FlowPositionOfInvisibleOutputGroups = new CFVPosition[CheckedCount (this._FlowPositionOfInvisibleOutputGroupsCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionOfInvisibleOutputGroups" || nodeName == "FlowPositionOfInvisibleOutputGroups_FVPosition") {
@@ -1977,6 +1996,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionOfInvisibleOutputGroups [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -1989,7 +2009,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.FlowPositionOfMixerBlocks.Length != this._FlowPositionOfMixerBlocksCount) {
 						this.FlowPositionOfMixerBlocks = new CFVPosition[CheckedCount (this._FlowPositionOfMixerBlocksCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "FlowPositionOfMixerBlocks" || nodeName == "FlowPositionOfMixerBlocks_FVPosition") {
@@ -1999,6 +2019,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.FlowPositionOfMixerBlocks [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
@@ -2011,7 +2032,7 @@ public bool IsUsedDefaultTemplate;
 					if (this.CustomLines.Length != this._CustomLinesCount) {
 						this.CustomLines = new CFVLine[CheckedCount (this._CustomLinesCount, element)];
 					}
-					foreach (XNode childNode in element.Nodes()) {
+					foreach (XNode childNode in element.Elements()) {
 						XElement childElement = (XElement)childNode;
 						nodeName = childElement.Name.LocalName;
 						if (nodeName == "CustomLines" || nodeName == "CustomLines_FVLine") {
@@ -2021,6 +2042,7 @@ public bool IsUsedDefaultTemplate;
 							}
 							status = this.CustomLines [index].FromXml (childElement, "", isCopy, sendNotifications);
 							if (!status) {
+								_SendNotification = true;
 								return status;
 							}
 						} else {
