@@ -256,17 +256,17 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FeedbackControl.ID.GetHashCode();
         }
         public virtual Boolean IsValid()
         {
-            return (IsValidSuccessStatus(_FeedbackControl.SuccessStatus) ||
-                IsValidID(_FeedbackControl.ID) ||
-                IsValidQuery(_FeedbackControl.Query) ||
-                IsValidMessage(_FeedbackControl.Message) ||
-                IsValidFeedbackCommand(_FeedbackControl.FeedbackCommand) ||
-                IsValidGroupName(_FeedbackControl.GroupName) ||
-                IsValidGroupID(_FeedbackControl.GroupID) ||
+            return (IsValidSuccessStatus(_FeedbackControl.SuccessStatus) &&
+                IsValidID(_FeedbackControl.ID) &&
+                IsValidQuery(_FeedbackControl.Query) &&
+                IsValidMessage(_FeedbackControl.Message) &&
+                IsValidFeedbackCommand(_FeedbackControl.FeedbackCommand) &&
+                IsValidGroupName(_FeedbackControl.GroupName) &&
+                IsValidGroupID(_FeedbackControl.GroupID) &&
                 IsValidGroupType(_FeedbackControl.GroupType)
                 );
         }
@@ -498,7 +498,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (var currentNode in rootNode.Nodes())
+            foreach (var currentNode in rootNode.Elements())
             {
                 XElement currentElement = (XElement)currentNode;
 
@@ -521,6 +521,7 @@ namespace RmrProtocol_V10
                         successful = this.LocationID.FromXml(currentElement, "", false, true);
                         if (!successful)
                         {
+                            _SendNotification = true;
                             return successful;
                         }
                         break;
@@ -530,7 +531,7 @@ namespace RmrProtocol_V10
                         {
                             this.FeedbackNotch = new CFeedbackNotch[_FeedbackNotchCount];
                         }
-                        foreach (var childNode in currentElement.Nodes())
+                        foreach (var childNode in currentElement.Elements())
                         {
                             XElement childElement = (XElement)childNode;
                             switch (childElement.Name.LocalName)
@@ -545,6 +546,7 @@ namespace RmrProtocol_V10
                                     successful = this.FeedbackNotch[currentIndex].FromXml(childElement, "", isCopy, sendNotifications);
                                     if (!successful)
                                     {
+                                        _SendNotification = true;
                                         return successful;
                                     }
                                     break;
