@@ -215,15 +215,15 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GetSystemFileCmd.BinaryFilename.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_GetSystemFileCmd.SuccessStatus) ||
-            IsValidBinaryFilename(_GetSystemFileCmd.BinaryFilename) ||
-            IsValidMessage(_GetSystemFileCmd.Message) ||
-            IsValidSystemFileLength(_GetSystemFileCmd.SystemFileLength) ||
+            return IsValidSuccessStatus(_GetSystemFileCmd.SuccessStatus) &&
+            IsValidBinaryFilename(_GetSystemFileCmd.BinaryFilename) &&
+            IsValidMessage(_GetSystemFileCmd.Message) &&
+            IsValidSystemFileLength(_GetSystemFileCmd.SystemFileLength) &&
             IsValidSystemFile(_GetSystemFileCmd.SystemFile);
         }
 
@@ -417,7 +417,7 @@ namespace RmrProtocol_V10
 
             // Every child element, including an XSystemFile wrapper written by ToXml, is kept as
             // an unknown node and is not loaded into XSystemFile.
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
                 switch (element.Name.LocalName)
                 {
                     default:
