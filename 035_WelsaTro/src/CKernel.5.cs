@@ -440,8 +440,8 @@ namespace RmrProtocol_V10
                     CurrentVersion.SetPayloadData(payload1432, isCopy, sendNotifications);
                     bRetVal &= ReadNewerPayload(payload.Payload, ref dwStart, isCopy, sendNotifications);
                     // When notifications were off, they are switched back on and one summary
-                    // change event is raised. This happens only when the whole read completes
-                    // without an exception.
+                    // change event is raised once the whole read completes; on an exception the
+                    // catch below switches them back on.
                     if (!sendNotifications)
                     {
                         _SendNotification = true;
@@ -454,6 +454,7 @@ namespace RmrProtocol_V10
                     // ReadElementCount or a read past the end of the buffer, gives false. Fields
                     // read before the failure keep their new values.
                     bRetVal = false;
+                    if (!sendNotifications) _SendNotification = true;
                 }
             }
             else
