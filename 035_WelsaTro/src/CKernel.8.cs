@@ -307,7 +307,7 @@ namespace RmrProtocol_V10
                                 BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -323,6 +323,7 @@ namespace RmrProtocol_V10
                                     OK = BeamFormingMicrophones[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -341,7 +342,7 @@ namespace RmrProtocol_V10
                                 Devices = new CGRDevice[_DevicesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -357,6 +358,7 @@ namespace RmrProtocol_V10
                                     OK = Devices[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -373,6 +375,7 @@ namespace RmrProtocol_V10
                             OK = LocationID.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -385,7 +388,7 @@ namespace RmrProtocol_V10
                                 PhysicalRooms = new CPhysicalRoom[_PhysicalRoomsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -401,6 +404,7 @@ namespace RmrProtocol_V10
                                     OK = PhysicalRooms[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -417,6 +421,7 @@ namespace RmrProtocol_V10
                             OK = SystemRoom.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -429,7 +434,7 @@ namespace RmrProtocol_V10
                                 DanteBoxes = new CDanteInput[_DanteBoxesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -445,6 +450,7 @@ namespace RmrProtocol_V10
                                     OK = DanteBoxes[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -463,7 +469,7 @@ namespace RmrProtocol_V10
                                 ConnectorsInUseArray = new CConnectorsInUse[_ConnectorsInUseArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -479,6 +485,7 @@ namespace RmrProtocol_V10
                                     OK = ConnectorsInUseArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -497,7 +504,7 @@ namespace RmrProtocol_V10
                                 DevicePoolResources = new CDevicePoolResource[_DevicePoolResourcesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -513,6 +520,7 @@ namespace RmrProtocol_V10
                                     OK = DevicePoolResources[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -531,7 +539,7 @@ namespace RmrProtocol_V10
                                 AllocatedConnectors = new CChannelConnector[_AllocatedConnectorsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -547,6 +555,7 @@ namespace RmrProtocol_V10
                                     OK = AllocatedConnectors[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -565,7 +574,7 @@ namespace RmrProtocol_V10
                                 PLinkDeviceAllocations = new CPLinkDeviceAllocation[_PLinkDeviceAllocationsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -581,6 +590,7 @@ namespace RmrProtocol_V10
                                     OK = PLinkDeviceAllocations[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -599,7 +609,7 @@ namespace RmrProtocol_V10
                                 GPIOPins = new CGPIOPin[_GPIOPinsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -615,6 +625,7 @@ namespace RmrProtocol_V10
                                     OK = GPIOPins[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -633,7 +644,7 @@ namespace RmrProtocol_V10
                                 KernelRoomChannels = new CKernelRoomChannel[_KernelRoomChannelsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -649,6 +660,7 @@ namespace RmrProtocol_V10
                                     OK = KernelRoomChannels[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -665,6 +677,7 @@ namespace RmrProtocol_V10
                             OK = StackSettingsObj.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -677,7 +690,7 @@ namespace RmrProtocol_V10
                                 ControllerAllocationObjArray = new CControllerAllocationObj[_ControllerAllocationObjArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -693,6 +706,7 @@ namespace RmrProtocol_V10
                                     OK = ControllerAllocationObjArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -711,7 +725,7 @@ namespace RmrProtocol_V10
                                 DeviceCardPairArray = new CDeviceCardPair[_DeviceCardPairArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -727,6 +741,7 @@ namespace RmrProtocol_V10
                                     OK = DeviceCardPairArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -745,7 +760,7 @@ namespace RmrProtocol_V10
                                 DevCardArray = new CDevCard[_DevCardArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -761,6 +776,7 @@ namespace RmrProtocol_V10
                                     OK = DevCardArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -779,7 +795,7 @@ namespace RmrProtocol_V10
                                 TimpDevicePropObjs = new CTimpDeviceProps[_TimpDevicePropObjsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -795,6 +811,7 @@ namespace RmrProtocol_V10
                                     OK = TimpDevicePropObjs[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -813,7 +830,7 @@ namespace RmrProtocol_V10
                                 SystemPoolResources = new CSystemPoolResource[_SystemPoolResourcesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -829,6 +846,7 @@ namespace RmrProtocol_V10
                                     OK = SystemPoolResources[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -847,7 +865,7 @@ namespace RmrProtocol_V10
                                 BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -863,6 +881,7 @@ namespace RmrProtocol_V10
                                     OK = BeamForm2DeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -881,7 +900,7 @@ namespace RmrProtocol_V10
                                 UserDefinedProjectProperties = new CUserDefinedProjectProperty[_UserDefinedProjectPropertiesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -897,6 +916,7 @@ namespace RmrProtocol_V10
                                     OK = UserDefinedProjectProperties[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -915,7 +935,7 @@ namespace RmrProtocol_V10
                                 ProjectNotes = new CProjectNote[_ProjectNotesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -931,6 +951,7 @@ namespace RmrProtocol_V10
                                     OK = ProjectNotes[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -949,7 +970,7 @@ namespace RmrProtocol_V10
                                 OutputRefCustomTrackers = new COutputRefCustomTracker[_OutputRefCustomTrackersCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -965,6 +986,7 @@ namespace RmrProtocol_V10
                                     OK = OutputRefCustomTrackers[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -983,7 +1005,7 @@ namespace RmrProtocol_V10
                                 Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -999,6 +1021,7 @@ namespace RmrProtocol_V10
                                     OK = Dialog20DevicePropsArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -1017,7 +1040,7 @@ namespace RmrProtocol_V10
                                 CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1033,6 +1056,7 @@ namespace RmrProtocol_V10
                                     OK = CP2USBExpanderDevicePropsArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -1051,7 +1075,7 @@ namespace RmrProtocol_V10
                                 CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1067,6 +1091,7 @@ namespace RmrProtocol_V10
                                     OK = CP2GPIOExpanderDevicePropsArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -1085,7 +1110,7 @@ namespace RmrProtocol_V10
                                 HuddleDeviceProps = new CHuddleDeviceProps[_HuddleDevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1101,6 +1126,7 @@ namespace RmrProtocol_V10
                                     OK = HuddleDeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -1119,7 +1145,7 @@ namespace RmrProtocol_V10
                                 CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[_CTBeamForm2DevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1135,6 +1161,7 @@ namespace RmrProtocol_V10
                                     OK = CTBeamForm2DeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -1153,7 +1180,7 @@ namespace RmrProtocol_V10
                                 CTDanteBeamForm2DeviceProps = new CCTDanteBeamForm2DeviceProps[_CTDanteBeamForm2DevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1169,6 +1196,7 @@ namespace RmrProtocol_V10
                                     OK = CTDanteBeamForm2DeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -1187,7 +1215,7 @@ namespace RmrProtocol_V10
                                 BluetoothDeviceProps = new CBluetoothDeviceProps[_BluetoothDevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1203,6 +1231,7 @@ namespace RmrProtocol_V10
                                     OK = BluetoothDeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
@@ -1219,6 +1248,7 @@ namespace RmrProtocol_V10
                             OK = OriginalVersion.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -1229,6 +1259,7 @@ namespace RmrProtocol_V10
                             OK = CurrentVersion.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
