@@ -296,8 +296,8 @@ namespace RmrProtocol_V10
 
         public virtual Boolean IsValid()
         {
-            return IsValidTotalSize(_LocationID.TotalSize) ||
-                IsValidCount(_LocationID.Count) ||
+            return IsValidTotalSize(_LocationID.TotalSize) &&
+                IsValidCount(_LocationID.Count) &&
                 IsValidVersionNumber(_LocationID.VersionNumber);
         }
 
@@ -387,6 +387,7 @@ namespace RmrProtocol_V10
                 catch
                 {
                     ret = false;
+                    if(!sendNotifications) { _SendNotification = true; }
                 }
             }
             else
@@ -472,7 +473,7 @@ namespace RmrProtocol_V10
                 } 
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodeName = node.Name.LocalName;
                 switch (nodeName)
@@ -480,7 +481,7 @@ namespace RmrProtocol_V10
                     case "IDNode":
                     case "IDNode_IDNode":
                         if (IDNode.Length != _IDNodeCount) { IDNode = new CIDNode[_IDNodeCount]; }
-                        foreach (XElement childNode in node.Nodes())
+                        foreach (XElement childNode in node.Elements())
                         {
                             nodeName = childNode.Name.LocalName;
                             switch (nodeName)
@@ -490,7 +491,7 @@ namespace RmrProtocol_V10
                                     index = Convert.ToUInt32(childNode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                                     if (IDNode[index] == null) { IDNode[index] = new CIDNode(); }
                                     ret = IDNode[index].FromXml(childNode, "", isCopy, sendNotifications);
-                                    if (!ret) { return ret; }
+                                    if (!ret) { _SendNotification = true; return ret; }
                                     break;
                                 default:
                                     _UnknownNodes.Add(node);
