@@ -261,7 +261,7 @@ namespace RmrProtocol_V10
 		
 		public override Int32 GetHashCode()
 		{
-			return base.GetHashCode();
+			return _Macro.ID.GetHashCode();
 		}
 
 		public override String ToString()
@@ -294,16 +294,16 @@ namespace RmrProtocol_V10
 				var commandsPayload = new C1Packet.SPayload[_BinaryCommands.Length];
 				for (var i = 0; i < _BinaryCommands.Length; ++i)
 				{
-					_BinaryCommands[i].GetPayloadData(out commandsPayload[i]);
+					success &= _BinaryCommands[i].GetPayloadData(out commandsPayload[i]);
 					totalCommandsLength += commandsPayload[i].Header.PayloadLength;
 				}
 				C1Packet.SPayload locationIdPayload;
-				_LocationID.GetPayloadData(out locationIdPayload);
+				success &= _LocationID.GetPayloadData(out locationIdPayload);
 
 				var commandStringsPayload = new C1Packet.SPayload[_CommandStrings.Length];
 				for (var i = 0; i < _CommandStrings.Length; ++i)
 				{
-					_CommandStrings[i].GetPayloadData(out commandStringsPayload[i]);
+					success &= _CommandStrings[i].GetPayloadData(out commandStringsPayload[i]);
 					totalCommandsLength += commandStringsPayload[i].Header.PayloadLength;
 				}
 
@@ -435,6 +435,7 @@ namespace RmrProtocol_V10
 				catch
 				{
 					success = false;
+					if(!sendNotifications) { _SendNotification = true; }
 				}
 			}
 			else
@@ -714,7 +715,7 @@ namespace RmrProtocol_V10
 				}
 			}
 
-			foreach (XElement node in rootNode.Nodes())
+			foreach (XElement node in rootNode.Elements())
 			{
 				switch (node.Name.LocalName)
 				{
@@ -724,7 +725,7 @@ namespace RmrProtocol_V10
 										{
 											this.BinaryCommands = new CCommand[_BinaryCommandsCount];
 										}
-						foreach (XElement childNode in node.Nodes())
+						foreach (XElement childNode in node.Elements())
 						{
 							if (childNode.Name.LocalName == "BinaryCommands" || childNode.Name.LocalName == "BinaryCommands_Command")
 							{
@@ -734,7 +735,7 @@ namespace RmrProtocol_V10
 									this.BinaryCommands[index] = new CCommand();
 								}
 								success = this.BinaryCommands[index].FromXml(childNode, "", isCopy, sendNotifications);
-								if(!success)  return success;
+								if(!success) { _SendNotification = true; return success; }
 							}	   
 							else
 							{
@@ -748,7 +749,7 @@ namespace RmrProtocol_V10
 										{
 											this.CommandStrings = new CCommandString[_CommandStringsCount];
 										}
-						foreach (XElement childNode in node.Nodes())
+						foreach (XElement childNode in node.Elements())
 						{
 							if (childNode.Name.LocalName == "CommandStrings" || childNode.Name.LocalName == "CommandStrings_CommandString")
 							{
@@ -758,7 +759,7 @@ namespace RmrProtocol_V10
 									this.CommandStrings[index] = new CCommandString();
 								}
 								success = this.CommandStrings[index].FromXml(childNode, "", isCopy, sendNotifications);
-								if(!success)  return success;
+								if(!success) { _SendNotification = true; return success; }
 							}	   
 							else
 							{
@@ -769,7 +770,7 @@ namespace RmrProtocol_V10
 					case "LocationID":
 					case "LocationID_LocationID":
 						success = LocationID.FromXml(node, "", false, true);
-						if(!success)  return success;
+						if(!success) { _SendNotification = true; return success; }
 						break;
 					default:
 						this._UnknownNodes.Add(node);
