@@ -243,14 +243,14 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()				    // @cmember Get the hash code
         {
-            return base.GetHashCode();
+            return _OutputRefCustomProps.ID.GetHashCode();
         }
 
 		public virtual bool IsValid()					// @cmember Is every property valid in the current objects state?
 		{
 			return   (   IsValidID(_OutputRefCustomProps.ID)
-					  || IsValidOutputRefID(_OutputRefCustomProps.OutputRefID)
-					  || IsValidName(_OutputRefCustomProps.Name)
+					  && IsValidOutputRefID(_OutputRefCustomProps.OutputRefID)
+					  && IsValidName(_OutputRefCustomProps.Name)
 					  );
 		}
 
@@ -263,17 +263,17 @@ namespace RmrProtocol_V10
 				C1Packet.SPayload nameData = C1Packet.CreateStringPayload(_OutputRefCustomProps.Name); 				// Name 
 
                 C1Packet.SPayload locationIDPayloadData;			// LocationID
-                _LocationID.GetPayloadData(out locationIDPayloadData);
+                retVal &= _LocationID.GetPayloadData(out locationIDPayloadData);
 
                 C1Packet.SPayload outputChannelLocationIDPayloadData;			// OutputChannelLocationID
-                _OutputChannelLocationID.GetPayloadData(out outputChannelLocationIDPayloadData);
+                retVal &= _OutputChannelLocationID.GetPayloadData(out outputChannelLocationIDPayloadData);
 
 
 				UInt32 exclusionOutputRefCptsSum = 0; 				// Exclusions       
 				C1Packet.SPayload[] exclusionOutputRefCptsPayloadData = new C1Packet.SPayload[_ExclusionOutputRefCpts.Length];
 				for(int i = 0; i < _ExclusionOutputRefCpts.Length; ++i) 
 				{
-						_ExclusionOutputRefCpts[i].GetPayloadData(out exclusionOutputRefCptsPayloadData[i]);
+						retVal &= _ExclusionOutputRefCpts[i].GetPayloadData(out exclusionOutputRefCptsPayloadData[i]);
 						exclusionOutputRefCptsSum += (uint)exclusionOutputRefCptsPayloadData[i].Header.PayloadLength;  // Access each struct's Header.PayloadLength property
 				}
 
@@ -281,7 +281,7 @@ namespace RmrProtocol_V10
 				C1Packet.SPayload[] micRefOutputRefCptsPayloadData = new C1Packet.SPayload[_MicRefOutputRefCpts.Length];
 				for(int i = 0; i < _MicRefOutputRefCpts.Length; ++i) 
 				{
-						_MicRefOutputRefCpts[i].GetPayloadData(out micRefOutputRefCptsPayloadData[i]);
+						retVal &= _MicRefOutputRefCpts[i].GetPayloadData(out micRefOutputRefCptsPayloadData[i]);
 						micRefOutputRefCptsSum += (uint)micRefOutputRefCptsPayloadData[i].Header.PayloadLength;  // Access each struct's Header.PayloadLength property
 				}
 
@@ -407,6 +407,7 @@ namespace RmrProtocol_V10
 				catch
 				{
 					retVal = false;
+                    if (!sendNotifications) { _SendNotification = true; }
 				}
 			}
 			else 
@@ -660,7 +661,7 @@ namespace RmrProtocol_V10
 				}
 			}
 			// Begin nodes
-			foreach(XElement xe in rootNode.Nodes())
+			foreach(XElement xe in rootNode.Elements())
 			{
 				string s = xe.Name.LocalName;
 				switch(s)
@@ -668,12 +669,12 @@ namespace RmrProtocol_V10
 					case "LocationID":
 					case "LocationID_LocationID": 			 
 						retVal = LocationID.FromXml(xe);
-						if (!retVal) return retVal;
+						if (!retVal) { _SendNotification = true; return retVal; }
 						break;
 					case "OutputChannelLocationID":
 					case "OutputChannelLocationID_LocationID":
 						retVal = OutputChannelLocationID.FromXml(xe);
-						if (!retVal) return retVal;
+						if (!retVal) { _SendNotification = true; return retVal; }
 						break; 	 
 					case "ExclusionOutputRefCpts":
 					case "ExclusionOutputRefCpts_OutputRefCpt": 			 
@@ -681,7 +682,7 @@ namespace RmrProtocol_V10
 						{
 							ExclusionOutputRefCpts = new COutputRefCpt[_ExclusionOutputRefCptsCount];
 						}
-						foreach(XElement xe2 in xe.Nodes())
+						foreach(XElement xe2 in xe.Elements())
 						{
 							s = xe2.Name.LocalName;
 							if (s == "ExclusionOutputRefCpts" || s == "ExclusionOutputRefCpts_OutputRefCpt")
@@ -692,7 +693,7 @@ namespace RmrProtocol_V10
 									ExclusionOutputRefCpts[xmlArrayIndex] = new COutputRefCpt();
 								}
 								retVal = ExclusionOutputRefCpts[xmlArrayIndex].FromXml(xe2, "", isCopy, sendNotifications);
-								if (!retVal) return retVal;
+								if (!retVal) { _SendNotification = true; return retVal; }
 								continue;
 							}
 							_UnknownNodes.Add(xe);
@@ -704,7 +705,7 @@ namespace RmrProtocol_V10
 						{
 							MicRefOutputRefCpts = new COutputRefCpt[_MicRefOutputRefCptsCount];
 						}
-						foreach(XElement xe2 in xe.Nodes())
+						foreach(XElement xe2 in xe.Elements())
 						{
 							s = xe2.Name.LocalName;
 							if (s == "MicRefOutputRefCpts" || s == "MicRefOutputRefCpts_OutputRefCpt")
@@ -715,7 +716,7 @@ namespace RmrProtocol_V10
 									MicRefOutputRefCpts[xmlArrayIndex] = new COutputRefCpt();
 								}
 								retVal = MicRefOutputRefCpts[xmlArrayIndex].FromXml(xe2, "", isCopy, sendNotifications);
-								if (!retVal) return retVal;
+								if (!retVal) { _SendNotification = true; return retVal; }
 								continue;
 							}
 							_UnknownNodes.Add(xe);
