@@ -626,7 +626,7 @@ namespace RmrProtocol_V10
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _RoomState.ID.GetHashCode();
         }
 
         /// <summary>
@@ -648,58 +648,58 @@ namespace RmrProtocol_V10
         public virtual Boolean IsValid()
         {
             return (
-                IsValidName(_RoomState.Name) ||
-                IsValidID(_RoomState.ID) ||
-                IsValidCurrentState(_RoomState.CurrentState) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[0]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[1]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[2]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[3]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[4]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[5]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[6]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[7]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[8]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[9]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[10]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[11]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[12]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[13]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[14]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[15]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[16]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[17]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[18]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[19]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[20]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[21]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[22]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[23]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[24]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[25]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[26]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[27]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[28]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[29]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[30]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[31]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[32]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[33]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[34]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[35]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[36]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[37]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[38]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[39]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[40]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[41]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[42]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[43]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[44]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[45]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[46]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[47]) ||
-                IsValidResourceTypes(_RoomState.ResourceTypes[48]) ||
+                IsValidName(_RoomState.Name) &&
+                IsValidID(_RoomState.ID) &&
+                IsValidCurrentState(_RoomState.CurrentState) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[0]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[1]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[2]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[3]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[4]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[5]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[6]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[7]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[8]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[9]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[10]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[11]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[12]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[13]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[14]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[15]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[16]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[17]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[18]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[19]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[20]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[21]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[22]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[23]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[24]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[25]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[26]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[27]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[28]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[29]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[30]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[31]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[32]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[33]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[34]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[35]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[36]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[37]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[38]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[39]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[40]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[41]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[42]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[43]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[44]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[45]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[46]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[47]) &&
+                IsValidResourceTypes(_RoomState.ResourceTypes[48]) &&
                 IsValidResourceTypes(_RoomState.ResourceTypes[49])
                 );
         }
@@ -722,7 +722,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] PartitionStateArray = new C1Packet.SPayload[_PartitionState.Length];
                 for (int n = 0; n < (_PartitionState.Length); n++)
                 {
-                    _PartitionState[n].GetPayloadData(out PartitionStateArray[n]);
+                    IsValidData &= _PartitionState[n].GetPayloadData(out PartitionStateArray[n]);
                     PartitionStateArraySize += PartitionStateArray[n].Header.PayloadLength;
                 }
 
@@ -1027,6 +1027,7 @@ namespace RmrProtocol_V10
                 {
                     // something wrong happened somwewhere, data is not valid
                     IsValid = false;
+                    if (!sendNotifications) _SendNotification = true;
                 }
             }
             else
@@ -1338,7 +1339,7 @@ namespace RmrProtocol_V10
             }
 
             // get all child nodes
-            foreach (XElement xe in rootNode.Nodes())
+            foreach (XElement xe in rootNode.Elements())
             {
                 nodeName = xe.Name.LocalName;
                 switch (nodeName)
@@ -1352,7 +1353,7 @@ namespace RmrProtocol_V10
                     case "PartitionState":
                     case "PartitionState_PartitionState":
                         if (PartitionState.Length != _PartitionStateCount) PartitionState = new CPartitionState[_PartitionStateCount];
-                        foreach (XElement xe2 in xe.Nodes())
+                        foreach (XElement xe2 in xe.Elements())
                         {
                             String nodeName2 = xe2.Name.LocalName;
                             switch (nodeName2)
@@ -1362,7 +1363,7 @@ namespace RmrProtocol_V10
                                     index = Convert.ToUInt32(xe2.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                                     if (PartitionState[index] == null) PartitionState[index] = new CPartitionState();
                                     valid = PartitionState[index].FromXml(xe2, "", isCopy, sendNotifications);
-                                    if (valid == false) return valid;
+                                    if (valid == false) { _SendNotification = true; return valid; }
                                     break;
                                 default:
                                     // unknown node
