@@ -344,7 +344,7 @@ namespace RmrProtocol_V10
 		/// <returns>Returns a hash index.</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _RunCommand.ID.GetHashCode();
 		} // GetHashCode
 		#endregion // Method Equals
 		
@@ -355,15 +355,15 @@ namespace RmrProtocol_V10
 		/// This method can be used to check data before
 		/// passing this class through communications.
 		/// </summary>
-		/// <returns>returns true if any of the values is within the specification,
-		/// false if none of them is.</returns>
+		/// <returns>returns true if all of the values are within the specification,
+		/// false if any of them is not.</returns>
 		public virtual bool IsValid()
 		{
 			return (IsValidSuccessStatus(_RunCommand.SuccessStatus)
-				|| IsValidID(_RunCommand.ID)
-				|| IsValidCommandType(_RunCommand.CommandType)
-				|| IsValidMessage(_RunCommand.Message)
-				|| IsValidCommandName(_RunCommand.CommandName));
+				&& IsValidID(_RunCommand.ID)
+				&& IsValidCommandType(_RunCommand.CommandType)
+				&& IsValidMessage(_RunCommand.Message)
+				&& IsValidCommandName(_RunCommand.CommandName));
 		} // IsValid
 		#endregion // Method IsValid
 		
@@ -664,7 +664,7 @@ namespace RmrProtocol_V10
 			} // foreach (XAttribute attributenode in rootnode.Attributes())
 			
 			// Parse out all xml variable nodes
-			foreach (XElement xmlnode in rootNode.Nodes())
+			foreach (XElement xmlnode in rootNode.Elements())
 			{
 				nodename = xmlnode.Name.LocalName;
 				
