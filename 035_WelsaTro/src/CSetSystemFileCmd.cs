@@ -211,17 +211,17 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SetSystemFileCmd.BinaryFilename.GetHashCode();
         }
 #endregion
 
         public virtual bool IsValid()
         {
             return IsValidSuccessStatus(_SetSystemFileCmd.SuccessStatus)
-				|| IsValidBinaryFilename(_SetSystemFileCmd.BinaryFilename)
-				|| IsValidMessage(_SetSystemFileCmd.Message)
-				|| IsValidSDFValueArray(_SetSystemFileCmd.SDFValueArray)
-				|| IsValidSDFValueArrayLength(_SetSystemFileCmd.SDFValueArrayLength);
+				&& IsValidBinaryFilename(_SetSystemFileCmd.BinaryFilename)
+				&& IsValidMessage(_SetSystemFileCmd.Message)
+				&& IsValidSDFValueArray(_SetSystemFileCmd.SDFValueArray)
+				&& IsValidSDFValueArrayLength(_SetSystemFileCmd.SDFValueArrayLength);
         }
 
         public Constants.EPayloadType PayloadType
@@ -402,7 +402,7 @@ namespace RmrProtocol_V10
             }
             // Every child, including an XSDFValueArray element, goes to _UnknownNodes. The
             // XSDFValueArray property is not set from XML.
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string key1 = node.Name.LocalName;
                 _UnknownNodes.Add(node);
