@@ -386,24 +386,24 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SetValue.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
            return (
                IsValidSerialNumber(_SetValue.SerialNumber)
-            || IsValidSuccessStatus(_SetValue.SuccessStatus)
-            || IsValidID(_SetValue.ID)
-            || IsValidPropertyID(_SetValue.PropertyID)
-            || IsValidPropertyTypeID(_SetValue.PropertyTypeID)
-            || IsValidMessage(_SetValue.Message)
-            || IsValidGroupName(_SetValue.GroupName)
-            || IsValidGroupID(_SetValue.GroupID)
-            || IsValidGroupType(_SetValue.GroupType)
-            || IsValidPropertyIndex(_SetValue.PropertyIndex)
-            || IsValidValueArrayLength(_SetValue.ValueArrayLength)
-            || IsValidValueArray(_SetValue.ValueArray)
+            && IsValidSuccessStatus(_SetValue.SuccessStatus)
+            && IsValidID(_SetValue.ID)
+            && IsValidPropertyID(_SetValue.PropertyID)
+            && IsValidPropertyTypeID(_SetValue.PropertyTypeID)
+            && IsValidMessage(_SetValue.Message)
+            && IsValidGroupName(_SetValue.GroupName)
+            && IsValidGroupID(_SetValue.GroupID)
+            && IsValidGroupType(_SetValue.GroupType)
+            && IsValidPropertyIndex(_SetValue.PropertyIndex)
+            && IsValidValueArrayLength(_SetValue.ValueArrayLength)
+            && IsValidValueArray(_SetValue.ValueArray)
             );
         }
 
@@ -713,16 +713,15 @@ namespace RmrProtocol_V10
                 }
             }
 
-            // rootNode must hold only element children. A text or comment node makes the foreach
-            // cast throw InvalidCastException.
-            foreach (XElement xe in rootNode.Nodes())                  // Build Nodes
+            // Only rootNode's element children are read; a text or comment node is skipped.
+            foreach (XElement xe in rootNode.Elements())                  // Build Nodes
             {
                 nodeName = xe.Name.LocalName;
                 switch (nodeName)
                 {
                     case "LocationID":
                     case "LocationID_LocationID": 
-                        result = LocationID.FromXml(xe, "", false, true); if (result == false) { return result; }
+                        result = LocationID.FromXml(xe, "", false, true); if (result == false) { _SendNotification = true; return result; }
                         break;
 
                     default:                    _UnknownNodes.Add(xe); break; // Save unknown Node for later
