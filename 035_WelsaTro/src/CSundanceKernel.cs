@@ -348,7 +348,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SundanceKernel.ID.GetHashCode();
         }
 
         public override String ToString()
@@ -362,7 +362,7 @@ namespace RmrProtocol_V10
         public virtual Boolean IsValid()
         {
             return
-                IsValidName(_SundanceKernel.Name) ||
+                IsValidName(_SundanceKernel.Name) &&
                 IsValidID(_SundanceKernel.ID);
         }
 
@@ -374,34 +374,34 @@ namespace RmrProtocol_V10
             {
                 C1Packet.SPayload name = C1Packet.CreateStringPayload(_SundanceKernel.Name, 0);
                 C1Packet.SPayload device;
-                _Device.GetPayloadData(out device);
+                success &= _Device.GetPayloadData(out device);
                 UInt32 childPayloadSize = 0;
                 C1Packet.SPayload[] basicMicrophone = new C1Packet.SPayload[_BasicMicrophone.Length];
                 for (int i = 0; i < _BasicMicrophone.Length; i++)
                 {
-                    _BasicMicrophone[i].GetPayloadData(out basicMicrophone[i]);
+                    success &= _BasicMicrophone[i].GetPayloadData(out basicMicrophone[i]);
                     childPayloadSize += basicMicrophone[i].Header.PayloadLength;
                 }
                 C1Packet.SPayload locationID;
-                _LocationID.GetPayloadData(out locationID);
+                success &= _LocationID.GetPayloadData(out locationID);
                 C1Packet.SPayload timedEvents;
-                _TimedEvents.GetPayloadData(out timedEvents);
+                success &= _TimedEvents.GetPayloadData(out timedEvents);
                 C1Packet.SPayload[] gPIOPin = new C1Packet.SPayload[_GPIOPin.Length];
                 for (int i = 0; i < _GPIOPin.Length; i++)
                 {
-                    _GPIOPin[i].GetPayloadData(out gPIOPin[i]);
+                    success &= _GPIOPin[i].GetPayloadData(out gPIOPin[i]);
                     childPayloadSize += gPIOPin[i].Header.PayloadLength;
                 }
                 C1Packet.SPayload[] macro = new C1Packet.SPayload[_Macro.Length];
                 for (int i = 0; i < _Macro.Length; i++)
                 {
-                    _Macro[i].GetPayloadData(out macro[i]);
+                    success &= _Macro[i].GetPayloadData(out macro[i]);
                     childPayloadSize += macro[i].Header.PayloadLength;
                 }
                 C1Packet.SPayload[] outputGR = new C1Packet.SPayload[_OutputGR.Length];
                 for (int i = 0; i < _OutputGR.Length; i++)
                 {
-                    _OutputGR[i].GetPayloadData(out outputGR[i]);
+                    success &= _OutputGR[i].GetPayloadData(out outputGR[i]);
                     childPayloadSize += outputGR[i].Header.PayloadLength;
                 }
                 UInt32 index = 0;
@@ -537,6 +537,8 @@ namespace RmrProtocol_V10
                 catch
                 {
                     success = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
@@ -798,7 +800,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            foreach (XNode xNode in rootNode.Nodes())
+            foreach (XNode xNode in rootNode.Elements())
             {
                 XElement xElem = (XElement)xNode;
                 String tag = xElem.Name.LocalName;
@@ -808,7 +810,7 @@ namespace RmrProtocol_V10
                     case "Device_GRDevice":
                         success = Device.FromXml(xElem);
                         if (!success)
-                            return success;
+                            { _SendNotification = true; return success; }
                         break;
                     case "BasicMicrophone":
                     case "BasicMicrophone_BasicMicrophone":
@@ -816,7 +818,7 @@ namespace RmrProtocol_V10
                         {
                             BasicMicrophone = new CBasicMicrophone[_BasicMicrophoneCount];
                         }
-                        foreach (XNode xChildNode in xElem.Nodes())
+                        foreach (XNode xChildNode in xElem.Elements())
                         {
                             XElement xChildElem = (XElement)xChildNode;
                             String childTag = xChildElem.Name.LocalName;
@@ -828,7 +830,7 @@ namespace RmrProtocol_V10
                                     BasicMicrophone[arrayIndex] = new CBasicMicrophone();
                                 success = BasicMicrophone[arrayIndex].FromXml(xChildElem, "", isCopy, sendNotifications);
                                 if (!success)
-                                    return success;
+                                    { _SendNotification = true; return success; }
                             }
                             else
                                 _UnknownNodes.Add(xElem);
@@ -838,13 +840,13 @@ namespace RmrProtocol_V10
                     case "LocationID_LocationID":
                         success = LocationID.FromXml(xElem);
                         if (!success)
-                            return success;
+                            { _SendNotification = true; return success; }
                         break;
                     case "TimedEvents":
                     case "TimedEvents_TimedEvents":
                         success = TimedEvents.FromXml(xElem);
                         if (!success)
-                            return success;
+                            { _SendNotification = true; return success; }
                         break;
                     case "GPIOPin":
                     case "GPIOPin_GPIOPin":
@@ -852,7 +854,7 @@ namespace RmrProtocol_V10
                         {
                             GPIOPin = new CGPIOPin[_GPIOPinCount];
                         }
-                        foreach (XNode xChildNode in xElem.Nodes())
+                        foreach (XNode xChildNode in xElem.Elements())
                         {
                             XElement xChildElem = (XElement)xChildNode;
                             String childTag = xChildElem.Name.LocalName;
@@ -864,7 +866,7 @@ namespace RmrProtocol_V10
                                     GPIOPin[arrayIndex] = new CGPIOPin();
                                 success = GPIOPin[arrayIndex].FromXml(xChildElem, "", isCopy, sendNotifications);
                                 if (!success)
-                                    return success;
+                                    { _SendNotification = true; return success; }
                             }
                             else
                                 _UnknownNodes.Add(xElem);
@@ -876,7 +878,7 @@ namespace RmrProtocol_V10
                         {
                             Macro = new CMacro[_MacroCount];
                         }
-                        foreach (XNode xChildNode in xElem.Nodes())
+                        foreach (XNode xChildNode in xElem.Elements())
                         {
                             XElement xChildElem = (XElement)xChildNode;
                             String childTag = xChildElem.Name.LocalName;
@@ -888,7 +890,7 @@ namespace RmrProtocol_V10
                                     Macro[arrayIndex] = new CMacro();
                                 success = Macro[arrayIndex].FromXml(xChildElem, "", isCopy, sendNotifications);
                                 if (!success)
-                                    return success;
+                                    { _SendNotification = true; return success; }
                             }
                             else
                                 _UnknownNodes.Add(xElem);
@@ -900,7 +902,7 @@ namespace RmrProtocol_V10
                         {
                             OutputGR = new COutputGR[_OutputGRCount];
                         }
-                        foreach (XNode xChildNode in xElem.Nodes())
+                        foreach (XNode xChildNode in xElem.Elements())
                         {
                             XElement xChildElem = (XElement)xChildNode;
                             String childTag = xChildElem.Name.LocalName;
@@ -912,7 +914,7 @@ namespace RmrProtocol_V10
                                     OutputGR[arrayIndex] = new COutputGR();
                                 success = OutputGR[arrayIndex].FromXml(xChildElem, "", isCopy, sendNotifications);
                                 if (!success)
-                                    return success;
+                                    { _SendNotification = true; return success; }
                             }
                             else
                                 _UnknownNodes.Add(xElem);
