@@ -543,7 +543,7 @@ public Byte                   FWPLinkOrder
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VTablePlink.ID.GetHashCode();
         }
 
         /// <summary>
@@ -564,25 +564,25 @@ public Byte                   FWPLinkOrder
         public virtual Boolean IsValid()
         {
 
-            return  IsValidName(_VTablePlink.Name) ||
+            return  IsValidName(_VTablePlink.Name) &&
 
 
-             IsValidSerialNumber(_VTablePlink.SerialNumber) ||
+             IsValidSerialNumber(_VTablePlink.SerialNumber) &&
 
 
-             IsValidType(_VTablePlink.Type) ||
+             IsValidType(_VTablePlink.Type) &&
 
 
-             IsValidID(_VTablePlink.ID) ||
+             IsValidID(_VTablePlink.ID) &&
 
 
-             IsValidVersion(_VTablePlink.Version) ||
+             IsValidVersion(_VTablePlink.Version) &&
 
 
-             IsValidFamilyID(_VTablePlink.FamilyID) ||
+             IsValidFamilyID(_VTablePlink.FamilyID) &&
 
 
-             IsValidPLinkOrder(_VTablePlink.PLinkOrder) ||
+             IsValidPLinkOrder(_VTablePlink.PLinkOrder) &&
 
 
              IsValidFWPLinkOrder(_VTablePlink.FWPLinkOrder);
@@ -719,6 +719,8 @@ public Byte                   FWPLinkOrder
                 catch
                 {
                     success = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
@@ -853,7 +855,7 @@ public Byte                   FWPLinkOrder
             }
 
             // Every child is kept as unknown, because this type has no child elements of its own.
-            foreach (XElement subNode in rootNode.Nodes() )
+            foreach (XElement subNode in rootNode.Elements() )
             {
 
                 String nodeName = subNode.Name.LocalName;
