@@ -104,7 +104,7 @@ namespace RmrProtocol_V10
                 foreach (CRoomRObj item in section)
                 {
                     C1Packet.SPayload itemPayload;
-                    item.GetPayloadData(out itemPayload);
+                    if (!item.GetPayloadData(out itemPayload)) throw new InvalidOperationException();
                     bytes.AddRange(C1Packet.PayloadToByteArray(itemPayload));
                 }
             }
