@@ -413,7 +413,7 @@ namespace RmrProtocol_V10
                     }
                             // This runs only when notifications were suppressed at entry. The flag
                             // is turned back on before the notice is raised, so the notice is
-                            // actually sent. It is reached only if no exception occurred.
+                            // actually sent. On an exception the catch turns the flag back on.
                             if (sendNotifications == false)
                             {
                                 _SendNotification = true;
@@ -426,6 +426,8 @@ namespace RmrProtocol_V10
                     // count or a nested payload that could not be read. The caller sees only
                     // false.
                     ret = false;
+                    if(sendNotifications == false)
+                    _SendNotification= true;
                 }
             }
             else
