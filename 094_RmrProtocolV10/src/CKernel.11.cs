@@ -151,7 +151,7 @@ namespace RmrProtocol_V10
             bytes.AddRange(C1Packet.PayloadToByteArray(C1Packet.CreateStringPayload(_Date, 0)));
             bytes.AddRange(BitConverter.GetBytes(_NextCameraID));
             C1Packet.SPayload checkList;
-            _CheckList.GetPayloadData(out checkList);
+            if (!_CheckList.GetPayloadData(out checkList)) throw new InvalidOperationException();
             bytes.AddRange(C1Packet.PayloadToByteArray(checkList));
             foreach (Array items in NewerArrays())
             {
