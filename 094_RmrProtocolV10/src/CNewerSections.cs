@@ -18,7 +18,7 @@ namespace RmrProtocol_V10
             foreach (object item in items)
             {
                 C1Packet.SPayload payload;
-                ((dynamic)item).GetPayloadData(out payload);
+                if (!((dynamic)item).GetPayloadData(out payload)) throw new InvalidOperationException();
                 data.AddRange(C1Packet.PayloadToByteArray(payload));
             }
         }
