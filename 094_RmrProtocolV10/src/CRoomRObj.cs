@@ -313,7 +313,7 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         public override string ToString()
@@ -425,11 +425,11 @@ namespace RmrProtocol_V10
                     }
                 }
                 C1Packet.SPayload p;
-                _LocationID.GetPayloadData(out p);
+                ret &= _LocationID.GetPayloadData(out p);
                 data.AddRange(C1Packet.PayloadToByteArray(p));
                 foreach (String name in _ChildNames)
                 {
-                    ((dynamic)_Children[name]).GetPayloadData(out p);
+                    ret &= ((dynamic)_Children[name]).GetPayloadData(out p);
                     data.AddRange(C1Packet.PayloadToByteArray(p));
                 }
                 foreach (String name in _ArrayNames)
@@ -438,7 +438,7 @@ namespace RmrProtocol_V10
                     data.AddRange(BitConverter.GetBytes((UInt32)array.Length));
                     foreach (Object child in array)
                     {
-                        ((dynamic)child).GetPayloadData(out p);
+                        ret &= ((dynamic)child).GetPayloadData(out p);
                         data.AddRange(C1Packet.PayloadToByteArray(p));
                     }
                 }
@@ -517,6 +517,7 @@ namespace RmrProtocol_V10
                     index += 4;
                     if (count > data.Length - index)
                     {
+                        _SendNotification = true;
                         return false;
                     }
                     Array array = Array.CreateInstance(_ArrayTypes[name], count);
