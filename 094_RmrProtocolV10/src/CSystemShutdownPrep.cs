@@ -141,15 +141,15 @@ protected bool _SendNotification = true;
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SystemShutdownPrep.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             bool isValid =
-                IsValidSuccessStatus(_SystemShutdownPrep.SuccessStatus) ||
-                IsValidID(_SystemShutdownPrep.ID) ||
-                IsValidMessage(_SystemShutdownPrep.Message) ||
+                IsValidSuccessStatus(_SystemShutdownPrep.SuccessStatus) &&
+                IsValidID(_SystemShutdownPrep.ID) &&
+                IsValidMessage(_SystemShutdownPrep.Message) &&
                 true;
             
             return isValid;
@@ -303,7 +303,7 @@ protected bool _SendNotification = true;
                 }
             }
             
-            foreach (XElement xe in rootNode.Nodes())
+            foreach (XElement xe in rootNode.Elements())
             {
                 switch(xe.Name.LocalName)
                 {
