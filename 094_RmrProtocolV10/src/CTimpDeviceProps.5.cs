@@ -262,10 +262,9 @@ namespace RmrProtocol_V10
                 }
             }
             
-            // The loop variable is typed XElement, so each child node is cast to it. A comment, a
-            // processing instruction or a non-whitespace text node under the root throws
-            // InvalidCastException here instead of ending up in _UnknownNodes.
-            foreach (XElement xelement in rootNode.Nodes())
+            // Only the root's element children are read; a comment, a processing instruction or a
+            // text node under the root is skipped.
+            foreach (XElement xelement in rootNode.Elements())
             {
                 String elementName = xelement.Name.LocalName;
                 switch (elementName)
@@ -288,6 +287,7 @@ namespace RmrProtocol_V10
                             // The first sub-section that reports failure ends the load. Attributes
                             // and earlier children are already applied at that point, and later
                             // children are not read.
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -296,6 +296,7 @@ namespace RmrProtocol_V10
                         isValid = LocationID.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -307,6 +308,7 @@ namespace RmrProtocol_V10
                         isValid = GPIOPin[arrayIndex].FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -315,6 +317,7 @@ namespace RmrProtocol_V10
                         isValid = SerialPort.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -323,6 +326,7 @@ namespace RmrProtocol_V10
                         isValid = DanteCardInfo.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -331,6 +335,7 @@ namespace RmrProtocol_V10
                         isValid = VoipBase.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -339,6 +344,7 @@ namespace RmrProtocol_V10
                         isValid = TelcoConfig.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -347,6 +353,7 @@ namespace RmrProtocol_V10
                         isValid = VoipSkypeBase.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -355,6 +362,7 @@ namespace RmrProtocol_V10
                         isValid = VoipVlan.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -363,6 +371,7 @@ namespace RmrProtocol_V10
                         isValid = CommunicationTestProps.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -371,6 +380,7 @@ namespace RmrProtocol_V10
                         isValid = CameraProps.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
