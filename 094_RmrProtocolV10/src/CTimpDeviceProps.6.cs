@@ -104,7 +104,7 @@ namespace RmrProtocol_V10
                 foreach (IRRoomRObj child in PayloadChildren())
                 {
                     C1Packet.SPayload childPayload;
-                    ((dynamic)child).GetPayloadData(out childPayload);
+                    ret &= ((dynamic)child).GetPayloadData(out childPayload);
                     data.AddRange(C1Packet.PayloadToByteArray(childPayload));
                 }
                 payload.Payload = data.ToArray();
