@@ -2355,7 +2355,7 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VTableDevice.SerialNumber.GetHashCode();
         }
                 
         public virtual bool IsValid()
@@ -2363,26 +2363,26 @@ namespace RmrProtocol_V10
             bool returnVal = false;
 
             
-            if( IsValidName( _VTableDevice.Name ) == true ||
-                IsValidIPAddress( _VTableDevice.IPAddress ) == true ||
-                IsValidSerialNumber( _VTableDevice.SerialNumber ) == true ||
-                IsValidMacAddress( _VTableDevice.MacAddress ) == true ||
-                IsValidVersion( _VTableDevice.Version ) == true ||
-                IsValidFamilyID( _VTableDevice.FamilyID ) == true ||
-                IsValidUSBDevice( _VTableDevice.USBDevice ) == true ||
-                IsValidLocateLED( _VTableDevice.LocateLED ) == true ||
-                IsValidLongDistancePlink( _VTableDevice.LongDistancePlink ) == true ||
-                IsValidConfigurationRunning( _VTableDevice.ConfigurationRunning ) == true ||
-                IsValidCpuTemperature( _VTableDevice.CpuTemperature ) == true ||
-                IsValidEncryptionMode( _VTableDevice.EncryptionMode ) == true ||
-                IsValidFanSpeed( _VTableDevice.FanSpeed ) == true ||
-                IsValidPowerSupplyTemperature( _VTableDevice.PowerSupplyTemperature ) == true ||
-                IsValidGLinkOrder( _VTableDevice.GLinkOrder ) == true ||
-                IsValidDeviceType( _VTableDevice.DeviceType ) == true ||
-                IsValidNumberBeamFormers( _VTableDevice.NumberBeamFormers ) == true ||
-                IsValidNumberCobraNets( _VTableDevice.NumberCobraNets ) == true ||
-                IsValidNumberAVBs( _VTableDevice.NumberAVBs ) == true ||
-                IsValidVirtualDID( _VTableDevice.VirtualDID ) == true ||
+            if( IsValidName( _VTableDevice.Name ) == true &&
+                IsValidIPAddress( _VTableDevice.IPAddress ) == true &&
+                IsValidSerialNumber( _VTableDevice.SerialNumber ) == true &&
+                IsValidMacAddress( _VTableDevice.MacAddress ) == true &&
+                IsValidVersion( _VTableDevice.Version ) == true &&
+                IsValidFamilyID( _VTableDevice.FamilyID ) == true &&
+                IsValidUSBDevice( _VTableDevice.USBDevice ) == true &&
+                IsValidLocateLED( _VTableDevice.LocateLED ) == true &&
+                IsValidLongDistancePlink( _VTableDevice.LongDistancePlink ) == true &&
+                IsValidConfigurationRunning( _VTableDevice.ConfigurationRunning ) == true &&
+                IsValidCpuTemperature( _VTableDevice.CpuTemperature ) == true &&
+                IsValidEncryptionMode( _VTableDevice.EncryptionMode ) == true &&
+                IsValidFanSpeed( _VTableDevice.FanSpeed ) == true &&
+                IsValidPowerSupplyTemperature( _VTableDevice.PowerSupplyTemperature ) == true &&
+                IsValidGLinkOrder( _VTableDevice.GLinkOrder ) == true &&
+                IsValidDeviceType( _VTableDevice.DeviceType ) == true &&
+                IsValidNumberBeamFormers( _VTableDevice.NumberBeamFormers ) == true &&
+                IsValidNumberCobraNets( _VTableDevice.NumberCobraNets ) == true &&
+                IsValidNumberAVBs( _VTableDevice.NumberAVBs ) == true &&
+                IsValidVirtualDID( _VTableDevice.VirtualDID ) == true &&
                 IsValidOriginalType( _VTableDevice.OriginalType ) == true )
             {
                 returnVal = true;
@@ -2407,37 +2407,37 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload payloadFanSpeed = C1Packet.CreateStringPayload( _VTableDevice.FanSpeed, 0);
                 C1Packet.SPayload payloadVirtualDID = C1Packet.CreateStringPayload( _VTableDevice.VirtualDID, 0);
                 C1Packet.SPayload payloadIDNode;
-                _IDNode.GetPayloadData(out payloadIDNode);
+                returnVal &= _IDNode.GetPayloadData(out payloadIDNode);
                  
                 C1Packet.SPayload payloadDanteCardInfo0 ;
-                _DanteCardInfo[0].GetPayloadData(out payloadDanteCardInfo0);
+                returnVal &= _DanteCardInfo[0].GetPayloadData(out payloadDanteCardInfo0);
                 
                 C1Packet.SPayload payloadDanteCardInfo1 ;
-                _DanteCardInfo[1].GetPayloadData(out payloadDanteCardInfo1);
+                returnVal &= _DanteCardInfo[1].GetPayloadData(out payloadDanteCardInfo1);
                 
                 UInt32 lengthVTablePlink = (UInt32)0;
                 C1Packet.SPayload[] payloadVTablePlink = new C1Packet.SPayload[_VTablePlink.Length];
                 for(int index=0; index<_VTablePlink.Length; index++)
                 {
-                    _VTablePlink[index].GetPayloadData( out payloadVTablePlink[index]);
+                    returnVal &= _VTablePlink[index].GetPayloadData( out payloadVTablePlink[index]);
                     lengthVTablePlink += payloadVTablePlink[index].Header.PayloadLength;
                 }
 
                  
                 C1Packet.SPayload payloadLanEthernetValues ;
-                _LanEthernetValues.GetPayloadData(out payloadLanEthernetValues);
+                returnVal &= _LanEthernetValues.GetPayloadData(out payloadLanEthernetValues);
                 
                 C1Packet.SPayload payloadUsbEthernetValues ;
-                _UsbEthernetValues.GetPayloadData(out payloadUsbEthernetValues);
+                returnVal &= _UsbEthernetValues.GetPayloadData(out payloadUsbEthernetValues);
                 
                 C1Packet.SPayload payloadVoipEthernetValues ;
-                _VoipEthernetValues.GetPayloadData(out payloadVoipEthernetValues);
+                returnVal &= _VoipEthernetValues.GetPayloadData(out payloadVoipEthernetValues);
                 
                 C1Packet.SPayload payloadVLanEthernetValues ;
-                _VLanEthernetValues.GetPayloadData(out payloadVLanEthernetValues);
+                returnVal &= _VLanEthernetValues.GetPayloadData(out payloadVLanEthernetValues);
                 
                 C1Packet.SPayload payloadLocationID ;
-                _LocationID.GetPayloadData(out payloadLocationID);
+                returnVal &= _LocationID.GetPayloadData(out payloadLocationID);
 
                 UInt32 offset = 0;
                 UInt32 payloadLength = (
@@ -2675,6 +2675,7 @@ namespace RmrProtocol_V10
                 catch
                 {
                     returnVal = false;
+                    if( sendNotifications == false ) { _SendNotification = true; }
                 }
             }
             else
@@ -3297,7 +3298,7 @@ namespace RmrProtocol_V10
                             }
                         }
                     }
-                    foreach( XNode node in rootNode.Nodes())
+                    foreach( XNode node in rootNode.Elements())
                     {
                         XElement subNode;
                         string str;
@@ -3311,6 +3312,7 @@ namespace RmrProtocol_V10
                                 returnVal = IDNode.FromXml( subNode, "", false, true );
                                 if( returnVal == false)
                                 {
+                                    _SendNotification = true;
                                     return returnVal;
                                 }
                                 break;
@@ -3322,6 +3324,7 @@ namespace RmrProtocol_V10
                                 returnVal = DanteCardInfo[uintValue].FromXml( subNode, "", false, true );
                                 if( returnVal == false)
                                 {
+                                    _SendNotification = true;
                                     return returnVal;
                                 }
                                 break;
@@ -3334,7 +3337,7 @@ namespace RmrProtocol_V10
                                     VTablePlink = new CVTablePlink[_VTablePlinkCount];
                                 }
                              
-                                foreach( XNode subNode1 in subNode.Nodes())
+                                foreach( XNode subNode1 in subNode.Elements())
                                 {
                                     XElement subNode1a;
                                     string str1;
@@ -3353,6 +3356,7 @@ namespace RmrProtocol_V10
                                             returnVal = VTablePlink[uintValue].FromXml( subNode1a, "", isCopy, sendNotifications);
                                             if( returnVal == false)
                                             {
+                                                _SendNotification = true;
                                                 return returnVal;
                                             }
                                             break;
@@ -3372,6 +3376,7 @@ namespace RmrProtocol_V10
                                 returnVal = LanEthernetValues.FromXml( subNode, "", false, true );
                                 if( returnVal == false)
                                 {
+                                    _SendNotification = true;
                                     return returnVal;
                                 }
                                 break;
@@ -3382,6 +3387,7 @@ namespace RmrProtocol_V10
                                 returnVal = UsbEthernetValues.FromXml( subNode, "", false, true );
                                 if( returnVal == false)
                                 {
+                                    _SendNotification = true;
                                     return returnVal;
                                 }
                                 break;
@@ -3392,6 +3398,7 @@ namespace RmrProtocol_V10
                                 returnVal = VoipEthernetValues.FromXml( subNode, "", false, true );
                                 if( returnVal == false)
                                 {
+                                    _SendNotification = true;
                                     return returnVal;
                                 }
                                 break;
@@ -3402,6 +3409,7 @@ namespace RmrProtocol_V10
                                 returnVal = VLanEthernetValues.FromXml( subNode, "", false, true );
                                 if( returnVal == false)
                                 {
+                                    _SendNotification = true;
                                     return returnVal;
                                 }
                                 break;
@@ -3412,6 +3420,7 @@ namespace RmrProtocol_V10
                                 returnVal = LocationID.FromXml( subNode, "", false, true );
                                 if( returnVal == false)
                                 {
+                                    _SendNotification = true;
                                     return returnVal;
                                 }
                                 break;
