@@ -3324,7 +3324,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3353,7 +3353,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3382,7 +3382,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3411,7 +3411,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3440,7 +3440,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3469,7 +3469,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3498,7 +3498,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3527,7 +3527,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3556,7 +3556,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3585,7 +3585,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3614,7 +3614,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3643,7 +3643,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3672,7 +3672,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3701,7 +3701,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3730,7 +3730,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3759,7 +3759,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3788,7 +3788,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3817,7 +3817,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3846,7 +3846,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3875,7 +3875,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3904,7 +3904,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3933,7 +3933,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3962,7 +3962,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -3991,7 +3991,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -4020,7 +4020,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -4049,7 +4049,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -4078,7 +4078,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
@@ -4107,7 +4107,7 @@ namespace RmrProtocol_V10
 		                    }
 		                    else
 		                    {
-		                        _UnknownNodes.Add(node); 
+		                        _UnknownNodes.Add(xElem); 
 							}
                         } 
                         break;
