@@ -1810,7 +1810,7 @@ namespace RmrProtocol_V10
                         }
                         else
                         {
-                            _UnknownNodes.Add(node);
+                            _UnknownNodes.Add(childNode);
                         }
                     }
                     continue;
