@@ -237,7 +237,7 @@ namespace RmrProtocol_V10{
 								retVal &= Inputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -258,7 +258,7 @@ namespace RmrProtocol_V10{
 								retVal &= Microphones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -279,7 +279,7 @@ namespace RmrProtocol_V10{
 								retVal &= Outputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -300,7 +300,7 @@ namespace RmrProtocol_V10{
 								retVal &= TelcoReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -321,7 +321,7 @@ namespace RmrProtocol_V10{
 								retVal &= TelcoTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -342,7 +342,7 @@ namespace RmrProtocol_V10{
 								retVal &= SkypeTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -363,7 +363,7 @@ namespace RmrProtocol_V10{
 								retVal &= VoipTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -384,7 +384,7 @@ namespace RmrProtocol_V10{
 								retVal &= UsbTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -405,7 +405,7 @@ namespace RmrProtocol_V10{
 								retVal &= ProcBlocks[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -426,7 +426,7 @@ namespace RmrProtocol_V10{
 								retVal &= Faders[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -447,7 +447,7 @@ namespace RmrProtocol_V10{
 								retVal &= UsbReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -468,7 +468,7 @@ namespace RmrProtocol_V10{
 								retVal &= SkypeReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -489,7 +489,7 @@ namespace RmrProtocol_V10{
 								retVal &= VoipReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -510,7 +510,7 @@ namespace RmrProtocol_V10{
 								retVal &= SpeakerOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -531,7 +531,7 @@ namespace RmrProtocol_V10{
 								retVal &= BeamFormingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -552,7 +552,7 @@ namespace RmrProtocol_V10{
 								retVal &= GatingGroupPropsObjs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -573,7 +573,7 @@ namespace RmrProtocol_V10{
 								retVal &= Crosspoints[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -594,7 +594,7 @@ namespace RmrProtocol_V10{
 								retVal &= BasicMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -621,7 +621,7 @@ namespace RmrProtocol_V10{
 								retVal &= DanteInput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -642,7 +642,7 @@ namespace RmrProtocol_V10{
 								retVal &= AECRefs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -663,7 +663,7 @@ namespace RmrProtocol_V10{
 								retVal &= EventActions[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -684,7 +684,7 @@ namespace RmrProtocol_V10{
 								retVal &= OutputGRs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -705,7 +705,7 @@ namespace RmrProtocol_V10{
 								retVal &= ConvergeMatrixEvents[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -726,7 +726,7 @@ namespace RmrProtocol_V10{
 								retVal &= DanteOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -747,7 +747,7 @@ namespace RmrProtocol_V10{
 								retVal &= StandardMicrophone[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -768,7 +768,7 @@ namespace RmrProtocol_V10{
 								retVal &= OutputRefCustomPropsArray[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -789,7 +789,7 @@ namespace RmrProtocol_V10{
 								retVal &= OutputRefPropsArray[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -810,7 +810,7 @@ namespace RmrProtocol_V10{
 								retVal &= DialogMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -831,7 +831,7 @@ namespace RmrProtocol_V10{
 								retVal &= UsbReceiveExps[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -852,7 +852,7 @@ namespace RmrProtocol_V10{
 								retVal &= UsbTransmitExps[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -873,7 +873,7 @@ namespace RmrProtocol_V10{
 								retVal &= HuddleAuxReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -894,7 +894,7 @@ namespace RmrProtocol_V10{
 								retVal &= HuddleAuxTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -915,7 +915,7 @@ namespace RmrProtocol_V10{
 								retVal &= HuddleMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -936,7 +936,7 @@ namespace RmrProtocol_V10{
 								retVal &= HuddleOutputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -957,7 +957,7 @@ namespace RmrProtocol_V10{
 								retVal &= HuddleLineInputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -978,7 +978,7 @@ namespace RmrProtocol_V10{
 								retVal &= HuddleSpeakerOutputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -999,7 +999,7 @@ namespace RmrProtocol_V10{
 								retVal &= BluetoothReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1020,7 +1020,7 @@ namespace RmrProtocol_V10{
 								retVal &= BluetoothTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1041,7 +1041,7 @@ namespace RmrProtocol_V10{
 								retVal &= HuddleProcBlocks[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1062,7 +1062,7 @@ namespace RmrProtocol_V10{
 								retVal &= CTBeamformingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1083,7 +1083,7 @@ namespace RmrProtocol_V10{
 								retVal &= CTDBeamformingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1104,7 +1104,7 @@ namespace RmrProtocol_V10{
 								retVal &= MixerBlock[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1125,7 +1125,7 @@ namespace RmrProtocol_V10{
 								retVal &= CTSpeakerOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1146,7 +1146,7 @@ namespace RmrProtocol_V10{
 								retVal &= MixerBlockGroup[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
 								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
