@@ -321,7 +321,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(subNode);
                                     break;
                             }
                         }
