@@ -1563,7 +1563,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1586,7 +1586,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1609,7 +1609,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1632,7 +1632,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1655,7 +1655,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1678,7 +1678,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1701,7 +1701,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1724,7 +1724,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1747,7 +1747,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1770,7 +1770,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1793,7 +1793,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1816,7 +1816,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1839,7 +1839,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1862,7 +1862,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1885,7 +1885,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1908,7 +1908,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1931,7 +1931,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1954,7 +1954,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -1977,7 +1977,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -2000,7 +2000,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -2023,7 +2023,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
@@ -2046,7 +2046,7 @@ public bool IsUsedDefaultTemplate;
 								return status;
 							}
 						} else {
-							_UnknownNodes.Add (element);
+							_UnknownNodes.Add (childElement);
 						}
 					}
 					break;
