@@ -551,7 +551,7 @@ namespace RmrProtocol_V10
                                     }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(currentElement);
+                                    _UnknownNodes.Add(childElement);
                                     break;
                             }
                         }
