@@ -329,7 +329,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -364,7 +364,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -410,7 +410,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -456,7 +456,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -491,7 +491,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -526,7 +526,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -561,7 +561,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -596,7 +596,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -631,7 +631,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -666,7 +666,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -712,7 +712,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -747,7 +747,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -782,7 +782,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -817,7 +817,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -852,7 +852,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -887,7 +887,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -922,7 +922,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -957,7 +957,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -992,7 +992,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1027,7 +1027,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1062,7 +1062,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1097,7 +1097,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1132,7 +1132,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1167,7 +1167,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1202,7 +1202,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1237,7 +1237,7 @@ namespace RmrProtocol_V10
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
