@@ -494,7 +494,7 @@ namespace RmrProtocol_V10
                                     if (!ret) { _SendNotification = true; return ret; }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(childNode);
                                     break;
                             }
                         }
