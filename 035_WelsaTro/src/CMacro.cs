@@ -739,7 +739,7 @@ namespace RmrProtocol_V10
 							}	   
 							else
 							{
-								this._UnknownNodes.Add(node);
+								this._UnknownNodes.Add(childNode);
 							}
 						}
 						break;
@@ -763,7 +763,7 @@ namespace RmrProtocol_V10
 							}	   
 							else
 							{
-								this._UnknownNodes.Add(node);
+								this._UnknownNodes.Add(childNode);
 							}
 						}
 						break;
