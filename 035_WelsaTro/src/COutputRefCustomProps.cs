@@ -696,7 +696,7 @@ namespace RmrProtocol_V10
 								if (!retVal) { _SendNotification = true; return retVal; }
 								continue;
 							}
-							_UnknownNodes.Add(xe);
+							_UnknownNodes.Add(xe2);
 						}
 						break;
 					case "MicRefOutputRefCpts":
@@ -719,7 +719,7 @@ namespace RmrProtocol_V10
 								if (!retVal) { _SendNotification = true; return retVal; }
 								continue;
 							}
-							_UnknownNodes.Add(xe);
+							_UnknownNodes.Add(xe2);
 						}
 						break;
 					default:
