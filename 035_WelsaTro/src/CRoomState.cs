@@ -1367,7 +1367,7 @@ namespace RmrProtocol_V10
                                     break;
                                 default:
                                     // unknown node
-                                    _UnknownNodes.Add(xe);
+                                    _UnknownNodes.Add(xe2);
                                     break;
                             }
                         }
