@@ -833,7 +833,7 @@ namespace RmrProtocol_V10
                                     { _SendNotification = true; return success; }
                             }
                             else
-                                _UnknownNodes.Add(xElem);
+                                _UnknownNodes.Add(xChildElem);
                         }
                         break;
                     case "LocationID":
@@ -869,7 +869,7 @@ namespace RmrProtocol_V10
                                     { _SendNotification = true; return success; }
                             }
                             else
-                                _UnknownNodes.Add(xElem);
+                                _UnknownNodes.Add(xChildElem);
                         }
                         break;
                     case "Macro":
@@ -893,7 +893,7 @@ namespace RmrProtocol_V10
                                     { _SendNotification = true; return success; }
                             }
                             else
-                                _UnknownNodes.Add(xElem);
+                                _UnknownNodes.Add(xChildElem);
                         }
                         break;
                     case "OutputGR":
@@ -917,7 +917,7 @@ namespace RmrProtocol_V10
                                     { _SendNotification = true; return success; }
                             }
                             else
-                                _UnknownNodes.Add(xElem);
+                                _UnknownNodes.Add(xChildElem);
                         }
                         break;
                     default:
