@@ -3363,7 +3363,7 @@ namespace RmrProtocol_V10
                                         }
                                         default:
                                         {
-                                            _UnknownNodes.Add( subNode);
+                                            _UnknownNodes.Add( subNode1a);
                                             break;
                                         }
                                     }
