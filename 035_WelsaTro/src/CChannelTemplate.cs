@@ -3185,6 +3185,8 @@ namespace RmrProtocol_V10
            {
            	_SendNotification = false;
            }
+           try
+           {
 
            foreach (XAttribute attribute in rootNode.Attributes())
            {
@@ -4114,6 +4116,15 @@ namespace RmrProtocol_V10
                     default:
                         _UnknownNodes.Add(node); 
                         break;                }
+            }
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (sendNotifications == false)
             {
