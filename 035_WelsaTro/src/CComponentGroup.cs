@@ -1742,6 +1742,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
             foreach (var prop in rootNode.Attributes())
             {
                 string localName = prop.Name.LocalName;
@@ -1816,6 +1818,15 @@ namespace RmrProtocol_V10
                     continue;
                 }
                 _UnknownNodes.Add(node);
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {
