@@ -12,6 +12,7 @@ namespace RmrProtocol_V10{
 			if (!sendNotifications){
 				_SendNotification = false;
 			}
+			try{
 			foreach(XAttribute att in rootNode.Attributes()){
 				string localName = att.Name.LocalName;
 				switch(localName){
@@ -1158,6 +1159,12 @@ namespace RmrProtocol_V10{
 				}
 			}
 			retVal &= ReadNewerXml(isCopy, sendNotifications);
+			}catch{
+				if (!sendNotifications){
+					_SendNotification = true;
+				}
+				throw;
+			}
 			if (!sendNotifications){
 				_SendNotification = true;
 				OnPropertyChanged("Config");
