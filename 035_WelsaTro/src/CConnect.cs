@@ -387,6 +387,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             foreach (XAttribute attribute in rootNode.Attributes())
             {
@@ -394,7 +396,7 @@ namespace RmrProtocol_V10
                 {
                     case "SuccessStatus":
                         // Accepts "True" or "False" in any case. Other text throws
-                        // FormatException, which is not caught here.
+                        // FormatException, which reaches the caller.
                         SuccessStatus = Convert.ToBoolean(attribute.Value);
                         break;
                     case "Message":
@@ -431,6 +433,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(element);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             // Enable or refresh UI updates if required.
             if (!sendNotifications)
