@@ -590,6 +590,8 @@ namespace RmrProtocol_V10
 			{
 				_SendNotification = false;
 			}
+			try
+			{
 
 			foreach (XAttribute Attribute in rootNode.Attributes())
 			{
@@ -707,6 +709,15 @@ namespace RmrProtocol_V10
 					}// default
 				}// switch
 			}// foreach Decendant of rootNode
+			}
+			catch
+			{
+				if (!sendNotifications)
+				{
+					_SendNotification = true;
+				}
+				throw;
+			}
 
 			// restore property changed notifications and trigger event once
 			if (!sendNotifications)
