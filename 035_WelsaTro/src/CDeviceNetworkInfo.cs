@@ -277,6 +277,7 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try {
             foreach (XAttribute attr in rootNode.Attributes()) {
                 string temp;
                 temp = attr.Name.LocalName;
@@ -330,6 +331,13 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(node);
                         break;
                 }
+            }
+            } catch {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {
