@@ -1422,12 +1422,13 @@ public bool IsUsedDefaultTemplate;
 			if (sendNotifications == false) {
 				_SendNotification = false;
 			}
+			try {
 			// All attributes are handled before any child element, because the count attributes
 			// decide the array sizes used when the child elements are read below.
 			foreach (XAttribute attribute in rootNode.Attributes()) {
 				switch (attribute.Name.LocalName) {
 				case "ConfigurationID":
-					// FromXml has no catch, so a malformed number throws out to the caller.
+					// A malformed number throws out to the caller.
 					ConfigurationID = Convert.ToUInt32 (attribute.Value);
 					break;
 				case "NextAnnotationID":
@@ -1536,8 +1537,8 @@ public bool IsUsedDefaultTemplate;
 					// updated in place by their own FromXml.
 					if (this.CanvasAnnotations.Length != this._CanvasAnnotationsCount) {
 						// CheckedCount refuses a count larger than the number of child nodes; a
-						// count of 5 with 3 children throws. FromXml has no catch, so that
-						// exception reaches the caller.
+						// count of 5 with 3 children throws, and that exception reaches the
+						// caller.
 						this.CanvasAnnotations = new CFVAnnotation[CheckedCount (this._CanvasAnnotationsCount, element)];
 					}
 					foreach (XNode childNode in element.Elements()) {
@@ -2057,6 +2058,12 @@ public bool IsUsedDefaultTemplate;
 				}
 			}
 			status &= ReadNewerXml ();
+			} catch {
+				if (sendNotifications == false) {
+					_SendNotification = true;
+				}
+				throw;
+			}
 			// Restores notifications and raises one "FVData" change, as SetPayloadData does.
 			if (sendNotifications == false) {
 				_SendNotification = true;
