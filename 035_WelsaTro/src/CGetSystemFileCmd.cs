@@ -379,6 +379,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             foreach (XAttribute attribute in rootNode.Attributes())
                 switch (attribute.Name.LocalName)
@@ -396,8 +398,7 @@ namespace RmrProtocol_V10
                         SystemFileLength = Convert.ToUInt32(attribute.Value);
                         break;
                     case "SystemFile":
-                        // Convert throws FormatException on bad text. There is no catch in this
-                        // method.
+                        // Convert throws FormatException on bad text, which reaches the caller.
                         byte[] systemfile = Convert.FromBase64String(attribute.Value);
                         // The length is raised to the decoded size first, or the array would fail
                         // its length check. A later SystemFileLength attribute can still change
@@ -424,6 +425,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(element);
                         break;
                 }
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
+            }
 
             if (sendNotifications == false)
             {
