@@ -15,6 +15,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
             foreach (XAttribute xAttribute in rootNode.Attributes())
             {
                 string nameOfAttribute = xAttribute.Name.LocalName;
@@ -1274,6 +1276,15 @@ namespace RmrProtocol_V10
             }
 
             OK &= ReadNewerXml(isCopy, sendNotifications);
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
+            }
             if (!sendNotifications)
             {
                 _SendNotification = true;
