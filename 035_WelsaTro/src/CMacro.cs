@@ -678,6 +678,8 @@ namespace RmrProtocol_V10
 			{
 				_SendNotification = false;
 			}
+			try
+			{
 			foreach (var attribute in rootNode.Attributes())
 			{
 				switch (attribute.Name.LocalName)
@@ -776,6 +778,15 @@ namespace RmrProtocol_V10
 						this._UnknownNodes.Add(node);
 						break;
 				}
+			}
+			}
+			catch
+			{
+				if(!sendNotifications)
+				{
+					_SendNotification = true;
+				}
+				throw;
 			}
 			if(!sendNotifications)
 			{
