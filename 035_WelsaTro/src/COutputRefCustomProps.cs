@@ -626,6 +626,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
 			foreach(XAttribute xa in rootNode.Attributes())
 			{
@@ -727,6 +729,15 @@ namespace RmrProtocol_V10
 						break;
 				}
 			}
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
+            }
             if (!sendNotifications)
             {
                 _SendNotification = true;
