@@ -618,6 +618,8 @@ namespace RmrProtocol_V10
 			{
 				_SendNotification = false;
 			} // if (!sendNotifications)
+			try
+			{
 			
 			// Parse out all xml variable attributes.
 			foreach (XAttribute attributenode in rootNode.Attributes())
@@ -677,6 +679,15 @@ namespace RmrProtocol_V10
 						this._UnknownNodes.Add(xmlnode);
 						break;
 				} // switch (xmlnode.Name.LocalName)
+			}
+			}
+			catch
+			{
+				if (!sendNotifications)
+				{
+					_SendNotification = true;
+				}
+				throw;
 			}
 			
 			// Send update notifications if they were disabled earlier.
