@@ -367,6 +367,8 @@ namespace RmrProtocol_V10
             // Suppress intermediate notifications
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
             foreach (XAttribute att1 in rootNode.Attributes())
             {
                 string key1 = att1.Name.LocalName;
@@ -406,6 +408,15 @@ namespace RmrProtocol_V10
             {
                 string key1 = node.Name.LocalName;
                 _UnknownNodes.Add(node);
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             // One combined "SetSystemFileCmd" notification replaces the per-field ones that were
             // suppressed above.
