@@ -660,7 +660,7 @@ namespace RmrProtocol_V10
 
         /// <summary>
         /// Reads known attributes through the validating setters and keeps unknown attributes and
-        /// nodes for the next ToXml. Convert errors are not caught and propagate to the caller.
+        /// nodes for the next ToXml. Convert errors propagate to the caller.
         /// </summary>
         virtual public bool FromXml(XElement rootNode, String name = "", bool isCopy = false, Boolean sendNotifications = true)
         {
@@ -677,6 +677,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             String attribName, nodeName;
             foreach (XAttribute xe in rootNode.Attributes())           // Build Attributes
@@ -699,8 +701,7 @@ namespace RmrProtocol_V10
                         Byte[] vbarray = Convert.FromBase64String(xe.Value);
                         // Length is set from the decoded bytes before the array, so the array
                         // passes the setter's length check whatever the ValueArrayLength attribute
-                        // said. Invalid Base64 throws FormatException, which this method does not
-                        // catch.
+                        // said. Invalid Base64 throws FormatException, which reaches the caller.
                         ValueArrayLength = (UInt32)vbarray.Length;
                         ValueArray = vbarray;
                         break;
@@ -726,6 +727,15 @@ namespace RmrProtocol_V10
 
                     default:                    _UnknownNodes.Add(xe); break; // Save unknown Node for later
                 }
+            }
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
 
             if (sendNotifications == false)                                 // Turn on notifications and send full SetValue Notification change
