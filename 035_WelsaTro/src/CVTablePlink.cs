@@ -795,6 +795,8 @@ public Byte                   FWPLinkOrder
 
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
 
             // Attributes are matched by local name. With isCopy, Name and ID are skipped so the
             // existing identity is kept.
@@ -812,8 +814,7 @@ public Byte                   FWPLinkOrder
      SerialNumber = Convert.ToString(attrib.Value);
      break;                   
    case "Type":
-     // Convert throws FormatException or OverflowException on bad text, and nothing here catches
-     // it. A value that parses but is out of range is clamped by the setter.
+     // Convert throws FormatException or OverflowException on bad text to the caller. A value that parses but is out of range is clamped by the setter.
      Type = Convert.ToUInt32(attrib.Value);
      break;                   
    case "ID":
@@ -869,6 +870,15 @@ public Byte                   FWPLinkOrder
                         _UnknownNodes.Add(subNode);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
 
             if (!sendNotifications)
