@@ -272,18 +272,19 @@ protected bool _SendNotification = true;
             // up.
             _UnknownAttributes.Clear();
             _UnknownNodes.Clear();
-            // Notifications are only switched off here and are restored at the end, so a
-            // conversion error that throws leaves them off.
+            // Notifications are only switched off here and are restored at the end, also when a
+            // conversion error throws.
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
             
             foreach (XAttribute xa in rootNode.Attributes())
             {
                 switch(xa.Name.LocalName)
                 {     
                     case "SuccessStatus":
-                         // Convert throws on a malformed value, and nothing in this method catches
-                         // it.
+                         // Convert throws on a malformed value, which reaches the caller.
                          SuccessStatus = Convert.ToBoolean(xa.Value);
                          break;
                     case "ID":
@@ -311,6 +312,15 @@ protected bool _SendNotification = true;
                         _UnknownNodes.Add(xe);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             // With notifications suppressed, a single "SystemShutdownPrep" change is raised in
             // place of one per property.
