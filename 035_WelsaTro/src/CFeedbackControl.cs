@@ -438,6 +438,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
             foreach (XAttribute attribute in rootNode.Attributes())
             {
                 string localName = attribute.Name.LocalName;
@@ -557,6 +559,15 @@ namespace RmrProtocol_V10
                         }
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {
