@@ -445,6 +445,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
 
             if(!sendNotifications) { _SendNotification = false; }
+            try
+            {
             String nodeName;
 
             foreach (XAttribute attr in rootNode.Attributes())
@@ -503,6 +505,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(node);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {
