@@ -1149,6 +1149,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
 
             if (!sendNotifications) _SendNotification = false;
+            try
+            {
 
             String nodeName;
 
@@ -1378,6 +1380,12 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(xe);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications) { _SendNotification = true; }
+                throw;
             }
 
             if (!sendNotifications) { _SendNotification = true; this.OnPropertyChanged("RoomState"); }
