@@ -767,6 +767,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
             foreach (XAttribute xAtt in rootNode.Attributes())
             {
                 String tag = xAtt.Name.LocalName;
@@ -924,6 +926,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(xElem);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {
