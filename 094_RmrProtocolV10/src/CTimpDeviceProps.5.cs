@@ -80,6 +80,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
 
             foreach (XAttribute attribute in rootNode.Attributes())
@@ -99,7 +101,7 @@ namespace RmrProtocol_V10
                         SerialNumber = Convert.ToString(attribute.Value);
                         break;
                     case "CountryCode":
-                        // Conversion failures are not caught in this method. Text that is not a
+                        // Conversion failures reach the caller. Text that is not a
                         // number throws FormatException. A number outside the target type's range
                         // throws OverflowException; for example, CountryCode="300" overflows a
                         // byte. The IsValid range checks are not applied by this loop.
@@ -388,6 +390,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(xelement);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
 
             // After a silent load, the flag is switched back on and one aggregate
