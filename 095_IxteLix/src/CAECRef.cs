@@ -220,14 +220,14 @@ namespace IxteLix
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._AECRef.ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
-			return IsValidID(_AECRef.ID) ||
-				IsValidLogicalComponentID(_AECRef.LogicalComponentID) ||
-				IsValidFirstOutputID(_AECRef.FirstOutputID) ||
+			return IsValidID(_AECRef.ID) &&
+				IsValidLogicalComponentID(_AECRef.LogicalComponentID) &&
+				IsValidFirstOutputID(_AECRef.FirstOutputID) &&
 				IsValidSecondOutputID(_AECRef.SecondOutputID);
 		}
 
@@ -332,6 +332,7 @@ namespace IxteLix
 				}
 				catch
 				{
+					if (!sendNotifications) { _SendNotification = true; }
 					valid = false;
 				}
 			}
