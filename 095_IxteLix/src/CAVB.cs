@@ -482,11 +482,11 @@ namespace IxteLix
 
         public override bool IsValid()
         {
-            return (base.IsValid() ||
-		            IsValidSerialNumber(_AVB.SerialNumber) ||
-		            IsValidMacAddress(_AVB.MacAddress) ||
-		            IsValidNumberTalkers(_AVB.NumberTalkers) ||
-		            IsValidNumberListeners(_AVB.NumberListeners) ||
+            return (base.IsValid() &&
+		            IsValidSerialNumber(_AVB.SerialNumber) &&
+		            IsValidMacAddress(_AVB.MacAddress) &&
+		            IsValidNumberTalkers(_AVB.NumberTalkers) &&
+		            IsValidNumberListeners(_AVB.NumberListeners) &&
 		            IsValidLinked(_AVB.Linked));
         }
 
@@ -670,6 +670,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     retValue = false;
                 }
             }
