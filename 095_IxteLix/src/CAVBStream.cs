@@ -432,18 +432,18 @@ namespace IxteLix
     /// <summary>GetHashCode from base class.</summary>
     public override int GetHashCode()
     {
-      return base.GetHashCode();
+      return _AVBStream.ID.GetHashCode();
     }
 
     /// <summary>Determines if the values in this object are valid.</summary>
     /// <returns>True if the values are valid, false if they are not.</returns>
     public virtual bool IsValid()
     {
-      return IsValidStreamID(_AVBStream.StreamID) ||
-        IsValidStreamMap(_AVBStream.StreamMap) ||
-        IsValidStreamState(_AVBStream.StreamState) ||
-        IsValidStreamStatus(_AVBStream.StreamStatus) ||
-        IsValidID(_AVBStream.ID) ||
+      return IsValidStreamID(_AVBStream.StreamID) &&
+        IsValidStreamMap(_AVBStream.StreamMap) &&
+        IsValidStreamState(_AVBStream.StreamState) &&
+        IsValidStreamStatus(_AVBStream.StreamStatus) &&
+        IsValidID(_AVBStream.ID) &&
         IsValidNumberChannels(_AVBStream.NumberChannels);
     }
 
@@ -572,6 +572,7 @@ namespace IxteLix
         }
         catch
         {
+          if (!sendNotifications) { _SendNotification = true; }
           success = false;
         }
       }
@@ -663,7 +664,7 @@ namespace IxteLix
         bool doIt = true;
         for (ushort i = 0; i < parentLocationID.Count; i++)
         {
-          if (parentLocationID.IDNode[i] != locationid.IDNode[i])
+          if (!parentLocationID.IDNode[i].Equals(locationid.IDNode[i]))
           {
             doIt = false;
             break;
