@@ -246,8 +246,6 @@ namespace IxteLix
 			if (obj != null && obj is CAudioConfiguration)
 			{
 				success = base.SetValue(locationid, propertyid, value);
-
-				success = true;
 			}
 
 			return success;
