@@ -141,12 +141,12 @@ namespace IxteLix
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._AudioPresence.ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
-			return IsValidID(_AudioPresence.ID) ||
+			return IsValidID(_AudioPresence.ID) &&
 				IsValidPresenceValue(_AudioPresence.PresenceValue);
 		}
 
@@ -235,6 +235,7 @@ namespace IxteLix
 				}
 				catch
 				{
+					if (!sendNotifications) { _SendNotification = true; }
 					valid = false;
 				}
 			}
