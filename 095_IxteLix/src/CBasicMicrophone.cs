@@ -462,7 +462,7 @@ namespace IxteLix
 
         public override bool IsValid()
         {
-            return base.IsValid() || IsValidPhantomPowerEnable(_BasicMicrophone.PhantomPowerEnable) || IsValidSpeechLevelEnable(_BasicMicrophone.SpeechLevelEnable) || IsValidCoarseGain(_BasicMicrophone.CoarseGain);
+            return base.IsValid() && IsValidPhantomPowerEnable(_BasicMicrophone.PhantomPowerEnable) && IsValidSpeechLevelEnable(_BasicMicrophone.SpeechLevelEnable) && IsValidCoarseGain(_BasicMicrophone.CoarseGain);
         }
 
         public override bool GetPayloadData(out C1Packet.SPayload payload)
@@ -594,6 +594,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     returnvalue = false;
                 }
             }
