@@ -3200,44 +3200,44 @@ namespace IxteLix
 		}
 		public override bool IsValid()
 		{
-			return (base.IsValid() ||
-					IsValidOffAttenuation(_BeamFormingMicrophone.OffAttenuation) ||
-					IsValidDecayRate(_BeamFormingMicrophone.DecayRate) ||
-					IsValidMixerSelection(_BeamFormingMicrophone.MixerSelection) ||
-					IsValidAmbientLevel(_BeamFormingMicrophone.AmbientLevel) ||
-					IsValidNonLinearProcessing(_BeamFormingMicrophone.NonLinearProcessing) ||
-					IsValidHDEchoCancelMode(_BeamFormingMicrophone.HDEchoCancelMode) ||
-					IsValidBFMode(_BeamFormingMicrophone.BFMode) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[0]) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[1]) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[2]) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[3]) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[4]) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[5]) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[6]) ||
-					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[7]) ||
-					IsValidNotchSuccess(_BeamFormingMicrophone.NotchSuccess) ||
-					IsValidNotchUse(_BeamFormingMicrophone.NotchUse) ||
-					IsValidSerialNumber(_BeamFormingMicrophone.SerialNumber) ||
-					IsValidAdaptiveAmbientEnable(_BeamFormingMicrophone.AdaptiveAmbientEnable) ||
-					IsValidChairmanOverrideEnable(_BeamFormingMicrophone.ChairmanOverrideEnable) ||
-					IsValidSpeechLevelEnable(_BeamFormingMicrophone.SpeechLevelEnable) ||
-					IsValidHDEchoCancelEnable(_BeamFormingMicrophone.HDEchoCancelEnable) ||
-					IsValidHDReferenceSelectionChannel_3(_BeamFormingMicrophone.HDReferenceSelectionChannel_3) ||
-					IsValidHDReferenceSelectionChannel_1(_BeamFormingMicrophone.HDReferenceSelectionChannel_1) ||
-					IsValidHDReferenceSelectionChannel_2(_BeamFormingMicrophone.HDReferenceSelectionChannel_2) ||
-					IsValidHDReferenceSelectionObject_3(_BeamFormingMicrophone.HDReferenceSelectionObject_3) ||
-					IsValidHDReferenceSelectionObject_1(_BeamFormingMicrophone.HDReferenceSelectionObject_1) ||
-					IsValidHDReferenceSelectionObject_2(_BeamFormingMicrophone.HDReferenceSelectionObject_2) ||
-					IsValidMuteCommandDeviceID(_BeamFormingMicrophone.MuteCommandDeviceID) ||
-					IsValidDeviceID(_BeamFormingMicrophone.DeviceID) ||
-					IsValidMuteCommandDeviceTypeID(_BeamFormingMicrophone.MuteCommandDeviceTypeID) ||
-					IsValidMuteOffCommand(_BeamFormingMicrophone.MuteOffCommand) ||
-					IsValidMuteOnCommand(_BeamFormingMicrophone.MuteOnCommand) ||
-					IsValidDeviceVersion(_BeamFormingMicrophone.DeviceVersion) ||
-					IsValidSatDSPVersion(_BeamFormingMicrophone.SatDSPVersion) ||
-					IsValidFpgaVersion(_BeamFormingMicrophone.FpgaVersion) ||
-					IsValidBlackfinVersion(_BeamFormingMicrophone.BlackfinVersion) ||
+			return (base.IsValid() &&
+					IsValidOffAttenuation(_BeamFormingMicrophone.OffAttenuation) &&
+					IsValidDecayRate(_BeamFormingMicrophone.DecayRate) &&
+					IsValidMixerSelection(_BeamFormingMicrophone.MixerSelection) &&
+					IsValidAmbientLevel(_BeamFormingMicrophone.AmbientLevel) &&
+					IsValidNonLinearProcessing(_BeamFormingMicrophone.NonLinearProcessing) &&
+					IsValidHDEchoCancelMode(_BeamFormingMicrophone.HDEchoCancelMode) &&
+					IsValidBFMode(_BeamFormingMicrophone.BFMode) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[0]) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[1]) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[2]) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[3]) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[4]) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[5]) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[6]) &&
+					IsValidBFZoneEnabled(_BeamFormingMicrophone.BFZoneEnabled[7]) &&
+					IsValidNotchSuccess(_BeamFormingMicrophone.NotchSuccess) &&
+					IsValidNotchUse(_BeamFormingMicrophone.NotchUse) &&
+					IsValidSerialNumber(_BeamFormingMicrophone.SerialNumber) &&
+					IsValidAdaptiveAmbientEnable(_BeamFormingMicrophone.AdaptiveAmbientEnable) &&
+					IsValidChairmanOverrideEnable(_BeamFormingMicrophone.ChairmanOverrideEnable) &&
+					IsValidSpeechLevelEnable(_BeamFormingMicrophone.SpeechLevelEnable) &&
+					IsValidHDEchoCancelEnable(_BeamFormingMicrophone.HDEchoCancelEnable) &&
+					IsValidHDReferenceSelectionChannel_3(_BeamFormingMicrophone.HDReferenceSelectionChannel_3) &&
+					IsValidHDReferenceSelectionChannel_1(_BeamFormingMicrophone.HDReferenceSelectionChannel_1) &&
+					IsValidHDReferenceSelectionChannel_2(_BeamFormingMicrophone.HDReferenceSelectionChannel_2) &&
+					IsValidHDReferenceSelectionObject_3(_BeamFormingMicrophone.HDReferenceSelectionObject_3) &&
+					IsValidHDReferenceSelectionObject_1(_BeamFormingMicrophone.HDReferenceSelectionObject_1) &&
+					IsValidHDReferenceSelectionObject_2(_BeamFormingMicrophone.HDReferenceSelectionObject_2) &&
+					IsValidMuteCommandDeviceID(_BeamFormingMicrophone.MuteCommandDeviceID) &&
+					IsValidDeviceID(_BeamFormingMicrophone.DeviceID) &&
+					IsValidMuteCommandDeviceTypeID(_BeamFormingMicrophone.MuteCommandDeviceTypeID) &&
+					IsValidMuteOffCommand(_BeamFormingMicrophone.MuteOffCommand) &&
+					IsValidMuteOnCommand(_BeamFormingMicrophone.MuteOnCommand) &&
+					IsValidDeviceVersion(_BeamFormingMicrophone.DeviceVersion) &&
+					IsValidSatDSPVersion(_BeamFormingMicrophone.SatDSPVersion) &&
+					IsValidFpgaVersion(_BeamFormingMicrophone.FpgaVersion) &&
+					IsValidBlackfinVersion(_BeamFormingMicrophone.BlackfinVersion) &&
 					IsValidHostDSPVersion(_BeamFormingMicrophone.HostDSPVersion));
 		}
 
@@ -3479,6 +3479,7 @@ namespace IxteLix
 				{
 					// A short or malformed buffer throws inside the try. Fields decoded before the
 					// failure keep their new values.
+					if (!sendNotifications) { _SendNotification = true; }
 					bReturn = false;
 				}
 			}
