@@ -389,18 +389,18 @@ namespace IxteLix
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._Channel.ID.GetHashCode();
 		}
 
 
 		public virtual bool IsValid()
 		{
-			return IsValidGain(this._Channel.Gain) ||
-				   IsValidID(this._Channel.ID) ||
-                   IsValidName(this._Channel.Name) ||
-				   IsValidMute(this._Channel.Mute) ||
-				   IsValidGainMax(this._Channel.GainMax) ||
-				   IsValidGainMin(this._Channel.GainMin) ||
+			return IsValidGain(this._Channel.Gain) &&
+				   IsValidID(this._Channel.ID) &&
+                   (this._Channel.Name == String.Empty || IsValidName(this._Channel.Name)) &&
+				   IsValidMute(this._Channel.Mute) &&
+				   IsValidGainMax(this._Channel.GainMax) &&
+				   IsValidGainMin(this._Channel.GainMin) &&
 				   IsValidSecondaryName(this._Channel.SecondaryName)
 				   ;
 		}
@@ -506,6 +506,7 @@ namespace IxteLix
 				}
 				catch 
 				{
+					if (!sendNotifications) { this._SendNotification = true; }
 					success = false;
 				}
 			}
@@ -612,7 +613,7 @@ namespace IxteLix
 				//loop nodes to see if they are the same.
 				for (ushort i = 0; i < loc.Count; i++)
 				{
-					if (loc.IDNode[i] != locationid.IDNode[i])
+					if (!(loc.IDNode[i].Equals(locationid.IDNode[i])))
 					{
 						bsuccess = false;
 						break;
