@@ -190,13 +190,13 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._ClearMatrix.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return (IsValidSuccessStatus(_ClearMatrix.SuccessStatus) ||
-                IsValidID(_ClearMatrix.ID) ||
+            return (IsValidSuccessStatus(_ClearMatrix.SuccessStatus) &&
+                IsValidID(_ClearMatrix.ID) &&
                 IsValidMessage(_ClearMatrix.Message));
         }
 
