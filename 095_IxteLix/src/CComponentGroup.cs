@@ -660,16 +660,16 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ComponentGroup.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             bool isvalid = IsValidName(_ComponentGroup.Name);
-            isvalid = isvalid || IsValidID(_ComponentGroup.ID);
-            isvalid = isvalid || IsValidPropertyID(_ComponentGroup.PropertyID);
-            isvalid = isvalid || IsValidIsSelected(_ComponentGroup.IsSelected);
-            isvalid = isvalid || IsValidLogicalComponentGrpType(_ComponentGroup.LogicalComponentGrpType);
+            isvalid = isvalid && IsValidID(_ComponentGroup.ID);
+            isvalid = isvalid && IsValidPropertyID(_ComponentGroup.PropertyID);
+            isvalid = isvalid && IsValidIsSelected(_ComponentGroup.IsSelected);
+            isvalid = isvalid && IsValidLogicalComponentGrpType(_ComponentGroup.LogicalComponentGrpType);
             return isvalid;
         }
 
@@ -815,6 +815,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     status = false;
                 }
             }
