@@ -243,18 +243,18 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Delay.ID.GetHashCode();
         }
         #region Serialization and Validation
 
 
         /// <summary>
-        /// The checks are joined with ||, so this returns true when any single field passes.
+        /// The checks are joined with &&, so this returns true only when every field passes.
         /// </summary>
         public virtual bool IsValid()
         {
-            return (IsValidID(_Delay.ID) ||
-                IsValidEnable(_Delay.Enable) ||
+            return (IsValidID(_Delay.ID) &&
+                IsValidEnable(_Delay.Enable) &&
                 IsValidDelayTiming(_Delay.DelayTiming));
         }
 
@@ -345,6 +345,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (sendNotifications == false) { _SendNotification = true; }
                     success = false;
                 }
             }
