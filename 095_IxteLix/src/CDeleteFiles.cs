@@ -196,21 +196,20 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DeleteFiles.ID.GetHashCode();
         }
         #region Serialization and Validation
 
 
         /// <summary>
-        /// The checks are joined with ||; SuccessStatus and CommandType validation always return
-        /// true, so this always returns true.
+        /// The checks are joined with &&, so this returns true only when every field passes.
         /// </summary>
         public virtual bool IsValid()
         {
-            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) ||
-                IsValidID(_DeleteFiles.ID) ||
-                IsValidCommandType(_DeleteFiles.CommandType) ||
-                IsValidMessage(_DeleteFiles.Message) ||
+            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) &&
+                IsValidID(_DeleteFiles.ID) &&
+                IsValidCommandType(_DeleteFiles.CommandType) &&
+                IsValidMessage(_DeleteFiles.Message) &&
                 IsValidFileName(_DeleteFiles.FileName));
         }
 
