@@ -301,20 +301,20 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DevCard.ID.GetHashCode();
         }
         #region Serialization and Validation
 
 
         /// <summary>
-        /// The checks are joined with ||, so this returns true when any single field passes.
+        /// The checks are joined with &&, so this returns true only when every field passes.
         /// </summary>
         public virtual bool IsValid()
         {
-            return (IsValidID(_DevCard.ID) ||
-                IsValidDeviceID(_DevCard.DeviceID) ||
-                IsValidDeviceSlot(_DevCard.DeviceSlot) ||
-                IsValidDevCardType(_DevCard.DevCardType) ||
+            return (IsValidID(_DevCard.ID) &&
+                IsValidDeviceID(_DevCard.DeviceID) &&
+                IsValidDeviceSlot(_DevCard.DeviceSlot) &&
+                IsValidDevCardType(_DevCard.DevCardType) &&
                 IsValidDanteChannelCount(_DevCard.DanteChannelCount));
         }
 
@@ -395,6 +395,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (sendNotifications == false) { _SendNotification = true; }
                     success = false;
                 }
             }
