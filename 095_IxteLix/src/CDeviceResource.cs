@@ -623,7 +623,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DeviceResource.ID.GetHashCode();
         }
 
         /// <summary>
@@ -649,11 +649,11 @@ namespace IxteLix
         public virtual bool IsValid() 
         {
             return IsValidName(_DeviceResource.Name)
-                    || IsValidID(_DeviceResource.ID)
-                    || IsValidPropertyID(_DeviceResource.PropertyID)
-                    || IsValidDevicePoolResourceID(_DeviceResource.DevicePoolResourceID)
-                    || IsValidSubroomID(_DeviceResource.SubroomID)
-                    || IsValidDeviceResourceType(_DeviceResource.DeviceResourceType);
+                    && IsValidID(_DeviceResource.ID)
+                    && IsValidPropertyID(_DeviceResource.PropertyID)
+                    && IsValidDevicePoolResourceID(_DeviceResource.DevicePoolResourceID)
+                    && IsValidSubroomID(_DeviceResource.SubroomID)
+                    && IsValidDeviceResourceType(_DeviceResource.DeviceResourceType);
         }
 
         /// <summary>
@@ -823,6 +823,7 @@ namespace IxteLix
                 }
                 catch 
                 {
+                    if (sendNotifications == false) { _SendNotification = true; }
                     converted = false;
                 }
             }
