@@ -135,7 +135,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Disconnect.SuccessStatus.GetHashCode();
         }
         #endregion
 
@@ -147,7 +147,7 @@ namespace IxteLix
         public virtual bool IsValid() 
         {
             return IsValidSuccessStatus(_Disconnect.SuccessStatus)
-                    || IsValidMessage(_Disconnect.Message);
+                    && IsValidMessage(_Disconnect.Message);
         }
 
         /// <summary>
