@@ -202,7 +202,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Discovery.SuccessStatus.GetHashCode();
         }
         #endregion
 
@@ -214,9 +214,9 @@ namespace IxteLix
         public virtual bool IsValid() 
         {
             return IsValidSuccessStatus(_Discovery.SuccessStatus)
-                    || IsValidMessage(_Discovery.Message)
-                    || IsValidStatusMessage(_Discovery.StatusMessage)
-                    || IsValidVirtualDID(_Discovery.VirtualDID);
+                    && IsValidMessage(_Discovery.Message)
+                    && IsValidStatusMessage(_Discovery.StatusMessage)
+                    && IsValidVirtualDID(_Discovery.VirtualDID);
         }
 
         /// <summary>
