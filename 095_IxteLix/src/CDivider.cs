@@ -389,7 +389,7 @@ namespace IxteLix
         /// <summary></summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._Divider.ID.GetHashCode();
         }
 
         /// <summary></summary>
@@ -408,12 +408,12 @@ namespace IxteLix
         /// <summary></summary>
         virtual public bool IsValid()
         {
-            return (IsValidName(this._Divider.Name) ||
-                    IsValidID(this._Divider.ID) ||
-                    IsValidLeft(this._Divider.Left) ||
-                    IsValidRight(this._Divider.Right) ||
-                    IsValidTop(this._Divider.Top) ||
-                    IsValidBottom(this._Divider.Bottom) ||
+            return (IsValidName(this._Divider.Name) &&
+                    IsValidID(this._Divider.ID) &&
+                    IsValidLeft(this._Divider.Left) &&
+                    IsValidRight(this._Divider.Right) &&
+                    IsValidTop(this._Divider.Top) &&
+                    IsValidBottom(this._Divider.Bottom) &&
                     IsValidGPIOPinID(this._Divider.GPIOPinID));
         }
         #endregion
@@ -543,6 +543,7 @@ namespace IxteLix
                 {
                     // A short or malformed array returns false. Fields applied before the failure
                     // keep their new values.
+                    if (sendNotifications == false) { _SendNotification = true; }
                     retVal = false;
                 }
             }
