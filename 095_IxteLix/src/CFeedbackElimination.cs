@@ -571,19 +571,19 @@ namespace IxteLix
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FeedbackElimination.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return IsValidFeedbackMode(_FeedbackElimination.FeedbackMode)
-                || IsValidNumberFixedFeedbackNodes(_FeedbackElimination.NumberFixedFeedbackNodes)
-                || IsValidFeedbackBandwidth(_FeedbackElimination.FeedbackBandwidth)
-                || IsValidFeedbackDepth(_FeedbackElimination.FeedbackDepth)
-                || IsValidID(_FeedbackElimination.ID)
-                || IsValidFeedbackEnable(_FeedbackElimination.FeedbackEnable)
-                || IsValidFeedbackRingEnable(_FeedbackElimination.FeedbackRingEnable)
-                || IsValidFeedbackGain(_FeedbackElimination.FeedbackGain)
+                && IsValidNumberFixedFeedbackNodes(_FeedbackElimination.NumberFixedFeedbackNodes)
+                && IsValidFeedbackBandwidth(_FeedbackElimination.FeedbackBandwidth)
+                && IsValidFeedbackDepth(_FeedbackElimination.FeedbackDepth)
+                && IsValidID(_FeedbackElimination.ID)
+                && IsValidFeedbackEnable(_FeedbackElimination.FeedbackEnable)
+                && IsValidFeedbackRingEnable(_FeedbackElimination.FeedbackRingEnable)
+                && IsValidFeedbackGain(_FeedbackElimination.FeedbackGain)
                 ;
         }
 
@@ -683,6 +683,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     result = false;
                 }
             }
