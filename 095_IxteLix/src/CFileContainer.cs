@@ -87,7 +87,7 @@ namespace IxteLix
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Version.GetHashCode();
         }
 
         public virtual bool IsValid()
