@@ -277,7 +277,7 @@ namespace IxteLix
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FirmwareUpdate.SuccessStatus.GetHashCode();
         }
         
         public override string ToString()
@@ -295,7 +295,7 @@ namespace IxteLix
         
         public virtual bool IsValid()
         {
-            return IsValidName(_FirmwareUpdate.Name) || IsValidSuccessStatus(_FirmwareUpdate.SuccessStatus) || IsValidFirmware(_FirmwareUpdate.Firmware) || IsValidFirmwareLength(_FirmwareUpdate.FirmwareLength) || IsValidMessage(_FirmwareUpdate.Message) || IsValidFirmwareType(_FirmwareUpdate.FirmwareType);
+            return IsValidName(_FirmwareUpdate.Name) && IsValidSuccessStatus(_FirmwareUpdate.SuccessStatus) && IsValidFirmware(_FirmwareUpdate.Firmware) && IsValidFirmwareLength(_FirmwareUpdate.FirmwareLength) && IsValidMessage(_FirmwareUpdate.Message) && IsValidFirmwareType(_FirmwareUpdate.FirmwareType);
         }
         
         /// <summary>
