@@ -150,12 +150,12 @@ namespace IxteLix
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _FirmwareUpgradeStatus.SuccessStatus.GetHashCode();
         }
         
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_FirmwareUpgradeStatus.SuccessStatus) || IsValidPercentComplete(_FirmwareUpgradeStatus.PercentComplete) || IsValidMessage(_FirmwareUpgradeStatus.Message);
+            return IsValidSuccessStatus(_FirmwareUpgradeStatus.SuccessStatus) && IsValidPercentComplete(_FirmwareUpgradeStatus.PercentComplete) && IsValidMessage(_FirmwareUpgradeStatus.Message);
         }
         
         /// <summary>
