@@ -333,7 +333,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._GPIOPin.ID.GetHashCode();
         }
         public override string ToString()
         {
@@ -499,6 +499,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (sendNotifications == false) { _SendNotification = true; }
                     success = false;
                 }
             }
