@@ -720,12 +720,12 @@ namespace IxteLix
         
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Gate.ID.GetHashCode();
         }
         
         public virtual bool IsValid()
         {
-            return IsValidGateRatio(_Gate.GateRatio) || IsValidGateMode(_Gate.GateMode) || IsValidGateHold(_Gate.GateHold) || IsValidID(_Gate.ID) || IsValidOverrideEnable(_Gate.OverrideEnable);
+            return IsValidGateRatio(_Gate.GateRatio) && IsValidGateMode(_Gate.GateMode) && IsValidGateHold(_Gate.GateHold) && IsValidID(_Gate.ID) && IsValidOverrideEnable(_Gate.OverrideEnable);
         }
         
         /// <summary>
@@ -816,6 +816,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if(!sendNotifications) { _SendNotification = true; }
                     retVal = false;
                 }
             }
