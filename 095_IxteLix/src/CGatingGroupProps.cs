@@ -778,7 +778,7 @@ namespace IxteLix
 		// <returns>Hash code of this object</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _GatingGroupProps.ID.GetHashCode();
 		}
 
 		// <summary>
@@ -787,13 +787,13 @@ namespace IxteLix
 		// <returns>true if the object has legal values. false otherwise</returns>
 		public virtual bool IsValid()
 		{
-			return false
-				|| IsValidLastMic(_GatingGroupProps.LastMic)
-				|| IsValidMaxMics(_GatingGroupProps.MaxMics)
-				|| IsValidGatingGroupMode(_GatingGroupProps.GatingGroupMode)
-				|| IsValidID(_GatingGroupProps.ID)
-				|| IsValidFirstMicPriorityEnable(_GatingGroupProps.FirstMicPriorityEnable)
-				|| IsValidGatingGroupID(_GatingGroupProps.GatingGroupID)
+			return true
+				&& IsValidLastMic(_GatingGroupProps.LastMic)
+				&& IsValidMaxMics(_GatingGroupProps.MaxMics)
+				&& IsValidGatingGroupMode(_GatingGroupProps.GatingGroupMode)
+				&& IsValidID(_GatingGroupProps.ID)
+				&& IsValidFirstMicPriorityEnable(_GatingGroupProps.FirstMicPriorityEnable)
+				&& IsValidGatingGroupID(_GatingGroupProps.GatingGroupID)
 				;
 		}
 
@@ -945,6 +945,7 @@ namespace IxteLix
 				}
 				catch
 				{
+					if (false == sendNotifications) { _SendNotification = true; }
 					returnvalue = false;
 				}
 			}
@@ -1055,9 +1056,8 @@ namespace IxteLix
 				Boolean isequal = true;
 				for (UInt16 i = 0; i < locationid1.Count; ++i)
 				{
-					// Nodes are matched by reference identity, so the given path must share node
-					// instances with this object's path.
-					if (object.ReferenceEquals(locationid1.IDNode[i], locationid.IDNode[i]) == false)
+					// Nodes are compared with Equals, as in GetLocalObject.
+					if (false == locationid1.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						isequal = false;
 						break;
