@@ -156,7 +156,7 @@ namespace IxteLix
 		// <returns>Hash code of this object</returns>
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _GetLiveValues.ID.GetHashCode();
 		}
 
 		// <summary>
@@ -180,10 +180,10 @@ namespace IxteLix
 		// <returns>true if the object has legal values. false otherwise</returns>
 		public virtual bool IsValid()
 		{
-			return false
-				|| IsValidName(_GetLiveValues.Name)
-				|| IsValidSuccessStatus(_GetLiveValues.SuccessStatus)
-				|| IsValidID(_GetLiveValues.ID)
+			return true
+				&& IsValidName(_GetLiveValues.Name)
+				&& IsValidSuccessStatus(_GetLiveValues.SuccessStatus)
+				&& IsValidID(_GetLiveValues.ID)
 				;
 		}
 
