@@ -156,14 +156,14 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._HeartBeat.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_HeartBeat.SuccessStatus) ||
+            return IsValidSuccessStatus(_HeartBeat.SuccessStatus) &&
                    
-                   IsValidID(_HeartBeat.ID) ||
+                   IsValidID(_HeartBeat.ID) &&
                    
                    IsValidMessage(_HeartBeat.Message);
         }
