@@ -331,24 +331,24 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._HornFilterCmd.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidFrequency(_HornFilterCmd.Frequency) ||
+            return IsValidFrequency(_HornFilterCmd.Frequency) &&
                    
-                   IsValidSuccessStatus(_HornFilterCmd.SuccessStatus) ||
+                   IsValidSuccessStatus(_HornFilterCmd.SuccessStatus) &&
                    
-                   IsValidID(_HornFilterCmd.ID) ||
+                   IsValidID(_HornFilterCmd.ID) &&
                    
-                   IsValidEnable(_HornFilterCmd.Enable) ||
+                   IsValidEnable(_HornFilterCmd.Enable) &&
                    
-                   IsValidMessage(_HornFilterCmd.Message) ||
+                   IsValidMessage(_HornFilterCmd.Message) &&
                    
-                   IsValidGroupName(_HornFilterCmd.GroupName) ||
+                   IsValidGroupName(_HornFilterCmd.GroupName) &&
                    
-                   IsValidGroupID(_HornFilterCmd.GroupID) ||
+                   IsValidGroupID(_HornFilterCmd.GroupID) &&
                    
                    IsValidGroupType(_HornFilterCmd.GroupType);
         }
