@@ -186,7 +186,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._IDList.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
@@ -284,6 +284,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (sendNotifications == false) { this._SendNotification = true; }
                     rv = false;
                 }
             }
@@ -393,7 +394,7 @@ namespace IxteLix
                 bool matchfound = true;
                 for (ushort i = 0; i < mylocationid.Count;i++)
                 {
-                    if (((object)mylocationid.IDNode[i] == (object)locationid.IDNode[i]) == false)
+                    if (mylocationid.IDNode[i].Equals(locationid.IDNode[i]) == false)
                     {
                         matchfound = false;
                         
