@@ -2253,7 +2253,7 @@ namespace IxteLix
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode ();
+			return this._Kernel._ID.GetHashCode ();
 		}
 		
 		/// <summary>
@@ -2269,7 +2269,7 @@ namespace IxteLix
 
 		public virtual bool IsValid()
 		{
-			return (IsValidName(_Kernel._Name)|| IsValidID(_Kernel._ID)|| IsValidStackName(_Kernel._StackName)|| IsValidSolutionName(_Kernel._SolutionName)|| IsValidDescription(_Kernel._Description)|| IsValidAuthor(_Kernel._Author)|| IsValidMajorVersion(_Kernel._MajorVersion)|| IsValidMinorVersion(_Kernel._MinorVersion)|| IsValidNextPhysRoomID(_Kernel._NextPhysRoomID)|| IsValidNextDeviceID(_Kernel._NextDeviceID)|| IsValidNextKernelRoomChannelID(_Kernel._NextKernelRoomChannelID)|| IsValidNextPLinkDeviceID(_Kernel._NextPLinkDeviceID)|| IsValidNextGPIOPinID(_Kernel._NextGPIOPinID)|| IsValidNextDevicePoolResourceID(_Kernel._NextDevicePoolResourceID));
+			return (IsValidName(_Kernel._Name)&& IsValidID(_Kernel._ID)&& IsValidStackName(_Kernel._StackName)&& IsValidSolutionName(_Kernel._SolutionName)&& IsValidDescription(_Kernel._Description)&& IsValidAuthor(_Kernel._Author)&& IsValidMajorVersion(_Kernel._MajorVersion)&& IsValidMinorVersion(_Kernel._MinorVersion)&& IsValidNextPhysRoomID(_Kernel._NextPhysRoomID)&& IsValidNextDeviceID(_Kernel._NextDeviceID)&& IsValidNextKernelRoomChannelID(_Kernel._NextKernelRoomChannelID)&& IsValidNextPLinkDeviceID(_Kernel._NextPLinkDeviceID)&& IsValidNextGPIOPinID(_Kernel._NextGPIOPinID)&& IsValidNextDevicePoolResourceID(_Kernel._NextDevicePoolResourceID));
 		}
 		
 		/// <summary>
@@ -2927,6 +2927,7 @@ namespace IxteLix
 			}
 			catch
 			{
+				if (!sendNotifications) { _SendNotification = true; }
 				retValue = false;
 			}
 			}
@@ -3097,7 +3098,7 @@ namespace IxteLix
 				bool validAsLocal = true;
 				for (ushort i = 0; i < localLID.Count; i++)
 				{
-					if (localLID.IDNode[i]!=locationid.IDNode[i])
+					if (!localLID.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						validAsLocal = false;
 						break;
