@@ -126,7 +126,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _LocationID.TotalSize.GetHashCode();
         }
 
         /// <summary>
@@ -216,6 +216,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     ret = false;
                 }
             }
