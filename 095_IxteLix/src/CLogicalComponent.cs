@@ -1176,7 +1176,7 @@ namespace IxteLix
 		
 		public override int GetHashCode() 
 		{
-			return base.GetHashCode();
+			return _LogicalComponent.ID.GetHashCode();
 		}
 
 		public override string ToString()
@@ -1200,18 +1200,18 @@ namespace IxteLix
 		public virtual bool IsValid()
 		{
 
-			return (IsValidName(_LogicalComponent.Name) || 
-			IsValidID(_LogicalComponent.ID) || 
-			IsValidIsEnabled(_LogicalComponent.IsEnabled) || 
-			IsValidPhysicalComponentID(_LogicalComponent.PhysicalComponentID) || 
-			IsValidDanteConnectorNumber(_LogicalComponent.DanteConnectorNumber) || 
-			IsValidLogicalComponentType(_LogicalComponent.LogicalComponentType) || 
-			IsValidDeviceType(_LogicalComponent.DeviceType) || 
-			IsValidDeviceDID(_LogicalComponent.DeviceDID) || 
-			IsValidDeviceConnectorIndex(_LogicalComponent.DeviceConnectorIndex) || 
-			IsValidDanteIndex(_LogicalComponent.DanteIndex) || 
-			IsValidSecondaryName(_LogicalComponent.SecondaryName) || 
-			IsValidCardID(_LogicalComponent.CardID) || 
+			return (IsValidName(_LogicalComponent.Name) && 
+			IsValidID(_LogicalComponent.ID) && 
+			IsValidIsEnabled(_LogicalComponent.IsEnabled) && 
+			IsValidPhysicalComponentID(_LogicalComponent.PhysicalComponentID) && 
+			IsValidDanteConnectorNumber(_LogicalComponent.DanteConnectorNumber) && 
+			IsValidLogicalComponentType(_LogicalComponent.LogicalComponentType) && 
+			IsValidDeviceType(_LogicalComponent.DeviceType) && 
+			IsValidDeviceDID(_LogicalComponent.DeviceDID) && 
+			IsValidDeviceConnectorIndex(_LogicalComponent.DeviceConnectorIndex) && 
+			IsValidDanteIndex(_LogicalComponent.DanteIndex) && 
+			IsValidSecondaryName(_LogicalComponent.SecondaryName) && 
+			IsValidCardID(_LogicalComponent.CardID) && 
 			IsValidCardIndex(_LogicalComponent.CardIndex));
 
 		} // End of IsValid method.
@@ -1386,6 +1386,7 @@ namespace IxteLix
 				{
 					// A failure part-way leaves every field read before the throw already updated.
 					// The result is false, but earlier values are not restored.
+					if (sendNotifications == false) { this._SendNotification = true; }
 					retflag = false;
 				}
 			}
@@ -1484,7 +1485,7 @@ namespace IxteLix
 				bool matched = true;
 				for (ushort i = 0; i < localLocationID.Count; i++)
 				{
-					if ((object)localLocationID.IDNode[i] != (object)locationid.IDNode[i])
+					if (!localLocationID.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						matched = false;
 						break;
