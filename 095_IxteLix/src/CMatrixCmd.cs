@@ -335,27 +335,27 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _MatrixCmd.ID.GetHashCode();
         }
 
         /// <summary>
         /// Determines if the properties of MatrixCmd are set to valid values.
         /// </summary>  
-        /// <returns> True if any property check of MatrixCmd succeeds, 
+        /// <returns> True if every property check of MatrixCmd succeeds, 
         ///           otherwise false. </returns>
         public virtual bool IsValid()
         {
             return (IsValidSuccessStatus(_MatrixCmd.SuccessStatus)
-                     || IsValidID(_MatrixCmd.ID)
-                     || IsValidQuery(_MatrixCmd.Query)
-                     || IsValidUseAttenuation(_MatrixCmd.UseAttenuation)
-                     || IsValidMessage(_MatrixCmd.Message)
-                     || IsValidInputGroupName(_MatrixCmd.InputGroupName)
-                     || IsValidOutputGroupName(_MatrixCmd.OutputGroupName)
-                     || IsValidInputGroupID(_MatrixCmd.InputGroupID)
-                     || IsValidInputGroupType(_MatrixCmd.InputGroupType)
-                     || IsValidOutputGroupID(_MatrixCmd.OutputGroupID)
-                     || IsValidOutputGroupType(_MatrixCmd.OutputGroupType));
+                     && IsValidID(_MatrixCmd.ID)
+                     && IsValidQuery(_MatrixCmd.Query)
+                     && IsValidUseAttenuation(_MatrixCmd.UseAttenuation)
+                     && IsValidMessage(_MatrixCmd.Message)
+                     && IsValidInputGroupName(_MatrixCmd.InputGroupName)
+                     && IsValidOutputGroupName(_MatrixCmd.OutputGroupName)
+                     && IsValidInputGroupID(_MatrixCmd.InputGroupID)
+                     && IsValidInputGroupType(_MatrixCmd.InputGroupType)
+                     && IsValidOutputGroupID(_MatrixCmd.OutputGroupID)
+                     && IsValidOutputGroupType(_MatrixCmd.OutputGroupType));
 
         }
 
