@@ -1146,19 +1146,19 @@ namespace IxteLix
 
         public override bool IsValid()
         {
-            return base.IsValid() ||
-                IsValidOffAttenuation(_Microphone.OffAttenuation) ||
-                IsValidDecayRate(_Microphone.DecayRate) ||
-                IsValidMixerSelection(_Microphone.MixerSelection) ||
-                IsValidAmbientLevel(_Microphone.AmbientLevel) ||
-                IsValidReferenceSelectionChannel(_Microphone.ReferenceSelectionChannel) ||
-                IsValidReferenceSelectionObject(_Microphone.ReferenceSelectionObject) ||
-                IsValidNonLinearProcessing(_Microphone.NonLinearProcessing) ||
-                IsValidAdaptiveAmbientEnable(_Microphone.AdaptiveAmbientEnable) ||
-                IsValidChairmanOverrideEnable(_Microphone.ChairmanOverrideEnable) ||
-                IsValidEchoCancelEnable(_Microphone.EchoCancelEnable) ||
-                IsValidPowerAmpAdaptiveModeEnable(_Microphone.PowerAmpAdaptiveModeEnable) ||
-                IsValidPushToTalkEnable(_Microphone.PushToTalkEnable) ||
+            return base.IsValid() &&
+                IsValidOffAttenuation(_Microphone.OffAttenuation) &&
+                IsValidDecayRate(_Microphone.DecayRate) &&
+                IsValidMixerSelection(_Microphone.MixerSelection) &&
+                IsValidAmbientLevel(_Microphone.AmbientLevel) &&
+                IsValidReferenceSelectionChannel(_Microphone.ReferenceSelectionChannel) &&
+                IsValidReferenceSelectionObject(_Microphone.ReferenceSelectionObject) &&
+                IsValidNonLinearProcessing(_Microphone.NonLinearProcessing) &&
+                IsValidAdaptiveAmbientEnable(_Microphone.AdaptiveAmbientEnable) &&
+                IsValidChairmanOverrideEnable(_Microphone.ChairmanOverrideEnable) &&
+                IsValidEchoCancelEnable(_Microphone.EchoCancelEnable) &&
+                IsValidPowerAmpAdaptiveModeEnable(_Microphone.PowerAmpAdaptiveModeEnable) &&
+                IsValidPushToTalkEnable(_Microphone.PushToTalkEnable) &&
                 IsValidPushToTalkThreshold(_Microphone.PushToTalkThreshold);
         }
 
@@ -1285,6 +1285,7 @@ namespace IxteLix
                 {
                     // Fields assigned before the exception keep their new values; the object is
                     // not rolled back.
+                    if (!sendNotifications) { _SendNotification = true; }
                     return_value = false;
                 }
             
