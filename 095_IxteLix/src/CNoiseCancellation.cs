@@ -312,7 +312,7 @@ namespace IxteLix {
 		/// Returns the hashcode for the object.
 		/// </summary>
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return _NoiseCancellation.ID.GetHashCode();
 		}
 
 		/// <summary>
@@ -320,8 +320,8 @@ namespace IxteLix {
 		/// </summary>
 		public virtual bool IsValid() {
 			return (IsValidNoiseCancellationLevel(_NoiseCancellation.NoiseCancellationLevel)
-				|| IsValidID(_NoiseCancellation.ID)
-				|| IsValidEnable(_NoiseCancellation.Enable)
+				&& IsValidID(_NoiseCancellation.ID)
+				&& IsValidEnable(_NoiseCancellation.Enable)
 				);
 		}
 
@@ -392,6 +392,7 @@ namespace IxteLix {
 						OnPropertyChanged("NoiseCancellation");
 					}
 				} catch {
+					if(!sendNotifications) { _SendNotification = true; }
 					retval = false;
 				}
 			} else {
