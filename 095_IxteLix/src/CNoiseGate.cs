@@ -510,7 +510,7 @@ namespace IxteLix {
 		/// Returns the hashcode for the object.
 		/// </summary>
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return _NoiseGate.ID.GetHashCode();
 		}
 
 		/// <summary>
@@ -518,11 +518,11 @@ namespace IxteLix {
 		/// </summary>
 		public virtual bool IsValid() {
 			return (IsValidNoiseGateMode(_NoiseGate.NoiseGateMode)
-				|| IsValidNoiseGateTimer(_NoiseGate.NoiseGateTimer)
-				|| IsValidNoiseGateFilter(_NoiseGate.NoiseGateFilter)
-				|| IsValidID(_NoiseGate.ID)
-				|| IsValidEnable(_NoiseGate.Enable)
-				|| IsValidThreshold(_NoiseGate.Threshold)
+				&& IsValidNoiseGateTimer(_NoiseGate.NoiseGateTimer)
+				&& IsValidNoiseGateFilter(_NoiseGate.NoiseGateFilter)
+				&& IsValidID(_NoiseGate.ID)
+				&& IsValidEnable(_NoiseGate.Enable)
+				&& IsValidThreshold(_NoiseGate.Threshold)
 				);
 		}
 
@@ -604,6 +604,7 @@ namespace IxteLix {
 						OnPropertyChanged("NoiseGate");
 					}
 				} catch {
+					if(!sendNotifications) { _SendNotification = true; }
 					retval = false;
 				}
 			} else {
