@@ -463,9 +463,9 @@ namespace IxteLix
         }
         public override bool IsValid()
         {
-            return (base.IsValid() ||
-                IsValidPolarity(_OutputGR.Polarity) ||
-                IsValidMicLineSwitch(_OutputGR.MicLineSwitch) ||
+            return (base.IsValid() &&
+                IsValidPolarity(_OutputGR.Polarity) &&
+                IsValidMicLineSwitch(_OutputGR.MicLineSwitch) &&
                 IsValidNumberOpenMicsEnable(_OutputGR.NumberOpenMicsEnable));
         }
         #region Serialization
@@ -591,6 +591,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     ret = false;
                 }
             }
@@ -688,7 +689,7 @@ namespace IxteLix
                 bool partialmatch = true;
                 for (UInt16 i1 = 0; i1 < mylocid.Count; i1++)
                 {
-                    if (mylocid.IDNode[i1] != locationid.IDNode[i1])
+                    if (!mylocid.IDNode[i1].Equals(locationid.IDNode[i1]))
                     {
                         partialmatch = false;
                         break;
