@@ -2308,7 +2308,7 @@ public static uint CardIndex_PropertyID
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _PhysicalComponent.ID.GetHashCode();
         }
 
         public override string ToString()
@@ -2332,22 +2332,22 @@ public static uint CardIndex_PropertyID
         {
             return
 
-IsValidName(_PhysicalComponent.Name) ||
-IsValidID(_PhysicalComponent.ID) ||
-IsValidX(_PhysicalComponent.X) ||
-IsValidY(_PhysicalComponent.Y) ||
-IsValidPropertyID(_PhysicalComponent.PropertyID) ||
-IsValidIsEnabled(_PhysicalComponent.IsEnabled) ||
-IsValidPLinkDeviceID(_PhysicalComponent.PLinkDeviceID) ||
-IsValidDanteConnectorNumber(_PhysicalComponent.DanteConnectorNumber) ||
-IsValidDanteIndex(_PhysicalComponent.DanteIndex) ||
-IsValidPhysicalComponentType(_PhysicalComponent.PhysicalComponentType) ||
-IsValidDeviceType(_PhysicalComponent.DeviceType) ||
-IsValidDeviceDID(_PhysicalComponent.DeviceDID) ||
-IsValidDeviceConnectorIndex(_PhysicalComponent.DeviceConnectorIndex) ||
-IsValidDanteCard(_PhysicalComponent.DanteCard) ||
-IsValidSecondaryName(_PhysicalComponent.SecondaryName) ||
-IsValidCardID(_PhysicalComponent.CardID) ||
+IsValidName(_PhysicalComponent.Name) &&
+IsValidID(_PhysicalComponent.ID) &&
+IsValidX(_PhysicalComponent.X) &&
+IsValidY(_PhysicalComponent.Y) &&
+IsValidPropertyID(_PhysicalComponent.PropertyID) &&
+IsValidIsEnabled(_PhysicalComponent.IsEnabled) &&
+IsValidPLinkDeviceID(_PhysicalComponent.PLinkDeviceID) &&
+IsValidDanteConnectorNumber(_PhysicalComponent.DanteConnectorNumber) &&
+IsValidDanteIndex(_PhysicalComponent.DanteIndex) &&
+IsValidPhysicalComponentType(_PhysicalComponent.PhysicalComponentType) &&
+IsValidDeviceType(_PhysicalComponent.DeviceType) &&
+IsValidDeviceDID(_PhysicalComponent.DeviceDID) &&
+IsValidDeviceConnectorIndex(_PhysicalComponent.DeviceConnectorIndex) &&
+IsValidDanteCard(_PhysicalComponent.DanteCard) &&
+IsValidSecondaryName(_PhysicalComponent.SecondaryName) &&
+IsValidCardID(_PhysicalComponent.CardID) &&
 IsValidCardIndex(_PhysicalComponent.CardIndex);
 
 
@@ -2565,6 +2565,7 @@ IsValidCardIndex(_PhysicalComponent.CardIndex);
             {
                 // Fields assigned before the exception keep their new values. Nothing is rolled
                 // back.
+                if (!sendNotifications) { _SendNotification = true; }
                 retVal = false;
             }
             return retVal;
