@@ -329,14 +329,14 @@ namespace IxteLix
         }
         
         /// <summary>
-        /// Returns true if the base data or any of this object's properties is within its range restrictions.
+        /// Returns true if the base data and all of this object's properties are within their range restrictions.
         /// </summary>
         /// <returns></returns>
         public override bool IsValid()
         {
-            return (base.IsValid() ||
-                    IsValidPolarity(_PowerAmp.Polarity) ||
-                    IsValidImpedance(_PowerAmp.Impedance) ||
+            return (base.IsValid() &&
+                    IsValidPolarity(_PowerAmp.Polarity) &&
+                    IsValidImpedance(_PowerAmp.Impedance) &&
                     IsValidSoftClipEnable(_PowerAmp.SoftClipEnable)
                     );
         }
@@ -484,6 +484,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (sendNotifications == false) { _SendNotification = true; }
                     ret = false;
                 }
             }
