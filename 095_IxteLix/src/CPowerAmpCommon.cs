@@ -325,14 +325,14 @@ namespace IxteLix
 		}
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _PowerAmpCommon.ID.GetHashCode();
 		}
 		public virtual bool IsValid()
 		{
 			return (IsValidAdaptiveVolumeReferenceChannel(_PowerAmpCommon.AdaptiveVolumeReferenceChannel)
-				|| IsValidAdaptiveVolumeReferenceObject(_PowerAmpCommon.AdaptiveVolumeReferenceObject)
-				|| IsValidID(_PowerAmpCommon.ID)
-				|| IsValidEnergySaverEnable(_PowerAmpCommon.EnergySaverEnable));
+				&& IsValidAdaptiveVolumeReferenceObject(_PowerAmpCommon.AdaptiveVolumeReferenceObject)
+				&& IsValidID(_PowerAmpCommon.ID)
+				&& IsValidEnergySaverEnable(_PowerAmpCommon.EnergySaverEnable));
 		}
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
 		{
@@ -397,6 +397,7 @@ namespace IxteLix
 				}
 				catch
 				{
+					if (!sendNotifications) { _SendNotification = true; }
 					isSuccessful = false;
 				}
 			}
