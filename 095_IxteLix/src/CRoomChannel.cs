@@ -583,19 +583,19 @@ namespace IxteLix
         }
         public override int GetHashCode() //Avoids compiler warning
         {
-            return base.GetHashCode();
+            return _RoomChannel.ID.GetHashCode();
         }
 
         /// <summary>
         /// Determines the validity of the member instance variables.
         /// </summary>
-        /// <returns>true if any variable is valid. false if all variables are invalid.</returns>
+        /// <returns>true if all variables are valid. false if any variable is invalid.</returns>
         public virtual Boolean IsValid()
         {
-            return IsValidID(_RoomChannel.ID)||
-            IsValidPropertyID(_RoomChannel.PropertyID)||
-            IsValidIsChannelOwner(_RoomChannel.IsChannelOwner)||
-            IsValidKernelChannelID(_RoomChannel.KernelChannelID)||
+            return IsValidID(_RoomChannel.ID)&&
+            IsValidPropertyID(_RoomChannel.PropertyID)&&
+            IsValidIsChannelOwner(_RoomChannel.IsChannelOwner)&&
+            IsValidKernelChannelID(_RoomChannel.KernelChannelID)&&
             IsValidRoomChannelType(_RoomChannel.RoomChannelType);
         }
 
@@ -707,6 +707,7 @@ namespace IxteLix
                 {
                     // An exception partway through leaves the fields that were already decoded in
                     // place.
+                    if (!sendNotifications) { _SendNotification = true; }
                     ret = false;
                 }
             }
