@@ -110,7 +110,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         /// <summary>
@@ -400,7 +400,7 @@ namespace IxteLix
 
         public override bool IsValid()
         {
-            return base.IsValid() || _Declared.IsValid();
+            return base.IsValid() && _Declared.IsValid();
         }
 
         public override bool GetPayloadData(out C1Packet.SPayload payload)
