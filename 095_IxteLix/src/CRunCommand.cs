@@ -206,19 +206,19 @@ namespace IxteLix
         }
         public override int GetHashCode() //Avoids compiler warning
         {
-            return base.GetHashCode();
+            return _RunCommand.SuccessStatus.GetHashCode();
         }
 
         /// <summary>
         /// Determines the validity of the member instance variables.
         /// </summary>
-        /// <returns>true if any variable is valid. false if all variables are invalid.</returns>
+        /// <returns>true if all variables are valid. false if any variable is invalid.</returns>
         public virtual Boolean IsValid()
         {
-            return IsValidSuccessStatus(_RunCommand.SuccessStatus)||
-            IsValidID(_RunCommand.ID)||
-            IsValidCommandType(_RunCommand.CommandType)||
-            IsValidCommandName(_RunCommand.CommandName) ||
+            return IsValidSuccessStatus(_RunCommand.SuccessStatus)&&
+            IsValidID(_RunCommand.ID)&&
+            IsValidCommandType(_RunCommand.CommandType)&&
+            IsValidCommandName(_RunCommand.CommandName) &&
             IsValidMessage(_RunCommand.Message);
         }
         /// <summary>
