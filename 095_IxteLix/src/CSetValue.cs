@@ -505,28 +505,26 @@ namespace IxteLix
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SetValue.ID.GetHashCode();
         }
 
         /// <summary>
-        /// Determine if any of the variables that belong to this class
-        /// have valid values.  If all of the variables have invalid
-        /// values, false is returned, otherwise true is returned.
+        /// Determine if all of the variables that belong to this class
+        /// have valid values.  If any of the variables has an invalid
+        /// value, false is returned, otherwise true is returned.
         /// </summary>
         public virtual bool IsValid()
         {
-            // IsValidSuccessStatus always returns true and || stops there, so this is true for
-            // every instance.
-            return IsValidSuccessStatus(_SetValue.SuccessStatus) ||
-                IsValidID(_SetValue.ID) ||
-                IsValidPropertyID(_SetValue.PropertyID) ||
-                IsValidPropertyTypeID(_SetValue.PropertyTypeID) ||
-                IsValidPropertyIndex(_SetValue.PropertyIndex) ||
-                IsValidValueArrayLength(_SetValue.ValueArrayLength) ||
-                IsValidValueArray(_SetValue.ValueArray) ||
-                IsValidMessage(_SetValue.Message) ||
-                IsValidGroupName(_SetValue.GroupName) ||
-                IsValidGroupID(_SetValue.GroupID) ||
+            return IsValidSuccessStatus(_SetValue.SuccessStatus) &&
+                IsValidID(_SetValue.ID) &&
+                IsValidPropertyID(_SetValue.PropertyID) &&
+                IsValidPropertyTypeID(_SetValue.PropertyTypeID) &&
+                IsValidPropertyIndex(_SetValue.PropertyIndex) &&
+                IsValidValueArrayLength(_SetValue.ValueArrayLength) &&
+                IsValidValueArray(_SetValue.ValueArray) &&
+                IsValidMessage(_SetValue.Message) &&
+                IsValidGroupName(_SetValue.GroupName) &&
+                IsValidGroupID(_SetValue.GroupID) &&
                 IsValidGroupType(_SetValue.GroupType);
         }
 
