@@ -471,26 +471,25 @@ namespace IxteLix
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ShelvingFilterCmd.ID.GetHashCode();
         }
 
         /// <summary>
-        /// Determine if any of the variables that belong to this class
-        /// have valid values.  If all of the variables have invalid
-        /// values, false is returned, otherwise true is returned.
+        /// Determine if all of the variables that belong to this class
+        /// have valid values.  If any of the variables has an invalid
+        /// value, false is returned, otherwise true is returned.
         /// </summary>
         public virtual bool IsValid()
         {
-            // IsValidSuccessStatus always returns true, so this is true for every instance.
-            return IsValidFrequency(_ShelvingFilterCmd.Frequency) ||
-                IsValidFilterGain(_ShelvingFilterCmd.FilterGain) ||
-                IsValidType(_ShelvingFilterCmd.Type) ||
-                IsValidSuccessStatus(_ShelvingFilterCmd.SuccessStatus) ||
-                IsValidID(_ShelvingFilterCmd.ID) ||
-                IsValidEnable(_ShelvingFilterCmd.Enable) ||
-                IsValidMessage(_ShelvingFilterCmd.Message) ||
-                IsValidGroupName(_ShelvingFilterCmd.GroupName) ||
-                IsValidGroupID(_ShelvingFilterCmd.GroupID) ||
+            return IsValidFrequency(_ShelvingFilterCmd.Frequency) &&
+                IsValidFilterGain(_ShelvingFilterCmd.FilterGain) &&
+                IsValidType(_ShelvingFilterCmd.Type) &&
+                IsValidSuccessStatus(_ShelvingFilterCmd.SuccessStatus) &&
+                IsValidID(_ShelvingFilterCmd.ID) &&
+                IsValidEnable(_ShelvingFilterCmd.Enable) &&
+                IsValidMessage(_ShelvingFilterCmd.Message) &&
+                IsValidGroupName(_ShelvingFilterCmd.GroupName) &&
+                IsValidGroupID(_ShelvingFilterCmd.GroupID) &&
                 IsValidGroupType(_ShelvingFilterCmd.GroupType);
         }
 
