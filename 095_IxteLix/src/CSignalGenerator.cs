@@ -1050,20 +1050,20 @@ namespace IxteLix
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._SignalGenerator.ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
             return (
-                IsValidFrequency(_SignalGenerator.Frequency) || 
-                IsValidSignalGeneratorType(_SignalGenerator.SignalGeneratorType) || 
-                IsValidAmplitude(_SignalGenerator.Amplitude) || 
-                IsValidSweepRate(_SignalGenerator.SweepRate) || 
-                IsValidSweepRepeat(_SignalGenerator.SweepRepeat) || 
-                IsValidID(_SignalGenerator.ID) || 
-                IsValidEnable(_SignalGenerator.Enable) || 
-                IsValidSweepEndFrequency(_SignalGenerator.SweepEndFrequency) || 
-                IsValidSweepIncrementFrequency(_SignalGenerator.SweepIncrementFrequency) || 
+                IsValidFrequency(_SignalGenerator.Frequency) && 
+                IsValidSignalGeneratorType(_SignalGenerator.SignalGeneratorType) && 
+                IsValidAmplitude(_SignalGenerator.Amplitude) && 
+                IsValidSweepRate(_SignalGenerator.SweepRate) && 
+                IsValidSweepRepeat(_SignalGenerator.SweepRepeat) && 
+                IsValidID(_SignalGenerator.ID) && 
+                IsValidEnable(_SignalGenerator.Enable) && 
+                IsValidSweepEndFrequency(_SignalGenerator.SweepEndFrequency) && 
+                IsValidSweepIncrementFrequency(_SignalGenerator.SweepIncrementFrequency) && 
                 IsValidSweepStartFrequency(_SignalGenerator.SweepStartFrequency)
             );
         }
@@ -1174,6 +1174,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     success = false;
                 }
             }
