@@ -783,26 +783,24 @@ namespace IxteLix
         /// <returns>A hash code for the current object.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._StackSettings.ID.GetHashCode();
         }
         
         /// <summary>
-        /// This method test to see if the class contains any valid data.
+        /// This method test to see if the class contains only valid data.
         /// </summary>
-        /// <returns>Returns true if the class contains any valid data.</returns>
+        /// <returns>Returns true if the class contains only valid data.</returns>
         public virtual bool IsValid()
         {
-            // True when at least one field passes its check, not only when all do. Evaluation
-            // stops at the first check that passes.
             return (
-                this.IsValidID(_StackSettings.ID) ||
-                this.IsValidPassword(_StackSettings.Password) ||
-                this.IsValidUseNetworkTime(_StackSettings.UseNetworkTime) ||
-                this.IsValidUseDaylightSavings(_StackSettings.UseDaylightSavings) ||
-                this.IsValidNTP_Server1(_StackSettings.NTP_Server1) ||
-                this.IsValidNTP_Server2(_StackSettings.NTP_Server2) ||
-                this.IsValidTimeZone(_StackSettings.TimeZone) ||
-                this.IsValidStackName(_StackSettings.StackName) ||
+                this.IsValidID(_StackSettings.ID) &&
+                this.IsValidPassword(_StackSettings.Password) &&
+                this.IsValidUseNetworkTime(_StackSettings.UseNetworkTime) &&
+                this.IsValidUseDaylightSavings(_StackSettings.UseDaylightSavings) &&
+                this.IsValidNTP_Server1(_StackSettings.NTP_Server1) &&
+                this.IsValidNTP_Server2(_StackSettings.NTP_Server2) &&
+                (_StackSettings.TimeZone == String.Empty || this.IsValidTimeZone(_StackSettings.TimeZone)) &&
+                this.IsValidStackName(_StackSettings.StackName) &&
                 this.IsValidUserName(_StackSettings.UserName)
             );
         }
@@ -955,6 +953,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     flag = false;
                 }
             }
