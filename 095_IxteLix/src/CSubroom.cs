@@ -783,7 +783,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Subroom.ID.GetHashCode();
         }
 
         /// <summary>
@@ -804,14 +804,14 @@ namespace IxteLix
 
         public virtual bool IsValid()
         {
-            return IsValidName(_Subroom.Name) ||
-                   IsValidID(_Subroom.ID) ||
-                   IsValidTop(_Subroom.Top) ||
-                   IsValidRight(_Subroom.Right) ||
-                   IsValidBottom(_Subroom.Bottom) ||
-                   IsValidLeft(_Subroom.Left) ||
-                   IsValidNextAudioConfigID(_Subroom.NextAudioConfigID) ||
-                   IsValidNextPresetID(_Subroom.NextPresetID) ||
+            return IsValidName(_Subroom.Name) &&
+                   IsValidID(_Subroom.ID) &&
+                   IsValidTop(_Subroom.Top) &&
+                   IsValidRight(_Subroom.Right) &&
+                   IsValidBottom(_Subroom.Bottom) &&
+                   IsValidLeft(_Subroom.Left) &&
+                   IsValidNextAudioConfigID(_Subroom.NextAudioConfigID) &&
+                   IsValidNextPresetID(_Subroom.NextPresetID) &&
                    IsValidIsBaseSubroom(_Subroom.IsBaseSubroom);
         }
 
@@ -1043,6 +1043,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     retVal = false;
                 }
             }
@@ -1146,9 +1147,8 @@ namespace IxteLix
                 bool found = true;
                 for (ushort i = 0; i < currentLocationID.Count; i++)
                 {
-                    // Nodes are compared by reference here, not with Equals as in GetLocalObject,
-                    // so only a path that shares this subroom's node objects matches.
-                    if (!ReferenceEquals(currentLocationID.IDNode[i], locationid.IDNode[i]))
+                    // Nodes are compared with Equals, as in GetLocalObject.
+                    if (!currentLocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         found = false;
                         break;
