@@ -132,12 +132,12 @@ namespace IxteLix {
         }
         
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return this._SystemDefault.SuccessStatus.GetHashCode();
         }
         
         public virtual bool IsValid() {
-            return ((this.IsValidSuccessStatus(this._SystemDefault.SuccessStatus) || this.IsValidID(this._SystemDefault.ID)) 
-                        || this.IsValidMessage(this._SystemDefault.Message));
+            return ((this.IsValidSuccessStatus(this._SystemDefault.SuccessStatus) && this.IsValidID(this._SystemDefault.ID)) 
+                        && this.IsValidMessage(this._SystemDefault.Message));
         }
         
         public virtual C1Packet.SPacket GetPacketData() {
