@@ -133,12 +133,12 @@ namespace IxteLix {
         }
         
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return this._SystemReset.SuccessStatus.GetHashCode();
         }
         
         public virtual bool IsValid() {
-            return ((this.IsValidSuccessStatus(this._SystemReset.SuccessStatus) || this.IsValidID(this._SystemReset.ID)) 
-                        || this.IsValidMessage(this._SystemReset.Message));
+            return ((this.IsValidSuccessStatus(this._SystemReset.SuccessStatus) && this.IsValidID(this._SystemReset.ID)) 
+                        && this.IsValidMessage(this._SystemReset.Message));
         }
         
         public virtual C1Packet.SPacket GetPacketData() {
