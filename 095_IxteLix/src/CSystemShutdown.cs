@@ -134,12 +134,12 @@ namespace IxteLix {
         }
         
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return this._SystemShutdown.SuccessStatus.GetHashCode();
         }
         
         public virtual bool IsValid() {
-            return ((this.IsValidSuccessStatus(this._SystemShutdown.SuccessStatus) || this.IsValidID(this._SystemShutdown.ID)) 
-                        || this.IsValidMessage(this._SystemShutdown.Message));
+            return ((this.IsValidSuccessStatus(this._SystemShutdown.SuccessStatus) && this.IsValidID(this._SystemShutdown.ID)) 
+                        && this.IsValidMessage(this._SystemShutdown.Message));
         }
         
         public virtual C1Packet.SPacket GetPacketData() {
