@@ -160,7 +160,7 @@ namespace IxteLix
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._TransferFile.SuccessStatus.GetHashCode();
 		}
 		
 		public override string ToString()
@@ -176,10 +176,10 @@ namespace IxteLix
 
 		public virtual bool IsValid()
 		{
-			bool result = IsValidName(_TransferFile.Name) ||
-						  IsValidSuccessStatus(_TransferFile.SuccessStatus) ||
-						  IsValidToDevice(_TransferFile.ToDevice) ||
-						  IsValidFileType(_TransferFile.FileType) ||
+			bool result = IsValidName(_TransferFile.Name) &&
+						  IsValidSuccessStatus(_TransferFile.SuccessStatus) &&
+						  IsValidToDevice(_TransferFile.ToDevice) &&
+						  IsValidFileType(_TransferFile.FileType) &&
 						  IsValidMessage(_TransferFile.Message);
 
 			return result;
