@@ -436,10 +436,10 @@ namespace IxteLix
 				/// GetHashCode must be overwritten when Equals is overwritten. To 
 				/// avoid compiler warning 'Equals' calls 'base.Equals'
 				/// </summary>
-				/// <returns>base.GetHashCode</returns>
+				/// <returns>ID.GetHashCode</returns>
 				public override int GetHashCode()
 				{
-					return base.GetHashCode();
+					return this._UsbReceive.ID.GetHashCode();
 				}
 
 
@@ -450,11 +450,11 @@ namespace IxteLix
 				/// </summary>
 				public virtual bool IsValid()
 				{
-					return (IsValidID(_UsbReceive.ID))  || 
-						(IsValidName(_UsbReceive.Name))  || 
-						(IsValidMute(_UsbReceive.Mute))  || 
-						(IsValidGain(_UsbReceive.Gain))  || 
-						(IsValidGainMax(_UsbReceive.GainMax))  || 
+					return (IsValidID(_UsbReceive.ID))  && 
+						(_UsbReceive.Name == String.Empty || IsValidName(_UsbReceive.Name))  && 
+						(IsValidMute(_UsbReceive.Mute))  && 
+						(IsValidGain(_UsbReceive.Gain))  && 
+						(IsValidGainMax(_UsbReceive.GainMax))  && 
 						(IsValidGainMin(_UsbReceive.GainMin));
 				}
 
@@ -610,6 +610,7 @@ namespace IxteLix
 						}
 						catch
 						{
+							if (sendNotifications == false) { _SendNotification = true; }
 							success = false;
 						}
 					}
