@@ -629,18 +629,18 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._UsbTransmit.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return (IsValidID(this._UsbTransmit.ID)
-                || IsValidName(this._UsbTransmit.Name)
-                || IsValidMute(this._UsbTransmit.Mute)
-                || IsValidNumberOpenMicsEnable(this._UsbTransmit.NumberOpenMicsEnable)
-                || IsValidGain(this._UsbTransmit.Gain)
-                || IsValidGainMax(this._UsbTransmit.GainMax)
-                || IsValidGainMin(this._UsbTransmit.GainMin));
+                && (this._UsbTransmit.Name == String.Empty || IsValidName(this._UsbTransmit.Name))
+                && IsValidMute(this._UsbTransmit.Mute)
+                && IsValidNumberOpenMicsEnable(this._UsbTransmit.NumberOpenMicsEnable)
+                && IsValidGain(this._UsbTransmit.Gain)
+                && IsValidGainMax(this._UsbTransmit.GainMax)
+                && IsValidGainMin(this._UsbTransmit.GainMin));
         }
 
         #endregion
@@ -763,6 +763,7 @@ namespace IxteLix
                     // Any exception while reading is reported as false, such as a payload shorter
                     // than the offsets expect. Fields set before the failure keep their new
                     // values.
+                    if (!sendNotifications) { _SendNotification = true; }
                     ret = false;
                 }
 
