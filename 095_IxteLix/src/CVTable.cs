@@ -129,9 +129,8 @@ namespace IxteLix
                 if (IsValidName(tempName))
                 {
                     _VTable.Name = tempName;
-                    // Every scalar setter replaces the devices with _VTableDeviceCount new default
-                    // CVTableDevice objects, even when the value is unchanged. Set devices only
-                    // after the scalars.
+                    // Every scalar setter resizes the devices to _VTableDeviceCount, keeping the
+                    // existing ones.
                     SetVTableDeviceArray();
                     OnPropertyChanged("Name");
                 }
@@ -267,7 +266,7 @@ namespace IxteLix
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VTable.Status.GetHashCode();
         }
         public override string ToString()
         {
@@ -280,9 +279,9 @@ namespace IxteLix
 
         public virtual bool IsValid()
         {
-            return IsValidName(_VTable.Name) ||
-                   IsValidStatus(_VTable.Status) ||
-                   IsValidCount(_VTable.Count) ||
+            return IsValidName(_VTable.Name) &&
+                   IsValidStatus(_VTable.Status) &&
+                   IsValidCount(_VTable.Count) &&
                    IsValidAuthenticationPort(_VTable.AuthenticationPort);
         }
 
@@ -390,6 +389,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     status = false;
                 }
             }
@@ -447,15 +447,19 @@ namespace IxteLix
         }
 
         /// <summary>
-        /// Fills the array with default devices, dropping any existing ones. Called by every scalar
-        /// setter.
+        /// Fills the array up to its count with default devices, keeping any existing ones. Called by
+        /// every scalar setter.
         /// </summary>
         private void SetVTableDeviceArray()
         {
+            var oldVTableDevice = _VTableDevice;
             _VTableDevice = new CVTableDevice[_VTableDeviceCount];
             for (var i = 0; i < _VTableDeviceCount; i++)
             {
-                _VTableDevice[i] = new CVTableDevice();
+                if (oldVTableDevice != null && i < oldVTableDevice.Length && oldVTableDevice[i] != null)
+                    _VTableDevice[i] = oldVTableDevice[i];
+                else
+                    _VTableDevice[i] = new CVTableDevice();
             }
         }
         /// <summary>
