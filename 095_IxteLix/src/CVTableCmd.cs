@@ -126,12 +126,12 @@ namespace IxteLix
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VTableCmd.SuccessStatus.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_VTableCmd.SuccessStatus) ||
+            return IsValidSuccessStatus(_VTableCmd.SuccessStatus) &&
                    IsValidMessage(_VTableCmd.Message);
         }
 
