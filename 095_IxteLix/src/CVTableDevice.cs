@@ -1137,7 +1137,7 @@ namespace IxteLix
         /// <returns>32-bit signed integer hash code.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VTableDevice.GLinkOrder.GetHashCode();
         }
         /// <summary>
         /// Returns a string that represents the current object.
@@ -1161,15 +1161,15 @@ namespace IxteLix
         public virtual bool IsValid()
         {
             return IsValidName(_VTableDevice.Name)
-                || IsValidIPAddress(_VTableDevice.IPAddress)
-                || IsValidSerialNumber(_VTableDevice.SerialNumber)
-                || IsValidMacAddress(_VTableDevice.MacAddress)
-                || IsValidGLinkOrder(_VTableDevice.GLinkOrder)
-                || IsValidDeviceType(_VTableDevice.DeviceType)
-                || IsValidNumberBeamFormers(_VTableDevice.NumberBeamFormers)
-                || IsValidNumberCobraNets(_VTableDevice.NumberCobraNets)
-                || IsValidNumberAVBs(_VTableDevice.NumberAVBs)
-                || IsValidVirtualDID(_VTableDevice.VirtualDID)
+                && IsValidIPAddress(_VTableDevice.IPAddress)
+                && IsValidSerialNumber(_VTableDevice.SerialNumber)
+                && IsValidMacAddress(_VTableDevice.MacAddress)
+                && IsValidGLinkOrder(_VTableDevice.GLinkOrder)
+                && IsValidDeviceType(_VTableDevice.DeviceType)
+                && IsValidNumberBeamFormers(_VTableDevice.NumberBeamFormers)
+                && IsValidNumberCobraNets(_VTableDevice.NumberCobraNets)
+                && IsValidNumberAVBs(_VTableDevice.NumberAVBs)
+                && IsValidVirtualDID(_VTableDevice.VirtualDID)
                 ;
         }
         /// <summary>
@@ -1354,6 +1354,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     rtn = false;
                 }
             }
