@@ -244,17 +244,17 @@ namespace IxteLix
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._Version.ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
 			return (
 				this.IsValidID(this._Version.ID)
-				|| this.IsValidMajor(this._Version.Major)
-				|| this.IsValidMinor(this._Version.Minor)
-				|| this.IsValidRevision(this._Version.Revision)
-				|| this.IsValidBuild(this._Version.Build)
+				&& this.IsValidMajor(this._Version.Major)
+				&& this.IsValidMinor(this._Version.Minor)
+				&& this.IsValidRevision(this._Version.Revision)
+				&& this.IsValidBuild(this._Version.Build)
 			);
 		}
 
@@ -346,6 +346,7 @@ namespace IxteLix
 				}
 				catch
 				{
+					if (!sendNotifications) { this._SendNotification = true; }
 					success = false;
 				}
 			}
