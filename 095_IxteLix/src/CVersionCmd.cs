@@ -185,18 +185,18 @@ namespace IxteLix
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._VersionCmd.SuccessStatus.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
 			return (
 				this.IsValidSuccessStatus(this._VersionCmd.SuccessStatus)
-				|| this.IsValidDeviceID(this._VersionCmd.DeviceID)
-				|| this.IsValidDeviceType(this._VersionCmd.DeviceType)
-				|| this.IsValidDeviceTypeNumber(this._VersionCmd.DeviceTypeNumber)
-				|| this.IsValidVersionString(this._VersionCmd.VersionString)
-				|| this.IsValidMessage(this._VersionCmd.Message)
+				&& this.IsValidDeviceID(this._VersionCmd.DeviceID)
+				&& this.IsValidDeviceType(this._VersionCmd.DeviceType)
+				&& this.IsValidDeviceTypeNumber(this._VersionCmd.DeviceTypeNumber)
+				&& this.IsValidVersionString(this._VersionCmd.VersionString)
+				&& this.IsValidMessage(this._VersionCmd.Message)
 			);
 		}
 
