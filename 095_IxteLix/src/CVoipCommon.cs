@@ -3358,7 +3358,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VoipCommon.ID.GetHashCode();
         }
 
         //    Checks to whether this instance had been initialized with legal values.
@@ -3370,48 +3370,48 @@ namespace IxteLix
         public virtual bool IsValid()
         {
             return IsValidSipNoAnswerTimeout(_VoipCommon.SipNoAnswerTimeout)
-            || IsValidSipRetransTimer(_VoipCommon.SipRetransTimer)
-            || IsValidRTPRTCPLog(_VoipCommon.RTPRTCPLog)
-            || IsValidSipSRTPEnable(_VoipCommon.SipSRTPEnable)
-            || IsValidSipSRTPCipher(_VoipCommon.SipSRTPCipher)
-            || IsValidSipSRTCPEnable(_VoipCommon.SipSRTCPEnable)
-            || IsValidDTMFRelayEnable(_VoipCommon.DTMFRelayEnable)
-            || IsValidDTMFPayload(_VoipCommon.DTMFPayload)
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[0])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[1])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[2])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[3])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[4])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[5])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[6])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[7])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[8])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[9])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[10])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[11])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[12])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[13])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[14])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[15])
-            || IsValidCodecPriority(_VoipCommon.CodecPriority[16])
-            || IsValidVADThreshold(_VoipCommon.VADThreshold)
-            || IsValidVADNoiseMatching(_VoipCommon.VADNoiseMatching)
-            || IsValidSipSessionTimer(_VoipCommon.SipSessionTimer)
-            || IsValidSipMinSETimer(_VoipCommon.SipMinSETimer)
-            || IsValidSipRegistrationTimer(_VoipCommon.SipRegistrationTimer)
-            || IsValidVLanPriority(_VoipCommon.VLanPriority)
-            || IsValidVLanID(_VoipCommon.VLanID)
-            || IsValidQosPrecedence(_VoipCommon.QosPrecedence)
-            || IsValidQosCustomDSCP(_VoipCommon.QosCustomDSCP)
-            || IsValidID(_VoipCommon.ID)
-            || IsValidSipRTCPEnable(_VoipCommon.SipRTCPEnable)
-            || IsValidVADEnable(_VoipCommon.VADEnable)
-            || IsValidVLanEnabled(_VoipCommon.VLanEnabled)
-            || IsValidSipRTPBasePort(_VoipCommon.SipRTPBasePort)
-            || IsValidLocalNumber(_VoipCommon.LocalNumber)
-            || IsValidLastNumberDialed(_VoipCommon.LastNumberDialed)
-            || IsValidCallControlLog(_VoipCommon.CallControlLog)
-            || IsValidSIPLog(_VoipCommon.SIPLog);
+            && IsValidSipRetransTimer(_VoipCommon.SipRetransTimer)
+            && IsValidRTPRTCPLog(_VoipCommon.RTPRTCPLog)
+            && IsValidSipSRTPEnable(_VoipCommon.SipSRTPEnable)
+            && IsValidSipSRTPCipher(_VoipCommon.SipSRTPCipher)
+            && IsValidSipSRTCPEnable(_VoipCommon.SipSRTCPEnable)
+            && IsValidDTMFRelayEnable(_VoipCommon.DTMFRelayEnable)
+            && IsValidDTMFPayload(_VoipCommon.DTMFPayload)
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[0])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[1])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[2])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[3])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[4])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[5])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[6])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[7])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[8])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[9])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[10])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[11])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[12])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[13])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[14])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[15])
+            && IsValidCodecPriority(_VoipCommon.CodecPriority[16])
+            && IsValidVADThreshold(_VoipCommon.VADThreshold)
+            && IsValidVADNoiseMatching(_VoipCommon.VADNoiseMatching)
+            && IsValidSipSessionTimer(_VoipCommon.SipSessionTimer)
+            && IsValidSipMinSETimer(_VoipCommon.SipMinSETimer)
+            && IsValidSipRegistrationTimer(_VoipCommon.SipRegistrationTimer)
+            && IsValidVLanPriority(_VoipCommon.VLanPriority)
+            && IsValidVLanID(_VoipCommon.VLanID)
+            && IsValidQosPrecedence(_VoipCommon.QosPrecedence)
+            && IsValidQosCustomDSCP(_VoipCommon.QosCustomDSCP)
+            && IsValidID(_VoipCommon.ID)
+            && IsValidSipRTCPEnable(_VoipCommon.SipRTCPEnable)
+            && IsValidVADEnable(_VoipCommon.VADEnable)
+            && IsValidVLanEnabled(_VoipCommon.VLanEnabled)
+            && IsValidSipRTPBasePort(_VoipCommon.SipRTPBasePort)
+            && IsValidLocalNumber(_VoipCommon.LocalNumber)
+            && IsValidLastNumberDialed(_VoipCommon.LastNumberDialed)
+            && IsValidCallControlLog(_VoipCommon.CallControlLog)
+            && IsValidSIPLog(_VoipCommon.SIPLog);
         }
 
         // software can call GetPayload() to get the data in a payload
@@ -3647,6 +3647,7 @@ namespace IxteLix
                 {
                     // A short or malformed payload ends here with false. Fields read before the
                     // failure keep their new values.
+                    if (!sendNotifications) { _SendNotification = true; }
                     rv = false;
                 }
 
