@@ -403,17 +403,17 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VoipDialPlan.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSendKey(_VoipDialPlan.SendKey) ||
-                IsValidDialTimeout(_VoipDialPlan.DialTimeout) ||
-                IsValidInterDigitShortTimer(_VoipDialPlan.InterDigitShortTimer) ||
-                IsValidInterDigitLongTimer(_VoipDialPlan.InterDigitLongTimer) ||
-                IsValidDialPlanString(_VoipDialPlan.DialPlanString) ||
-                IsValidDomainName(_VoipDialPlan.DomainName) ||
+            return IsValidSendKey(_VoipDialPlan.SendKey) &&
+                IsValidDialTimeout(_VoipDialPlan.DialTimeout) &&
+                IsValidInterDigitShortTimer(_VoipDialPlan.InterDigitShortTimer) &&
+                IsValidInterDigitLongTimer(_VoipDialPlan.InterDigitLongTimer) &&
+                IsValidDialPlanString(_VoipDialPlan.DialPlanString) &&
+                IsValidDomainName(_VoipDialPlan.DomainName) &&
                 IsValidID(_VoipDialPlan.ID);
         }
 
@@ -505,6 +505,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     result = false;
                 }
             }
