@@ -541,7 +541,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VoipOutboundProxy.ID.GetHashCode();
         }
 
         #endregion
@@ -552,9 +552,9 @@ namespace IxteLix
         {
             return
             (
-                IsValidPort(_VoipOutboundProxy.Port) ||
-                IsValidFQDN(_VoipOutboundProxy.FQDN) ||
-                IsValidID(_VoipOutboundProxy.ID) ||
+                IsValidPort(_VoipOutboundProxy.Port) &&
+                IsValidFQDN(_VoipOutboundProxy.FQDN) &&
+                IsValidID(_VoipOutboundProxy.ID) &&
                 IsValidEnable(_VoipOutboundProxy.Enable)
             );
         }
@@ -662,6 +662,7 @@ namespace IxteLix
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     success = false;
                 }
             }
