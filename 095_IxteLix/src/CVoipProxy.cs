@@ -1113,24 +1113,24 @@ namespace IxteLix
         // GetHashCode is overridden together with Equals
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VoipProxy.ID.GetHashCode();
         }
 
-        // IsValid will determine if any of the properties is valid for this class, if so then this class is valid.
+        // IsValid will determine if all of the properties are valid for this class, if so then this class is valid.
         public virtual bool IsValid()
         {
-            // Check all property members for valid values and if any are found then return
+            // Check all property members for valid values and if all are valid then return
             // true as this object is considered valid
             return
-                IsValidPort(_VoipProxy.Port) ||
-                IsValidSipPortType(_VoipProxy.SipPortType) ||
-                IsValidSipAuthenticationUser(_VoipProxy.SipAuthenticationUser) ||
-                IsValidSipAuthenticationPassword(_VoipProxy.SipAuthenticationPassword) ||
-                IsValidSipTransportMethod(_VoipProxy.SipTransportMethod) ||
-                IsValidID(_VoipProxy.ID) ||
-                IsValidSipAuthenticationEnable(_VoipProxy.SipAuthenticationEnable) ||
+                IsValidPort(_VoipProxy.Port) &&
+                IsValidSipPortType(_VoipProxy.SipPortType) &&
+                IsValidSipAuthenticationUser(_VoipProxy.SipAuthenticationUser) &&
+                IsValidSipAuthenticationPassword(_VoipProxy.SipAuthenticationPassword) &&
+                IsValidSipTransportMethod(_VoipProxy.SipTransportMethod) &&
+                IsValidID(_VoipProxy.ID) &&
+                IsValidSipAuthenticationEnable(_VoipProxy.SipAuthenticationEnable) &&
                 IsValidFQDN(_VoipProxy.FQDN)
-                // Note that no child objects are checked for valid values, therefore they don't make this object valid.
+                // Note that no child objects are checked for valid values.
                 ;
         }
 
@@ -1308,6 +1308,7 @@ namespace IxteLix
                 {
                     // A failure partway through leaves every field parsed before it already
                     // updated. The fields after it keep their previous values.
+                    if (sendNotifications == false) { this._SendNotification = true; }
                     ret = false;
                 }
             }
