@@ -1119,26 +1119,25 @@ namespace IxteLix
 		/// <returns>Value that represents a hashcode for the current object.</returns>
 		public override System.Int32 GetHashCode()
 		{
-			return base.GetHashCode();
+			return _VoipTLS.NumCACerts.GetHashCode();
 		}
 		/***** DOCUMENTATION *****/
 		/// <summary>
-		/// IsValid will check if any property in the object is valid.
+		/// IsValid will check if every property in the object is valid.
 		/// </summary>
-		/// <returns>TRUE if at least one property in the object is valid. FALSE if all the properties are not valid.</returns>
+		/// <returns>TRUE if every property in the object is valid. FALSE if any property is not valid.</returns>
 		public virtual System.Boolean IsValid()
 		{
-			// This returns true when any single property passes its check.
-			return IsValidSipPrivateCert(_VoipTLS.SipPrivateCert) ||
-				IsValidSipLocalCert(_VoipTLS.SipLocalCert) ||
-				IsValidSipCACerts(_VoipTLS.SipCACerts[0]) ||
-				IsValidSipCACerts(_VoipTLS.SipCACerts[1]) ||
-				IsValidSipCACerts(_VoipTLS.SipCACerts[2]) ||
-				IsValidSipCACerts(_VoipTLS.SipCACerts[3]) ||
-				IsValidSipCACerts(_VoipTLS.SipCACerts[4]) ||
-				IsValidNumCACerts(_VoipTLS.NumCACerts) ||
-				IsValidID(_VoipTLS.ID) ||
-				IsValidZippedCertsLength(_VoipTLS.ZippedCertsLength) ||
+			return IsValidSipPrivateCert(_VoipTLS.SipPrivateCert) &&
+				IsValidSipLocalCert(_VoipTLS.SipLocalCert) &&
+				IsValidSipCACerts(_VoipTLS.SipCACerts[0]) &&
+				IsValidSipCACerts(_VoipTLS.SipCACerts[1]) &&
+				IsValidSipCACerts(_VoipTLS.SipCACerts[2]) &&
+				IsValidSipCACerts(_VoipTLS.SipCACerts[3]) &&
+				IsValidSipCACerts(_VoipTLS.SipCACerts[4]) &&
+				IsValidNumCACerts(_VoipTLS.NumCACerts) &&
+				IsValidID(_VoipTLS.ID) &&
+				IsValidZippedCertsLength(_VoipTLS.ZippedCertsLength) &&
 				IsValidZippedCerts(_VoipTLS.ZippedCerts);
 		}
 		/***** DOCUMENTATION *****/
@@ -1302,6 +1301,7 @@ namespace IxteLix
 				}
 				catch
 				{
+					if (!sendNotifications) { _SendNotification = true; }
 					success = false;
 				}
 			}
@@ -1411,7 +1411,7 @@ namespace IxteLix
 
 				for (UInt16 i = 0; i < myLocationID.Count; i++)
 				{
-					if (myLocationID.IDNode[i] != locationid.IDNode[i])
+					if (!myLocationID.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						isEqual = false;
 						break;
