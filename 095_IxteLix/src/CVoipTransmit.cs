@@ -92,9 +92,9 @@ namespace IxteLix
 		}
 		/***** DOCUMENTATION *****/
 		/// <summary>
-		/// IsValid will check if any property in the object is valid.
+		/// IsValid will check if every property in the object is valid.
 		/// </summary>
-		/// <returns>TRUE if at least one property in the object is valid. FALSE if all the properties are not valid.</returns>
+		/// <returns>TRUE if every property in the object is valid. FALSE if any property is not valid.</returns>
 		public override System.Boolean IsValid()
 		{
 			return base.IsValid();
@@ -272,7 +272,7 @@ namespace IxteLix
 
 				for (UInt16 i = 0; i < myLocationID.Count; i++)
 				{
-					if (myLocationID.IDNode[i] != locationid.IDNode[i])
+					if (!myLocationID.IDNode[i].Equals(locationid.IDNode[i]))
 					{
 						isEqual = false;
 						break;
