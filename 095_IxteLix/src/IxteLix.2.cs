@@ -180,7 +180,7 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GetLog.SuccessStatus.GetHashCode();
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace IxteLix
 
         public virtual bool IsValid()
         {
-            return IsValidName(_GetLog.Name) || IsValidSuccessStatus(_GetLog.SuccessStatus) || IsValidSystemLog(_GetLog.SystemLog) || IsValidSystemLogLength(_GetLog.SystemLogLength) || IsValidMessage(_GetLog.Message);
+            return IsValidName(_GetLog.Name) && IsValidSuccessStatus(_GetLog.SuccessStatus) && IsValidSystemLog(_GetLog.SystemLog) && IsValidSystemLogLength(_GetLog.SystemLogLength) && IsValidMessage(_GetLog.Message);
         }
 
         //Packet functions 
@@ -501,12 +501,12 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GetSystemFileCmd.SuccessStatus.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_GetSystemFileCmd.SuccessStatus) || IsValidBinaryFilename(_GetSystemFileCmd.BinaryFilename) || IsValidSystemFileLength(_GetSystemFileCmd.SystemFileLength) || IsValidSystemFile(_GetSystemFileCmd.SystemFile) || IsValidMessage(_GetSystemFileCmd.Message);
+            return IsValidSuccessStatus(_GetSystemFileCmd.SuccessStatus) && IsValidBinaryFilename(_GetSystemFileCmd.BinaryFilename) && IsValidSystemFileLength(_GetSystemFileCmd.SystemFileLength) && IsValidSystemFile(_GetSystemFileCmd.SystemFile) && IsValidMessage(_GetSystemFileCmd.Message);
         }
 
         //Packet functions 
@@ -918,12 +918,12 @@ namespace IxteLix
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GetValue.SuccessStatus.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_GetValue.SuccessStatus) || IsValidID(_GetValue.ID) || IsValidPropertyID(_GetValue.PropertyID) || IsValidPropertyTypeID(_GetValue.PropertyTypeID) || IsValidPropertyIndex(_GetValue.PropertyIndex) ||IsValidValueArrayLength(_GetValue.ValueArrayLength) || IsValidValueArray(_GetValue.ValueArray) || IsValidMessage(_GetValue.Message) || IsValidGroupID(_GetValue.GroupID) || IsValidGroupType(_GetValue.GroupType);
+            return IsValidSuccessStatus(_GetValue.SuccessStatus) && IsValidID(_GetValue.ID) && IsValidPropertyID(_GetValue.PropertyID) && IsValidPropertyTypeID(_GetValue.PropertyTypeID) && IsValidPropertyIndex(_GetValue.PropertyIndex) &&IsValidValueArrayLength(_GetValue.ValueArrayLength) && IsValidValueArray(_GetValue.ValueArray) && IsValidMessage(_GetValue.Message) && IsValidGroupID(_GetValue.GroupID) && IsValidGroupType(_GetValue.GroupType);
         }
 
         //Packet functions 
