@@ -740,26 +740,26 @@ namespace SellaLin
 
 	    public override int GetHashCode()
 	    {
-		    return base.GetHashCode();
+		    return _AVB.ID.GetHashCode();
 	    }
 
 	    public virtual bool IsValid()
 	    {
 		    return
 			    IsValidGain(_AVB.Gain)
-			    || IsValidSerialNumber(_AVB.SerialNumber)
-			    || IsValidMacAddress(_AVB.MacAddress)
-			    || IsValidNumberTalkers(_AVB.NumberTalkers)
-			    || IsValidNumberListeners(_AVB.NumberListeners)
-			    || IsValidLinked(_AVB.Linked)
-			    || IsValidID(_AVB.ID)
-			    || IsValidChannelName(_AVB.ChannelName)
-			    || IsValidChannelSecondaryName(_AVB.ChannelSecondaryName)
-			    || IsValidMute(_AVB.Mute)
-			    || IsValidGainMin(_AVB.GainMin)
-			    || IsValidGainMax(_AVB.GainMax)
-			    || IsValidFutureData(_AVB.FutureData)
-			    || IsValidFutureDataLength(_AVB.FutureDataLength)
+			    && IsValidSerialNumber(_AVB.SerialNumber)
+			    && IsValidMacAddress(_AVB.MacAddress)
+			    && IsValidNumberTalkers(_AVB.NumberTalkers)
+			    && IsValidNumberListeners(_AVB.NumberListeners)
+			    && IsValidLinked(_AVB.Linked)
+			    && IsValidID(_AVB.ID)
+			    && IsValidChannelName(_AVB.ChannelName)
+			    && IsValidChannelSecondaryName(_AVB.ChannelSecondaryName)
+			    && IsValidMute(_AVB.Mute)
+			    && IsValidGainMin(_AVB.GainMin)
+			    && IsValidGainMax(_AVB.GainMax)
+			    && IsValidFutureData(_AVB.FutureData)
+			    && IsValidFutureDataLength(_AVB.FutureDataLength)
 			    ;
 	    }
 
@@ -1037,6 +1037,7 @@ namespace SellaLin
 			    }
 			    catch
 			    {
+				    if (!sendNotifications) { _SendNotification = true; }
 				    ret = false;
 			    }
 		    }
@@ -1132,7 +1133,7 @@ namespace SellaLin
 			    bool mine = true;
 			    for (ushort index = 0; index < myLocationId.Count; index++)
 			    {
-				    if (myLocationId.IDNode[index] != locationid.IDNode[index])
+				    if (!myLocationId.IDNode[index].Equals(locationid.IDNode[index]))
 				    {
 					    mine = false;
 					    break;
