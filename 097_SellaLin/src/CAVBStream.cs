@@ -1031,7 +1031,7 @@ namespace SellaLin
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _AVBStream.ID.GetHashCode();
         }
 
 	    //This function will indicate if the current values within
@@ -1215,6 +1215,7 @@ namespace SellaLin
 				catch
 				{
 					//Fail Gracefully
+					if (!sendNotifications) { _SendNotification = true; }
 					retval = false;
 				}
 			}
