@@ -194,14 +194,14 @@ namespace SellaLin
 		
 		public override int GetHashCode() {
 			// Uniqueness of hashcodes not required
-			return base.GetHashCode();
+			return _BFZone.ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid() {
 			return (
-						IsValidID(_BFZone.ID) ||
-						IsValidFutureData(_BFZone.FutureData) ||
-						IsValidFutureDataLength(_BFZone.FutureDataLength) ||
+						IsValidID(_BFZone.ID) &&
+						IsValidFutureData(_BFZone.FutureData) &&
+						IsValidFutureDataLength(_BFZone.FutureDataLength) &&
 						IsValidEnable(_BFZone.Enable)
 					);
 		}
@@ -288,6 +288,7 @@ namespace SellaLin
 					}
 				}
 				catch {
+					if (!sendNotifications) { _SendNotification = true; }
 					retVal = false;
 				}
 			}
@@ -362,7 +363,7 @@ namespace SellaLin
 				bool				found = true;
 				// This object is at an equal or lower level so if the ID's are the same then we are parents or the same, if not leave
 				for (ushort i=0; i<local_LocationID.Count; i++) {
-					if (local_LocationID.IDNode[i] != locationid.IDNode[i]) {
+					if (!local_LocationID.IDNode[i].Equals(locationid.IDNode[i])) {
 						found = false;
 						break;
 					}
