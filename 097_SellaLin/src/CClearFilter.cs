@@ -124,15 +124,15 @@ namespace SellaLin
 		}
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ClearFilter.ID.GetHashCode();
         }
         public virtual bool IsValid()
 		{
-            return (IsValidSuccessStatus(_ClearFilter.SuccessStatus) || 
-                    IsValidID(_ClearFilter.ID) || 
-                    IsValidMessage(_ClearFilter.Message) || 
-                    IsValidGroupName(_ClearFilter.GroupName) || 
-                    IsValidGroupID(_ClearFilter.GroupID) || 
+            return (IsValidSuccessStatus(_ClearFilter.SuccessStatus) && 
+                    IsValidID(_ClearFilter.ID) && 
+                    IsValidMessage(_ClearFilter.Message) && 
+                    IsValidGroupName(_ClearFilter.GroupName) && 
+                    IsValidGroupID(_ClearFilter.GroupID) && 
                     IsValidGroupType(_ClearFilter.GroupType));
 		}
 		/// <summary>
