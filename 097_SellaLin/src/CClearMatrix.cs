@@ -94,12 +94,12 @@ namespace SellaLin
 		}
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ClearMatrix.ID.GetHashCode();
         }
         public virtual bool IsValid()
 		{
-            return (IsValidSuccessStatus(_ClearMatrix.SuccessStatus) || 
-                    IsValidID(_ClearMatrix.ID) || 
+            return (IsValidSuccessStatus(_ClearMatrix.SuccessStatus) && 
+                    IsValidID(_ClearMatrix.ID) && 
                     IsValidMessage(_ClearMatrix.Message));
 		}
 		/// <summary>
