@@ -198,16 +198,16 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._CommandString.ID.GetHashCode();
         }
         /// <summary>
-        /// Returns true as soon as any one field passes its check.
+        /// Returns true only when every field passes its check.
         /// </summary>
         public virtual bool IsValid()
         {
-            return (IsValidID(_CommandString.ID) ||
-                    IsValidFutureData(_CommandString.FutureData) ||
-                    IsValidFutureDataLength(_CommandString.FutureDataLength) ||
+            return (IsValidID(_CommandString.ID) &&
+                    IsValidFutureData(_CommandString.FutureData) &&
+                    IsValidFutureDataLength(_CommandString.FutureDataLength) &&
                     IsValidCmdString(_CommandString.CmdString));
         }
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -330,7 +330,7 @@ namespace SellaLin
                     }
 
                 }
-                catch { retVal = false; }
+                catch { if (!sendNotifications) { this._SendNotification = true; } retVal = false; }
             }
             else
                 retVal = false;
