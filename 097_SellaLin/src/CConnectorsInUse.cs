@@ -358,30 +358,30 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return (base.GetHashCode());
+            return (_ConnectorsInUse.ID.GetHashCode());
         }
         public virtual bool IsValid()
         {
             bool isvalid = false;
 
             isvalid = IsValidID(_ConnectorsInUse.ID);
-            if (isvalid == false)
+            if (isvalid == true)
             {
                 isvalid = IsValidFutureData(_ConnectorsInUse.FutureData);
             }
-            if (isvalid == false)
+            if (isvalid == true)
             {
                 isvalid = IsValidFutureDataLength(_ConnectorsInUse.FutureDataLength);
             }
-            if (isvalid == false)
+            if (isvalid == true)
             {
                 isvalid = IsValidDeviceID(_ConnectorsInUse.DeviceID);
             }
-            if (isvalid == false)
+            if (isvalid == true)
             {
                 isvalid = IsValidDeviceConnectorType(_ConnectorsInUse.DeviceConnectorType);
             }
-            if (isvalid == false)
+            if (isvalid == true)
             {
                 isvalid = IsValidConnectorBitFlags(_ConnectorsInUse.ConnectorBitFlags);
             }
@@ -501,6 +501,7 @@ namespace SellaLin
                 {
                     // A truncated or malformed payload makes BitConverter or ByteArrayToPayload
                     // throw. Fields read before that point keep their new values.
+                    if (sendNotifications == false) { _SendNotification = true; }
                     result = false;
                 }
             }
