@@ -390,21 +390,21 @@ namespace SellaLin
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._CrossoverFilterCmd.ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
-			return ( IsValidFrequency(_CrossoverFilterCmd.Frequency) || 
-					IsValidType(_CrossoverFilterCmd.Type) || 
-					IsValidSuccessStatus(_CrossoverFilterCmd.SuccessStatus) || 
-					IsValidID(_CrossoverFilterCmd.ID) || 
-					IsValidEnable(_CrossoverFilterCmd.Enable) || 
-					IsValidMessage(_CrossoverFilterCmd.Message) || 
-					IsValidGroupName(_CrossoverFilterCmd.GroupName) || 
-					IsValidGroupID(_CrossoverFilterCmd.GroupID) || 
-					IsValidGroupType(_CrossoverFilterCmd.GroupType) || 
-					IsValidSlope(_CrossoverFilterCmd.Slope) || 
+			return ( IsValidFrequency(_CrossoverFilterCmd.Frequency) && 
+					IsValidType(_CrossoverFilterCmd.Type) && 
+					IsValidSuccessStatus(_CrossoverFilterCmd.SuccessStatus) && 
+					IsValidID(_CrossoverFilterCmd.ID) && 
+					IsValidEnable(_CrossoverFilterCmd.Enable) && 
+					IsValidMessage(_CrossoverFilterCmd.Message) && 
+					IsValidGroupName(_CrossoverFilterCmd.GroupName) && 
+					IsValidGroupID(_CrossoverFilterCmd.GroupID) && 
+					IsValidGroupType(_CrossoverFilterCmd.GroupType) && 
+					IsValidSlope(_CrossoverFilterCmd.Slope) && 
 					IsValidFilterSubType(_CrossoverFilterCmd.FilterSubType) );
 		}
 
