@@ -748,6 +748,7 @@ namespace SellaLin
                 }
                 catch
                 {
+                    if (sendNotifications == false) { _SendNotification = true; }
                     rtn = false;
                 }
             }
@@ -847,7 +848,7 @@ namespace SellaLin
                 // #### Go through and traverse through our location id to see if the location id is either ours or below us.
                 for (ushort i = 0; i < currentLocationID.Count; ++i)
                 {
-                    if ((object)currentLocationID.IDNode[i] != (object)locationid.IDNode[i])
+                    if (currentLocationID.IDNode[i].Equals(locationid.IDNode[i]) == false)
                     {
                         match = false;
                         break;
@@ -1012,7 +1013,7 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _EventAction.ID.GetHashCode();
         }
 
 
@@ -1022,12 +1023,12 @@ namespace SellaLin
         // #### Method that checks to see if object passed valid property values.
         public virtual bool IsValid()
         {
-            return  (IsValidID(_EventAction.ID) ||
-                     IsValidFutureData(_EventAction.FutureData) ||
-                     IsValidFutureDataLength(_EventAction.FutureDataLength) ||
-                     IsValidEventID(_EventAction.EventID) ||
-                     IsValidEventType(_EventAction.EventType) ||
-                     IsValidCmd(_EventAction.Cmd));
+            return  (IsValidID(_EventAction.ID) &&
+                     IsValidFutureData(_EventAction.FutureData) &&
+                     IsValidFutureDataLength(_EventAction.FutureDataLength) &&
+                     IsValidEventID(_EventAction.EventID) &&
+                     IsValidEventType(_EventAction.EventType) &&
+                     (_EventAction.Cmd == String.Empty || IsValidCmd(_EventAction.Cmd)));
 
         }
 
