@@ -1088,19 +1088,19 @@ public class CGatingGroupProps : IRRoomRObj, INotifyPropertyChanged
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return this._GatingGroupProps.ID.GetHashCode();
 		}
 		
 		public virtual bool IsValid()
 		{
-			return (IsValidLastMic(_GatingGroupProps.LastMic)) ||
-			(IsValidMaxMics(_GatingGroupProps.MaxMics)) ||
-			(IsValidGatingGroupMode(_GatingGroupProps.GatingGroupMode)) ||
-			(IsValidID(_GatingGroupProps.ID)) ||
-			(IsValidFutureData(_GatingGroupProps.FutureData)) ||
-			(IsValidFutureDataLength(_GatingGroupProps.FutureDataLength)) ||
-			(IsValidFirstMicPriorityEnable(_GatingGroupProps.FirstMicPriorityEnable)) ||
-			(IsValidGatingGroupID(_GatingGroupProps.GatingGroupID)) ||
+			return (IsValidLastMic(_GatingGroupProps.LastMic)) &&
+			(IsValidMaxMics(_GatingGroupProps.MaxMics)) &&
+			(IsValidGatingGroupMode(_GatingGroupProps.GatingGroupMode)) &&
+			(IsValidID(_GatingGroupProps.ID)) &&
+			(IsValidFutureData(_GatingGroupProps.FutureData)) &&
+			(IsValidFutureDataLength(_GatingGroupProps.FutureDataLength)) &&
+			(IsValidFirstMicPriorityEnable(_GatingGroupProps.FirstMicPriorityEnable)) &&
+			(IsValidGatingGroupID(_GatingGroupProps.GatingGroupID)) &&
 			(IsValidNOM(_GatingGroupProps.NOM));
 
 		}
@@ -1287,6 +1287,7 @@ public class CGatingGroupProps : IRRoomRObj, INotifyPropertyChanged
 				{
 					// Any exception, such as reading past the end of a short packet, becomes a
 					// false result. Fields already assigned keep their new values.
+					if (!sendNotifications) { _SendNotification = true; }
 					stat = false;
 				}
 			}
