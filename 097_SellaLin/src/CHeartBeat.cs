@@ -125,15 +125,15 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _HeartBeat.ID.GetHashCode();
         }
         #endregion
         #region IRCommand methods
         public virtual bool IsValid()
         {
             return
-                IsValidSuccessStatus(_HeartBeat.SuccessStatus) ||
-                IsValidID(_HeartBeat.ID) ||
+                IsValidSuccessStatus(_HeartBeat.SuccessStatus) &&
+                IsValidID(_HeartBeat.ID) &&
                 IsValidMessage(_HeartBeat.Message);
         }
 
