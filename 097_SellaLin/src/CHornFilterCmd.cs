@@ -287,20 +287,20 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _HornFilterCmd.ID.GetHashCode();
         }
         #endregion
         #region IRCommand methods
         public virtual bool IsValid()
         {
             return
-                IsValidFrequency(_HornFilterCmd.Frequency) ||
-                IsValidSuccessStatus(_HornFilterCmd.SuccessStatus) ||
-                IsValidID(_HornFilterCmd.ID) ||
-                IsValidEnable(_HornFilterCmd.Enable) ||
-                IsValidMessage(_HornFilterCmd.Message) ||
-                IsValidGroupName(_HornFilterCmd.GroupName) ||
-                IsValidGroupID(_HornFilterCmd.GroupID) ||
+                IsValidFrequency(_HornFilterCmd.Frequency) &&
+                IsValidSuccessStatus(_HornFilterCmd.SuccessStatus) &&
+                IsValidID(_HornFilterCmd.ID) &&
+                IsValidEnable(_HornFilterCmd.Enable) &&
+                IsValidMessage(_HornFilterCmd.Message) &&
+                IsValidGroupName(_HornFilterCmd.GroupName) &&
+                IsValidGroupID(_HornFilterCmd.GroupID) &&
                 IsValidGroupType(_HornFilterCmd.GroupType);
         }
 
