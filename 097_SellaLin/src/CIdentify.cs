@@ -203,17 +203,17 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Identify.ID.GetHashCode();
         }
         #endregion
         #region IRCommand methods
         public virtual bool IsValid()
         {
             return
-                IsValidSuccessStatus(_Identify.SuccessStatus) ||
-                IsValidID(_Identify.ID) ||
-                IsValidMessage(_Identify.Message) ||
-                IsValidEnable(_Identify.Enable) ||
+                IsValidSuccessStatus(_Identify.SuccessStatus) &&
+                IsValidID(_Identify.ID) &&
+                IsValidMessage(_Identify.Message) &&
+                IsValidEnable(_Identify.Enable) &&
                 IsValidDeviceName(_Identify.DeviceName);
         }
 
