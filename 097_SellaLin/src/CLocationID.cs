@@ -124,13 +124,13 @@ namespace SellaLin
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _TotalSize.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidTotalSize(_TotalSize) ||
-                IsValidCount(_Count) ||
+            return IsValidTotalSize(_TotalSize) &&
+                IsValidCount(_Count) &&
                 IsValidVersionNumber(_VersionNumber);
         }
 
