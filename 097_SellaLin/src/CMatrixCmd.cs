@@ -429,12 +429,12 @@ namespace SellaLin
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _MatrixCmd.ID.GetHashCode();
 		}
 
 		public virtual bool IsValid()
 		{
-			return (IsValidSuccessStatus(_MatrixCmd.SuccessStatus) || IsValidID(_MatrixCmd.ID) || IsValidQuery(_MatrixCmd.Query) || IsValidUseAttenuation(_MatrixCmd.UseAttenuation) || IsValidMessage(_MatrixCmd.Message) || IsValidInputGroupName(_MatrixCmd.InputGroupName) || IsValidOutputGroupName(_MatrixCmd.OutputGroupName) || IsValidInputGroupID(_MatrixCmd.InputGroupID) || IsValidInputGroupType(_MatrixCmd.InputGroupType) || IsValidOutputGroupID(_MatrixCmd.OutputGroupID) || IsValidOutputGroupType(_MatrixCmd.OutputGroupType) || IsValidMatrixCmdType(_MatrixCmd.MatrixCmdType));
+			return (IsValidSuccessStatus(_MatrixCmd.SuccessStatus) && IsValidID(_MatrixCmd.ID) && IsValidQuery(_MatrixCmd.Query) && IsValidUseAttenuation(_MatrixCmd.UseAttenuation) && IsValidMessage(_MatrixCmd.Message) && IsValidInputGroupName(_MatrixCmd.InputGroupName) && IsValidOutputGroupName(_MatrixCmd.OutputGroupName) && IsValidInputGroupID(_MatrixCmd.InputGroupID) && IsValidInputGroupType(_MatrixCmd.InputGroupType) && IsValidOutputGroupID(_MatrixCmd.OutputGroupID) && IsValidOutputGroupType(_MatrixCmd.OutputGroupType) && IsValidMatrixCmdType(_MatrixCmd.MatrixCmdType));
 		}
 
 		public virtual C1Packet.SPacket GetPacketData()
