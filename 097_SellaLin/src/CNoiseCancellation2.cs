@@ -666,7 +666,7 @@ namespace SellaLin
         //*****************************************************************************************
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._NoiseCancellation2.ID.GetHashCode();
         }
 
         //*****************************************************************************************
@@ -844,6 +844,7 @@ namespace SellaLin
                 }
                 catch
                 {
+                    if (!sendNotifications) { _SendNotification = true; }
                     status = false;
                 }
             }
