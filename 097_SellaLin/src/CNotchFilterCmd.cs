@@ -297,11 +297,11 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _NotchFilterCmd.ID.GetHashCode();
         }
         virtual public bool IsValid()
         {
-            return IsValidFrequency(_NotchFilterCmd.Frequency) || IsValidBandwidth(_NotchFilterCmd.Bandwidth) || IsValidSuccessStatus(_NotchFilterCmd.SuccessStatus) || IsValidID(_NotchFilterCmd.ID) || IsValidEnable(_NotchFilterCmd.Enable) || IsValidMessage(_NotchFilterCmd.Message) || IsValidGroupName(_NotchFilterCmd.GroupName) || IsValidGroupID(_NotchFilterCmd.GroupID) || IsValidGroupType(_NotchFilterCmd.GroupType);
+            return IsValidFrequency(_NotchFilterCmd.Frequency) && IsValidBandwidth(_NotchFilterCmd.Bandwidth) && IsValidSuccessStatus(_NotchFilterCmd.SuccessStatus) && IsValidID(_NotchFilterCmd.ID) && IsValidEnable(_NotchFilterCmd.Enable) && IsValidMessage(_NotchFilterCmd.Message) && IsValidGroupName(_NotchFilterCmd.GroupName) && IsValidGroupID(_NotchFilterCmd.GroupID) && IsValidGroupType(_NotchFilterCmd.GroupType);
         }
 
         virtual public C1Packet.SPacket GetPacketData()
