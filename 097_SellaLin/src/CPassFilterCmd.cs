@@ -350,19 +350,19 @@ public class CPassFilterCmd : IRCommand, INotifyPropertyChanged
 
 	public override int GetHashCode()
 	{
-		return base.GetHashCode();
+		return _PassFilterCmd.ID.GetHashCode();
 	}
 
 	public virtual bool IsValid()
 	{
-		return IsValidFrequency(_PassFilterCmd.Frequency) ||
-		IsValidType(_PassFilterCmd.Type) ||
-		IsValidSuccessStatus(_PassFilterCmd.SuccessStatus) ||
-		IsValidID(_PassFilterCmd.ID) ||
-		IsValidEnable(_PassFilterCmd.Enable) ||
-		IsValidMessage(_PassFilterCmd.Message) ||
-		IsValidGroupName(_PassFilterCmd.GroupName) ||
-		IsValidGroupID(_PassFilterCmd.GroupID) ||
+		return IsValidFrequency(_PassFilterCmd.Frequency) &&
+		IsValidType(_PassFilterCmd.Type) &&
+		IsValidSuccessStatus(_PassFilterCmd.SuccessStatus) &&
+		IsValidID(_PassFilterCmd.ID) &&
+		IsValidEnable(_PassFilterCmd.Enable) &&
+		IsValidMessage(_PassFilterCmd.Message) &&
+		IsValidGroupName(_PassFilterCmd.GroupName) &&
+		IsValidGroupID(_PassFilterCmd.GroupID) &&
 		IsValidGroupType(_PassFilterCmd.GroupType) ;
 	}
 
