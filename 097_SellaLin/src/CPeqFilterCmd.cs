@@ -341,20 +341,20 @@ namespace SellaLin
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._PeqFilterCmd.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return (IsValidFrequency(_PeqFilterCmd.Frequency) ||
-                IsValidFilterGain(_PeqFilterCmd.FilterGain) ||
-                IsValidBandwidth(_PeqFilterCmd.Bandwidth) ||
-                IsValidSuccessStatus(_PeqFilterCmd.SuccessStatus) ||
-                IsValidID(_PeqFilterCmd.ID) ||
-                IsValidEnable(_PeqFilterCmd.Enable) ||
-                IsValidMessage(_PeqFilterCmd.Message) ||
-                IsValidGroupName(_PeqFilterCmd.GroupName) ||
-                IsValidGroupID(_PeqFilterCmd.GroupID) ||
+            return (IsValidFrequency(_PeqFilterCmd.Frequency) &&
+                IsValidFilterGain(_PeqFilterCmd.FilterGain) &&
+                IsValidBandwidth(_PeqFilterCmd.Bandwidth) &&
+                IsValidSuccessStatus(_PeqFilterCmd.SuccessStatus) &&
+                IsValidID(_PeqFilterCmd.ID) &&
+                IsValidEnable(_PeqFilterCmd.Enable) &&
+                IsValidMessage(_PeqFilterCmd.Message) &&
+                IsValidGroupName(_PeqFilterCmd.GroupName) &&
+                IsValidGroupID(_PeqFilterCmd.GroupID) &&
                 IsValidGroupType(_PeqFilterCmd.GroupType));
         }
 
