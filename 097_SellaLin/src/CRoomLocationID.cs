@@ -295,15 +295,15 @@ namespace SellaLin
         /// <returns>HashCode of the object</returns>
         public override int GetHashCode()
             {
-            return (base.GetHashCode());
+            return (_RoomLocationID.TotalSize.GetHashCode());
             }
 
         public virtual bool IsValid()
             {
-            return IsValidTotalSize(_RoomLocationID.TotalSize) ||
-                IsValidFutureData(_RoomLocationID.FutureData) ||
-                IsValidFutureDataLength(_RoomLocationID.FutureDataLength) ||
-                IsValidCount(_RoomLocationID.Count) ||
+            return IsValidTotalSize(_RoomLocationID.TotalSize) &&
+                IsValidFutureData(_RoomLocationID.FutureData) &&
+                IsValidFutureDataLength(_RoomLocationID.FutureDataLength) &&
+                IsValidCount(_RoomLocationID.Count) &&
                 IsValidVersionNumber(_RoomLocationID.VersionNumber);
             }
 
@@ -431,6 +431,7 @@ namespace SellaLin
                     }
                 catch
                     {
+                    if (!sendNotifications) { _SendNotification = true; }
                     result = false;
                     }
                 }
