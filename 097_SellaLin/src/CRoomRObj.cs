@@ -217,7 +217,7 @@ namespace SellaLin
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         /// <summary>
