@@ -350,21 +350,21 @@ namespace SellaLin
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._ShelvingFilterCmd.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return
-                IsValidFrequency(_ShelvingFilterCmd.Frequency) ||
-                IsValidFilterGain(_ShelvingFilterCmd.FilterGain) ||
-                IsValidType(_ShelvingFilterCmd.Type) ||
-                IsValidSuccessStatus(_ShelvingFilterCmd.SuccessStatus) ||
-                IsValidID(_ShelvingFilterCmd.ID) ||
-                IsValidEnable(_ShelvingFilterCmd.Enable) ||
-                IsValidMessage(_ShelvingFilterCmd.Message) ||
-                IsValidGroupName(_ShelvingFilterCmd.GroupName) ||
-                IsValidGroupID(_ShelvingFilterCmd.GroupID) ||
+                IsValidFrequency(_ShelvingFilterCmd.Frequency) &&
+                IsValidFilterGain(_ShelvingFilterCmd.FilterGain) &&
+                IsValidType(_ShelvingFilterCmd.Type) &&
+                IsValidSuccessStatus(_ShelvingFilterCmd.SuccessStatus) &&
+                IsValidID(_ShelvingFilterCmd.ID) &&
+                IsValidEnable(_ShelvingFilterCmd.Enable) &&
+                IsValidMessage(_ShelvingFilterCmd.Message) &&
+                IsValidGroupName(_ShelvingFilterCmd.GroupName) &&
+                IsValidGroupID(_ShelvingFilterCmd.GroupID) &&
                 IsValidGroupType(_ShelvingFilterCmd.GroupType)
             ;
         }
