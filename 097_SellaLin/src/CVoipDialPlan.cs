@@ -735,7 +735,7 @@ namespace SellaLin
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._VoipDialPlan.ID.GetHashCode();
         }
 
         /// <summary>
@@ -914,6 +914,7 @@ namespace SellaLin
                 }
                 catch
                 {
+                    if (sendNotifications == false) { this._SendNotification = true; }
                     success = false;
                 }
             }
@@ -1011,7 +1012,7 @@ namespace SellaLin
                 bool match = true;
                 for (UInt16 i = 0; i < localid.Count; i++)
                 {
-                    if (localid.IDNode[i] != locationid.IDNode[i])
+                    if (localid.IDNode[i].Equals(locationid.IDNode[i]) == false)
                     {
                         match = false;
                         break;
