@@ -859,12 +859,12 @@ namespace SellaLin
 
 		public override int GetHashCode() 
 		{
-			return base.GetHashCode();
+			return this._FeedbackElimination.ID.GetHashCode();
 		} 
 
 		public virtual bool IsValid()
 		{
-			return this.IsValidFeedbackMode(this._FeedbackElimination.FeedbackMode) || this.IsValidNumberFixedFeedbackNodes(this._FeedbackElimination.NumberFixedFeedbackNodes) || this.IsValidFeedbackBandwidth(this._FeedbackElimination.FeedbackBandwidth) || this.IsValidFeedbackDepth(this._FeedbackElimination.FeedbackDepth) || this.IsValidID(this._FeedbackElimination.ID) || this.IsValidFutureData(this._FeedbackElimination.FutureData) || this.IsValidFutureDataLength(this._FeedbackElimination.FutureDataLength) || this.IsValidFeedbackEnable(this._FeedbackElimination.FeedbackEnable) || this.IsValidFeedbackRingEnable(this._FeedbackElimination.FeedbackRingEnable) || this.IsValidFeedbackGain(this._FeedbackElimination.FeedbackGain) || this.IsValidFeedbackElimGainLevel(this._FeedbackElimination.FeedbackElimGainLevel) || this.IsValidFeedbackElimNodes(this._FeedbackElimination.FeedbackElimNodes) || this.IsValidFixedNodeCount(this._FeedbackElimination.FixedNodeCount) || this.IsValidDynamicNodeCount(this._FeedbackElimination.DynamicNodeCount);
+			return this.IsValidFeedbackMode(this._FeedbackElimination.FeedbackMode) && this.IsValidNumberFixedFeedbackNodes(this._FeedbackElimination.NumberFixedFeedbackNodes) && this.IsValidFeedbackBandwidth(this._FeedbackElimination.FeedbackBandwidth) && this.IsValidFeedbackDepth(this._FeedbackElimination.FeedbackDepth) && this.IsValidID(this._FeedbackElimination.ID) && this.IsValidFutureData(this._FeedbackElimination.FutureData) && this.IsValidFutureDataLength(this._FeedbackElimination.FutureDataLength) && this.IsValidFeedbackEnable(this._FeedbackElimination.FeedbackEnable) && this.IsValidFeedbackRingEnable(this._FeedbackElimination.FeedbackRingEnable) && this.IsValidFeedbackGain(this._FeedbackElimination.FeedbackGain) && this.IsValidFeedbackElimGainLevel(this._FeedbackElimination.FeedbackElimGainLevel) && this.IsValidFeedbackElimNodes(this._FeedbackElimination.FeedbackElimNodes) && this.IsValidFixedNodeCount(this._FeedbackElimination.FixedNodeCount) && this.IsValidDynamicNodeCount(this._FeedbackElimination.DynamicNodeCount);
 		}
 
 		public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -1010,6 +1010,7 @@ namespace SellaLin
 				}
 				catch
 				{
+					if (sendNotifications == false) { this._SendNotification = true; }
 					result = false;
 				}
 			}
@@ -1100,7 +1101,7 @@ namespace SellaLin
 				bool found = true;
 				for (UInt16 i = 0; i < thislocationid.Count; i++)
 				{
-					if (thislocationid.IDNode[i] != locationid.IDNode[i])
+					if (thislocationid.IDNode[i].Equals(locationid.IDNode[i]) == false)
 					{
 						found = false;
 						break;
