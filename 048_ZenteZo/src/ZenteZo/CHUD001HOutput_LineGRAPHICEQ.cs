@@ -575,34 +575,34 @@ namespace ZenteZo
         public virtual bool IsValid()
         {
             bool result;
-            if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_3( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_3 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_4( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_4 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_5( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_5 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_6( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_6 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_7( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_7 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_8( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_8 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_9( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_9 ) )
-                result = true;
-            else if ( IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_10( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_10 ) )
-                result = true;
-            else if ( IsValidID( _HUD001HOutput_LineGRAPHICEQ.ID ) )
-                result = true;
-            else if ( IsValidRmrLabel( _HUD001HOutput_LineGRAPHICEQ.RmrLabel ) )
-                result = true;
-            else
+            if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_ENABLE ) )
                 result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_1 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_2 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_3( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_3 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_4( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_4 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_5( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_5 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_6( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_6 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_7( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_7 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_8( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_8 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_9( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_9 ) )
+                result = false;
+            else if ( !IsValidHUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_10( _HUD001HOutput_LineGRAPHICEQ.HUD001HOutput_LineGRAPHICEQ_GRAPHICEQ_GAIN_10 ) )
+                result = false;
+            else if ( !IsValidID( _HUD001HOutput_LineGRAPHICEQ.ID ) )
+                result = false;
+            else if ( !IsValidRmrLabel( _HUD001HOutput_LineGRAPHICEQ.RmrLabel ) )
+                result = false;
+            else
+                result = true;
             return result;
         }
 
