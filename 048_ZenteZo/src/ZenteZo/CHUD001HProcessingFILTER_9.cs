@@ -598,11 +598,11 @@ namespace ZenteZo
 		/// <summary>
 		/// IsValid function
 		/// </summary>
-		/// <returns>true if any of the values is valid</returns>
+		/// <returns>true if all of the values are valid</returns>
 		public virtual bool IsValid()
 		{
-			// Short-circuits, returning true at the first field that passes its check.
-			return IsValidHUD001HProcessingFILTER_9_FILTER_9_TYPE(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_TYPE) || IsValidHUD001HProcessingFILTER_9_FILTER_9_FCY(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_FCY) || IsValidHUD001HProcessingFILTER_9_FILTER_9_GAIN(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_GAIN) || IsValidHUD001HProcessingFILTER_9_FILTER_9_SLOPE(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_SLOPE) || IsValidHUD001HProcessingFILTER_9_FILTER_9_SFT(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_SFT) || IsValidHUD001HProcessingFILTER_9_FILTER_9_BW(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_BW) || IsValidHUD001HProcessingFILTER_9_FILTER_9_ENABLE(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_ENABLE) || IsValidID(_HUD001HProcessingFILTER_9.ID) || IsValidRmrLabel(_HUD001HProcessingFILTER_9.RmrLabel);
+			// Short-circuits, returning false at the first field that fails its check.
+			return IsValidHUD001HProcessingFILTER_9_FILTER_9_TYPE(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_TYPE) && IsValidHUD001HProcessingFILTER_9_FILTER_9_FCY(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_FCY) && IsValidHUD001HProcessingFILTER_9_FILTER_9_GAIN(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_GAIN) && IsValidHUD001HProcessingFILTER_9_FILTER_9_SLOPE(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_SLOPE) && IsValidHUD001HProcessingFILTER_9_FILTER_9_SFT(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_SFT) && IsValidHUD001HProcessingFILTER_9_FILTER_9_BW(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_BW) && IsValidHUD001HProcessingFILTER_9_FILTER_9_ENABLE(_HUD001HProcessingFILTER_9.HUD001HProcessingFILTER_9_FILTER_9_ENABLE) && IsValidID(_HUD001HProcessingFILTER_9.ID) && IsValidRmrLabel(_HUD001HProcessingFILTER_9.RmrLabel);
 		}
 
 		#region *** Epa Configuration String Creation ***
