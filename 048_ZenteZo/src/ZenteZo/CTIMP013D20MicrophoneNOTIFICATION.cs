@@ -446,16 +446,16 @@ namespace ZenteZo
 
 
 		//------------------------------------------------------------------------------
-		// Checks whether any of the property values is set correctly
+		// Checks whether all of the property values are set correctly
 		//------------------------------------------------------------------------------
 		public virtual bool IsValid()
 		{
 			bool rValue = true;
 			rValue = (
-				IsValidNOTIFICATION_BATT_LOW(_TIMP013D20MicrophoneNOTIFICATION.NOTIFICATION_BATT_LOW) ||
-				IsValidNOTIFICATION_SIGNAL_LOW(_TIMP013D20MicrophoneNOTIFICATION.NOTIFICATION_SIGNAL_LOW) ||
-				IsValidNOTIFICATION_TX_OFF(_TIMP013D20MicrophoneNOTIFICATION.NOTIFICATION_TX_OFF) ||
-				IsValidID(_TIMP013D20MicrophoneNOTIFICATION.ID) ||
+				IsValidNOTIFICATION_BATT_LOW(_TIMP013D20MicrophoneNOTIFICATION.NOTIFICATION_BATT_LOW) &&
+				IsValidNOTIFICATION_SIGNAL_LOW(_TIMP013D20MicrophoneNOTIFICATION.NOTIFICATION_SIGNAL_LOW) &&
+				IsValidNOTIFICATION_TX_OFF(_TIMP013D20MicrophoneNOTIFICATION.NOTIFICATION_TX_OFF) &&
+				IsValidID(_TIMP013D20MicrophoneNOTIFICATION.ID) &&
 				IsValidRmrLabel(_TIMP013D20MicrophoneNOTIFICATION.RmrLabel));
 			
 			return rValue;
