@@ -344,14 +344,14 @@ namespace ZenteZo
 
 
 		//------------------------------------------------------------------------------
-		// Checks whether any of the property values is set correctly
+		// Checks whether all of the property values are set correctly
 		//------------------------------------------------------------------------------
 		public virtual bool IsValid()
 		{
 			bool rValue = true;
 			rValue = (
-				IsValidTIMP013D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(_TIMP013D20MicrophoneOUTPUT_CHANNEL.TIMP013D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) ||
-				IsValidID(_TIMP013D20MicrophoneOUTPUT_CHANNEL.ID) ||
+				IsValidTIMP013D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER(_TIMP013D20MicrophoneOUTPUT_CHANNEL.TIMP013D20MicrophoneOUTPUT_CHANNEL_OUTPUT_CHANNEL_NUMBER) &&
+				IsValidID(_TIMP013D20MicrophoneOUTPUT_CHANNEL.ID) &&
 				IsValidRmrLabel(_TIMP013D20MicrophoneOUTPUT_CHANNEL.RmrLabel));
 			
 			return rValue;
