@@ -423,16 +423,16 @@ namespace ZenteZo
         #region Validation
 
         /// <summary>
-        /// Determines whether any parameter holds a valid value.
+        /// Determines whether every parameter holds a valid value.
         /// </summary>
-        /// <returns>True if the value of any parameter is valid.</returns>
+        /// <returns>True if the value of every parameter is valid.</returns>
         public virtual bool IsValid()
         {
-            // Returns true as soon as one parameter passes its check; the remaining checks are
+            // Returns false as soon as one parameter fails its check; the remaining checks are
             // skipped.
-            return IsValidTIMP013D20Microphone_ExpEXP_EXP_SN(_TIMP013D20Microphone_ExpEXP.TIMP013D20Microphone_ExpEXP_EXP_SN) ||
-             IsValidTIMP013D20Microphone_ExpEXP_EXP_DISABLE(_TIMP013D20Microphone_ExpEXP.TIMP013D20Microphone_ExpEXP_EXP_DISABLE) ||
-             IsValidID(_TIMP013D20Microphone_ExpEXP.ID) ||
+            return IsValidTIMP013D20Microphone_ExpEXP_EXP_SN(_TIMP013D20Microphone_ExpEXP.TIMP013D20Microphone_ExpEXP_EXP_SN) &&
+             IsValidTIMP013D20Microphone_ExpEXP_EXP_DISABLE(_TIMP013D20Microphone_ExpEXP.TIMP013D20Microphone_ExpEXP_EXP_DISABLE) &&
+             IsValidID(_TIMP013D20Microphone_ExpEXP.ID) &&
              IsValidRmrLabel(_TIMP013D20Microphone_ExpEXP.RmrLabel);
         }
 
