@@ -417,15 +417,15 @@ namespace ZenteZo
         #region Validation
 
         /// <summary>
-        /// Determines whether any parameter holds a valid value.
+        /// Determines whether every parameter holds a valid value.
         /// </summary>
-        /// <returns>True if the value of any parameter is valid.</returns>
+        /// <returns>True if the value of every parameter is valid.</returns>
         public virtual bool IsValid()
         {
-            // Returns true as soon as one parameter passes its check.
-            return IsValidGPIO_IN1_MODE(_TIMP013D20Microphone_ExpGPIO_IN1.GPIO_IN1_MODE) ||
-             IsValidGPIO_IN1_STATE(_TIMP013D20Microphone_ExpGPIO_IN1.GPIO_IN1_STATE) ||
-             IsValidID(_TIMP013D20Microphone_ExpGPIO_IN1.ID) ||
+            // Returns false as soon as one parameter fails its check.
+            return IsValidGPIO_IN1_MODE(_TIMP013D20Microphone_ExpGPIO_IN1.GPIO_IN1_MODE) &&
+             IsValidGPIO_IN1_STATE(_TIMP013D20Microphone_ExpGPIO_IN1.GPIO_IN1_STATE) &&
+             IsValidID(_TIMP013D20Microphone_ExpGPIO_IN1.ID) &&
              IsValidRmrLabel(_TIMP013D20Microphone_ExpGPIO_IN1.RmrLabel);
         }
 
