@@ -269,13 +269,13 @@ namespace ZenteZo
     }
     public virtual bool IsValid()
     {
-      if(IsValidTIMP013D20Microphone_ExpUNIT_UNIT_MODEL(this._TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_MODEL)) return true;
-      if(IsValidTIMP013D20Microphone_ExpUNIT_UNIT_SN(this._TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_SN)) return true;
-      if(IsValidTIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER(this._TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER)) return true;
-      if(IsValidUNIT_TEMP(this._TIMP013D20Microphone_ExpUNIT.UNIT_TEMP)) return true;
-      if(IsValidID(this._TIMP013D20Microphone_ExpUNIT.ID)) return true;
-      if(IsValidRmrLabel(this._TIMP013D20Microphone_ExpUNIT.RmrLabel)) return true;
-      return false;
+      if(!IsValidTIMP013D20Microphone_ExpUNIT_UNIT_MODEL(this._TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_MODEL)) return false;
+      if(!IsValidTIMP013D20Microphone_ExpUNIT_UNIT_SN(this._TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_SN)) return false;
+      if(!IsValidTIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER(this._TIMP013D20Microphone_ExpUNIT.TIMP013D20Microphone_ExpUNIT_UNIT_PCB_NUMBER)) return false;
+      if(!IsValidUNIT_TEMP(this._TIMP013D20Microphone_ExpUNIT.UNIT_TEMP)) return false;
+      if(!IsValidID(this._TIMP013D20Microphone_ExpUNIT.ID)) return false;
+      if(!IsValidRmrLabel(this._TIMP013D20Microphone_ExpUNIT.RmrLabel)) return false;
+      return true;
     }
     public virtual void GetEPAConfigString(ref string configString)
     {
