@@ -268,13 +268,13 @@ namespace ZenteZo
     }
     public virtual bool IsValid()
     {
-      if(IsValidTIMP013D20Microphone_ExpVERSION_VERSION_MDO(this._TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_MDO)) return true;
-      if(IsValidTIMP013D20Microphone_ExpVERSION_VERSION_FPGA(this._TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_FPGA)) return true;
-      if(IsValidVERSION_APP_RX_MASTER(this._TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_MASTER)) return true;
-      if(IsValidVERSION_APP_RX_SLAVE(this._TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_SLAVE)) return true;
-      if(IsValidID(this._TIMP013D20Microphone_ExpVERSION.ID)) return true;
-      if(IsValidRmrLabel(this._TIMP013D20Microphone_ExpVERSION.RmrLabel)) return true;
-      return false;
+      if(!IsValidTIMP013D20Microphone_ExpVERSION_VERSION_MDO(this._TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_MDO)) return false;
+      if(!IsValidTIMP013D20Microphone_ExpVERSION_VERSION_FPGA(this._TIMP013D20Microphone_ExpVERSION.TIMP013D20Microphone_ExpVERSION_VERSION_FPGA)) return false;
+      if(!IsValidVERSION_APP_RX_MASTER(this._TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_MASTER)) return false;
+      if(!IsValidVERSION_APP_RX_SLAVE(this._TIMP013D20Microphone_ExpVERSION.VERSION_APP_RX_SLAVE)) return false;
+      if(!IsValidID(this._TIMP013D20Microphone_ExpVERSION.ID)) return false;
+      if(!IsValidRmrLabel(this._TIMP013D20Microphone_ExpVERSION.RmrLabel)) return false;
+      return true;
     }
     public virtual void GetEPAConfigString(ref string configString)
     {
