@@ -324,14 +324,14 @@ namespace ZenteZo
         /// please the documentation of the IsValidXXX method for the individual parameters
         /// of the CTIMP013MicrophoneNC.
         /// </summary>
-        /// <returns>Returns true if at least one parameter has a valid value.</returns>
+        /// <returns>Returns true if every parameter has a valid value.</returns>
         /// 
         public virtual Boolean IsValid()
         {
 			return (IsValidNC_ENABLE(_TIMP013MicrophoneNC.NC_ENABLE) 
-			 	|| IsValidNC_DEPTH(_TIMP013MicrophoneNC.NC_DEPTH) 
-			 	|| IsValidID(_TIMP013MicrophoneNC.ID) 
-			 	|| IsValidRmrLabel(_TIMP013MicrophoneNC.RmrLabel) 
+			 	&& IsValidNC_DEPTH(_TIMP013MicrophoneNC.NC_DEPTH) 
+			 	&& IsValidID(_TIMP013MicrophoneNC.ID) 
+			 	&& IsValidRmrLabel(_TIMP013MicrophoneNC.RmrLabel) 
 			);
         }
 
@@ -964,16 +964,16 @@ namespace ZenteZo
         /// please the documentation of the IsValidXXX method for the individual parameters
         /// of the CTIMP013MicrophoneSIG_GEN.
         /// </summary>
-        /// <returns>Returns true if at least one parameter has a valid value.</returns>
+        /// <returns>Returns true if every parameter has a valid value.</returns>
         /// 
         public virtual Boolean IsValid()
         {
 			return (IsValidSIG_GEN_TYPE(_TIMP013MicrophoneSIG_GEN.SIG_GEN_TYPE) 
-			 	|| IsValidSIG_GEN_FCY(_TIMP013MicrophoneSIG_GEN.SIG_GEN_FCY) 
-			 	|| IsValidSIG_GEN_ENABLE(_TIMP013MicrophoneSIG_GEN.SIG_GEN_ENABLE) 
-			 	|| IsValidSIG_GEN_GAIN(_TIMP013MicrophoneSIG_GEN.SIG_GEN_GAIN) 
-			 	|| IsValidID(_TIMP013MicrophoneSIG_GEN.ID) 
-			 	|| IsValidRmrLabel(_TIMP013MicrophoneSIG_GEN.RmrLabel) 
+			 	&& IsValidSIG_GEN_FCY(_TIMP013MicrophoneSIG_GEN.SIG_GEN_FCY) 
+			 	&& IsValidSIG_GEN_ENABLE(_TIMP013MicrophoneSIG_GEN.SIG_GEN_ENABLE) 
+			 	&& IsValidSIG_GEN_GAIN(_TIMP013MicrophoneSIG_GEN.SIG_GEN_GAIN) 
+			 	&& IsValidID(_TIMP013MicrophoneSIG_GEN.ID) 
+			 	&& IsValidRmrLabel(_TIMP013MicrophoneSIG_GEN.RmrLabel) 
 			);
         }
 
