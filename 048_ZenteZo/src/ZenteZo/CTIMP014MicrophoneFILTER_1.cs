@@ -544,16 +544,16 @@ namespace ZenteZo
         /// <returns><c>true</c> If the parameters are in bounds; otherwise, <c>false</c>.</returns>
         public virtual bool IsValid()
         {
-            bool retValue = false;
-            retValue |= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_TYPE(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_TYPE);
-            retValue |= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_FCY(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_FCY);
-            retValue |= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_GAIN(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_GAIN);
-            retValue |= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_SLOPE(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE);
-            retValue |= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_SFT(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_SFT);
-            retValue |= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_BW(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_BW);
-            retValue |= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_ENABLE(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE);
-            retValue |= IsValidID(_TIMP014MicrophoneFILTER_1.ID);
-            retValue |= IsValidRmrLabel(_TIMP014MicrophoneFILTER_1.RmrLabel);
+            bool retValue = true;
+            retValue &= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_TYPE(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_TYPE);
+            retValue &= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_FCY(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_FCY);
+            retValue &= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_GAIN(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_GAIN);
+            retValue &= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_SLOPE(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_SLOPE);
+            retValue &= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_SFT(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_SFT);
+            retValue &= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_BW(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_BW);
+            retValue &= IsValidTIMP014MicrophoneFILTER_1_FILTER_1_ENABLE(_TIMP014MicrophoneFILTER_1.TIMP014MicrophoneFILTER_1_FILTER_1_ENABLE);
+            retValue &= IsValidID(_TIMP014MicrophoneFILTER_1.ID);
+            retValue &= IsValidRmrLabel(_TIMP014MicrophoneFILTER_1.RmrLabel);
             return retValue;
         }
 
