@@ -600,21 +600,21 @@ namespace ZenteZo
 
 
         /// <summary>
-        /// Determines if any property within CTIMP014MicrophoneFILTER_3 has a valid value.
+        /// Determines if every property within CTIMP014MicrophoneFILTER_3 has a valid value.
         /// </summary>
         public virtual bool IsValid()
         {
-            // Because the checks are joined with ||, one passing field is enough to make the whole
-            // object count as valid.
+            // Because the checks are joined with &&, one failing field is enough to make the whole
+            // object count as invalid.
             return IsValidTIMP014MicrophoneFILTER_3_FILTER_3_TYPE(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_TYPE)
-                || IsValidTIMP014MicrophoneFILTER_3_FILTER_3_FCY(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_FCY)
-                || IsValidTIMP014MicrophoneFILTER_3_FILTER_3_GAIN(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_GAIN)
-                || IsValidTIMP014MicrophoneFILTER_3_FILTER_3_SLOPE(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE)
-                || IsValidTIMP014MicrophoneFILTER_3_FILTER_3_SFT(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_SFT)
-                || IsValidTIMP014MicrophoneFILTER_3_FILTER_3_BW(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_BW)
-                || IsValidTIMP014MicrophoneFILTER_3_FILTER_3_ENABLE(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE)
-                || IsValidID(this._TIMP014MicrophoneFILTER_3.ID)
-                || IsValidRmrLabel(this._TIMP014MicrophoneFILTER_3.RmrLabel);
+                && IsValidTIMP014MicrophoneFILTER_3_FILTER_3_FCY(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_FCY)
+                && IsValidTIMP014MicrophoneFILTER_3_FILTER_3_GAIN(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_GAIN)
+                && IsValidTIMP014MicrophoneFILTER_3_FILTER_3_SLOPE(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_SLOPE)
+                && IsValidTIMP014MicrophoneFILTER_3_FILTER_3_SFT(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_SFT)
+                && IsValidTIMP014MicrophoneFILTER_3_FILTER_3_BW(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_BW)
+                && IsValidTIMP014MicrophoneFILTER_3_FILTER_3_ENABLE(this._TIMP014MicrophoneFILTER_3.TIMP014MicrophoneFILTER_3_FILTER_3_ENABLE)
+                && IsValidID(this._TIMP014MicrophoneFILTER_3.ID)
+                && IsValidRmrLabel(this._TIMP014MicrophoneFILTER_3.RmrLabel);
         }
 
 
