@@ -506,28 +506,28 @@ using System.Globalization;
         }
         
         /// <summary>
-        /// Check to see if any of the values are valid.
+        /// Check to see if all of the values are valid.
         /// </summary>
         /// <returns>
-        /// <b>true</b>, if any of the values are valid; otherwise <b>false</b>.
+        /// <b>true</b>, if all of the values are valid; otherwise <b>false</b>.
         /// </returns>
         public virtual bool IsValid()
         {
-            // Results are OR-ed, so this returns true when at least one field passes its check, as
+            // Results are AND-ed, so this returns true only when every field passes its check, as
             // the summary states.
             bool retval = IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_ENABLE);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
-			retval |= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
-			retval |= IsValidID(_TIMP014Output_LineGRAPHICEQ.ID);
-			retval |= IsValidRmrLabel(_TIMP014Output_LineGRAPHICEQ.RmrLabel);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_1);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_2);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_3);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_4);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_5);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_6);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_7);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_8);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_9);
+			retval &= IsValidTIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10(_TIMP014Output_LineGRAPHICEQ.TIMP014Output_LineGRAPHICEQ_GRAPHICEQ_GAIN_10);
+			retval &= IsValidID(_TIMP014Output_LineGRAPHICEQ.ID);
+			retval &= IsValidRmrLabel(_TIMP014Output_LineGRAPHICEQ.RmrLabel);
 
             return retval;
         }
