@@ -881,24 +881,24 @@ namespace ZenteZo
         #region Validation functions
         /// <summary>
         /// 
-        /// Indicates whether any of the values in this object is valid.
+        /// Indicates whether all of the values in this object are valid.
         /// 
         /// </summary>
         public virtual bool IsValid()
         {
-            // The checks are joined with ||, so this returns true as soon as any single stored
-            // value passes its own check. Later checks are not evaluated.
+            // The checks are joined with &&, so this returns false as soon as any single stored
+            // value fails its own check. Later checks are not evaluated.
             return
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_ENABLE( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ENABLE) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_GROUP( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_GROUP) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_RELEASE( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RELEASE) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE) ||
-            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY) ||
-            IsValidID( _TIMP014ProcessingCOMPRESSOR.ID) ||
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_ENABLE( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ENABLE) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_GROUP( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_GROUP) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_POST_GAIN) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_THRESHOLD) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_ATTACK) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RATIO) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_RELEASE( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_RELEASE) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY_ENABLE) &&
+            IsValidTIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY( _TIMP014ProcessingCOMPRESSOR.TIMP014ProcessingCOMPRESSOR_COMPRESSOR_DELAY) &&
+            IsValidID( _TIMP014ProcessingCOMPRESSOR.ID) &&
             IsValidRmrLabel( _TIMP014ProcessingCOMPRESSOR.RmrLabel)
             ;
         }
