@@ -577,21 +577,21 @@ namespace ZenteZo
         } // GetHashCode
 
         /// <summary>
-        /// Function to determine if any parameter is valid.
+        /// Function to determine if every parameter is valid.
         /// </summary>
         /// <returns>
-        /// true if at least one parameter is valid, else false.
+        /// true if every parameter is valid, else false.
         /// </returns>
         public virtual bool IsValid()
         {
-            return (IsValidTIMP014ProcessingFILTER_11_FILTER_11_TYPE(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_TYPE) ||
-                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_FCY(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_FCY) ||
-                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_GAIN(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_GAIN) ||
-                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_SLOPE(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_SLOPE) ||
-                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_SFT(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_SFT) ||
-                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_BW(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_BW) ||
-                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_ENABLE(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE) ||
-                    IsValidID(_TIMP014ProcessingFILTER_11.ID) ||
+            return (IsValidTIMP014ProcessingFILTER_11_FILTER_11_TYPE(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_TYPE) &&
+                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_FCY(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_FCY) &&
+                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_GAIN(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_GAIN) &&
+                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_SLOPE(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_SLOPE) &&
+                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_SFT(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_SFT) &&
+                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_BW(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_BW) &&
+                    IsValidTIMP014ProcessingFILTER_11_FILTER_11_ENABLE(_TIMP014ProcessingFILTER_11.TIMP014ProcessingFILTER_11_FILTER_11_ENABLE) &&
+                    IsValidID(_TIMP014ProcessingFILTER_11.ID) &&
                     IsValidRmrLabel(_TIMP014ProcessingFILTER_11.RmrLabel));
         } // IsValid
 
