@@ -643,24 +643,24 @@ namespace ZenteZo
         }
 		//
 		// Summary:
-		//     Determines if the current CTIMP014ProcessingFILTER_12 instance has any valid data.
+		//     Determines if the current CTIMP014ProcessingFILTER_12 instance has only valid data.
 		//
 		// Returns:
-		//     true if any of this CTIMP014ProcessingFILTER_12 instance fields are valid; otherwise, false.
+		//     true if all of this CTIMP014ProcessingFILTER_12 instance fields are valid; otherwise, false.
 		public virtual Boolean IsValid()
 		{
-			// Returns true as soon as any one field passes its check, not only when every field
+			// Returns false as soon as any one field fails its check, so true only when every field
 			// does.
 			return 
 				IsValidTIMP014ProcessingFILTER_12_FILTER_12_TYPE(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_TYPE)
-				|| IsValidTIMP014ProcessingFILTER_12_FILTER_12_FCY(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_FCY)
-				|| IsValidTIMP014ProcessingFILTER_12_FILTER_12_GAIN(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_GAIN)
-				|| IsValidTIMP014ProcessingFILTER_12_FILTER_12_SLOPE(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_SLOPE)
-				|| IsValidTIMP014ProcessingFILTER_12_FILTER_12_SFT(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_SFT)
-				|| IsValidTIMP014ProcessingFILTER_12_FILTER_12_BW(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_BW)
-				|| IsValidTIMP014ProcessingFILTER_12_FILTER_12_ENABLE(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_ENABLE)
-				|| IsValidID(_TIMP014ProcessingFILTER_12.ID)
-				|| IsValidRmrLabel(_TIMP014ProcessingFILTER_12.RmrLabel)
+				&& IsValidTIMP014ProcessingFILTER_12_FILTER_12_FCY(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_FCY)
+				&& IsValidTIMP014ProcessingFILTER_12_FILTER_12_GAIN(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_GAIN)
+				&& IsValidTIMP014ProcessingFILTER_12_FILTER_12_SLOPE(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_SLOPE)
+				&& IsValidTIMP014ProcessingFILTER_12_FILTER_12_SFT(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_SFT)
+				&& IsValidTIMP014ProcessingFILTER_12_FILTER_12_BW(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_BW)
+				&& IsValidTIMP014ProcessingFILTER_12_FILTER_12_ENABLE(_TIMP014ProcessingFILTER_12.TIMP014ProcessingFILTER_12_FILTER_12_ENABLE)
+				&& IsValidID(_TIMP014ProcessingFILTER_12.ID)
+				&& IsValidRmrLabel(_TIMP014ProcessingFILTER_12.RmrLabel)
 				;
 		}
         //
