@@ -415,17 +415,17 @@ namespace ZenteZo
             return ID.GetHashCode();
         }
 
-        //This returns true if any of the values is valid.
+        //This returns true if all of the values are valid.
         public virtual bool IsValid()
         {
-            return(this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_TYPE(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_TYPE) ||
-                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_FCY(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_FCY) ||
-                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_GAIN(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_GAIN) ||
-                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_SLOPE(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_SLOPE) ||
-                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_SFT(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_SFT) ||
-                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_BW(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_BW) ||
-                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_ENABLE(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_ENABLE) ||
-                this.IsValidID(_TIMP014ProcessingFILTER_4.ID) ||
+            return(this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_TYPE(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_TYPE) &&
+                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_FCY(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_FCY) &&
+                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_GAIN(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_GAIN) &&
+                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_SLOPE(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_SLOPE) &&
+                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_SFT(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_SFT) &&
+                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_BW(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_BW) &&
+                this.IsValidTIMP014ProcessingFILTER_4_FILTER_4_ENABLE(_TIMP014ProcessingFILTER_4.TIMP014ProcessingFILTER_4_FILTER_4_ENABLE) &&
+                this.IsValidID(_TIMP014ProcessingFILTER_4.ID) &&
                 this.IsValidRmrLabel(_TIMP014ProcessingFILTER_4.RmrLabel));
         }
 
