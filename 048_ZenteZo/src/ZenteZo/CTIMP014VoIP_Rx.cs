@@ -277,13 +277,13 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Checks to see if any of the properties within TIMP014VoIP_Rx holds a valid value.
+        /// Checks to see if all of the properties within TIMP014VoIP_Rx hold valid values.
         /// </summary>
-        /// <returns>bool, True if any property holds a valid value. False if none does.</returns>
+        /// <returns>bool, True if every property holds a valid value. False if any does not.</returns>
         public virtual bool IsValid()
         {
             return
-                IsValidID(_TIMP014VoIP_Rx.ID) ||
+                IsValidID(_TIMP014VoIP_Rx.ID) &&
                 IsValidRmrLabel(_TIMP014VoIP_Rx.RmrLabel)
         ;
         }
