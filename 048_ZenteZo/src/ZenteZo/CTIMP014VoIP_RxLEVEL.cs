@@ -520,17 +520,17 @@ namespace ZenteZo
         }
 
         /// <summary>
-        /// Checks to see if any of the properties within TIMP014VoIP_RxLEVEL holds a valid value.
+        /// Checks to see if all of the properties within TIMP014VoIP_RxLEVEL hold valid values.
         /// </summary>
-        /// <returns>bool, True if any property holds a valid value. False if none does.</returns>
+        /// <returns>bool, True if every property holds a valid value. False if any does not.</returns>
         public virtual bool IsValid()
         {
             return
-                IsValidTIMP014VoIP_RxLEVEL_LEVEL_GAIN(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_GAIN) ||
-                IsValidTIMP014VoIP_RxLEVEL_LEVEL_MUTE(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MUTE) ||
-                IsValidTIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN) ||
-                IsValidTIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN) ||
-                IsValidID(_TIMP014VoIP_RxLEVEL.ID) ||
+                IsValidTIMP014VoIP_RxLEVEL_LEVEL_GAIN(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_GAIN) &&
+                IsValidTIMP014VoIP_RxLEVEL_LEVEL_MUTE(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MUTE) &&
+                IsValidTIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MAX_GAIN) &&
+                IsValidTIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN(_TIMP014VoIP_RxLEVEL.TIMP014VoIP_RxLEVEL_LEVEL_MIN_GAIN) &&
+                IsValidID(_TIMP014VoIP_RxLEVEL.ID) &&
                 IsValidRmrLabel(_TIMP014VoIP_RxLEVEL.RmrLabel)
         ;
         }
