@@ -727,49 +727,49 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            if (IsValidTIMP017MicrophoneGATING_GATING_GROUP(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_GROUP) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_GROUP(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_GROUP) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_NONE(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_NONE) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_NONE(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_NONE) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_MODE(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_MODE) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_MODE(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_MODE) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_CHAIRMAN(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_CHAIRMAN) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_CHAIRMAN(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_CHAIRMAN) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_PA_ADAPT(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_PA_ADAPT) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_PA_ADAPT(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_PA_ADAPT) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_ADAPT_AMB(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_ADAPT_AMB) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_ADAPT_AMB(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_ADAPT_AMB) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_AMB_LEVEL(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_AMB_LEVEL) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_AMB_LEVEL(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_AMB_LEVEL) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_OFF_ATTEN(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_OFF_ATTEN) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_OFF_ATTEN(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_OFF_ATTEN) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_GATE_RATIO(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_GATE_RATIO) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_GATE_RATIO(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_GATE_RATIO) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_HOLD_TIME(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_HOLD_TIME) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_HOLD_TIME(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_HOLD_TIME) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_DECAY_RATE(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_DECAY_RATE) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_DECAY_RATE(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_DECAY_RATE) == false)
+                return false;
 
-            if (IsValidTIMP017MicrophoneGATING_GATING_STATUS(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_STATUS) == true)
-                return true;
+            if (IsValidTIMP017MicrophoneGATING_GATING_STATUS(_TIMP017MicrophoneGATING.TIMP017MicrophoneGATING_GATING_STATUS) == false)
+                return false;
 
-            if (IsValidID(_TIMP017MicrophoneGATING.ID) == true)
-                return true;
+            if (IsValidID(_TIMP017MicrophoneGATING.ID) == false)
+                return false;
 
-            if (IsValidRmrLabel(_TIMP017MicrophoneGATING.RmrLabel) == true)
-                return true;
+            if (IsValidRmrLabel(_TIMP017MicrophoneGATING.RmrLabel) == false)
+                return false;
 
-            return false;
+            return true;
         }
 
         /// <summary>
