@@ -515,18 +515,18 @@ namespace ZenteZo
         /// Return whether property values are acceptable.
         /// </summary>
         /// <returns>
-        /// True if any property value is acceptable for what it represents.
+        /// True if every property value is acceptable for what it represents.
         /// </returns>
         public virtual bool IsValid()
         {
-            return (this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_TYPE(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_TYPE) ||
-                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_FCY(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_FCY) ||
-                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_GAIN(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_GAIN) ||
-                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_SLOPE(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_SLOPE) ||
-                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_SFT(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_SFT) ||
-                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_BW(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_BW) ||
-                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_ENABLE(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_ENABLE) ||
-                    this.IsValidID(this._TIMP017Output_LineFILTER_2.ID) ||
+            return (this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_TYPE(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_TYPE) &&
+                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_FCY(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_FCY) &&
+                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_GAIN(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_GAIN) &&
+                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_SLOPE(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_SLOPE) &&
+                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_SFT(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_SFT) &&
+                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_BW(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_BW) &&
+                    this.IsValidTIMP017Output_LineFILTER_2_FILTER_2_ENABLE(this._TIMP017Output_LineFILTER_2.TIMP017Output_LineFILTER_2_FILTER_2_ENABLE) &&
+                    this.IsValidID(this._TIMP017Output_LineFILTER_2.ID) &&
                     this.IsValidRmrLabel(this._TIMP017Output_LineFILTER_2.RmrLabel));
         }
 
