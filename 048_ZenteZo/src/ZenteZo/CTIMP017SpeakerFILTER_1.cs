@@ -431,43 +431,43 @@ namespace ZenteZo
 
         public virtual bool IsValid()
         {
-            if (IsValidTIMP017SpeakerFILTER_1_FILTER_1_TYPE(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_TYPE))
+            if (!IsValidTIMP017SpeakerFILTER_1_FILTER_1_TYPE(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_TYPE))
             {
-                return true;
+                return false;
             }
-            if (IsValidTIMP017SpeakerFILTER_1_FILTER_1_FCY(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_FCY))
+            if (!IsValidTIMP017SpeakerFILTER_1_FILTER_1_FCY(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_FCY))
             {
-                return true;
+                return false;
             }
-            if (IsValidTIMP017SpeakerFILTER_1_FILTER_1_GAIN(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_GAIN))
+            if (!IsValidTIMP017SpeakerFILTER_1_FILTER_1_GAIN(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_GAIN))
             {
-                return true;
+                return false;
             }
-            if (IsValidTIMP017SpeakerFILTER_1_FILTER_1_SLOPE(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_SLOPE))
+            if (!IsValidTIMP017SpeakerFILTER_1_FILTER_1_SLOPE(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_SLOPE))
             {
-                return true;
+                return false;
             }
-            if (IsValidTIMP017SpeakerFILTER_1_FILTER_1_SFT(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_SFT))
+            if (!IsValidTIMP017SpeakerFILTER_1_FILTER_1_SFT(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_SFT))
             {
-                return true;
+                return false;
             }
-            if (IsValidTIMP017SpeakerFILTER_1_FILTER_1_BW(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_BW))
+            if (!IsValidTIMP017SpeakerFILTER_1_FILTER_1_BW(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_BW))
             {
-                return true;
+                return false;
             }
-            if (IsValidTIMP017SpeakerFILTER_1_FILTER_1_ENABLE(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_ENABLE))
+            if (!IsValidTIMP017SpeakerFILTER_1_FILTER_1_ENABLE(_TIMP017SpeakerFILTER_1.TIMP017SpeakerFILTER_1_FILTER_1_ENABLE))
             {
-                return true;
+                return false;
             }
-            if (IsValidID(_TIMP017SpeakerFILTER_1.ID))
+            if (!IsValidID(_TIMP017SpeakerFILTER_1.ID))
             {
-                return true;
+                return false;
             }
-            if (IsValidRmrLabel(_TIMP017SpeakerFILTER_1.RmrLabel))
+            if (!IsValidRmrLabel(_TIMP017SpeakerFILTER_1.RmrLabel))
             {
-                return true;
+                return false;
             }
-            return false;
+            return true;
         }
 
         public virtual void GetEPAConfigString(ref string configString)
