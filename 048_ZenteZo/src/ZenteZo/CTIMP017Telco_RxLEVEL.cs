@@ -620,16 +620,16 @@ namespace ZenteZo
 
         public virtual Boolean IsValid()
         {
-            if (IsValidTIMP017Telco_RxLEVEL_LEVEL_GAIN( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_GAIN ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_MUTE( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_MUTE ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN ) == false &&
-            IsValidTIMP017Telco_RxLEVEL_LEVEL_LABEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_LABEL ) == false &&
-            IsValidID( this._TIMP017Telco_RxLEVEL.ID ) == false &&
+            if (IsValidTIMP017Telco_RxLEVEL_LEVEL_GAIN( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_GAIN ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_MUTE( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_MUTE ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_DIAL_TONE_LEVEL ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_BOOST_LEVEL ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_DTMF_LEVEL ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_AUDIBLE_CONNECT_LEVEL ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_MAX_GAIN ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_MIN_GAIN ) == false ||
+            IsValidTIMP017Telco_RxLEVEL_LEVEL_LABEL( this._TIMP017Telco_RxLEVEL.TIMP017Telco_RxLEVEL_LEVEL_LABEL ) == false ||
+            IsValidID( this._TIMP017Telco_RxLEVEL.ID ) == false ||
             IsValidRmrLabel( this._TIMP017Telco_RxLEVEL.RmrLabel ) == false)
             {
                 return false;
