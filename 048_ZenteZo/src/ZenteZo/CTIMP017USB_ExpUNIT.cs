@@ -511,19 +511,19 @@ namespace ZenteZo
 		
 		/// <summary>
 		/// This method is used to determine if the values of the object's properties are valid.
-		/// Returns true if at least one of them is valid.
+		/// Returns true if all of them are valid.
 		/// </summary>
 		public virtual Boolean IsValid()
 		{
-			// The object counts as valid when any single property is valid. A freshly constructed
+			// The object counts as valid when every property is valid. A freshly constructed
 			// object, with empty strings and ID 0, is therefore valid.
 			Boolean isValid = false;
 
-				// At least one property has a valid value, and is therefor considered valid as a whole.
-			if( ( this.IsValidTIMP017USB_ExpUNIT_UNIT_MODEL( this._TIMP017USB_ExpUNIT.TIMP017USB_ExpUNIT_UNIT_MODEL ) )||
-				( this.IsValidTIMP017USB_ExpUNIT_UNIT_SN( this._TIMP017USB_ExpUNIT.TIMP017USB_ExpUNIT_UNIT_SN ) )||
-				( this.IsValidTIMP017USB_ExpUNIT_UNIT_PCB_NUMBER( this._TIMP017USB_ExpUNIT.TIMP017USB_ExpUNIT_UNIT_PCB_NUMBER ) )||
-				( this.IsValidID( this._TIMP017USB_ExpUNIT.ID ) )||
+				// Every property has a valid value, and is therefor considered valid as a whole.
+			if( ( this.IsValidTIMP017USB_ExpUNIT_UNIT_MODEL( this._TIMP017USB_ExpUNIT.TIMP017USB_ExpUNIT_UNIT_MODEL ) )&&
+				( this.IsValidTIMP017USB_ExpUNIT_UNIT_SN( this._TIMP017USB_ExpUNIT.TIMP017USB_ExpUNIT_UNIT_SN ) )&&
+				( this.IsValidTIMP017USB_ExpUNIT_UNIT_PCB_NUMBER( this._TIMP017USB_ExpUNIT.TIMP017USB_ExpUNIT_UNIT_PCB_NUMBER ) )&&
+				( this.IsValidID( this._TIMP017USB_ExpUNIT.ID ) )&&
 				( this.IsValidRmrLabel( this._TIMP017USB_ExpUNIT.RmrLabel ) ))
 			{
 				isValid = true;
