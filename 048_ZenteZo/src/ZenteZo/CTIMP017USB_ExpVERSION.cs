@@ -535,19 +535,19 @@ namespace ZenteZo
 		
 		/// <summary>
 		/// This method is used to determine if the values of the object's properties are valid.
-		/// Returns true if at least one of them is valid.
+		/// Returns true if all of them are valid.
 		/// </summary>
 		public virtual Boolean IsValid()
 		{
-			// The object is valid when any one property is valid. Right after construction the
+			// The object is valid when every property is valid. Right after construction the
 			// strings are empty and ID is 0, so it reports valid.
 			Boolean isValid = false;
 
-				// At least one property has a valid value, and is therefor considered valid as a whole.
-			if( ( this.IsValidTIMP017USB_ExpVERSION_VERSION_MDO( this._TIMP017USB_ExpVERSION.TIMP017USB_ExpVERSION_VERSION_MDO ) )||
-				( this.IsValidTIMP017USB_ExpVERSION_VERSION_APP( this._TIMP017USB_ExpVERSION.TIMP017USB_ExpVERSION_VERSION_APP ) )||
-				( this.IsValidTIMP017USB_ExpVERSION_VERSION_FPGA( this._TIMP017USB_ExpVERSION.TIMP017USB_ExpVERSION_VERSION_FPGA ) )||
-				( this.IsValidID( this._TIMP017USB_ExpVERSION.ID ) )||
+				// Every property has a valid value, and is therefor considered valid as a whole.
+			if( ( this.IsValidTIMP017USB_ExpVERSION_VERSION_MDO( this._TIMP017USB_ExpVERSION.TIMP017USB_ExpVERSION_VERSION_MDO ) )&&
+				( this.IsValidTIMP017USB_ExpVERSION_VERSION_APP( this._TIMP017USB_ExpVERSION.TIMP017USB_ExpVERSION_VERSION_APP ) )&&
+				( this.IsValidTIMP017USB_ExpVERSION_VERSION_FPGA( this._TIMP017USB_ExpVERSION.TIMP017USB_ExpVERSION_VERSION_FPGA ) )&&
+				( this.IsValidID( this._TIMP017USB_ExpVERSION.ID ) )&&
 				( this.IsValidRmrLabel( this._TIMP017USB_ExpVERSION.RmrLabel ) ))
 			{
 				isValid = true;
