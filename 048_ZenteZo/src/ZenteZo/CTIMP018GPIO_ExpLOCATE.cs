@@ -224,15 +224,15 @@ public class CTIMP018GPIO_ExpLOCATE : INotifyPropertyChanged
    public override int GetHashCode () { return ID.GetHashCode () ; }
 
    //***************************************************************************
-   // Returns true if any of the values is valid
+   // Returns true if all of the values are valid
    public virtual bool IsValid()
    {
       return
-             IsValidTIMP018GPIO_ExpLOCATE_LOCATE_MODE(_TIMP018GPIO_ExpLOCATE.TIMP018GPIO_ExpLOCATE_LOCATE_MODE) ||
-             IsValidTIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT(_TIMP018GPIO_ExpLOCATE.TIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT) ||
-             IsValidID(_TIMP018GPIO_ExpLOCATE.ID) ||
-             IsValidRmrLabel(_TIMP018GPIO_ExpLOCATE.RmrLabel) ||
-             false;
+             IsValidTIMP018GPIO_ExpLOCATE_LOCATE_MODE(_TIMP018GPIO_ExpLOCATE.TIMP018GPIO_ExpLOCATE_LOCATE_MODE) &&
+             IsValidTIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT(_TIMP018GPIO_ExpLOCATE.TIMP018GPIO_ExpLOCATE_LOCATE_TIMEOUT) &&
+             IsValidID(_TIMP018GPIO_ExpLOCATE.ID) &&
+             IsValidRmrLabel(_TIMP018GPIO_ExpLOCATE.RmrLabel) &&
+             true;
    }// end valid
 
    //***************************************************************************
