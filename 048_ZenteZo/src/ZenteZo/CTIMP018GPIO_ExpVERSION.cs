@@ -304,16 +304,16 @@ namespace ZenteZo
             return ID.GetHashCode(); 
         }
         /// <summary>
-        ///  This method checks if at least one of the values of the message is valid.
+        ///  This method checks if all of the values of the message are valid.
         /// </summary>
         /// <returns>
-        ///  Returns true if at least one field is valid, false otherwise.
+        ///  Returns true if every field is valid, false otherwise.
         /// </returns>
         public virtual bool IsValid()
         {
-            // One valid field is enough; a mix of valid and invalid fields still returns true.
-            bool atLeastOneValid = this.IsValidTIMP018GPIO_ExpVERSION_VERSION_MDO(this._TIMP018GPIO_ExpVERSION.TIMP018GPIO_ExpVERSION_VERSION_MDO) || this.IsValidTIMP018GPIO_ExpVERSION_VERSION_APP(this._TIMP018GPIO_ExpVERSION.TIMP018GPIO_ExpVERSION_VERSION_APP) || this.IsValidTIMP018GPIO_ExpVERSION_VERSION_FPGA(this._TIMP018GPIO_ExpVERSION.TIMP018GPIO_ExpVERSION_VERSION_FPGA) || this.IsValidID(this._TIMP018GPIO_ExpVERSION.ID) || this.IsValidRmrLabel(this._TIMP018GPIO_ExpVERSION.RmrLabel);
-            return atLeastOneValid;
+            // Every field must be valid; a mix of valid and invalid fields returns false.
+            bool allValid = this.IsValidTIMP018GPIO_ExpVERSION_VERSION_MDO(this._TIMP018GPIO_ExpVERSION.TIMP018GPIO_ExpVERSION_VERSION_MDO) && this.IsValidTIMP018GPIO_ExpVERSION_VERSION_APP(this._TIMP018GPIO_ExpVERSION.TIMP018GPIO_ExpVERSION_VERSION_APP) && this.IsValidTIMP018GPIO_ExpVERSION_VERSION_FPGA(this._TIMP018GPIO_ExpVERSION.TIMP018GPIO_ExpVERSION_VERSION_FPGA) && this.IsValidID(this._TIMP018GPIO_ExpVERSION.ID) && this.IsValidRmrLabel(this._TIMP018GPIO_ExpVERSION.RmrLabel);
+            return allValid;
         }
 
         /// <summary>
