@@ -689,20 +689,20 @@ namespace ZenteZo
         /// <summary>
         /// Validation method to check current state of instance variables
         /// </summary>
-        /// <returns>true if any of the instance variables holds a valid value</returns>
+        /// <returns>true if all of the instance variables hold valid values</returns>
         public virtual bool IsValid()
         {
-            // This returns true as soon as any one field passes its check, so a single
-            // out-of-range field does not make the instance invalid.
+            // This returns false as soon as any one field fails its check, so a single
+            // out-of-range field makes the instance invalid.
             return (
-                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_TYPE(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_TYPE) ||
-                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_FCY(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_FCY) ||
-                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_GAIN(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_GAIN) ||
-                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_SLOPE(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_SLOPE) ||
-                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_SFT(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_SFT) ||
-                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_BW(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_BW) ||
-                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_ENABLE(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_ENABLE) ||
-                    IsValidID(_TIMP018ProcessingFILTER_11.ID) ||
+                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_TYPE(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_TYPE) &&
+                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_FCY(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_FCY) &&
+                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_GAIN(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_GAIN) &&
+                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_SLOPE(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_SLOPE) &&
+                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_SFT(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_SFT) &&
+                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_BW(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_BW) &&
+                    IsValidTIMP018ProcessingFILTER_11_FILTER_11_ENABLE(_TIMP018ProcessingFILTER_11.TIMP018ProcessingFILTER_11_FILTER_11_ENABLE) &&
+                    IsValidID(_TIMP018ProcessingFILTER_11.ID) &&
                     IsValidRmrLabel(_TIMP018ProcessingFILTER_11.RmrLabel)
                 );
         }
