@@ -563,17 +563,17 @@ namespace ZenteZo
         ///
         /// test to determine if the values of the properties are valid
         /// </summary>
-        /// <returns>true if any property is valid</returns>
+        /// <returns>true if every property is valid</returns>
         public virtual bool IsValid()
         {
-            return (IsValidTIMP018ProcessingFILTER_14_FILTER_14_TYPE(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_TYPE) ||
-                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_FCY(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_FCY) ||
-                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_GAIN(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_GAIN) ||
-                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_SLOPE(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_SLOPE) ||
-                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_SFT(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_SFT) ||
-                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_BW(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_BW) ||
-                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_ENABLE(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_ENABLE) ||
-                    IsValidID(_TIMP018ProcessingFILTER_14.ID) ||
+            return (IsValidTIMP018ProcessingFILTER_14_FILTER_14_TYPE(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_TYPE) &&
+                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_FCY(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_FCY) &&
+                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_GAIN(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_GAIN) &&
+                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_SLOPE(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_SLOPE) &&
+                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_SFT(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_SFT) &&
+                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_BW(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_BW) &&
+                    IsValidTIMP018ProcessingFILTER_14_FILTER_14_ENABLE(_TIMP018ProcessingFILTER_14.TIMP018ProcessingFILTER_14_FILTER_14_ENABLE) &&
+                    IsValidID(_TIMP018ProcessingFILTER_14.ID) &&
                     IsValidRmrLabel(_TIMP018ProcessingFILTER_14.RmrLabel));
         }
 
