@@ -503,7 +503,7 @@ namespace ZenteZo
         /// Checks the current values in memory for the properties of this
         /// instance.
         /// 
-        /// Returns true if any of the properties holds a valid value, else false
+        /// Returns true if all of the properties hold valid values, else false
         /// is returned.
         /// 
         /// -------------------------------------------------------------------------
@@ -512,14 +512,14 @@ namespace ZenteZo
 		{
 			
 			return this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_FINE)
-				|| this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_MUTE(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE)
-				|| this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR)
-				|| this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE)
-				|| this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN)
-				|| this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN)
-				|| this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC)
-				|| this.IsValidID(this._TIMP018SRMicrophoneLEVEL.ID)
-				|| this.IsValidRmrLabel(this._TIMP018SRMicrophoneLEVEL.RmrLabel);
+				&& this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_MUTE(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MUTE)
+				&& this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_PHAN_PWR)
+				&& this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE)
+				&& this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN)
+				&& this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN)
+				&& this.IsValidTIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC(this._TIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC)
+				&& this.IsValidID(this._TIMP018SRMicrophoneLEVEL.ID)
+				&& this.IsValidRmrLabel(this._TIMP018SRMicrophoneLEVEL.RmrLabel);
 		}
         
 		public virtual void GetEPAConfigString(ref string configString)
