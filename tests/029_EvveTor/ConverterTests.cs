@@ -205,6 +205,34 @@ namespace Tests.EvveTor
         }
 
         [Fact]
+        public void TwoSubroomsWithPresetsOfTheSameNameAreConverted()
+        {
+            CKernel kernel = MakeKernel();
+            CSubroom first = kernel.PhysicalRooms[0].Subrooms[0];
+            var second = new CSubroom { ID = 1, Name = "Sub 2", IsAvailable = true, AudioConfigurations = new[] { new CAudioConfiguration { Name = "Config 2" } } };
+            foreach (CSubroom subroom in new[] { first, second })
+            {
+                var telco = new CTelcoReceive { ChannelName = "Telco " + subroom.ID, LocationID = new CLocationID(Mic(kernel).LocationID) };
+                subroom.Presets = new[] { new CPreset { Name = "Preset", TelcoReceives = new[] { telco } } };
+            }
+            kernel.PhysicalRooms[0].Subrooms = new[] { first, second };
+            CVTable vtable = MakeVTable();
+            string folder = Path.Combine(Path.GetTempPath(), "EvveTor_" + Path.GetRandomFileName());
+            try
+            {
+                uint error = 0;
+                Assert.True(new EPAT2RoomR { Kernel = kernel }.ConvertToCSV(ref vtable, folder, ref error, false));
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
         public void NullKernelGivesKernelIsNull()
         {
             CVTable vtable = MakeVTable();

@@ -168,5 +168,42 @@ namespace Tests.RenroNorV8
             Assert.True(back.SetDataFromStream(Assert.Single(packets)));
             Assert.Equal((uint)DaldaVan.Constants.EPayloadType.VOIPUPDATECmd, back.CommandType);
         }
+
+        [Fact]
+        public void AFileTransmitReplyBecomesTheCommandOfItsFileType()
+        {
+            var converter = new EPAT2RoomR { Kernel = _Kernel };
+            var transmit = new DaldaVan.CFILETXCmd();
+            transmit.FILETX.FILETX_FT = (decimal)EPAT2RoomR.EUploadDownloadFileTypes.Syslog;
+            string payload = string.Empty;
+            transmit.GetEPACommandPayload(ref payload);
+            var packet = new CommPacketStructure(new EPPT2RoomRCommon(), null) { CommandType = (uint)DaldaVan.Constants.EPayloadType.FILETXCmd, PayloadData = payload, Status = 1 };
+
+            Assert.True(converter.ConvertFromEpa(_VTable, packet.GetDataStream(), out IRCommand command, out bool notSupported));
+            Assert.IsType<CGetLog>(command);
+        }
+
+        [Fact]
+        public void PresetsOfOneNameInTwoSubroomsWithPhoneReceivesStillGoToCsvFiles()
+        {
+            var room = _Kernel.PhysicalRooms[0];
+            room.Subrooms = new[] { room.Subrooms[0], new CSubroom { Name = "Sub 2", IsAvailable = true } };
+            foreach (CSubroom subroom in room.Subrooms)
+            {
+                subroom.Presets = new[] { new CPreset { Name = "P1", TelcoReceives = new[] { new CTelcoReceive { ChannelName = "Phone" } } } };
+            }
+            _Kernel.SetLocationNodes(new CIDNode[0]);
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                var vtable = new CVTable();
+                uint error = 0;
+                Assert.True(new EPAT2RoomR { Kernel = _Kernel }.ConvertToCSV(ref vtable, folder, ref error, false));
+            }
+            finally
+            {
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
     }
 }

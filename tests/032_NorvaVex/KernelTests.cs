@@ -78,5 +78,30 @@ namespace Tests.NorvaVexV6
             payload.Payload = new byte[payload.Payload.Length / 2];
             Assert.False(new CKernel().SetPayloadData(payload));
         }
+
+        [Fact]
+        public void APartIsSetThroughAnEqualCopyOfItsLocation()
+        {
+            var kernel = MakeKernel();
+            var line = kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].TelcoReceives[0];
+
+            Assert.True(kernel.SetLocalObject(new CLocationID(line.LocationID), new CTelcoReceive { ID = 1, ChannelName = "Desk" }));
+            Assert.Equal("Desk", line.ChannelName);
+        }
+
+        [Fact]
+        public void APayloadCutShortWithNotificationsOffLeavesChangeEventsOn()
+        {
+            var line = new CTelcoReceive { ID = 1, ChannelName = "Line" };
+            C1Packet.SPayload payload;
+            line.GetPayloadData(out payload);
+            System.Array.Resize(ref payload.Payload, payload.Payload.Length / 2);
+            string changed = null;
+            line.PropertyChanged += (s, e) => changed = e.PropertyName;
+
+            Assert.False(line.SetPayloadData(payload, false, false));
+            line.ChannelName = "Desk";
+            Assert.Equal("ChannelName", changed);
+        }
     }
 }

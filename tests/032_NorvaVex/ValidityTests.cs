@@ -30,5 +30,17 @@ namespace Tests.NorvaVexV6
             Assert.Equal("a.bin", command.FileName);
             Assert.True(command.IsValid());
         }
+
+        [Fact]
+        public void AChannelWhoseDataOutgrowsItsLengthMakesTheStackInvalid()
+        {
+            var kernel = KernelTests.MakeKernel();
+            var line = kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].TelcoReceives[0];
+
+            line.FutureDataLength = 4;
+            line.FutureData = new byte[4];
+            line.FutureDataLength = 0;
+            Assert.False(kernel.IsValid());
+        }
     }
 }

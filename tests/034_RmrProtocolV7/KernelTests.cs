@@ -77,5 +77,24 @@ namespace Tests.RmrProtocolV7
             uint index = 0;
             Assert.Throws<System.ArgumentOutOfRangeException>(() => C1Packet.ByteArrayToPayload(bytes.Take(bytes.Length - 1).ToArray(), ref index));
         }
+
+        [Fact]
+        public void ADelayIsSetThroughAnEqualCopyOfItsLocationAndKeepsItsEventsAfterACutPayload()
+        {
+            CKernel kernel = MakeKernel();
+            CDelay delay = kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].OutputGRs[0].Delay;
+
+            Assert.True(kernel.SetLocalObject(new CLocationID(delay.LocationID), new CDelay { ID = 2, Enable = 1, DelayTiming = 20m }));
+            Assert.Equal(20m, delay.DelayTiming);
+
+            C1Packet.SPayload payload;
+            delay.GetPayloadData(out payload);
+            payload.Payload = payload.Payload.Take(payload.Payload.Length / 2).ToArray();
+            string changed = null;
+            delay.PropertyChanged += (s, e) => changed = e.PropertyName;
+            Assert.False(delay.SetPayloadData(payload, false, false));
+            delay.Enable = 0;
+            Assert.Equal("Enable", changed);
+        }
     }
 }

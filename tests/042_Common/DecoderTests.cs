@@ -47,5 +47,13 @@ namespace Tests.CommonTests
             Assert.Null(Decoder.CommandDecoder(new CCommand()));
             Assert.Null(Decoder.FromCCommand(new CCommand { CmdLength = 0, Cmd = envelope.Cmd }));
         }
+
+        [Fact]
+        public void XmlEnvelopesDecodeToTheSameCommandClassAsTheirPackets()
+        {
+            Assert.IsType<CGetLiveValues>(Decoder.FromCCommand(Decoder.ToCCommand(new CGetLiveValues())));
+            Assert.IsType<CClearFilter>(Decoder.FromCCommand(Decoder.ToCCommand(new CClearFilter())));
+            Assert.IsType<CAudioPresenceCmd>(Decoder.FromCCommand(Decoder.ToCCommand(new CAudioPresenceCmd())));
+        }
     }
 }

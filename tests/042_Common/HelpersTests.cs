@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Common;
 using Common.Enumerations;
+using Common.Devices;
 using Common.Helpers;
+using RmrProtocol_V10;
 using Xunit;
 
 namespace Tests.CommonTests
@@ -58,6 +60,18 @@ namespace Tests.CommonTests
             Assert.Equal("Solution Files (*.PCCMX)|*.PCCMX|Solution Files (*.PCD360)|*.PCD360|All Files (*.*)|*.*",
                 CommonMethods.FileFilter(EActiveProduct.ConvergeMatrix | EActiveProduct.Dialog360, true));
             Assert.Equal(string.Empty, CommonMethods.FileFilter(EActiveProduct._None, false));
+        }
+
+        /// <summary>
+        /// The GreenRiver Dante getters share one unit, so each call sizes its expansion lists
+        /// for the card it names, the output getter as the input getter does.
+        /// </summary>
+        [Fact]
+        public void GreenRiverDanteOutputsFollowTheCardOfEachCall()
+        {
+            DeviceChannelPropertyObjectFactory.GetDanteInputPropObject(DeviceInfo.ProductID.GreenRiverLocationIDDevice, 1u, DeviceCardInfo.DeviceCardType.NONE, 0);
+
+            Assert.NotNull(DeviceChannelPropertyObjectFactory.GetDanteOutputPropObject(DeviceInfo.ProductID.GreenRiverLocationIDDevice, 1u, DeviceCardInfo.DeviceCardType.DANTE_64, 5));
         }
     }
 }

@@ -66,5 +66,25 @@ namespace Tests.RmrProtocolV10
             payload.Header.PayloadType = 1;
             Assert.False(new CKernel().SetPayloadData(payload));
         }
+
+        [Fact]
+        public void ConfigPartsLoadXmlWithCommentsAndKeepAnUnknownChildOnce()
+        {
+            var evt = new CConvergeMatrixEvent { EventID = 3, ConvMatrixEvtCommands = new[] { new CConvMatrixEvtCommand { Index = 1 } } };
+            var root = new XElement("Root");
+            Assert.True(evt.ToXml(ref root));
+            var node = (XElement)root.FirstNode;
+            node.AddFirst(new XComment("saved"));
+            node.Element("ConvMatrixEvtCommands").AddFirst(new XComment("commands"));
+            var back = new CConvergeMatrixEvent();
+            Assert.True(back.FromXml(node));
+            Assert.Equal(evt, back);
+
+            var library = new CChannelTemplateLibrary();
+            Assert.True(library.FromXml(XElement.Parse("<ChannelTemplateLibrary><ChannelTemplate><Extra/></ChannelTemplate></ChannelTemplateLibrary>")));
+            root = new XElement("Root");
+            Assert.True(library.ToXml(ref root));
+            Assert.Single(root.Descendants("ChannelTemplate"));
+        }
     }
 }

@@ -64,6 +64,12 @@ namespace Tests.RmrProtocolV10
         }
 
         [Fact]
+        public void AShortNumberIsPaddedToItsWidth()
+        {
+            Assert.Equal("005", C1Packet.ConvertNumberToString(5, 3, 3));
+        }
+
+        [Fact]
         public void APacketOfAnotherTypeOrSignatureIsRefused()
         {
             C1Packet.SPacket packet = new CGetValue().GetPacketData();

@@ -1,3 +1,4 @@
+using System.Linq;
 using IxteLix;
 using Xunit;
 
@@ -43,6 +44,42 @@ namespace Tests.IxteLixV3
             Assert.False(filter.SetPayloadData(payload));
             Assert.Equal(2u, filter.ID);
             Assert.Equal(1000M, filter.Frequency);
+        }
+
+        [Fact]
+        public void SetLocalObjectMatchesAPathReadFromAPayload()
+        {
+            var subroom = new CSubroom { ID = 4, Name = "Sub" };
+            subroom.SetLocationNodes(new CIDNode[0]);
+            C1Packet.SPayload payload;
+            subroom.LocationID.GetPayloadData(out payload);
+
+            Assert.True(subroom.SetLocalObject(new CLocationID(payload), new CSubroom { ID = 4, Name = "Renamed" }));
+            Assert.Equal("Renamed", subroom.Name);
+        }
+
+        [Fact]
+        public void SettingATableValueKeepsItsDevices()
+        {
+            var table = new CVTable();
+            table.VTableDevice = new[] { new CVTableDevice { Name = "Amp" } };
+            table.Name = "Table";
+            Assert.Equal("Amp", table.VTableDevice[0].Name);
+        }
+
+        [Fact]
+        public void AFailedQuietLoadLeavesNotificationsOn()
+        {
+            var delay = new CDelay();
+            C1Packet.SPayload payload;
+            delay.GetPayloadData(out payload);
+            payload.Payload = payload.Payload.Take(8).ToArray();
+            Assert.False(delay.SetPayloadData(payload, false, false));
+
+            string raised = null;
+            delay.PropertyChanged += (s, e) => raised = e.PropertyName;
+            delay.ID = 9;
+            Assert.Equal("ID", raised);
         }
     }
 }
