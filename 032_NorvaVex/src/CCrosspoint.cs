@@ -1165,24 +1165,24 @@ namespace NorvaVex
             return equals;
         }
 
-        /* Uses the default Object hash code. */
+        /* Uses the ID, which Equals compares. */
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this._Crosspoint.ID.GetHashCode();
         }
 
         /* implemented by Object and Packet classes to ensure the values are inside the required ranges */
         public virtual Boolean IsValid()
         {
-            return (this.IsValidID(this._Crosspoint.ID) ||
-                this.IsValidAttenuation(this._Crosspoint.Attenuation) ||
-                this.IsValidMute(this._Crosspoint.Mute) ||
-                this.IsValidFutureData(this._Crosspoint.FutureData) ||
-                this.IsValidFutureDataLength(this._Crosspoint.FutureDataLength) ||
-                this.IsValidInputRoutableType(this._Crosspoint.InputRoutableType) ||
-                this.IsValidOutputRoutableType(this._Crosspoint.OutputRoutableType) ||
-                this.IsValidInputChannelID(this._Crosspoint.InputChannelID) ||
-                this.IsValidOutputChannelID(this._Crosspoint.OutputChannelID) ||
+            return (this.IsValidID(this._Crosspoint.ID) &&
+                this.IsValidAttenuation(this._Crosspoint.Attenuation) &&
+                this.IsValidMute(this._Crosspoint.Mute) &&
+                this.IsValidFutureData(this._Crosspoint.FutureData) &&
+                this.IsValidFutureDataLength(this._Crosspoint.FutureDataLength) &&
+                this.IsValidInputRoutableType(this._Crosspoint.InputRoutableType) &&
+                this.IsValidOutputRoutableType(this._Crosspoint.OutputRoutableType) &&
+                this.IsValidInputChannelID(this._Crosspoint.InputChannelID) &&
+                this.IsValidOutputChannelID(this._Crosspoint.OutputChannelID) &&
                 this.IsValidCrosspointType(this._Crosspoint.CrosspointType));
         }
 
@@ -1333,6 +1333,7 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    this._SendNotification = true;
                     success = false;
                 }
             }
@@ -1416,9 +1417,6 @@ namespace NorvaVex
         
         public virtual Boolean SetLocalObject(CLocationID locationid, Object obj)
         {
-            // Nodes are matched by reference, not by value. The path must be built from the same
-            // CIDNode instances as this object's LocationID, and an equal but separately built
-            // path does not match.
             Boolean success = false;
             CLocationID currentLocationID = this.LocationID;
             if (currentLocationID.Count <= locationid.Count)
@@ -1427,7 +1425,7 @@ namespace NorvaVex
                 for (UInt16 i = 0; i < currentLocationID.Count; i++)
                 {
                     // this is so we don't have to check all the values in the ID
-                    if ((Object)currentLocationID.IDNode[i] != (Object)locationid.IDNode[i])
+                    if (!currentLocationID.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         locationIDsMatch = false;
                         break;

@@ -1210,7 +1210,7 @@ namespace NorvaVex
 
 		public override Int32 GetHashCode() 
 		{
-        		return base.GetHashCode();
+        		return _DanteCardInfo.ID.GetHashCode();
         	}
 
 		//As per the compiler recommendation to have a toString() if you use Equals().
@@ -1224,7 +1224,7 @@ namespace NorvaVex
 
 		public virtual bool IsValid()
 		{
-			return (IsValidName(_DanteCardInfo.Name) || IsValidIPAddress(_DanteCardInfo.IPAddress) || IsValidMacAddress(_DanteCardInfo.MacAddress) || IsValidID(_DanteCardInfo.ID) || IsValidLinkStatus(_DanteCardInfo.LinkStatus) || IsValidChannelCount(_DanteCardInfo.ChannelCount) || IsValidFutureData(_DanteCardInfo.FutureData) || IsValidFutureDataLength(_DanteCardInfo.FutureDataLength) || IsValidSecondaryIPAddress(_DanteCardInfo.SecondaryIPAddress) || IsValidSecondaryMacAddress(_DanteCardInfo.SecondaryMacAddress) || IsValidSecondaryLinkStatus(_DanteCardInfo.SecondaryLinkStatus));
+			return (IsValidName(_DanteCardInfo.Name) && IsValidIPAddress(_DanteCardInfo.IPAddress) && IsValidMacAddress(_DanteCardInfo.MacAddress) && IsValidID(_DanteCardInfo.ID) && IsValidLinkStatus(_DanteCardInfo.LinkStatus) && IsValidChannelCount(_DanteCardInfo.ChannelCount) && IsValidFutureData(_DanteCardInfo.FutureData) && IsValidFutureDataLength(_DanteCardInfo.FutureDataLength) && IsValidSecondaryIPAddress(_DanteCardInfo.SecondaryIPAddress) && IsValidSecondaryMacAddress(_DanteCardInfo.SecondaryMacAddress) && IsValidSecondaryLinkStatus(_DanteCardInfo.SecondaryLinkStatus));
 		}
 
 		#region Common Object Methods
@@ -1373,6 +1373,7 @@ namespace NorvaVex
 					// the throw keep their new values, so the object may be partly updated when
 					// false is returned.
 					result = false;
+					if(!sendNotifications) _SendNotification = true;
 				}
 			}
 			else
@@ -1465,7 +1466,7 @@ namespace NorvaVex
 				bool ContinueCheckingIDs = true;
 				for(ushort i = 0; i < ThisLocationID.Count; i++)
 				{
-					if(ThisLocationID.IDNode[i] != locationid.IDNode[i]) //The objects are the same or the user's default id is more inclusive 
+					if(!ThisLocationID.IDNode[i].Equals(locationid.IDNode[i])) //The objects are the same or the user's default id is more inclusive 
 					{
 						ContinueCheckingIDs = false;
 						break;

@@ -219,16 +219,16 @@ namespace NorvaVex
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _DevicePoolResource.ID.GetHashCode();
         }
         public virtual bool IsValid()
         {
-            return IsValidIndex(_DevicePoolResource.Index) ||
-                IsValidID(_DevicePoolResource.ID) ||
-                IsValidFutureData(_DevicePoolResource.FutureData) ||
-                IsValidFutureDataLength(_DevicePoolResource.FutureDataLength) ||
-                IsValidIDofDevice(_DevicePoolResource.IDofDevice) ||
-                IsValidPhysRoomID(_DevicePoolResource.PhysRoomID) ||
+            return IsValidIndex(_DevicePoolResource.Index) &&
+                IsValidID(_DevicePoolResource.ID) &&
+                IsValidFutureData(_DevicePoolResource.FutureData) &&
+                IsValidFutureDataLength(_DevicePoolResource.FutureDataLength) &&
+                IsValidIDofDevice(_DevicePoolResource.IDofDevice) &&
+                IsValidPhysRoomID(_DevicePoolResource.PhysRoomID) &&
                 IsValidDevicePoolResourceType(_DevicePoolResource.DevicePoolResourceType);
         }
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
@@ -346,6 +346,7 @@ namespace NorvaVex
                 }
                 catch
                 {
+                    _SendNotification = true;
                     bRetVal = false;
                 }
             }

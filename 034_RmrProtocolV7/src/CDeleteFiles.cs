@@ -207,19 +207,26 @@ namespace RmrProtocol_V7
         /// <returns>HashCode for this object</returns>
         public override int GetHashCode()
         {
-            // Returns the reference-based hash from object, not one built from the compared
-            // fields.
-            return base.GetHashCode();
+            // Built from the same fields that Equals compares.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + _DeleteFiles.SuccessStatus.GetHashCode();
+                hash = hash * 31 + _DeleteFiles.ID.GetHashCode();
+                hash = hash * 31 + _DeleteFiles.CommandType.GetHashCode();
+                hash = hash * 31 + (_DeleteFiles.Message == null ? 0 : _DeleteFiles.Message.GetHashCode());
+                hash = hash * 31 + (_DeleteFiles.FileName == null ? 0 : _DeleteFiles.FileName.GetHashCode());
+                return hash;
+            }
         }
         
         /// <summary>
-        /// Checks if any attributes are valid.
+        /// Checks if all attributes are valid.
         /// </summary>
-        /// <returns>True if any attributes are valid</returns>
+        /// <returns>True if all attributes are valid</returns>
         public virtual bool IsValid()
         {
-            // IsValidSuccessStatus always returns true, so this always returns true.
-            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) || IsValidID(_DeleteFiles.ID) || IsValidCommandType(_DeleteFiles.CommandType) || IsValidMessage(_DeleteFiles.Message) || IsValidFileName(_DeleteFiles.FileName) );
+            return (IsValidSuccessStatus(_DeleteFiles.SuccessStatus) && IsValidID(_DeleteFiles.ID) && IsValidCommandType(_DeleteFiles.CommandType) && IsValidMessage(_DeleteFiles.Message) && IsValidFileName(_DeleteFiles.FileName) );
         }
         
         /// <summary>

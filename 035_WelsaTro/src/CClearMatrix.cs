@@ -154,14 +154,14 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _ClearMatrix.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
             return (IsValidSuccessStatus(_ClearMatrix.SuccessStatus)
-            || IsValidID(_ClearMatrix.ID)
-            || IsValidMessage(_ClearMatrix.Message));
+            && IsValidID(_ClearMatrix.ID)
+            && IsValidMessage(_ClearMatrix.Message));
         }
 
         public Constants.EPayloadType PayloadType { get { return Constants.EPayloadType.ClearMatrix; } }
@@ -264,6 +264,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
 
             foreach (XAttribute attr in rootNode.Attributes())
             {
@@ -288,7 +290,7 @@ namespace RmrProtocol_V10
                 }
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string strElementName = node.Name.LocalName;
                 switch (strElementName)
@@ -296,12 +298,21 @@ namespace RmrProtocol_V10
                     case "LocationID":
                     case "LocationID_LocationID":
                         bSuccess = LocationID.FromXml(node, "", false, true);
-                        if (bSuccess == false) return bSuccess;
+                        if (bSuccess == false) { _SendNotification = true; return bSuccess; }
                         break;
                     default:
                         _UnknownNodes.Add(node);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
 
             if (!sendNotifications)

@@ -12,6 +12,7 @@ namespace RmrProtocol_V10{
 			if (!sendNotifications){
 				_SendNotification = false;
 			}
+			try{
 			foreach(XAttribute att in rootNode.Attributes()){
 				string localName = att.Name.LocalName;
 				switch(localName){
@@ -217,7 +218,7 @@ namespace RmrProtocol_V10{
 					}
 				}
 			}
-			foreach(XNode node in rootNode.Nodes()){
+			foreach(XNode node in rootNode.Elements()){
 				XElement el = (XElement)node;
 				string localName = el.Name.LocalName;
 				switch(localName){
@@ -226,7 +227,7 @@ namespace RmrProtocol_V10{
 						if (Inputs.Length != (int)_InputsCount){
 							Inputs = new CInput[(int)_InputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Inputs" || localName=="Inputs_Input"){
@@ -235,9 +236,9 @@ namespace RmrProtocol_V10{
 									Inputs[(int)tmpArrayIndex] = new CInput();
 								}
 								retVal &= Inputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -247,7 +248,7 @@ namespace RmrProtocol_V10{
 						if (Microphones.Length != (int)_MicrophonesCount){
 							Microphones = new CMicrophone[(int)_MicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Microphones" || localName=="Microphones_Microphone"){
@@ -256,9 +257,9 @@ namespace RmrProtocol_V10{
 									Microphones[(int)tmpArrayIndex] = new CMicrophone();
 								}
 								retVal &= Microphones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -268,7 +269,7 @@ namespace RmrProtocol_V10{
 						if (Outputs.Length != (int)_OutputsCount){
 							Outputs = new COutput[(int)_OutputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Outputs" || localName=="Outputs_Output"){
@@ -277,9 +278,9 @@ namespace RmrProtocol_V10{
 									Outputs[(int)tmpArrayIndex] = new COutput();
 								}
 								retVal &= Outputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -289,7 +290,7 @@ namespace RmrProtocol_V10{
 						if (TelcoReceives.Length != (int)_TelcoReceivesCount){
 							TelcoReceives = new CTelcoReceive[(int)_TelcoReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="TelcoReceives" || localName=="TelcoReceives_TelcoReceive"){
@@ -298,9 +299,9 @@ namespace RmrProtocol_V10{
 									TelcoReceives[(int)tmpArrayIndex] = new CTelcoReceive();
 								}
 								retVal &= TelcoReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -310,7 +311,7 @@ namespace RmrProtocol_V10{
 						if (TelcoTransmits.Length != (int)_TelcoTransmitsCount){
 							TelcoTransmits = new CTelcoTransmit[(int)_TelcoTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="TelcoTransmits" || localName=="TelcoTransmits_TelcoTransmit"){
@@ -319,9 +320,9 @@ namespace RmrProtocol_V10{
 									TelcoTransmits[(int)tmpArrayIndex] = new CTelcoTransmit();
 								}
 								retVal &= TelcoTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -331,7 +332,7 @@ namespace RmrProtocol_V10{
 						if (SkypeTransmits.Length != (int)_SkypeTransmitsCount){
 							SkypeTransmits = new CVoipTransmit[(int)_SkypeTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="SkypeTransmits" || localName=="SkypeTransmits_VoipTransmit"){
@@ -340,9 +341,9 @@ namespace RmrProtocol_V10{
 									SkypeTransmits[(int)tmpArrayIndex] = new CVoipTransmit();
 								}
 								retVal &= SkypeTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -352,7 +353,7 @@ namespace RmrProtocol_V10{
 						if (VoipTransmits.Length != (int)_VoipTransmitsCount){
 							VoipTransmits = new CVoipTransmit[(int)_VoipTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="VoipTransmits" || localName=="VoipTransmits_VoipTransmit"){
@@ -361,9 +362,9 @@ namespace RmrProtocol_V10{
 									VoipTransmits[(int)tmpArrayIndex] = new CVoipTransmit();
 								}
 								retVal &= VoipTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -373,7 +374,7 @@ namespace RmrProtocol_V10{
 						if (UsbTransmits.Length != (int)_UsbTransmitsCount){
 							UsbTransmits = new CUsbTransmit[(int)_UsbTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbTransmits" || localName=="UsbTransmits_UsbTransmit"){
@@ -382,9 +383,9 @@ namespace RmrProtocol_V10{
 									UsbTransmits[(int)tmpArrayIndex] = new CUsbTransmit();
 								}
 								retVal &= UsbTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -394,7 +395,7 @@ namespace RmrProtocol_V10{
 						if (ProcBlocks.Length != (int)_ProcBlocksCount){
 							ProcBlocks = new CProcBlock[(int)_ProcBlocksCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="ProcBlocks" || localName=="ProcBlocks_ProcBlock"){
@@ -403,9 +404,9 @@ namespace RmrProtocol_V10{
 									ProcBlocks[(int)tmpArrayIndex] = new CProcBlock();
 								}
 								retVal &= ProcBlocks[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -415,7 +416,7 @@ namespace RmrProtocol_V10{
 						if (Faders.Length != (int)_FadersCount){
 							Faders = new CFader[(int)_FadersCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Faders" || localName=="Faders_Fader"){
@@ -424,9 +425,9 @@ namespace RmrProtocol_V10{
 									Faders[(int)tmpArrayIndex] = new CFader();
 								}
 								retVal &= Faders[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -436,7 +437,7 @@ namespace RmrProtocol_V10{
 						if (UsbReceives.Length != (int)_UsbReceivesCount){
 							UsbReceives = new CUsbReceive[(int)_UsbReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbReceives" || localName=="UsbReceives_UsbReceive"){
@@ -445,9 +446,9 @@ namespace RmrProtocol_V10{
 									UsbReceives[(int)tmpArrayIndex] = new CUsbReceive();
 								}
 								retVal &= UsbReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -457,7 +458,7 @@ namespace RmrProtocol_V10{
 						if (SkypeReceives.Length != (int)_SkypeReceivesCount){
 							SkypeReceives = new CVoipReceive[(int)_SkypeReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="SkypeReceives" || localName=="SkypeReceives_VoipReceive"){
@@ -466,9 +467,9 @@ namespace RmrProtocol_V10{
 									SkypeReceives[(int)tmpArrayIndex] = new CVoipReceive();
 								}
 								retVal &= SkypeReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -478,7 +479,7 @@ namespace RmrProtocol_V10{
 						if (VoipReceives.Length != (int)_VoipReceivesCount){
 							VoipReceives = new CVoipReceive[(int)_VoipReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="VoipReceives" || localName=="VoipReceives_VoipReceive"){
@@ -487,9 +488,9 @@ namespace RmrProtocol_V10{
 									VoipReceives[(int)tmpArrayIndex] = new CVoipReceive();
 								}
 								retVal &= VoipReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -499,7 +500,7 @@ namespace RmrProtocol_V10{
 						if (SpeakerOutput.Length != (int)_SpeakerOutputCount){
 							SpeakerOutput = new CSpeakerOutput[(int)_SpeakerOutputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="SpeakerOutput" || localName=="SpeakerOutput_SpeakerOutput"){
@@ -508,9 +509,9 @@ namespace RmrProtocol_V10{
 									SpeakerOutput[(int)tmpArrayIndex] = new CSpeakerOutput();
 								}
 								retVal &= SpeakerOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -520,7 +521,7 @@ namespace RmrProtocol_V10{
 						if (BeamFormingMicrophones.Length != (int)_BeamFormingMicrophonesCount){
 							BeamFormingMicrophones = new CBeamFormingMicrophone[(int)_BeamFormingMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BeamFormingMicrophones" || localName=="BeamFormingMicrophones_BeamFormingMicrophone"){
@@ -529,9 +530,9 @@ namespace RmrProtocol_V10{
 									BeamFormingMicrophones[(int)tmpArrayIndex] = new CBeamFormingMicrophone();
 								}
 								retVal &= BeamFormingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -541,7 +542,7 @@ namespace RmrProtocol_V10{
 						if (GatingGroupPropsObjs.Length != (int)_GatingGroupPropsObjsCount){
 							GatingGroupPropsObjs = new CGatingGroupProps[(int)_GatingGroupPropsObjsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="GatingGroupPropsObjs" || localName=="GatingGroupPropsObjs_GatingGroupProps"){
@@ -550,9 +551,9 @@ namespace RmrProtocol_V10{
 									GatingGroupPropsObjs[(int)tmpArrayIndex] = new CGatingGroupProps();
 								}
 								retVal &= GatingGroupPropsObjs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -562,7 +563,7 @@ namespace RmrProtocol_V10{
 						if (Crosspoints.Length != (int)_CrosspointsCount){
 							Crosspoints = new CCrosspoint[(int)_CrosspointsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="Crosspoints" || localName=="Crosspoints_Crosspoint"){
@@ -571,9 +572,9 @@ namespace RmrProtocol_V10{
 									Crosspoints[(int)tmpArrayIndex] = new CCrosspoint();
 								}
 								retVal &= Crosspoints[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -583,7 +584,7 @@ namespace RmrProtocol_V10{
 						if (BasicMicrophones.Length != (int)_BasicMicrophonesCount){
 							BasicMicrophones = new CBasicMicrophone[(int)_BasicMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BasicMicrophones" || localName=="BasicMicrophones_BasicMicrophone"){
@@ -592,9 +593,9 @@ namespace RmrProtocol_V10{
 									BasicMicrophones[(int)tmpArrayIndex] = new CBasicMicrophone();
 								}
 								retVal &= BasicMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -602,7 +603,7 @@ namespace RmrProtocol_V10{
 					case "LocationID":
 					case "LocationID_LocationID":{
 						retVal &= LocationID.FromXml(el,"", false, true);
-						if(!retVal) return retVal;
+						if(!retVal) { _SendNotification = true; return retVal; }
 						break;
 					}
 					case "DanteInput":
@@ -610,7 +611,7 @@ namespace RmrProtocol_V10{
 						if (DanteInput.Length != (int)_DanteInputCount){
 							DanteInput = new CDanteInput[(int)_DanteInputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="DanteInput" || localName=="DanteInput_DanteInput"){
@@ -619,9 +620,9 @@ namespace RmrProtocol_V10{
 									DanteInput[(int)tmpArrayIndex] = new CDanteInput();
 								}
 								retVal &= DanteInput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -631,7 +632,7 @@ namespace RmrProtocol_V10{
 						if (AECRefs.Length != (int)_AECRefsCount){
 							AECRefs = new COutputRef[(int)_AECRefsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="AECRefs" || localName=="AECRefs_OutputRef"){
@@ -640,9 +641,9 @@ namespace RmrProtocol_V10{
 									AECRefs[(int)tmpArrayIndex] = new COutputRef();
 								}
 								retVal &= AECRefs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -652,7 +653,7 @@ namespace RmrProtocol_V10{
 						if (EventActions.Length != (int)_EventActionsCount){
 							EventActions = new CEventAction[(int)_EventActionsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="EventActions" || localName=="EventActions_EventAction"){
@@ -661,9 +662,9 @@ namespace RmrProtocol_V10{
 									EventActions[(int)tmpArrayIndex] = new CEventAction();
 								}
 								retVal &= EventActions[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -673,7 +674,7 @@ namespace RmrProtocol_V10{
 						if (OutputGRs.Length != (int)_OutputGRsCount){
 							OutputGRs = new COutputGR[(int)_OutputGRsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="OutputGRs" || localName=="OutputGRs_OutputGR"){
@@ -682,9 +683,9 @@ namespace RmrProtocol_V10{
 									OutputGRs[(int)tmpArrayIndex] = new COutputGR();
 								}
 								retVal &= OutputGRs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -694,7 +695,7 @@ namespace RmrProtocol_V10{
 						if (ConvergeMatrixEvents.Length != (int)_ConvergeMatrixEventsCount){
 							ConvergeMatrixEvents = new CConvergeMatrixEvent[(int)_ConvergeMatrixEventsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="ConvergeMatrixEvents" || localName=="ConvergeMatrixEvents_ConvergeMatrixEvent"){
@@ -703,9 +704,9 @@ namespace RmrProtocol_V10{
 									ConvergeMatrixEvents[(int)tmpArrayIndex] = new CConvergeMatrixEvent();
 								}
 								retVal &= ConvergeMatrixEvents[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -715,7 +716,7 @@ namespace RmrProtocol_V10{
 						if (DanteOutput.Length != (int)_DanteOutputCount){
 							DanteOutput = new CDanteOutput[(int)_DanteOutputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="DanteOutput" || localName=="DanteOutput_DanteOutput"){
@@ -724,9 +725,9 @@ namespace RmrProtocol_V10{
 									DanteOutput[(int)tmpArrayIndex] = new CDanteOutput();
 								}
 								retVal &= DanteOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -736,7 +737,7 @@ namespace RmrProtocol_V10{
 						if (StandardMicrophone.Length != (int)_StandardMicrophoneCount){
 							StandardMicrophone = new CStandardMicrophone[(int)_StandardMicrophoneCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="StandardMicrophone" || localName=="StandardMicrophone_StandardMicrophone"){
@@ -745,9 +746,9 @@ namespace RmrProtocol_V10{
 									StandardMicrophone[(int)tmpArrayIndex] = new CStandardMicrophone();
 								}
 								retVal &= StandardMicrophone[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -757,7 +758,7 @@ namespace RmrProtocol_V10{
 						if (OutputRefCustomPropsArray.Length != (int)_OutputRefCustomPropsArrayCount){
 							OutputRefCustomPropsArray = new COutputRefCustomProps[(int)_OutputRefCustomPropsArrayCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="OutputRefCustomPropsArray" || localName=="OutputRefCustomPropsArray_OutputRefCustomProps"){
@@ -766,9 +767,9 @@ namespace RmrProtocol_V10{
 									OutputRefCustomPropsArray[(int)tmpArrayIndex] = new COutputRefCustomProps();
 								}
 								retVal &= OutputRefCustomPropsArray[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -778,7 +779,7 @@ namespace RmrProtocol_V10{
 						if (OutputRefPropsArray.Length != (int)_OutputRefPropsArrayCount){
 							OutputRefPropsArray = new COutputRefProps[(int)_OutputRefPropsArrayCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="OutputRefPropsArray" || localName=="OutputRefPropsArray_OutputRefProps"){
@@ -787,9 +788,9 @@ namespace RmrProtocol_V10{
 									OutputRefPropsArray[(int)tmpArrayIndex] = new COutputRefProps();
 								}
 								retVal &= OutputRefPropsArray[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -799,7 +800,7 @@ namespace RmrProtocol_V10{
 						if (DialogMicrophones.Length != (int)_DialogMicrophonesCount){
 							DialogMicrophones = new CDialogMicrophone[(int)_DialogMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="DialogMicrophones" || localName=="DialogMicrophones_DialogMicrophone"){
@@ -808,9 +809,9 @@ namespace RmrProtocol_V10{
 									DialogMicrophones[(int)tmpArrayIndex] = new CDialogMicrophone();
 								}
 								retVal &= DialogMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -820,7 +821,7 @@ namespace RmrProtocol_V10{
 						if (UsbReceiveExps.Length != (int)_UsbReceiveExpsCount){
 							UsbReceiveExps = new CUsbReceiveExp[(int)_UsbReceiveExpsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbReceiveExps" || localName=="UsbReceiveExps_UsbReceiveExp"){
@@ -829,9 +830,9 @@ namespace RmrProtocol_V10{
 									UsbReceiveExps[(int)tmpArrayIndex] = new CUsbReceiveExp();
 								}
 								retVal &= UsbReceiveExps[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -841,7 +842,7 @@ namespace RmrProtocol_V10{
 						if (UsbTransmitExps.Length != (int)_UsbTransmitExpsCount){
 							UsbTransmitExps = new CUsbTransmitExp[(int)_UsbTransmitExpsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="UsbTransmitExps" || localName=="UsbTransmitExps_UsbTransmitExp"){
@@ -850,9 +851,9 @@ namespace RmrProtocol_V10{
 									UsbTransmitExps[(int)tmpArrayIndex] = new CUsbTransmitExp();
 								}
 								retVal &= UsbTransmitExps[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -862,7 +863,7 @@ namespace RmrProtocol_V10{
 						if (HuddleAuxReceives.Length != (int)_HuddleAuxReceivesCount){
 							HuddleAuxReceives = new CHuddleAuxReceive[(int)_HuddleAuxReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleAuxReceives" || localName=="HuddleAuxReceives_HuddleAuxReceive"){
@@ -871,9 +872,9 @@ namespace RmrProtocol_V10{
 									HuddleAuxReceives[(int)tmpArrayIndex] = new CHuddleAuxReceive();
 								}
 								retVal &= HuddleAuxReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -883,7 +884,7 @@ namespace RmrProtocol_V10{
 						if (HuddleAuxTransmits.Length != (int)_HuddleAuxTransmitsCount){
 							HuddleAuxTransmits = new CHuddleAuxTransmit[(int)_HuddleAuxTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleAuxTransmits" || localName=="HuddleAuxTransmits_HuddleAuxTransmit"){
@@ -892,9 +893,9 @@ namespace RmrProtocol_V10{
 									HuddleAuxTransmits[(int)tmpArrayIndex] = new CHuddleAuxTransmit();
 								}
 								retVal &= HuddleAuxTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -904,7 +905,7 @@ namespace RmrProtocol_V10{
 						if (HuddleMicrophones.Length != (int)_HuddleMicrophonesCount){
 							HuddleMicrophones = new CHuddleMicrophone[(int)_HuddleMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleMicrophones" || localName=="HuddleMicrophones_HuddleMicrophone"){
@@ -913,9 +914,9 @@ namespace RmrProtocol_V10{
 									HuddleMicrophones[(int)tmpArrayIndex] = new CHuddleMicrophone();
 								}
 								retVal &= HuddleMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -925,7 +926,7 @@ namespace RmrProtocol_V10{
 						if (HuddleOutputs.Length != (int)_HuddleOutputsCount){
 							HuddleOutputs = new CHuddleOutput[(int)_HuddleOutputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleOutputs" || localName=="HuddleOutputs_HuddleOutput"){
@@ -934,9 +935,9 @@ namespace RmrProtocol_V10{
 									HuddleOutputs[(int)tmpArrayIndex] = new CHuddleOutput();
 								}
 								retVal &= HuddleOutputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -946,7 +947,7 @@ namespace RmrProtocol_V10{
 						if (HuddleLineInputs.Length != (int)_HuddleLineInputsCount){
 							HuddleLineInputs = new CHuddleLineInput[(int)_HuddleLineInputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleLineInputs" || localName=="HuddleLineInputs_HuddleLineInput"){
@@ -955,9 +956,9 @@ namespace RmrProtocol_V10{
 									HuddleLineInputs[(int)tmpArrayIndex] = new CHuddleLineInput();
 								}
 								retVal &= HuddleLineInputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -967,7 +968,7 @@ namespace RmrProtocol_V10{
 						if (HuddleSpeakerOutputs.Length != (int)_HuddleSpeakerOutputsCount){
 							HuddleSpeakerOutputs = new CHuddleSpeakerOutput[(int)_HuddleSpeakerOutputsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleSpeakerOutputs" || localName=="HuddleSpeakerOutputs_HuddleSpeakerOutput"){
@@ -976,9 +977,9 @@ namespace RmrProtocol_V10{
 									HuddleSpeakerOutputs[(int)tmpArrayIndex] = new CHuddleSpeakerOutput();
 								}
 								retVal &= HuddleSpeakerOutputs[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -988,7 +989,7 @@ namespace RmrProtocol_V10{
 						if (BluetoothReceives.Length != (int)_BluetoothReceivesCount){
 							BluetoothReceives = new CBluetoothReceive[(int)_BluetoothReceivesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BluetoothReceives" || localName=="BluetoothReceives_BluetoothReceive"){
@@ -997,9 +998,9 @@ namespace RmrProtocol_V10{
 									BluetoothReceives[(int)tmpArrayIndex] = new CBluetoothReceive();
 								}
 								retVal &= BluetoothReceives[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1009,7 +1010,7 @@ namespace RmrProtocol_V10{
 						if (BluetoothTransmits.Length != (int)_BluetoothTransmitsCount){
 							BluetoothTransmits = new CBluetoothTransmit[(int)_BluetoothTransmitsCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="BluetoothTransmits" || localName=="BluetoothTransmits_BluetoothTransmit"){
@@ -1018,9 +1019,9 @@ namespace RmrProtocol_V10{
 									BluetoothTransmits[(int)tmpArrayIndex] = new CBluetoothTransmit();
 								}
 								retVal &= BluetoothTransmits[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1030,7 +1031,7 @@ namespace RmrProtocol_V10{
 						if (HuddleProcBlocks.Length != (int)_HuddleProcBlocksCount){
 							HuddleProcBlocks = new CHuddleProcBlock[(int)_HuddleProcBlocksCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="HuddleProcBlocks" || localName=="HuddleProcBlocks_HuddleProcBlock"){
@@ -1039,9 +1040,9 @@ namespace RmrProtocol_V10{
 									HuddleProcBlocks[(int)tmpArrayIndex] = new CHuddleProcBlock();
 								}
 								retVal &= HuddleProcBlocks[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1051,7 +1052,7 @@ namespace RmrProtocol_V10{
 						if (CTBeamformingMicrophones.Length != (int)_CTBeamformingMicrophonesCount){
 							CTBeamformingMicrophones = new CCTBeamFormingMicrophone[(int)_CTBeamformingMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="CTBeamformingMicrophones" || localName=="CTBeamformingMicrophones_CTBeamFormingMicrophone"){
@@ -1060,9 +1061,9 @@ namespace RmrProtocol_V10{
 									CTBeamformingMicrophones[(int)tmpArrayIndex] = new CCTBeamFormingMicrophone();
 								}
 								retVal &= CTBeamformingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1072,7 +1073,7 @@ namespace RmrProtocol_V10{
 						if (CTDBeamformingMicrophones.Length != (int)_CTDBeamformingMicrophonesCount){
 							CTDBeamformingMicrophones = new CCTDBeamFormingMicrophone[(int)_CTDBeamformingMicrophonesCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="CTDBeamformingMicrophones" || localName=="CTDBeamformingMicrophones_CTDBeamFormingMicrophone"){
@@ -1081,9 +1082,9 @@ namespace RmrProtocol_V10{
 									CTDBeamformingMicrophones[(int)tmpArrayIndex] = new CCTDBeamFormingMicrophone();
 								}
 								retVal &= CTDBeamformingMicrophones[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1093,7 +1094,7 @@ namespace RmrProtocol_V10{
 						if (MixerBlock.Length != (int)_MixerBlockCount){
 							MixerBlock = new CMixerBlock[(int)_MixerBlockCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="MixerBlock" || localName=="MixerBlock_MixerBlock"){
@@ -1102,9 +1103,9 @@ namespace RmrProtocol_V10{
 									MixerBlock[(int)tmpArrayIndex] = new CMixerBlock();
 								}
 								retVal &= MixerBlock[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1114,7 +1115,7 @@ namespace RmrProtocol_V10{
 						if (CTSpeakerOutput.Length != (int)_CTSpeakerOutputCount){
 							CTSpeakerOutput = new CCTSpeakerOutput[(int)_CTSpeakerOutputCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="CTSpeakerOutput" || localName=="CTSpeakerOutput_CTSpeakerOutput"){
@@ -1123,9 +1124,9 @@ namespace RmrProtocol_V10{
 									CTSpeakerOutput[(int)tmpArrayIndex] = new CCTSpeakerOutput();
 								}
 								retVal &= CTSpeakerOutput[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1135,7 +1136,7 @@ namespace RmrProtocol_V10{
 						if (MixerBlockGroup.Length != (int)_MixerBlockGroupCount){
 							MixerBlockGroup = new CMixerBlockGroup[(int)_MixerBlockGroupCount];
 						}
-						foreach(XNode subNode in el.Nodes()){
+						foreach(XNode subNode in el.Elements()){
 							XElement subEl = (XElement)subNode;
 							localName = subEl.Name.LocalName;
 							if (localName=="MixerBlockGroup" || localName=="MixerBlockGroup_MixerBlockGroup"){
@@ -1144,9 +1145,9 @@ namespace RmrProtocol_V10{
 									MixerBlockGroup[(int)tmpArrayIndex] = new CMixerBlockGroup();
 								}
 								retVal &= MixerBlockGroup[(int)tmpArrayIndex].FromXml(subEl,"", isCopy, sendNotifications);
-								if(!retVal) return retVal;
+								if(!retVal) { _SendNotification = true; return retVal; }
 							}else{
-								_UnknownNodes.Add(el);
+								_UnknownNodes.Add(subEl);
 							}
 						}
 						break;
@@ -1158,6 +1159,12 @@ namespace RmrProtocol_V10{
 				}
 			}
 			retVal &= ReadNewerXml(isCopy, sendNotifications);
+			}catch{
+				if (!sendNotifications){
+					_SendNotification = true;
+				}
+				throw;
+			}
 			if (!sendNotifications){
 				_SendNotification = true;
 				OnPropertyChanged("Config");

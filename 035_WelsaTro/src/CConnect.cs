@@ -218,7 +218,7 @@ namespace RmrProtocol_V10
         /// <returns>Hash code for this class.</returns>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _Connect.Message.GetHashCode();
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace RmrProtocol_V10
         /// <returns>True if values are valid else false.</returns>
         public virtual bool IsValid()
         {
-            return (IsValidSuccessStatus(_Connect.SuccessStatus) || IsValidMessage(_Connect.Message));
+            return (IsValidSuccessStatus(_Connect.SuccessStatus) && IsValidMessage(_Connect.Message));
         }
         #endregion Data Validation
 
@@ -387,6 +387,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             foreach (XAttribute attribute in rootNode.Attributes())
             {
@@ -394,7 +396,7 @@ namespace RmrProtocol_V10
                 {
                     case "SuccessStatus":
                         // Accepts "True" or "False" in any case. Other text throws
-                        // FormatException, which is not caught here.
+                        // FormatException, which reaches the caller.
                         SuccessStatus = Convert.ToBoolean(attribute.Value);
                         break;
                     case "Message":
@@ -410,9 +412,7 @@ namespace RmrProtocol_V10
                         break;
                 }
             }
-            // Every child node must be an element, because the foreach casts each node to
-            // XElement.
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
             {
                 switch (element.Name.LocalName)
                 {
@@ -424,6 +424,7 @@ namespace RmrProtocol_V10
                             success = Connection.FromXml(element, "", false, true);
                             if (!success)
                             {
+                                _SendNotification = true;
                                 return success;
                             }
                         }
@@ -432,6 +433,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(element);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             // Enable or refresh UI updates if required.
             if (!sendNotifications)

@@ -215,15 +215,15 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _GetSystemFileCmd.BinaryFilename.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
-            return IsValidSuccessStatus(_GetSystemFileCmd.SuccessStatus) ||
-            IsValidBinaryFilename(_GetSystemFileCmd.BinaryFilename) ||
-            IsValidMessage(_GetSystemFileCmd.Message) ||
-            IsValidSystemFileLength(_GetSystemFileCmd.SystemFileLength) ||
+            return IsValidSuccessStatus(_GetSystemFileCmd.SuccessStatus) &&
+            IsValidBinaryFilename(_GetSystemFileCmd.BinaryFilename) &&
+            IsValidMessage(_GetSystemFileCmd.Message) &&
+            IsValidSystemFileLength(_GetSystemFileCmd.SystemFileLength) &&
             IsValidSystemFile(_GetSystemFileCmd.SystemFile);
         }
 
@@ -379,6 +379,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             foreach (XAttribute attribute in rootNode.Attributes())
                 switch (attribute.Name.LocalName)
@@ -396,8 +398,7 @@ namespace RmrProtocol_V10
                         SystemFileLength = Convert.ToUInt32(attribute.Value);
                         break;
                     case "SystemFile":
-                        // Convert throws FormatException on bad text. There is no catch in this
-                        // method.
+                        // Convert throws FormatException on bad text, which reaches the caller.
                         byte[] systemfile = Convert.FromBase64String(attribute.Value);
                         // The length is raised to the decoded size first, or the array would fail
                         // its length check. A later SystemFileLength attribute can still change
@@ -417,13 +418,22 @@ namespace RmrProtocol_V10
 
             // Every child element, including an XSystemFile wrapper written by ToXml, is kept as
             // an unknown node and is not loaded into XSystemFile.
-            foreach (XElement element in rootNode.Nodes())
+            foreach (XElement element in rootNode.Elements())
                 switch (element.Name.LocalName)
                 {
                     default:
                         _UnknownNodes.Add(element);
                         break;
                 }
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
+            }
 
             if (sendNotifications == false)
             {

@@ -15,6 +15,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
             foreach (XAttribute xAttribute in rootNode.Attributes())
             {
                 string nameOfAttribute = xAttribute.Name.LocalName;
@@ -307,7 +309,7 @@ namespace RmrProtocol_V10
                                 BeamFormingMicrophones = new CBeamFormingMicrophone[_BeamFormingMicrophonesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -323,12 +325,13 @@ namespace RmrProtocol_V10
                                     OK = BeamFormingMicrophones[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -341,7 +344,7 @@ namespace RmrProtocol_V10
                                 Devices = new CGRDevice[_DevicesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -357,12 +360,13 @@ namespace RmrProtocol_V10
                                     OK = Devices[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -373,6 +377,7 @@ namespace RmrProtocol_V10
                             OK = LocationID.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -385,7 +390,7 @@ namespace RmrProtocol_V10
                                 PhysicalRooms = new CPhysicalRoom[_PhysicalRoomsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -401,12 +406,13 @@ namespace RmrProtocol_V10
                                     OK = PhysicalRooms[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -417,6 +423,7 @@ namespace RmrProtocol_V10
                             OK = SystemRoom.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -429,7 +436,7 @@ namespace RmrProtocol_V10
                                 DanteBoxes = new CDanteInput[_DanteBoxesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -445,12 +452,13 @@ namespace RmrProtocol_V10
                                     OK = DanteBoxes[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -463,7 +471,7 @@ namespace RmrProtocol_V10
                                 ConnectorsInUseArray = new CConnectorsInUse[_ConnectorsInUseArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -479,12 +487,13 @@ namespace RmrProtocol_V10
                                     OK = ConnectorsInUseArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -497,7 +506,7 @@ namespace RmrProtocol_V10
                                 DevicePoolResources = new CDevicePoolResource[_DevicePoolResourcesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -513,12 +522,13 @@ namespace RmrProtocol_V10
                                     OK = DevicePoolResources[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -531,7 +541,7 @@ namespace RmrProtocol_V10
                                 AllocatedConnectors = new CChannelConnector[_AllocatedConnectorsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -547,12 +557,13 @@ namespace RmrProtocol_V10
                                     OK = AllocatedConnectors[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -565,7 +576,7 @@ namespace RmrProtocol_V10
                                 PLinkDeviceAllocations = new CPLinkDeviceAllocation[_PLinkDeviceAllocationsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -581,12 +592,13 @@ namespace RmrProtocol_V10
                                     OK = PLinkDeviceAllocations[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -599,7 +611,7 @@ namespace RmrProtocol_V10
                                 GPIOPins = new CGPIOPin[_GPIOPinsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -615,12 +627,13 @@ namespace RmrProtocol_V10
                                     OK = GPIOPins[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -633,7 +646,7 @@ namespace RmrProtocol_V10
                                 KernelRoomChannels = new CKernelRoomChannel[_KernelRoomChannelsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -649,12 +662,13 @@ namespace RmrProtocol_V10
                                     OK = KernelRoomChannels[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -665,6 +679,7 @@ namespace RmrProtocol_V10
                             OK = StackSettingsObj.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -677,7 +692,7 @@ namespace RmrProtocol_V10
                                 ControllerAllocationObjArray = new CControllerAllocationObj[_ControllerAllocationObjArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -693,12 +708,13 @@ namespace RmrProtocol_V10
                                     OK = ControllerAllocationObjArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -711,7 +727,7 @@ namespace RmrProtocol_V10
                                 DeviceCardPairArray = new CDeviceCardPair[_DeviceCardPairArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -727,12 +743,13 @@ namespace RmrProtocol_V10
                                     OK = DeviceCardPairArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -745,7 +762,7 @@ namespace RmrProtocol_V10
                                 DevCardArray = new CDevCard[_DevCardArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -761,12 +778,13 @@ namespace RmrProtocol_V10
                                     OK = DevCardArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -779,7 +797,7 @@ namespace RmrProtocol_V10
                                 TimpDevicePropObjs = new CTimpDeviceProps[_TimpDevicePropObjsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -795,12 +813,13 @@ namespace RmrProtocol_V10
                                     OK = TimpDevicePropObjs[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -813,7 +832,7 @@ namespace RmrProtocol_V10
                                 SystemPoolResources = new CSystemPoolResource[_SystemPoolResourcesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -829,12 +848,13 @@ namespace RmrProtocol_V10
                                     OK = SystemPoolResources[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -847,7 +867,7 @@ namespace RmrProtocol_V10
                                 BeamForm2DeviceProps = new CBeamForm2DeviceProps[_BeamForm2DevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -863,12 +883,13 @@ namespace RmrProtocol_V10
                                     OK = BeamForm2DeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -881,7 +902,7 @@ namespace RmrProtocol_V10
                                 UserDefinedProjectProperties = new CUserDefinedProjectProperty[_UserDefinedProjectPropertiesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -897,12 +918,13 @@ namespace RmrProtocol_V10
                                     OK = UserDefinedProjectProperties[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -915,7 +937,7 @@ namespace RmrProtocol_V10
                                 ProjectNotes = new CProjectNote[_ProjectNotesCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -931,12 +953,13 @@ namespace RmrProtocol_V10
                                     OK = ProjectNotes[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -949,7 +972,7 @@ namespace RmrProtocol_V10
                                 OutputRefCustomTrackers = new COutputRefCustomTracker[_OutputRefCustomTrackersCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -965,12 +988,13 @@ namespace RmrProtocol_V10
                                     OK = OutputRefCustomTrackers[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -983,7 +1007,7 @@ namespace RmrProtocol_V10
                                 Dialog20DevicePropsArray = new CDialog20DeviceProps[_Dialog20DevicePropsArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -999,12 +1023,13 @@ namespace RmrProtocol_V10
                                     OK = Dialog20DevicePropsArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1017,7 +1042,7 @@ namespace RmrProtocol_V10
                                 CP2USBExpanderDevicePropsArray = new CCP2USBExpanderDeviceProps[_CP2USBExpanderDevicePropsArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1033,12 +1058,13 @@ namespace RmrProtocol_V10
                                     OK = CP2USBExpanderDevicePropsArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1051,7 +1077,7 @@ namespace RmrProtocol_V10
                                 CP2GPIOExpanderDevicePropsArray = new CCP2GPIOExpanderDeviceProps[_CP2GPIOExpanderDevicePropsArrayCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1067,12 +1093,13 @@ namespace RmrProtocol_V10
                                     OK = CP2GPIOExpanderDevicePropsArray[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1085,7 +1112,7 @@ namespace RmrProtocol_V10
                                 HuddleDeviceProps = new CHuddleDeviceProps[_HuddleDevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1101,12 +1128,13 @@ namespace RmrProtocol_V10
                                     OK = HuddleDeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1119,7 +1147,7 @@ namespace RmrProtocol_V10
                                 CTBeamForm2DeviceProps = new CCTBeamForm2DeviceProps[_CTBeamForm2DevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1135,12 +1163,13 @@ namespace RmrProtocol_V10
                                     OK = CTBeamForm2DeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1153,7 +1182,7 @@ namespace RmrProtocol_V10
                                 CTDanteBeamForm2DeviceProps = new CCTDanteBeamForm2DeviceProps[_CTDanteBeamForm2DevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1169,12 +1198,13 @@ namespace RmrProtocol_V10
                                     OK = CTDanteBeamForm2DeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1187,7 +1217,7 @@ namespace RmrProtocol_V10
                                 BluetoothDeviceProps = new CBluetoothDeviceProps[_BluetoothDevicePropsCount];
                             }
 
-                            foreach (XElement xelement2 in xelement.Nodes())
+                            foreach (XElement xelement2 in xelement.Elements())
                             {
                                 nameOfElement = xelement2.Name.LocalName;
 
@@ -1203,12 +1233,13 @@ namespace RmrProtocol_V10
                                     OK = BluetoothDeviceProps[arrayIndex].FromXml(xelement2, isCopy: isCopy, sendNotifications: sendNotifications);
                                     if (OK == false)
                                     {
+                                        _SendNotification = true;
                                         return OK;
                                     }
                                 }
                                 else
                                 {
-                                    _UnknownNodes.Add(xelement);
+                                    _UnknownNodes.Add(xelement2);
                                 }
                             }
                             break;
@@ -1219,6 +1250,7 @@ namespace RmrProtocol_V10
                             OK = OriginalVersion.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -1229,6 +1261,7 @@ namespace RmrProtocol_V10
                             OK = CurrentVersion.FromXml(xelement, isCopy: false, sendNotifications: true);
                             if (OK == false)
                             {
+                                _SendNotification = true;
                                 return OK;
                             }
                             break;
@@ -1243,6 +1276,15 @@ namespace RmrProtocol_V10
             }
 
             OK &= ReadNewerXml(isCopy, sendNotifications);
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
+            }
             if (!sendNotifications)
             {
                 _SendNotification = true;

@@ -296,8 +296,8 @@ namespace RmrProtocol_V10
 
         public virtual Boolean IsValid()
         {
-            return IsValidTotalSize(_LocationID.TotalSize) ||
-                IsValidCount(_LocationID.Count) ||
+            return IsValidTotalSize(_LocationID.TotalSize) &&
+                IsValidCount(_LocationID.Count) &&
                 IsValidVersionNumber(_LocationID.VersionNumber);
         }
 
@@ -387,6 +387,7 @@ namespace RmrProtocol_V10
                 catch
                 {
                     ret = false;
+                    if(!sendNotifications) { _SendNotification = true; }
                 }
             }
             else
@@ -444,6 +445,8 @@ namespace RmrProtocol_V10
             _UnknownNodes.Clear();
 
             if(!sendNotifications) { _SendNotification = false; }
+            try
+            {
             String nodeName;
 
             foreach (XAttribute attr in rootNode.Attributes())
@@ -472,7 +475,7 @@ namespace RmrProtocol_V10
                 } 
             }
 
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 nodeName = node.Name.LocalName;
                 switch (nodeName)
@@ -480,7 +483,7 @@ namespace RmrProtocol_V10
                     case "IDNode":
                     case "IDNode_IDNode":
                         if (IDNode.Length != _IDNodeCount) { IDNode = new CIDNode[_IDNodeCount]; }
-                        foreach (XElement childNode in node.Nodes())
+                        foreach (XElement childNode in node.Elements())
                         {
                             nodeName = childNode.Name.LocalName;
                             switch (nodeName)
@@ -490,10 +493,10 @@ namespace RmrProtocol_V10
                                     index = Convert.ToUInt32(childNode.Attributes("XmlArrayIndex").FirstOrDefault().Value);
                                     if (IDNode[index] == null) { IDNode[index] = new CIDNode(); }
                                     ret = IDNode[index].FromXml(childNode, "", isCopy, sendNotifications);
-                                    if (!ret) { return ret; }
+                                    if (!ret) { _SendNotification = true; return ret; }
                                     break;
                                 default:
-                                    _UnknownNodes.Add(node);
+                                    _UnknownNodes.Add(childNode);
                                     break;
                             }
                         }
@@ -502,6 +505,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(node);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             if (!sendNotifications)
             {

@@ -211,17 +211,17 @@ namespace RmrProtocol_V10
         }
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SetSystemFileCmd.BinaryFilename.GetHashCode();
         }
 #endregion
 
         public virtual bool IsValid()
         {
             return IsValidSuccessStatus(_SetSystemFileCmd.SuccessStatus)
-				|| IsValidBinaryFilename(_SetSystemFileCmd.BinaryFilename)
-				|| IsValidMessage(_SetSystemFileCmd.Message)
-				|| IsValidSDFValueArray(_SetSystemFileCmd.SDFValueArray)
-				|| IsValidSDFValueArrayLength(_SetSystemFileCmd.SDFValueArrayLength);
+				&& IsValidBinaryFilename(_SetSystemFileCmd.BinaryFilename)
+				&& IsValidMessage(_SetSystemFileCmd.Message)
+				&& IsValidSDFValueArray(_SetSystemFileCmd.SDFValueArray)
+				&& IsValidSDFValueArrayLength(_SetSystemFileCmd.SDFValueArrayLength);
         }
 
         public Constants.EPayloadType PayloadType
@@ -367,6 +367,8 @@ namespace RmrProtocol_V10
             // Suppress intermediate notifications
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
             foreach (XAttribute att1 in rootNode.Attributes())
             {
                 string key1 = att1.Name.LocalName;
@@ -402,10 +404,19 @@ namespace RmrProtocol_V10
             }
             // Every child, including an XSDFValueArray element, goes to _UnknownNodes. The
             // XSDFValueArray property is not set from XML.
-            foreach (XElement node in rootNode.Nodes())
+            foreach (XElement node in rootNode.Elements())
             {
                 string key1 = node.Name.LocalName;
                 _UnknownNodes.Add(node);
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
             // One combined "SetSystemFileCmd" notification replaces the per-field ones that were
             // suppressed above.

@@ -386,24 +386,24 @@ namespace RmrProtocol_V10
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _SetValue.ID.GetHashCode();
         }
 
         public virtual bool IsValid()
         {
            return (
                IsValidSerialNumber(_SetValue.SerialNumber)
-            || IsValidSuccessStatus(_SetValue.SuccessStatus)
-            || IsValidID(_SetValue.ID)
-            || IsValidPropertyID(_SetValue.PropertyID)
-            || IsValidPropertyTypeID(_SetValue.PropertyTypeID)
-            || IsValidMessage(_SetValue.Message)
-            || IsValidGroupName(_SetValue.GroupName)
-            || IsValidGroupID(_SetValue.GroupID)
-            || IsValidGroupType(_SetValue.GroupType)
-            || IsValidPropertyIndex(_SetValue.PropertyIndex)
-            || IsValidValueArrayLength(_SetValue.ValueArrayLength)
-            || IsValidValueArray(_SetValue.ValueArray)
+            && IsValidSuccessStatus(_SetValue.SuccessStatus)
+            && IsValidID(_SetValue.ID)
+            && IsValidPropertyID(_SetValue.PropertyID)
+            && IsValidPropertyTypeID(_SetValue.PropertyTypeID)
+            && IsValidMessage(_SetValue.Message)
+            && IsValidGroupName(_SetValue.GroupName)
+            && IsValidGroupID(_SetValue.GroupID)
+            && IsValidGroupType(_SetValue.GroupType)
+            && IsValidPropertyIndex(_SetValue.PropertyIndex)
+            && IsValidValueArrayLength(_SetValue.ValueArrayLength)
+            && IsValidValueArray(_SetValue.ValueArray)
             );
         }
 
@@ -660,7 +660,7 @@ namespace RmrProtocol_V10
 
         /// <summary>
         /// Reads known attributes through the validating setters and keeps unknown attributes and
-        /// nodes for the next ToXml. Convert errors are not caught and propagate to the caller.
+        /// nodes for the next ToXml. Convert errors propagate to the caller.
         /// </summary>
         virtual public bool FromXml(XElement rootNode, String name = "", bool isCopy = false, Boolean sendNotifications = true)
         {
@@ -677,6 +677,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
             String attribName, nodeName;
             foreach (XAttribute xe in rootNode.Attributes())           // Build Attributes
@@ -699,8 +701,7 @@ namespace RmrProtocol_V10
                         Byte[] vbarray = Convert.FromBase64String(xe.Value);
                         // Length is set from the decoded bytes before the array, so the array
                         // passes the setter's length check whatever the ValueArrayLength attribute
-                        // said. Invalid Base64 throws FormatException, which this method does not
-                        // catch.
+                        // said. Invalid Base64 throws FormatException, which reaches the caller.
                         ValueArrayLength = (UInt32)vbarray.Length;
                         ValueArray = vbarray;
                         break;
@@ -713,20 +714,28 @@ namespace RmrProtocol_V10
                 }
             }
 
-            // rootNode must hold only element children. A text or comment node makes the foreach
-            // cast throw InvalidCastException.
-            foreach (XElement xe in rootNode.Nodes())                  // Build Nodes
+            // Only rootNode's element children are read; a text or comment node is skipped.
+            foreach (XElement xe in rootNode.Elements())                  // Build Nodes
             {
                 nodeName = xe.Name.LocalName;
                 switch (nodeName)
                 {
                     case "LocationID":
                     case "LocationID_LocationID": 
-                        result = LocationID.FromXml(xe, "", false, true); if (result == false) { return result; }
+                        result = LocationID.FromXml(xe, "", false, true); if (result == false) { _SendNotification = true; return result; }
                         break;
 
                     default:                    _UnknownNodes.Add(xe); break; // Save unknown Node for later
                 }
+            }
+            }
+            catch
+            {
+                if (sendNotifications == false)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
 
             if (sendNotifications == false)                                 // Turn on notifications and send full SetValue Notification change

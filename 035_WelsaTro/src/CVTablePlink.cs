@@ -543,7 +543,7 @@ public Byte                   FWPLinkOrder
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return _VTablePlink.ID.GetHashCode();
         }
 
         /// <summary>
@@ -564,25 +564,25 @@ public Byte                   FWPLinkOrder
         public virtual Boolean IsValid()
         {
 
-            return  IsValidName(_VTablePlink.Name) ||
+            return  IsValidName(_VTablePlink.Name) &&
 
 
-             IsValidSerialNumber(_VTablePlink.SerialNumber) ||
+             IsValidSerialNumber(_VTablePlink.SerialNumber) &&
 
 
-             IsValidType(_VTablePlink.Type) ||
+             IsValidType(_VTablePlink.Type) &&
 
 
-             IsValidID(_VTablePlink.ID) ||
+             IsValidID(_VTablePlink.ID) &&
 
 
-             IsValidVersion(_VTablePlink.Version) ||
+             IsValidVersion(_VTablePlink.Version) &&
 
 
-             IsValidFamilyID(_VTablePlink.FamilyID) ||
+             IsValidFamilyID(_VTablePlink.FamilyID) &&
 
 
-             IsValidPLinkOrder(_VTablePlink.PLinkOrder) ||
+             IsValidPLinkOrder(_VTablePlink.PLinkOrder) &&
 
 
              IsValidFWPLinkOrder(_VTablePlink.FWPLinkOrder);
@@ -719,6 +719,8 @@ public Byte                   FWPLinkOrder
                 catch
                 {
                     success = false;
+                    if (!sendNotifications)
+                        _SendNotification = true;
                 }
             }
             else
@@ -793,6 +795,8 @@ public Byte                   FWPLinkOrder
 
             if (!sendNotifications)
                 _SendNotification = false;
+            try
+            {
 
             // Attributes are matched by local name. With isCopy, Name and ID are skipped so the
             // existing identity is kept.
@@ -810,8 +814,7 @@ public Byte                   FWPLinkOrder
      SerialNumber = Convert.ToString(attrib.Value);
      break;                   
    case "Type":
-     // Convert throws FormatException or OverflowException on bad text, and nothing here catches
-     // it. A value that parses but is out of range is clamped by the setter.
+     // Convert throws FormatException or OverflowException on bad text to the caller. A value that parses but is out of range is clamped by the setter.
      Type = Convert.ToUInt32(attrib.Value);
      break;                   
    case "ID":
@@ -853,7 +856,7 @@ public Byte                   FWPLinkOrder
             }
 
             // Every child is kept as unknown, because this type has no child elements of its own.
-            foreach (XElement subNode in rootNode.Nodes() )
+            foreach (XElement subNode in rootNode.Elements() )
             {
 
                 String nodeName = subNode.Name.LocalName;
@@ -867,6 +870,15 @@ public Byte                   FWPLinkOrder
                         _UnknownNodes.Add(subNode);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
 
             if (!sendNotifications)

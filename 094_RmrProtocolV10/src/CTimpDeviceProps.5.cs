@@ -80,6 +80,8 @@ namespace RmrProtocol_V10
             {
                 _SendNotification = false;
             }
+            try
+            {
 
 
             foreach (XAttribute attribute in rootNode.Attributes())
@@ -99,7 +101,7 @@ namespace RmrProtocol_V10
                         SerialNumber = Convert.ToString(attribute.Value);
                         break;
                     case "CountryCode":
-                        // Conversion failures are not caught in this method. Text that is not a
+                        // Conversion failures reach the caller. Text that is not a
                         // number throws FormatException. A number outside the target type's range
                         // throws OverflowException; for example, CountryCode="300" overflows a
                         // byte. The IsValid range checks are not applied by this loop.
@@ -262,10 +264,9 @@ namespace RmrProtocol_V10
                 }
             }
             
-            // The loop variable is typed XElement, so each child node is cast to it. A comment, a
-            // processing instruction or a non-whitespace text node under the root throws
-            // InvalidCastException here instead of ending up in _UnknownNodes.
-            foreach (XElement xelement in rootNode.Nodes())
+            // Only the root's element children are read; a comment, a processing instruction or a
+            // text node under the root is skipped.
+            foreach (XElement xelement in rootNode.Elements())
             {
                 String elementName = xelement.Name.LocalName;
                 switch (elementName)
@@ -288,6 +289,7 @@ namespace RmrProtocol_V10
                             // The first sub-section that reports failure ends the load. Attributes
                             // and earlier children are already applied at that point, and later
                             // children are not read.
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -296,6 +298,7 @@ namespace RmrProtocol_V10
                         isValid = LocationID.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -307,6 +310,7 @@ namespace RmrProtocol_V10
                         isValid = GPIOPin[arrayIndex].FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -315,6 +319,7 @@ namespace RmrProtocol_V10
                         isValid = SerialPort.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -323,6 +328,7 @@ namespace RmrProtocol_V10
                         isValid = DanteCardInfo.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -331,6 +337,7 @@ namespace RmrProtocol_V10
                         isValid = VoipBase.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -339,6 +346,7 @@ namespace RmrProtocol_V10
                         isValid = TelcoConfig.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -347,6 +355,7 @@ namespace RmrProtocol_V10
                         isValid = VoipSkypeBase.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -355,6 +364,7 @@ namespace RmrProtocol_V10
                         isValid = VoipVlan.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -363,6 +373,7 @@ namespace RmrProtocol_V10
                         isValid = CommunicationTestProps.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -371,6 +382,7 @@ namespace RmrProtocol_V10
                         isValid = CameraProps.FromXml(xelement, "", false, true);
                         if(!isValid)
                         {
+                            _SendNotification = true;
                             return isValid;
                         }
                         break;
@@ -378,6 +390,15 @@ namespace RmrProtocol_V10
                         _UnknownNodes.Add(xelement);
                         break;
                 }
+            }
+            }
+            catch
+            {
+                if (!sendNotifications)
+                {
+                    _SendNotification = true;
+                }
+                throw;
             }
 
             // After a silent load, the flag is switched back on and one aggregate

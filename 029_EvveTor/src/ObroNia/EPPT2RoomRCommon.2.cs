@@ -565,12 +565,16 @@ namespace ObroNia
 			{
                 if (index > 0 && robj.LocationID.IDNode[index].Type == 1095u)
 				{
-					deviceNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 1];
+					deviceNode = robj.LocationID.IDNode[robj.LocationID.IDNode.Length - 2];
 				}
             }
 
-            // This result is used without a null check, so every stack property must be mapped.
             Tuple<ushort, ushort, ushort> paramNumber = GetEPAParameterNumberFromRoomr(objectNode.Type, robj.PropertyID, deviceNode.Type, objectNode.ObjectID, true);
+			if (paramNumber == null)
+			{
+				eobj = new EvveTor.CSTACKCmd[0];
+				return;
+			}
 			eobj[0].STACK.STACK_BN = paramNumber.Item2;
 			eobj[0].STACK.STACK_PN = paramNumber.Item3;
 

@@ -210,8 +210,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so configName must be new. A repeat throws outside the try and
-            // leaves this method.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._ProcBlocks.ContainsKey(configName)) E2RCommon._ProcBlocks.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._ProcBlocks.Add(configName, eobjs);
             return o;
         }
@@ -445,9 +445,12 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws outside the try and is not
-            // turned into a partial failure.
-            if (eobjs.Count > 0) E2RCommon._TelcoRxs.Add(configName, eobjs);
+            if (eobjs.Count > 0)
+            {
+                // An existing list under this name is replaced, so the last call with it wins.
+                if (E2RCommon._TelcoRxs.ContainsKey(configName)) E2RCommon._TelcoRxs.Remove(configName);
+                E2RCommon._TelcoRxs.Add(configName, eobjs);
+            }
             return o;
         }
 
@@ -546,8 +549,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws here, outside the per-item
-            // catch.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._TelcoTxs.ContainsKey(configName)) E2RCommon._TelcoTxs.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._TelcoTxs.Add(configName, eobjs);
             return o;
         }
@@ -664,7 +667,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws outside the try.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._UsbRxs.ContainsKey(configName)) E2RCommon._UsbRxs.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._UsbRxs.Add(configName, eobjs);
             return o;
         }
@@ -722,7 +726,8 @@ namespace ObroNia
                 }
             }
 
-            // This is a plain Add, so a repeated configName throws outside the try.
+            // An existing list under this name is replaced, so the last call with it wins.
+            if (eobjs.Count > 0 && E2RCommon._UsbExpRxs.ContainsKey(configName)) E2RCommon._UsbExpRxs.Remove(configName);
             if (eobjs.Count > 0) E2RCommon._UsbExpRxs.Add(configName, eobjs);
             return o;
         }
