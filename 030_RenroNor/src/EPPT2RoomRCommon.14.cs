@@ -217,8 +217,8 @@ namespace RenroNor
                     eCmd.VISCACMD.VISCACMD_CMD = "SET_TT";
                     eCmd.VISCACMD.VISCACMD_CMDL = eCmd.VISCACMD.VISCACMD_CMD.Length;
                     bool isPowerState = false;
-                    // Controller objects are looked up in every physical room.
-                    IRChannel irChannelObjs = kernel.PhysicalRooms.Select(r => r.GetLocalObject(truthConfig.ControllerLocationID) as IRChannel).FirstOrDefault(c => c != null);
+                    // The kernel looks the controller object up in every physical room.
+                    IRChannel irChannelObjs = kernel.GetLocalObject(truthConfig.ControllerLocationID) as IRChannel;
                     if (irChannelObjs == null)  // See if it's a power state change
                     {
                         CLocationID con = new CLocationID(truthConfig.ControllerLocationID);
@@ -231,7 +231,7 @@ namespace RenroNor
                         con.IDNode = nodes;
                         // The shortened ID must resolve to an IRChannel, because ChannelName is
                         // read from it below without a null check.
-                        irChannelObjs = kernel.PhysicalRooms.Select(r => r.GetLocalObject(con) as IRChannel).FirstOrDefault(c => c != null);
+                        irChannelObjs = kernel.GetLocalObject(con) as IRChannel;
                         isPowerState = true;
                     }
                     // Convert the index from 0 to 1

@@ -109,15 +109,15 @@ namespace RenroNor
                     Array.Resize(ref llNodes, llNodes.Length - 1);
                     ll.IDNode = llNodes;
 
-                    // Every physical room is searched for the controller channel.
-                    chan = FindControllerChannel(ll);
+                    // The kernel searches every physical room for the controller channel.
+                    chan = Kernel.GetLocalObject(ll) as IRChannel;
                     //get the new serial number and sepn
                     serialNum = E2RCommon.GetSerialNumberFromParent(ll, Kernel);
                     sepn = E2RCommon.GetSepnFromVTable(ll, serialNum, Kernel, VTable);
                 }
                 else
                 {
-                    chan = FindControllerChannel(truthConfig.ControllerLocationID);
+                    chan = Kernel.GetLocalObject(truthConfig.ControllerLocationID) as IRChannel;
 
                 }
 
@@ -158,17 +158,6 @@ namespace RenroNor
 
 
             return rval;
-        }
-
-        private IRChannel FindControllerChannel(CLocationID locID)
-        {
-            foreach (var room in Kernel.PhysicalRooms)
-            {
-                var found = room.GetLocalObject(locID) as IRChannel;
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
 
         private string CreateTruthState(short truthConfigState, CLocationID locID)
