@@ -205,5 +205,32 @@ namespace Tests.RenroNorV8
                 if (Directory.Exists(folder)) Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void ATruthTableWhoseControllerIsInTheSecondRoomGoesToCsvFiles()
+        {
+            var preset = new CCameraPreset { Name = "Home" };
+            _Kernel.TimpDevicePropObjs[0].CameraProps = new CCameraProps { CameraPreset = new[] { preset } };
+            var controller = new CMicrophone { Name = "Mic 2" };
+            var second = new CPhysicalRoom { Name = "Room 2", Subrooms = new[] { new CSubroom { Name = "Sub 2",
+                AudioConfigurations = new[] { new CAudioConfiguration { Name = "Config 2", Microphones = new[] { controller } } } } } };
+            _Kernel.PhysicalRooms = new[] { _Kernel.PhysicalRooms[0], second };
+            _Kernel.SetLocationNodes(new CIDNode[0]);
+            var truth = new CTruthConfig { TruthConfigState = 1 };
+            truth.ControllerLocationID = new CLocationID(controller.LocationID);
+            truth.CameraPresetLocationID = new CLocationID(preset.LocationID);
+            _Kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].TruthConfig = new[] { truth };
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                var vtable = new CVTable();
+                uint error = 0;
+                Assert.True(new EPAT2RoomR { Kernel = _Kernel }.ConvertToCSV(ref vtable, folder, ref error, false));
+            }
+            finally
+            {
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
     }
 }
