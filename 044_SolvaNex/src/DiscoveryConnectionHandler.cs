@@ -315,6 +315,7 @@ namespace SolvaNex
         {
             Program.WriteToLogFile(this.ToString() + "(DiscoveryConnectionHandler).AcceptSocketCallback called", EventLogEntryType.Information);
             TcpListener foo = (TcpListener)ar.AsyncState;
+            bool reposted = false;
             try
             {
                 // Anything thrown from here on is caught below, including the
@@ -323,6 +324,7 @@ namespace SolvaNex
                 // Re-posting the accept is what keeps the listener taking new connections, so it
                 // is posted before this client, which may already be gone, is read.
                 foo.BeginAcceptTcpClient(AcceptSocketCallback, foo);
+                reposted = true;
                 DALVOTEC_TCPClient client = new DALVOTEC_TCPClient(accepted);
                 client.DataReceived += Client_DataReceived;
                 client.SocketClosed += Client_SocketClosed;
@@ -336,6 +338,19 @@ namespace SolvaNex
             catch (Exception ex)
             {
                 Program.WriteToLogFile(this.ToString() + "(DiscoveryConnectionHandler).AcceptSocketCallback threw exception " + ex.Message, EventLogEntryType.Error);
+                // Keep taking new connections after a failed accept, unless the next accept is
+                // already posted.
+                if (IsListening && !reposted)
+                {
+                    try
+                    {
+                        foo.BeginAcceptTcpClient(AcceptSocketCallback, foo);
+                    }
+                    catch (Exception repostEx)
+                    {
+                        Program.WriteToLogFile(this.ToString() + "(DiscoveryConnectionHandler).AcceptSocketCallback could not post next accept " + repostEx.Message, EventLogEntryType.Error);
+                    }
+                }
             }
         }
 
