@@ -26,6 +26,10 @@ namespace SolvaNex
         private int MAX_ITEMS = 10000;//Limit the number of items in the log so we don't create a serious memory problem -
         private void StartServiceButton_Click(object sender, EventArgs e)
         {
+            if (locator != null)
+            {
+                locator.Dispose();
+            }
             locator = new LocatorServiceHandler();
             locator.StartService();
         }
