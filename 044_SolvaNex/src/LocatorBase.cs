@@ -98,10 +98,8 @@ namespace SolvaNex
                 // discoveries can be active at once; the cast keeps only the low byte of the
                 // strategy value.
                 _DiscoveryStrategy |= (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
-                // Once any enabled discovery has set the Unicast bit it stays in the combined set,
-                // so every later enabled discovery is treated as directed until that bit is
-                // cleared.
-                if (((int)_DiscoveryStrategy & (int)(EDiscoveryStrategy.Unicast)) == (int)EDiscoveryStrategy.Unicast)
+                // Only this discovery's own bits decide whether it is treated as directed.
+                if (((EDiscoveryStrategy.Unicast & (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies) == EDiscoveryStrategy.Unicast))
                 {
                     AddDirectedQuery(discovery);
                 }
@@ -114,10 +112,9 @@ namespace SolvaNex
             }
             else
             {
-                // Disabling toggles the bits with XOR rather than clearing them, so disabling a
-                // strategy that was never enabled turns its bits on.
-                _DiscoveryStrategy ^= (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
-                // Unlike the enable path, this test looks only at the incoming discovery's bits,
+                // Disabling clears this discovery's strategy bits from the running set.
+                _DiscoveryStrategy &= ~(EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
+                // As in the enable path, this test looks only at the incoming discovery's bits,
                 // not at the combined strategy.
                 if (((EDiscoveryStrategy.Unicast & (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies) == EDiscoveryStrategy.Unicast))
                 {
@@ -222,6 +219,8 @@ namespace SolvaNex
         /// </summary>
         public void ConnectionClosed()
         {
+            _DiscoveryStrategy = default(EDiscoveryStrategy);
+            _UnicastIPDict.Clear();
             RemoveDeviceFamilyQuery();
             this.StopLocating();
         }
