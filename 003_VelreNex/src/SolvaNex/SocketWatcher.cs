@@ -222,9 +222,9 @@ namespace SolvaNex
                             {
                                 var query = discoveryQuery;
                                 // Only addresses in this card's subnet are queried from it. A
-                                // malformed address throws here, outside the inner try, and
-                                // reaches the outer catch that closes the socket.
-                                if (IPHelper.IsInSameNetworkAs(NetworkCardAddress, IPAddress.Parse(dq)))
+                                // malformed address is skipped.
+                                IPAddress dqAddress;
+                                if (IPAddress.TryParse(dq, out dqAddress) && IPHelper.IsInSameNetworkAs(NetworkCardAddress, dqAddress))
                                 {
                                     try
                                     {
@@ -333,7 +333,8 @@ namespace SolvaNex
 
         /// <summary>
         /// AsyncState is the socket that posted this receive, which can differ from _Socket after a
-        /// restart. Any exception ends the receive loop, because no new receive is posted.
+        /// restart. A connection reset posts the next receive again; any other exception ends the
+        /// receive loop, because no new receive is posted.
         /// </summary>
         private void OnDataReceived(IAsyncResult ar)
         {
@@ -368,6 +369,17 @@ namespace SolvaNex
             catch (Exception ex)
             {
                 Program.WriteToLogFile(ex.Message, EventLogEntryType.Error);
+                var se = ex as SocketException;
+                if (se != null && se.SocketErrorCode == SocketError.ConnectionReset && _Socket != null)
+                {
+                    try
+                    {
+                        _Socket.BeginReceiveFrom(_Buffer, 0, _Buffer.Length, SocketFlags.None, ref remote, new AsyncCallback(OnDataReceived), _Socket);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
         }
 
