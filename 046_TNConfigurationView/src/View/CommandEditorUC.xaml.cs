@@ -55,12 +55,13 @@ namespace TNConfigurationView.View
         }
 
         /// <summary>
-        /// A double-click raises this preview event as well as the second OnMouseDown with
-        /// ClickCount 2, so both toggles can run for one gesture.
+        /// A double-click raises this preview event before the second OnMouseDown with
+        /// ClickCount 2; marking it handled keeps the gesture to a single toggle.
         /// </summary>
         protected override void OnPreviewMouseDoubleClick(MouseButtonEventArgs e)
         {
             IsInEditMode = !IsInEditMode;
+            e.Handled = true;
 
             base.OnPreviewMouseDoubleClick(e);
         }
