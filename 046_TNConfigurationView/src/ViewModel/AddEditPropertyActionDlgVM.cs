@@ -193,21 +193,19 @@ namespace TNConfigurationView.ViewModel
         /// </summary>
         private int OrderByPortNumber(GPIOPin pin1, GPIOPin pin2)
         {
-            // Ports are ordered only by whether the first pin's port is "A": "A" sorts first, and
-            // any other pair of differing ports puts pin1 after pin2. With ports "A", "B" and "C",
-            // this gives no consistent order between "B" and "C".
+            // Ports are ordered by ordinal name, so "A" sorts first and any further ports follow
+            // in a consistent order.
             if (pin1.Port != pin2.Port)
             {
-                if (pin1.Port == "A")
-                    return -1;
-                else
-                    return 1;
+                return string.CompareOrdinal(pin1.Port, pin2.Port);
             }
 
-            // Equal pin numbers on the same port return 1, never 0, so the comparer does not
-            // report equality; List.Sort is unstable, so such pins have no fixed relative order.
+            // Equal pin numbers on the same port return 0; List.Sort is unstable, so such pins
+            // have no fixed relative order.
             if (pin1.PinNumber < pin2.PinNumber)
                 return -1;
+            else if (pin1.PinNumber == pin2.PinNumber)
+                return 0;
             else
                 return 1;
         }
