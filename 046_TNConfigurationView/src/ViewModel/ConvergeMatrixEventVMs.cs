@@ -74,6 +74,7 @@ namespace TNConfigurationView.ViewModel
             IRoomResources roomModel) : this(roomModel)
         {
             _eventToEdit = theEvent;
+            _kernel = kernel;
             _cmdIndex = (uint)cmdIndex;
             _cachedCMXECommand = _eventToEdit.CommandList[cmdIndex];
             UpdateCommandStatus();
