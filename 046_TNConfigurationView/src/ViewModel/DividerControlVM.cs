@@ -387,9 +387,9 @@ namespace TNConfigurationView.ViewModel {
 						}
 					}
 
-					bool isAtomic = true;
-					// Every combination built here is marked atomic, and its availability comes
-					// from the subroom.
+					bool isAtomic = atomicSubs.Contains(subroom);
+					// A combination is marked atomic only when its subroom is an atomic section,
+					// and its availability comes from the subroom.
 					PartitionCombination part = new PartitionCombination(subroom.IsAvailable, isAtomic, partitionSymbols, subroom, false, partitionToSubroom);
 					this.PartitionCombinations.Add(part);
 				}
@@ -763,6 +763,9 @@ namespace TNConfigurationView.ViewModel {
 
 		private void ChangeDividerState(int dividerNumber) {
 			// dividerNumber is 1-based (B is 1), so it is shifted to index the cache.
+			if (dividerNumber > this.DividerClosedStatesCache.Count) {
+				return;
+			}
 			this.DividerClosedStatesCache[dividerNumber - 1] = !this.DividerClosedStatesCache[dividerNumber - 1];
 			this.UpdateDividerButtons();
 		}
