@@ -169,9 +169,8 @@ namespace TNConfigurationView.ViewModel
                 if (_dividerContent == null)
                 {
                     _dividerContent = new DividerControlUC();
-                    // Built from the kernel's first physical room, not from the room this view was
-                    // opened for.
-                    DividerControlVM dividerControlVM = new DividerControlVM(_kernelMgr, _kernel.GetFirstPhysicalRoom(), _commMgr);
+                    // Built from the physical room this view was opened for.
+                    DividerControlVM dividerControlVM = new DividerControlVM(_kernelMgr, _physRoom, _commMgr);
                     _dividerContent.DataContext = dividerControlVM;
                 }
                 return _dividerContent;
