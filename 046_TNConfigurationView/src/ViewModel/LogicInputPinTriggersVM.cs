@@ -139,7 +139,7 @@ namespace TNConfigurationView.ViewModel
         {
             get
             {
-                return LogicInputTriggerList.Count == 0;
+                return LogicInputTriggerList == null || LogicInputTriggerList.Count == 0;
             }
         }
 
@@ -260,9 +260,9 @@ namespace TNConfigurationView.ViewModel
         /// </summary>
         private void FilterSubroomListForSelectedPin()
         {
-            // A null descriptor throws here; an empty partition name or a missing RoomAndDivList
+            // A null descriptor, an empty partition name or a missing RoomAndDivList
             // leaves FilteredRoomList as it was rather than clearing it.
-            if (!string.IsNullOrEmpty(_selectedPinDescriptor.SelectedPartitionName) && RoomAndDivList != null)
+            if (_selectedPinDescriptor != null && !string.IsNullOrEmpty(_selectedPinDescriptor.SelectedPartitionName) && RoomAndDivList != null)
             {
                 var filteredRoomList = new System.Collections.Generic.List<Tuple<string, double, double, int, bool, bool>>();
                 var originalRoomList = _kernel.GetFirstPhysicalRoom().GetSubroomsLeftToRight();
