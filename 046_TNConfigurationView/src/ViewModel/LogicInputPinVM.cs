@@ -24,6 +24,7 @@ namespace TNConfigurationView.ViewModel
         private ConfigCmdVM _goHighPinVM;
         private ConfigCmdVM _goLowPinVM;
         private Model.Kernel _kernel;
+        private readonly string _deviceName;
 
         /// <summary>
         /// Constructor
@@ -40,6 +41,7 @@ namespace TNConfigurationView.ViewModel
             _config = config;
             _roomModel = roomModel;
             _kernel = kernel;
+            _deviceName = deviceName;
             PinName = pin.Name;
             PinNumber = pin.PinNumber;
             PinType = pin.PinType;
@@ -84,10 +86,10 @@ namespace TNConfigurationView.ViewModel
         {
             get
             {
-                // With no custom name, a label is built from the pin name and the one-based pin
-                // number, for example pin 0 shows as Pin 1. The opening bracket is never closed.
+                // With no custom name, a label is built from the device name and the one-based pin
+                // number, for example pin 0 shows as Pin 1.
                 return string.IsNullOrEmpty(_gpioPin.Name)
-                    ? "(" + PinName + "::" + Properties.Resources.Pin + " " + (_gpioPin.PinNumber + 1)
+                    ? "(" + _deviceName + "::" + Properties.Resources.Pin + " " + (_gpioPin.PinNumber + 1) + ")"
                     : _gpioPin.Name;
             }
             set
