@@ -74,12 +74,12 @@ namespace Model
         }
 
         /// <summary>
-        /// Keeps the reference hash, so two resources that Equals calls equal can land in different
-        /// hash buckets; hashed collections will not treat them as one.
+        /// Hashes the allocation type, which Equals compares and which never changes, so resources
+        /// that Equals calls equal share a hash bucket and hashed collections treat them as one.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return AllocationType.GetHashCode();
         }
     }
 }
