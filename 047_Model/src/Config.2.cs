@@ -31,10 +31,10 @@ namespace Model
                 else if (isInputGroupID && !isOutputGroupID && _savedAttenuationInputGroup.ContainsKey(inputID) &&
                          _savedAttenuationInputGroup[inputID].ContainsKey(outputID))
                     return _savedAttenuationInputGroup[inputID][outputID];
-                else if (!isInputGroupID && !isOutputGroupID && _savedAttenuationOutputGroup.ContainsKey(inputID) &&
+                else if (!isInputGroupID && isOutputGroupID && _savedAttenuationOutputGroup.ContainsKey(inputID) &&
                          _savedAttenuationOutputGroup[inputID].ContainsKey(outputID))
                     return _savedAttenuationOutputGroup[inputID][outputID];
-                else if (!isInputGroupID && !isOutputGroupID && _savedAttenuationBothGroups.ContainsKey(inputID) &&
+                else if (isInputGroupID && isOutputGroupID && _savedAttenuationBothGroups.ContainsKey(inputID) &&
                          _savedAttenuationBothGroups[inputID].ContainsKey(outputID))
                     return _savedAttenuationBothGroups[inputID][outputID];
                 else
