@@ -226,15 +226,12 @@ namespace Model
                 _mixerBlockGroup.Add(prop.MixerBlockID, prop);
             }
 
-            // Imported truth configs are keyed by a fresh sequential index starting at 0, not by
-            // their ModelID. AddTruthPropObj and UpdateTruthConfig key by ModelID, so the two may
-            // disagree after an import.
+            // Imported truth configs are keyed by their ModelID, the same key that
+            // AddTruthPropObj and UpdateTruthConfig use.
             _truthConfigObjs.Clear();
-            uint truthConfigIndex = 0;
             foreach (TruthConfig tc in config.GetAllTruthConfigObj())
             {
-                _truthConfigObjs.Add(truthConfigIndex, tc);
-                truthConfigIndex++;
+                _truthConfigObjs[tc.ModelID] = tc;
             }
         }
 
