@@ -702,19 +702,20 @@ namespace Model
             //member set not equal, or same order, cancels the update if forceToUpdate==false.
 
             //remove the channel from the entire mixer block will cause on reorder.
-            if (isRemovingFromAllGroup || (!this.UnorderEqual(memberList, dedupedNewList) || this.OrderEqual(memberList, dedupedNewList)) && !forceToUpdate)
+            // A list with fewer distinct IDs than the side holds is refused, forced or not.
+            if (isRemovingFromAllGroup || dedupedNewList.Count < memberList.Count || (!this.UnorderEqual(memberList, dedupedNewList) || this.OrderEqual(memberList, dedupedNewList)) && !forceToUpdate)
                 return false;
 
-            // Only memberList.Count entries are copied, so the side keeps its length. This relies
-            // on dedupedNewList holding at least that many IDs, which the set check above ensures
-            // when forceToUpdate is false.
+            // Only memberList.Count entries are copied, so the side keeps its length; the check
+            // above ensures dedupedNewList holds at least that many IDs.
+            List<uint> oldOrder = new List<uint>(memberList);
             for (int i = 0; i < memberList.Count; i++)
             {
                 memberList[i] = dedupedNewList[i];
             }
 
             if (MixerBlockMemberChangedEvent != null)
-                MixerBlockMemberChangedEvent(this, new MixerBlockMemberChangedEventArg() { ActionType = ECommonAction.ReOder, IsRightSide = rightSide, OldOrder = memberList, NewOrder = newOrders, MixerBlockID = mxbID });
+                MixerBlockMemberChangedEvent(this, new MixerBlockMemberChangedEventArg() { ActionType = ECommonAction.ReOder, IsRightSide = rightSide, OldOrder = oldOrder, NewOrder = newOrders, MixerBlockID = mxbID });
             return true;
         }
 
