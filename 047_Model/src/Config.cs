@@ -656,12 +656,6 @@ namespace Model
                 GenerateCTHBeamFormingMicrophoneWrapperObject(cCTHBfr);
             }
 
-            //Process CeilingTopHorizontal BeamForming Microphone objs 
-            foreach (CCTHBeamFormingMicrophone cCTHBfr in cConfig.CTHBeamformingMicrophones)
-            {
-                GenerateCTHBeamFormingMicrophoneWrapperObject(cCTHBfr);
-            }
-
             //Process CeilingTopSpeaker objs 
             foreach (CCTSpeakerOutput cCTSpk in cConfig.CTSpeakerOutput)
             {
