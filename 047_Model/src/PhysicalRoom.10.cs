@@ -249,7 +249,7 @@ namespace Model
                         }
                         // Matching uses a substring test, so a component name that is part of
                         // another channel's name also counts as a match.
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
@@ -267,7 +267,7 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
@@ -293,7 +293,7 @@ namespace Model
                                     iLoc.IDNode = arr;
                                     channel = rm.GetLocalObject(iLoc) as IRChannel;
                                 }
-                                if (channel.ChannelName.Contains(compName))
+                                if (channel != null && channel.ChannelName.Contains(compName))
                                     returner = true;
                             }
                             else
@@ -314,7 +314,7 @@ namespace Model
                                     oLoc.IDNode = arr;
                                     channel = rm.GetLocalObject(oLoc) as IRChannel;
                                 }
-                                if (channel.ChannelName.Contains(compName))
+                                if (channel != null && channel.ChannelName.Contains(compName))
                                     returner = true;
                             }
                             else
@@ -336,7 +336,7 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
@@ -354,7 +354,7 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
@@ -372,7 +372,7 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
@@ -390,7 +390,7 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
@@ -408,7 +408,7 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
@@ -426,8 +426,6 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        // Only this branch checks for a missing channel after the retry. The other
-                        // branches use the channel without that check.
                         if (channel != null)
                         {
                             MyDebug.WriteLine("PhysicalRoom", "CheckForMacroToDelete", "Does "+channel.ChannelName +" contain " +compName+"?");
@@ -450,7 +448,7 @@ namespace Model
                             loc.IDNode = arr;
                             channel = rm.GetLocalObject(loc) as IRChannel;
                         }
-                        if (channel.ChannelName.Contains(compName))
+                        if (channel != null && channel.ChannelName.Contains(compName))
                             returner = true;
                     }
                     break;
