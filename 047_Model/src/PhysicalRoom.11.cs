@@ -566,7 +566,7 @@ namespace Model
                 return result;
             }
 
-            return true;
+            return false;
         }
 
         public bool AddMemberToControlGroup(ComponentGroup group, LogicalComponent member)
