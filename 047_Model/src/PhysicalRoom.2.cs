@@ -83,12 +83,12 @@ namespace Model
         internal void MovePLinkDevice(PlinkDeviceInfo.PlinkProductID pLinkProductID, uint pLinkDeviceID, string name, double pctFromLeft, double pctFromTop)
         {
             // Only the GPIO add-on is moved here; any other product is ignored. The device ID is
-            // used directly as the physical component ID.
+            // mapped to its physical component ID before the move.
             switch (pLinkProductID)
             {
                 case PlinkDeviceInfo.PlinkProductID.Types_plnkGpio4xPlinkModeID:
                     Point pLinkDropLocation = new Point(pctFromLeft, pctFromTop);
-                    MovePhysicalComponent(pLinkDeviceID, pLinkDropLocation);
+                    MovePhysicalComponent(GetPlinkDevicePhysCompID(pLinkDeviceID), pLinkDropLocation);
                     break;
             }
         }
