@@ -212,8 +212,8 @@ namespace Model
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.SP500_INPUT, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
                     break;
-                // This case ends with break, not return. After the _Tx component has been
-                // notified, the shared call at the end of the method notifies it a second time.
+                // This case ends with return, like the other multi-resource cases, so the shared
+                // call at the end of the method does not notify the _Tx component again.
                 case EPhysicalComponentType.VIRTUAL_IN_L_AUTO:
                     iRoutableID = NextIRoutableID++;
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_L_Rx", "", ELogicalComponentType.VIRTUAL_IN_L, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
@@ -227,7 +227,7 @@ namespace Model
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_Tx", "", ELogicalComponentType.VIRTUAL_OUT_L, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
                     NotifySubroomsOfResourceAddition(productID, physComp.X, physComp.Y, logicalComponent);
-                    break;
+                    return;
                 case EPhysicalComponentType.AMP_IO_AUTO:
                     iRoutableID = NextIRoutableID++;
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name + "_L_Rx", "", ELogicalComponentType.AMP_IN, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex, physComp.PLinkProductID, physComp.PLinkVirtualConnectorIndex, physComp.PLinkDevID);
@@ -413,9 +413,9 @@ namespace Model
             {
                 foreach (KeyValuePair<uint, Subroom> kvp in Subrooms)
                 {
-                    // Unlike the addition path, subroom 10001 is not forced in here. It is
-                    // informed only if it contains the point.
-                    if (kvp.Value.ContainsPoint((double)physComp.X, (double)physComp.Y))
+                    // As in the addition path, subroom 10001 is always informed, whether or not
+                    // it contains the point.
+                    if (kvp.Value.ContainsPoint((double)physComp.X, (double)physComp.Y) || kvp.Value.ID == 10001u)
                         containSubrooms.Add(kvp.Value);
                 }
 
