@@ -300,8 +300,8 @@ namespace Model
             foreach (CRoomChannel cRoomChannel in cPhysRoom.RoomChannels)
             {
                 // pass instance with empty name and let the Kernel's delegate load it up from room config
-                new RoomChannel(cRoomChannel.KernelChannelID, cRoomChannel.ID, (ERoomChannelType)cRoomChannel.RoomChannelType,
-                    cRoomChannel.IsChannelOwner, getRoomChannelNamesDelegate, string.Empty);
+                _roomChannels.Add(cRoomChannel.ID, new RoomChannel(cRoomChannel.KernelChannelID, cRoomChannel.ID, (ERoomChannelType)cRoomChannel.RoomChannelType,
+                    cRoomChannel.IsChannelOwner, getRoomChannelNamesDelegate, string.Empty));
             }
 
             foreach (CDeviceResource cDeviceResource in cPhysRoom.DeviceResources)
