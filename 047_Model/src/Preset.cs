@@ -161,7 +161,7 @@ namespace Model
                     if (LogicalCompIDs.Contains(ID))
                     {
                         LogicalCompIDs.Remove(ID);
-                        List<uint> compIDs = new List<uint>();
+                        List<uint> compIDs = new List<uint> { ID };
                         DeletePropertyObjects(compIDs, Config.ComponentType.LogicalComponent);
                     }
                     break;
@@ -170,7 +170,7 @@ namespace Model
                     if (DevResourceIDs.Contains(ID))
                     {
                         DevResourceIDs.Remove(ID);
-                        List<uint> compIDs = new List<uint>();
+                        List<uint> compIDs = new List<uint> { ID };
                         DeletePropertyObjects(compIDs, Config.ComponentType.DeviceResource);
                     }
                     break;
@@ -334,10 +334,11 @@ namespace Model
         /// </param>
         public void DeleteLogicalComponent(uint ID, Config.ComponentType type)
         {
-            // Only LogicalComponent removes from LogicalCompIDs. Every other type, Microphone
-            // included, removes from DevResourceIDs. The property object is dropped by ID either
+            // LogicalComponent and Microphone remove from LogicalCompIDs. Every other type
+            // removes from DevResourceIDs. The property object is dropped by ID either
             // way.
-            if (type == Config.ComponentType.LogicalComponent) LogicalCompIDs.Remove(ID);
+            if (type == Config.ComponentType.LogicalComponent
+                || type == ComponentType.Microphone) LogicalCompIDs.Remove(ID);
             else DevResourceIDs.Remove(ID);
             _propertyObjs.Remove(ID);
         }
