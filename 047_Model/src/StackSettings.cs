@@ -64,9 +64,10 @@ namespace Model
         /// </summary>
         /// <param name="xElement">serialized object</param>
         public StackSettings(XElement xElement)
+            : this()
         {
             // Restores public fields from the child element named after this type.
-            // RmrStackSettings is not created here and no handlers are hooked.
+            // RmrStackSettings and its handlers are set up by the default constructor first.
             ModelSerializer.Unserialize(xElement, this);
         }
 
