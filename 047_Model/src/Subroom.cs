@@ -312,12 +312,12 @@ namespace Model
         }
 
         /// <summary>
-        /// Only the X span is tested, with strict bounds. A point exactly on the left or right edge
+        /// Both the X and Y spans are tested, with strict bounds. A point exactly on any edge
         /// is not inside.
         /// </summary>
         public bool ContainsPoint(double x, double y)
         {
-            return TopLeft.X < x && BottomRight.X > x;
+            return TopLeft.X < x && BottomRight.X > x && TopLeft.Y < y && BottomRight.Y > y;
         }
         /// <summary>
         /// Moves whichever edge currently sits at oldCoordinate. If the top-left edge does not
