@@ -133,7 +133,11 @@ namespace Model.Utilities
                 {EDataType.eLineCodec,  Common.Utahsystem.ELogicalComponentType.eLineCodec },
                 {EDataType.eMic,  Common.Utahsystem.ELogicalComponentType.eMicrophone },
                 {EDataType.eTelCodec,  Common.Utahsystem.ELogicalComponentType.eTelco },
-                {EDataType.eVoipDevice,  Common.Utahsystem.ELogicalComponentType.eVoip } };
+                {EDataType.eVoipDevice,  Common.Utahsystem.ELogicalComponentType.eVoip },
+                {EDataType.eCTSpeaker,  Common.Utahsystem.ELogicalComponentType.eCTSpeaker },
+                {EDataType.eSpeaker,  Common.Utahsystem.ELogicalComponentType.eSpeaker },
+                {EDataType.eHubRack,  Common.Utahsystem.ELogicalComponentType.eHubRack },
+                {EDataType.eExpansionRack,  Common.Utahsystem.ELogicalComponentType.eExpansionRack } };
 
             foreach (LogicalComponent lc in physRoom.GetLogicalComponents(Common.Utahsystem.ELogicalComponentType.eALL))
             {
