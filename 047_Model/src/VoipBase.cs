@@ -421,7 +421,7 @@ namespace Model
         public VoipConnection GetVoipConnections (UInt32 id)
         {
             // Returns null when no connection has the id.
-            return this.VoipConnections.Where(r => r.ID == id).FirstOrDefault();
+            return this.VoipConnections.Where(r => r != null && r.ID == id).FirstOrDefault();
         }
 
         /// <summary>
@@ -437,6 +437,7 @@ namespace Model
             // false and leave the slots unchanged.
             if (index >= 0 && index < 2)
             {
+                this._VoipConnections = this._VoipConnections ?? new VoipConnection[2];
                 this._VoipConnections[index] = voipconnections;
                 found = true;
             }
