@@ -102,6 +102,10 @@ namespace Model
                 // therefore follows the stored nesting, not the template's nesting, while text
                 // attributes still come from the template.
                 XmlNode childNode = GetItemFromXML(child.ItemId);
+                if (childNode == null)
+                {
+                    continue;
+                }
                 CheckListItem childItem = CreateItemFromNode(child, childNode, item);
                 item.AddChild(childItem);
             }
