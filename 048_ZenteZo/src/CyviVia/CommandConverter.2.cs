@@ -89,10 +89,12 @@ namespace CyviVia
                 if (robj.PropertyID == 109)
                 {
                     EPPT2RoomRCommon.EBaudRate baudRate;
-                    // The result of TryParse is ignored, so an unrecognised rate leaves baudRate
-                    // at the enum's default value and that value is still sent. Matching ignores
+                    // An unrecognised rate means the command is not used. Matching ignores
                     // case, so "baud_" + "9600" must equal an enum member name apart from case.
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out baudRate);
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out baudRate))
+                    {
+                        return false;
+                    }
                     // The enum's numeric value, not the rate text, is passed as the property
                     // value, so the device receives the enum's ordinal or code.
                     byte[] valuearray = E2RCommon.GetValueArrayFromString(((int)baudRate).ToString(), robj.PropertyTypeID);
@@ -424,9 +426,12 @@ namespace CyviVia
                 else if (robj.PropertyID == 109)
                 {
                     EPPT2RoomRCommon.EBaudRate baudRate;
-                    // Same rule as the box setter: a failed parse is ignored, and the default enum
-                    // value is sent instead.
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_"+eobj.EP.EP_PV, true, out baudRate);
+                    // Same rule as the box setter: an unrecognised rate means the command is not
+                    // used.
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_"+eobj.EP.EP_PV, true, out baudRate))
+                    {
+                        return false;
+                    }
                     byte[] valuearray = E2RCommon.GetValueArrayFromString(((int)baudRate).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (UInt32)valuearray.Length;
                     robj.ValueArray = valuearray;
