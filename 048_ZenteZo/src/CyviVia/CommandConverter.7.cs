@@ -631,9 +631,10 @@ namespace CyviVia
                             break;
                         }
                     default:
-                        // An unknown file type is logged here. result keeps its initial true and
-                        // irobj stays null, because this branch assigns neither.
+                        // An unknown file type is logged here. result is set to false and
+                        // irobj stays null, because this branch does not assign it.
                         E2RCommon.ThrowNotImplementedException("GetSPacketForDNLOADCmd", EPPT2RoomRCommon.MyFormat("EUploadDownloadFileTypes {0} not implemented", ((EPAT2RoomR.EUploadDownloadFileTypes)eCmd.DNLOAD.DNLOAD_FT).ToString()), Slf.LogLevel.Exception);
+                        result = false;
                         break;
                 }
             }
