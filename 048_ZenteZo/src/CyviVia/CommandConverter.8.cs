@@ -335,10 +335,9 @@ namespace CyviVia
                 case EDataType.POWEROFF:
                 case EDataType.REPOWER:
                     ZenteZo.CBOXCmd[] boxProtocolObjArr = null;
-                    // The device list is indexed directly by the first node's object ID here. This
-                    // differs from the read path, which searches by ID. When there are no devices,
-                    // the first huddle device name is used instead.
-                    String toname = (Kernel.TimpDevicePropObjs.Length > 0) ? Kernel.TimpDevicePropObjs[robj.LocationID.IDNode[0].ObjectID].Name : Kernel.HuddleDeviceProps[0].Name;
+                    // The device is found by matching the first node's object ID, as on the read
+                    // path. When there are no devices, the first huddle device name is used instead.
+                    String toname = (Kernel.TimpDevicePropObjs.Length > 0) ? GetDeviceFromRoomR(robj.LocationID).Name : Kernel.HuddleDeviceProps[0].Name;
                     E2RCommon.CopyRoomRCmdToEPACmd(robj, ref boxProtocolObjArr, toname);
                     // The array length follows the copy's output, so commandType applies to every
                     // returned payload alike.
