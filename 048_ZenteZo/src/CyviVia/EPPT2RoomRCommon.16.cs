@@ -120,9 +120,9 @@ namespace CyviVia
                 object outputObj = GetRoomRObjectFromLocationId(robj.OutputRefCpt.OutputRefPropsLocID, kernel, false);
                 // EPNO is set only when the "live" virtual-reference list holds an entry whose ID
                 // equals the computed system number. Otherwise it is left as it was.
-                if (_VirtualRefs.ContainsKey("live"))
+                COutputRefCustomProps refObj = outputObj as COutputRefCustomProps;
+                if (refObj != null && _VirtualRefs.ContainsKey("live"))
                 {
-                    COutputRefCustomProps refObj = (COutputRefCustomProps)outputObj;
                     // The system number is built from the model of the first path node and the
                     // second node's object id plus 1. The id is zero-based, so id 0 maps to
                     // channel 1.
