@@ -596,23 +596,26 @@ namespace CyviVia
             // The output source is taken in the order Output, OutputGR, SpeakerOutput. If all
             // three are null, whichBlkID stays null and the next line throws.
             CIDNode whichBlkID = null;
+            CIDNode rootID = null;
             if (robj.Output != null)
             {
                 whichBlkID = robj.Output.LocationID.IDNode[(robj.Output.LocationID.IDNode.Length - 1)];
+                rootID = robj.Output.LocationID.IDNode[0];
             }
             else if (robj.OutputGR != null)
             {
                 whichBlkID = robj.OutputGR.LocationID.IDNode[(robj.OutputGR.LocationID.IDNode.Length - 1)];
+                rootID = robj.OutputGR.LocationID.IDNode[0];
             }
             else if (robj.SpeakerOutput != null)
             {
                 whichBlkID = robj.SpeakerOutput.LocationID.IDNode[(robj.SpeakerOutput.LocationID.IDNode.Length - 1)];
+                rootID = robj.SpeakerOutput.LocationID.IDNode[0];
             }
             Tuple<ushort, ushort, ushort> RCP = GetEPAParameterNumberFromRoomr(whichBlkID.Type, (uint)Constants.EProperties.SystemCheck, whichBlkID.Type, 0);
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPT = RCP.Item1;
-            // The device ID is looked up from the output node's ObjectID, not from IDNode[0] as
-            // elsewhere.
-            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(whichBlkID.ObjectID, kernel), (whichBlkID.ObjectID + 1));
+            // The device ID is looked up from the root node of the output's path, as elsewhere.
+            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(rootID.ObjectID, kernel), (whichBlkID.ObjectID + 1));
             // The microphone list is taken in the order basic, standard-less, standard. If none is
             // set, SYSTEMCHECK_ML keeps its prior value before its length is read.
             if (robj.BasicMicrophone != null)
