@@ -250,6 +250,7 @@ namespace CyviVia
                 locId = pin.LocationID;
                 gotLocId = true;
                 uint Id = 0;
+                if (vtable != null)
                 foreach (CVTableDevice device in vtable.VTableDevice)
                 {
                   foreach (CVTablePlink plink in device.VTablePlink)
@@ -289,6 +290,7 @@ namespace CyviVia
             locId = prop.LocationID;
             gotLocId = true;
             uint Id = 0;
+            if (vtable != null)
             foreach (CVTableDevice device in vtable.VTableDevice)
             {
               foreach (CVTablePlink plink in device.VTablePlink)
