@@ -36,6 +36,8 @@ namespace CyviVia
             // The device is matched by exact, case-sensitive name. The first match wins if names
             // repeat.
             var vdev = (from x in VTable.VTableDevice where x.Name == devName select x).FirstOrDefault();
+            if (vdev == null)
+                return true;
 
             CEthernetValues lan = null;
             // Column 0 picks which interface block of the device receives the values. Any other
