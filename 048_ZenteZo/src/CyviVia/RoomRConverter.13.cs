@@ -400,9 +400,9 @@ namespace CyviVia
 
             if (items.Count > 0)
             {
-                // Add is used here, not a replace. A config name that already has microphones
-                // throws at this point, and that exception is not caught in this method.
-                E2RCommon._Microphones.Add(configName, items);
+                // A repeated config name replaces the earlier list. An empty result leaves any
+                // earlier list untouched.
+                E2RCommon._Microphones[configName] = items;
             }
             return retValue;
         }
@@ -500,7 +500,7 @@ namespace CyviVia
                 {
                     E2RCommon._BeamFormingMicrophones.Remove(configName);
                 }
-                // Unlike basic microphones, a repeated config name replaces the earlier list here.
+                // As with basic microphones, a repeated config name replaces the earlier list here.
                 // An empty result leaves any earlier list untouched.
                 E2RCommon._BeamFormingMicrophones.Add(configName, items);
             }
