@@ -294,7 +294,7 @@ namespace CyviVia
                                 start.Hour,
                                 days,
                                 "*", // Any month.
-                                daysOfWeek,
+                                evt.MonthlyRecurrenceType == (int)Utahsystem.EMonthlyRecurrenceType.SCHEDULED_EVENT_MONTHLY_DAY ? "*" : daysOfWeek,
                                 "*", // Any year.
                                 cmd,
                                 evt.Name);
