@@ -415,10 +415,13 @@ namespace CyviVia
                 // stays on each chunk. Example: {5,6,2,7,2} gives {5,6,2} and {7,2}.
                 while (num2 + 1 < ary.Length)
                 {
-                    // If no further 2 is found, IndexOf returns -1. The length below then comes
-                    // out as zero or negative, so a buffer whose tail lacks a terminator does not
-                    // split cleanly.
+                    // If no further 2 is found, IndexOf returns -1 and the loop stops, so a tail
+                    // that lacks a terminator is not added as a command.
                     num2 = Array.IndexOf(array, (byte)2, num);
+                    if (num2 < 0)
+                    {
+                        break;
+                    }
                     int num3 = num2 - num + 1;
                     byte[] array2 = new byte[num3];
                     Array.Copy(array, num, array2, 0, num3);
