@@ -91,7 +91,7 @@ namespace CyviVia
                     months = "*";
                 }
             }
-            else if (startDate.Month + 1 == endDate.Month || startDate.Month - 1 == endDate.Month)
+            else if (startDate.Month + 1 == endDate.Month || startDate.Month - 1 == endDate.Month || endDate.Year - startDate.Year >= 2)
             {
                 months = "*";
             }
