@@ -434,9 +434,9 @@ namespace CyviVia
                 _TableString = GetPlinkTable(ref _FileSet, ref _PlinkFilekey);
                 if (_TableString.Length > 0)
                 {
-                    // _Continue is overwritten by each table, here and in the steps below, so the
-                    // value returned reports the last conversion run, not every one.
-                    _Continue = GetPlinkEntries(_TableString, _PlinkFilekey, ref vtableCmd);
+                    // _Continue is combined with each table, here and in the steps below, so the
+                    // value returned reports every conversion run, not only the last one.
+                    _Continue &= GetPlinkEntries(_TableString, _PlinkFilekey, ref vtableCmd);
                     _ConvertedTypes |= EConvertTypes.PLinkTable;
                 }
             }
@@ -451,7 +451,7 @@ namespace CyviVia
                 if (_FileSet[ii].Item2.Substring(0,_FileSet[ii].Item2.IndexOf('-',0)).Contains(_RoomSettingsPrefix))
                 {
                     // Get list of commands within room
-                    _Continue = GetRoomCommands(_FileSet[ii].Item2, ref commands);
+                    _Continue &= GetRoomCommands(_FileSet[ii].Item2, ref commands);
                     // The loop runs from the end, so RemoveAt shifts only entries already visited.
                     // Removing the file keeps the general loop below from reading the room
                     // settings a second time.
@@ -479,44 +479,44 @@ namespace CyviVia
 
                 if (_FileType.Contains("END POINT"))
                 {
-                    _Continue = GetEndPointCommands(_File.Item2, ref commands);
+                    _Continue &= GetEndPointCommands(_File.Item2, ref commands);
                     _ConvertedTypes |= EConvertTypes.EndPointCommands;
                 }
                 else if (_FileType.Contains("MATRIX"))
                 {
-                    _Continue = GetMatrixCommands(_File.Item2, ref commands);
+                    _Continue &= GetMatrixCommands(_File.Item2, ref commands);
                     _ConvertedTypes |= EConvertTypes.MatrixCommands;
                 }
                 else if (_FileType.Contains(_DevicePrefix) && !_FileType.Contains("VBOX"))
                 {
                     // "VBOX TABLE" also contains "BOX", so the VBOX check above keeps a vbox table
                     // from being read as box commands.
-                    _Continue = GetBoxCommands(_File.Item1, _File.Item2, ref commands);
+                    _Continue &= GetBoxCommands(_File.Item1, _File.Item2, ref commands);
                     _ConvertedTypes |= EConvertTypes.BoxCommands;
                 }
                 else if (_FileType.Contains(_StackPrefix))
                 {
-                    _Continue = GetStackCommands(_File.Item2, ref commands);
+                    _Continue &= GetStackCommands(_File.Item2, ref commands);
                     _ConvertedTypes |= EConvertTypes.StackCommands;
                 }
                 else if (_FileType.Contains("VOIP"))
                 {
-                    _Continue = GetVoipCommands(_File.Item2, ref commands);
+                    _Continue &= GetVoipCommands(_File.Item2, ref commands);
                     _ConvertedTypes |= EConvertTypes.VoipCommands;
                 }
                 else if (_FileType.Contains("DANTE"))
                 {
-                    _Continue = GetDanteCommands(_File.Item1, _File.Item2, ref commands);
+                    _Continue &= GetDanteCommands(_File.Item1, _File.Item2, ref commands);
                     _ConvertedTypes |= EConvertTypes.DanteCommands;
                 }
                 else if (_FileType.Contains("NETWORK PORT"))
                 {
-                    _Continue = GetNetworkPortData(_File.Item1, _File.Item2);
+                    _Continue &= GetNetworkPortData(_File.Item1, _File.Item2);
                     _ConvertedTypes |= EConvertTypes.NetworkPort;
                 }
                 else if (_FileType.Contains("GATING GROUP"))
                 {
-                    _Continue = GetGatingGroupCommands(_File.Item2, ref commands);
+                    _Continue &= GetGatingGroupCommands(_File.Item2, ref commands);
                     _ConvertedTypes |= EConvertTypes.GatingGroupCommands;
                 }
             }
@@ -528,7 +528,7 @@ namespace CyviVia
                 // Runs after every file has been read, because references are resolved over the
                 // whole command list. It is skipped when neither endpoint nor matrix commands were
                 // produced.
-                _Continue = GetReferenceCommands(ref commands, ref _ConvertedTypes);
+                _Continue &= GetReferenceCommands(ref commands, ref _ConvertedTypes);
             }
 
             return _Continue;
