@@ -98,7 +98,7 @@ namespace CyviVia
                 tableToConvert = GetPlinkTable(ref tables, ref deviceName);
                 if (tableToConvert.Length > 0)
                 {
-                    success = GetPlinkEntries(tableToConvert, deviceName, ref error);
+                    success &= GetPlinkEntries(tableToConvert, deviceName, ref error);
                     converted |= EConvertTypes.PLinkTable;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating plink table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -113,7 +113,7 @@ namespace CyviVia
                 string tableName = tables[i].Item2.Substring(0, tables[i].Item2.IndexOf('-', 0));
                 if (tableName.Contains("ROOM"))
                 {
-                    success = GetRoomCommands(tables[i].Item2, ref cmds, ref error);
+                    success &= GetRoomCommands(tables[i].Item2, ref cmds, ref error);
                     tables.RemoveAt(i);
                     converted |= EConvertTypes.RoomCommands;
 
@@ -121,7 +121,7 @@ namespace CyviVia
                 }
             }
 
-            // Each branch overwrites success, so the value returned reflects only the last
+            // Each branch is combined into success, so the value returned reports every
             // conversion that ran. The first matching table name decides the branch.
             foreach (Tuple<string, string> t2 in tables)
             {
@@ -132,7 +132,7 @@ namespace CyviVia
                 //endpoints
                 if (tableName.Contains("END POINT"))
                 {
-                    success = GetEndPointCommands(liveValues, ref error);
+                    success &= GetEndPointCommands(liveValues, ref error);
                     converted |= EConvertTypes.EndPointCommands;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating end point table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -149,7 +149,7 @@ namespace CyviVia
                         softwareVrefsCleared = true;
                     }
 
-                    success = GetMatrixCommands(liveValues, ref cmds, ref error);
+                    success &= GetMatrixCommands(liveValues, ref cmds, ref error);
                     converted |= EConvertTypes.MatrixCommands;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating matrix table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -157,7 +157,7 @@ namespace CyviVia
                 //boxes
                 else if (tableName.Contains("BOX") && !tableName.Contains("VBOX"))
                 {
-                    success = GetBoxCommands(t2.Item1, liveValues, ref error);
+                    success &= GetBoxCommands(t2.Item1, liveValues, ref error);
                     converted |= EConvertTypes.BoxCommands;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating box table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -165,7 +165,7 @@ namespace CyviVia
                 //stacks
                 else if (tableName.Contains("STACK"))
                 {
-                    success = GetStackCommands(liveValues, ref error);
+                    success &= GetStackCommands(liveValues, ref error);
                     converted |= EConvertTypes.StackCommands;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating stack table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -173,7 +173,7 @@ namespace CyviVia
                 //voip
                 else if (tableName.Contains("VOIP"))
                 {
-                    success = GetVoipCommands(liveValues, ref error);
+                    success &= GetVoipCommands(liveValues, ref error);
                     converted |= EConvertTypes.VoipCommands;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating voip table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -181,7 +181,7 @@ namespace CyviVia
                 //dante
                 else if (tableName.Contains("DANTE"))
                 {
-                    success = GetDanteCommands(t2.Item1, liveValues, ref error);
+                    success &= GetDanteCommands(t2.Item1, liveValues, ref cmds, ref error);
                     converted |= EConvertTypes.DanteCommands;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating dante table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -189,7 +189,7 @@ namespace CyviVia
                 //network port
                 else if (tableName.Contains("NETWORK PORT"))
                 {
-                    success = GetNetworkPortData(t2.Item1, liveValues, ref error);
+                    success &= GetNetworkPortData(t2.Item1, liveValues, ref error);
                     converted |= EConvertTypes.NetworkPort;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating network port table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -197,7 +197,7 @@ namespace CyviVia
                 //gating group
                 else if (tableName.Contains("GATING GROUP"))
                 {
-                    success = GetGatingGroupCommands(t2.Item1, liveValues, ref error);
+                    success &= GetGatingGroupCommands(t2.Item1, liveValues, ref error);
                     converted |= EConvertTypes.GatingGroupCommands;
 
                     E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating gating group table. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
@@ -209,7 +209,7 @@ namespace CyviVia
                 (converted & EConvertTypes.MatrixCommands) == EConvertTypes.MatrixCommands)
             {
                 ClearActiveReferenceCrosspoints();
-                success = GetReferenceCommands(ref error, ref converted);
+                success &= GetReferenceCommands(ref cmds, ref error, ref converted);
 
                 E2RCommon.ThrowNotImplementedException("CSVtoKernel", string.Format("Done translating vrefs. {0}", DateTime.Now.ToString()), LogLevel.DEBUG);
             }
@@ -1557,8 +1557,7 @@ namespace CyviVia
 
         /// <summary>
         /// The crosspoint is added only to the first active configuration that contains both the
-        /// input and the output object. success is false when either end's type has no lookup,
-        /// which also ends the search early.
+        /// input and the output object. success is false when either end's type has no lookup.
         /// </summary>
         private bool AddCrosspointToActiveConfig(CCrosspoint cp, out bool isIllegalCrosspoint)
         {
@@ -1605,13 +1604,13 @@ namespace CyviVia
                         }
                     }
                     
-                    if (success)
+                    if (!isIllegalCrosspoint)
                     {
                         break;
                     }
                 }
 
-                if (success)
+                if (!isIllegalCrosspoint)
                 {
                     break;
                 }
@@ -2275,7 +2274,7 @@ namespace CyviVia
 
         #region DANTE
 
-        private bool GetDanteCommands(string devName, string danteLiveValues, ref EPAT2RoomR.EErrorCodes error)
+        private bool GetDanteCommands(string devName, string danteLiveValues, ref List<IRCommand> cmds, ref EPAT2RoomR.EErrorCodes error)
         {
             bool success = true;
 
@@ -2289,7 +2288,7 @@ namespace CyviVia
                 // A title containing RX marks a Dante input table, otherwise it is an output
                 // table.
                 bool isInput = danteLiveTable[0].Contains("RX");
-                success = ConvertDanteLine(devName, danteLiveTable[i], ref error, isInput);
+                success = ConvertDanteLine(devName, danteLiveTable[i], ref cmds, ref error, isInput);
                 if (!success)
                     break;
             }
@@ -2297,7 +2296,7 @@ namespace CyviVia
             return success;
         }
 
-        private bool ConvertDanteLine(string devName, string row, ref EPAT2RoomR.EErrorCodes error, bool input)
+        private bool ConvertDanteLine(string devName, string row, ref List<IRCommand> cmds, ref EPAT2RoomR.EErrorCodes error, bool input)
         {
             bool success = true;
             string[] lineData = row.Split(new char[] { ',' });
@@ -2343,6 +2342,7 @@ namespace CyviVia
                 }
 
                 cDanteItem.GetPacketData();
+                cmds.Add(cDanteItem);
             }
 
             return success;
@@ -2438,6 +2438,11 @@ namespace CyviVia
                     break;
             }
 
+
+            if (ethernetValue == null)
+            {
+                return success;
+            }
 
             // Column 0 holds the port kind, so properties start at column 1, and headers[i] must
             // line up with lineData[i]. An unrecognised header keeps the property id from the
@@ -2616,7 +2621,7 @@ namespace CyviVia
         
         #region Reference
 
-        private bool GetReferenceCommands(ref EPAT2RoomR.EErrorCodes error, ref EConvertTypes converted)
+        private bool GetReferenceCommands(ref List<IRCommand> cmds, ref EPAT2RoomR.EErrorCodes error, ref EConvertTypes converted)
         {
             bool success = true;
 
@@ -2664,6 +2669,7 @@ namespace CyviVia
                             var refCmd = new CMatrixCmd();
                             refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
+                            cmds.Add(refCmd);
                         }
                     }
                 }
@@ -2711,6 +2717,7 @@ namespace CyviVia
                             var refCmd = new CMatrixCmd();
                             refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
+                            cmds.Add(refCmd);
                         }
                     }
                 }
@@ -2756,6 +2763,7 @@ namespace CyviVia
                             var refCmd = new CMatrixCmd();
                             refCmd.MatrixCmdType = (byte)CMatrixCmd.CommandTypeEnum.SetCrosspointRef;
                             refCmd.OutputRefCpt = refCpt;
+                            cmds.Add(refCmd);
                         }
                     }
                 }
@@ -2783,6 +2791,10 @@ namespace CyviVia
                     IRCommand cmd;
                     bool isBeamFormingMicWanted;
                     success = CmdConverter.ConvertFromEpa(VTable, mtxCmd.GetDataStream(), out cmd, out isBeamFormingMicWanted);
+                    if (success)
+                    {
+                        cmds.Add(cmd);
+                    }
                 }
             }
 
