@@ -154,9 +154,8 @@ namespace SolvaNex
             {
                 // The cast keeps only the low eight bits of DiscoveryStrategies.
                 _DiscoveryStrategy |= (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
-                // This tests the accumulated strategy, not just this discovery. Once any earlier
-                // call has set DIRECTED_IP, every later enable goes through AddDirectedQuery.
-                if ((_DiscoveryStrategy & EDiscoveryStrategy.DIRECTED_IP) == EDiscoveryStrategy.DIRECTED_IP)
+                // Only this discovery's own bits decide whether it is treated as directed.
+                if (((EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies & EDiscoveryStrategy.DIRECTED_IP) == EDiscoveryStrategy.DIRECTED_IP)
                 {
                     AddDirectedQuery(discovery);
                 }
@@ -168,10 +167,9 @@ namespace SolvaNex
                 return;
             }
 
-            // XOR toggles the given bits. It clears only bits that are already set, and sets any
-            // given bit that was not set.
-            _DiscoveryStrategy ^= (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
-            // Unlike the enable branch, this tests only the bits carried by this discovery.
+            // Disabling clears this discovery's strategy bits from the running set.
+            _DiscoveryStrategy &= ~(EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
+            // As in the enable branch, this tests only the bits carried by this discovery.
             if (((EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies & EDiscoveryStrategy.DIRECTED_IP) == EDiscoveryStrategy.DIRECTED_IP)
             {
                 RemoveDirectedQuery(discovery);
@@ -499,15 +497,14 @@ namespace SolvaNex
                                         return;
 
                                     /* if the address is on this interface, send a packet out to the requested IP Address */
-                                    if (LocatorUtils.IPHelper.IsInSameNetworkAs(localIPAddress, IPAddress.Parse(kvp.Key)) || kvp.Value == EDiscoveryStrategy.DIRECTED_IP)
+                                    /* a malformed address is skipped */
+                                    IPAddress kvpAddress;
+                                    if (IPAddress.TryParse(kvp.Key, out kvpAddress) && (LocatorUtils.IPHelper.IsInSameNetworkAs(localIPAddress, kvpAddress) || kvp.Value == EDiscoveryStrategy.DIRECTED_IP))
                                     {
                                         Program.WriteToLogFile(string.Format("{0}.SendDiscoveryMessages sending unicast discovery from {1} to {2}", 
                                             ToString(), localIPAddress, kvp.Key), EventLogEntryType.Information);
                                         try
                                         {
-                                            // A key that is not a valid address makes
-                                            // IPAddress.Parse throw FormatException, which lands
-                                            // in the restart branch below.
                                             var ep = new IPEndPoint(IPAddress.Parse(kvp.Key), _ListenPort);
                                             cnt = _receiveUdpClient.Send(buf, buf.Length, ep);
                                         }
