@@ -67,10 +67,8 @@ namespace VelreNex {
             if (Enabled) {
                 // Set the flag and start the query if not already running
                 _DiscoveryStrategy |= (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
-                // Tested against the combined strategy, so once the specific bit has been set by
-                // any request, later enables take the directed path even when their own strategies
-                // lack it.
-                if (((byte)EDiscoveryStrategy.Unicast & (byte)_DiscoveryStrategy) == (byte)EDiscoveryStrategy.Unicast) {
+                // Only this request's own bits decide whether it is treated as directed.
+                if (((byte)EDiscoveryStrategy.Unicast & (byte)discovery.DiscoveryStrategies) == (byte)EDiscoveryStrategy.Unicast) {
                     AddDirectedQuery(discovery);
                 }
                 else {
@@ -80,10 +78,9 @@ namespace VelreNex {
                 StartLocating();
             }
             else {
-                // XOR toggles the bits rather than clearing them, so a disable for a strategy that
-                // was never enabled turns that bit on.
-                _DiscoveryStrategy ^= (EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
-                // Unlike the enable path, this tests the bits of the incoming request, not the
+                // Disabling clears this request's strategy bits from the running set.
+                _DiscoveryStrategy &= ~(EDiscoveryStrategy)(byte)discovery.DiscoveryStrategies;
+                // As in the enable path, this tests the bits of the incoming request, not the
                 // combined strategy.
                 if (((byte)RmrProtocol_V7.Constants.EDiscoveryStrategy.Unicast & (byte)discovery.DiscoveryStrategies) == (byte)RmrProtocol_V7.Constants.EDiscoveryStrategy.Unicast) {
                     RemoveDirectedQuery(discovery);
@@ -167,6 +164,8 @@ namespace VelreNex {
         }
 
         public void ConnectionClosed() {
+            _DiscoveryStrategy = default(EDiscoveryStrategy);
+            _UnicastIPDict.Clear();
             RemoveDeviceFamilyQuery();
             StopLocating();
         }
