@@ -65,11 +65,13 @@ namespace GRConfigurationView.View
 		}
 
 		/// <summary>
-		/// Toggles on the preview double click and then lets the base class continue routing.
+		/// Toggles on the preview double click and marks it handled, so the second OnMouseDown
+		/// with ClickCount 2 does not toggle again; then lets the base class continue routing.
 		/// </summary>
 		protected override void OnPreviewMouseDoubleClick(MouseButtonEventArgs e)
 		{
 			IsInEditMode = !IsInEditMode;
+			e.Handled = true;
 			base.OnPreviewMouseDoubleClick(e);
 		}
 
