@@ -46,8 +46,8 @@ namespace MacroCommandCompiler.View
                 IsInEditMode = !IsInEditMode;
                 return;
             }
-            // A second click toggles here, and the preview double-click handler toggles as well,
-            // so both may fire for one double click.
+            // A double click is handled by the preview double-click handler, so this does not
+            // toggle a second time for it.
             if (e.ClickCount == 2)
             {
                 // inform the table to come into edit mode
@@ -58,6 +58,7 @@ namespace MacroCommandCompiler.View
         protected override void OnPreviewMouseDoubleClick(MouseButtonEventArgs e)
         {
             IsInEditMode = !IsInEditMode;
+            e.Handled = true;
             base.OnPreviewMouseDoubleClick(e);
         }
 
