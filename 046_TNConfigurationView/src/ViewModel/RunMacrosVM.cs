@@ -48,7 +48,7 @@ namespace TNConfigurationView.ViewModel
                 if (_dividerContent == null)
                 {
                     _dividerContent = new DividerControlUC();
-                    var dividerControlVM = new DividerControlVM(_kernelMgr, _kernel.GetFirstPhysicalRoom(), _commMgr);
+                    var dividerControlVM = new DividerControlVM(_kernelMgr, _physRoom, _commMgr);
                     _dividerContent.DataContext = dividerControlVM;
                 }
                 return _dividerContent;
