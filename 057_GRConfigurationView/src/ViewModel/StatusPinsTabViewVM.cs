@@ -29,18 +29,18 @@ namespace GRConfigurationView.ViewModel
         public List<GPIOPinVM>					GPIOPinActions			{ get { return _gpioPinList; } }
 
         /// <summary>
-        /// Port A pins come before other ports; within one port, lower pin numbers come first.
-        /// Example: A5 before B1, B2 before B7.
+        /// Ports are ordered by ordinal name, so port A pins come first; within one port, lower pin
+        /// numbers come first and equal pins compare as 0. Example: A5 before B1, B2 before B7.
         /// </summary>
         int OrderByPortNumber(GPIOPin pin1, GPIOPin pin2)
         {
             if (pin1.Port != pin2.Port)
             {
-                if (pin1.Port == "A")
-                    return -1;
-                return 1;
+                return string.CompareOrdinal(pin1.Port, pin2.Port);
             }
-            if (pin1.PinNumber >= pin2.PinNumber)
+            if (pin1.PinNumber == pin2.PinNumber)
+                return 0;
+            if (pin1.PinNumber > pin2.PinNumber)
                 return 1;
             return -1;
         }
