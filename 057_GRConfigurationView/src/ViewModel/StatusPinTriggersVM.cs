@@ -39,23 +39,22 @@ namespace GRConfigurationView.ViewModel
            
         }
         /// <summary>
-        /// Pins on port "A" sort before pins on any other port. Inside one port they sort by
-        /// PinNumber. The comparer never returns 0, and it does not order two ports that are both
-        /// other than "A".
+        /// Ports are ordered by ordinal name, so pins on port "A" sort first. Inside one port they
+        /// sort by PinNumber, and equal pins compare as 0.
         /// </summary>
         private int OrderByPortNumber(GPIOPin pin1, GPIOPin pin2)
         {
             if (pin1.Port != pin2.Port)
             {
-                if (pin1.Port =="A")
-                    return -1;
-
-                return 1;
+                return string.CompareOrdinal(pin1.Port, pin2.Port);
                
             }
 
             if (pin1.PinNumber < pin2.PinNumber)
                 return -1;
+
+            if (pin1.PinNumber == pin2.PinNumber)
+                return 0;
 
             return 1;
 
