@@ -151,22 +151,21 @@ namespace GRConfigurationView.ViewModel
 		}
 
 		/// <summary>
-		/// Port "A" sorts before any other port, and pins within the same port sort by PinNumber
-		/// ascending. This never returns 0, so equal pins compare as 1.
+		/// Ports are ordered by ordinal name, so port "A" sorts first, and pins within the same
+		/// port sort by PinNumber ascending; equal pins compare as 0.
 		/// </summary>
 		private int OrderByPortNumber(GPIOPin pin1, GPIOPin pin2)
 		{
 			if (pin1.Port != pin2.Port)
 			{
-				if (pin1.Port == "A")
-					return -1;
-				else
-					return 1;
+				return string.CompareOrdinal(pin1.Port, pin2.Port);
 			}
 			else
 			{
 				if (pin1.PinNumber < pin2.PinNumber)
 					return -1;
+				else if (pin1.PinNumber == pin2.PinNumber)
+					return 0;
 				else
 					return 1;
 			}
