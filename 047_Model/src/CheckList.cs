@@ -89,12 +89,15 @@ namespace Model
         }
 
         /// <summary>
-        /// Every saved ID must exist in the template, or the indexer returns null and the state
-        /// assignment throws.
+        /// A saved ID that the template no longer holds is skipped; its children are still restored.
         /// </summary>
         private void RestoreState(CCheckListObject item)
         {
-            this[item.ItemId].ItemState = (ItemState)item.ItemState;
+            CheckListItem restored = this[item.ItemId];
+            if (restored != null)
+            {
+                restored.ItemState = (ItemState)item.ItemState;
+            }
 
             if (item.Children.Length == 0)
             {
@@ -306,6 +309,10 @@ namespace Model
                 foreach (CCheckListObject child in cCheckListRmrObject.Children)
                 {
                     XmlNode childNode = GetItemFromXML(child.ItemId);
+                    if (childNode == null)
+                    {
+                        continue;
+                    }
                     CheckListItem checkListObjectChild = CreateItemFromNode(child, childNode, checkListObject);
                     checkListObject.AddChild(checkListObjectChild);
                 }
