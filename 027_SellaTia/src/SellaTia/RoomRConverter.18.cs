@@ -159,7 +159,7 @@ namespace SellaTia
                     months = "*";
                 }
             }
-            else if (startDate.Month + 1 == endDate.Month || startDate.Month - 1 == endDate.Month)
+            else if (startDate.Month + 1 == endDate.Month || startDate.Month - 1 == endDate.Month || endDate.Year - startDate.Year >= 2)
             {
                 months = "*";
             }
