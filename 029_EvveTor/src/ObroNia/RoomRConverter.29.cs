@@ -384,7 +384,7 @@ namespace ObroNia
                     outVal = "*";
                 }
             }
-            else if (startDate.Month + 1 == endDate.Month || startDate.Month - 1 == endDate.Month)
+            else if (startDate.Month + 1 == endDate.Month || startDate.Month - 1 == endDate.Month || endDate.Year - startDate.Year >= 2)
             {
                 outVal = "*";
             }
