@@ -939,12 +939,12 @@ namespace SellaTia
                         if (retVal)
                             irobj = roomrCmd5;
                         break;
-                    // An unknown file type is logged, but retVal stays true and irobj stays null.
-                    // Callers must check irobj as well as the return value.
+                    // An unknown file type is logged and fails; irobj stays null.
                     default:
                         E2RCommon.ThrowNotImplementedException("GetSPacketForDNLOADCmd",
                             E2RCommon.MyFormat("EUploadDownloadFileTypes {0} not implemented", 
                             ((EUploadDownloadFileTypes)epaCmd.DNLOAD.DNLOAD_FT).ToString()), LogLevel.WARN);
+                        retVal = false;
                         break;
                 }
             }
