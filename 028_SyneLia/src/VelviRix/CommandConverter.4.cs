@@ -210,6 +210,7 @@ namespace VelviRix
                 else
                 {
                     E2RCommon.ThrowNotImplementedException("GetSPacketForDNLOADCmd", EPPT2RoomRCommon.MyFormat("EUploadDownloadFileTypes {0} not implemented", fileType), LogLevel.ERROR);
+                    retval = false;
                 }
             }
             catch (Exception e)
