@@ -88,13 +88,13 @@ namespace ObroNia
                   irobj = roomrobj;
                   break;
                }
-               // An unknown file type is only logged at ERROR. status keeps its initial value true
-               // and irobj stays null.
+               // An unknown file type is logged at ERROR and fails; irobj stays null.
                default:
                   E2RCommon.ThrowNotImplementedException("GetSPacketForDNLOADCmd",
                                                       EPPT2RoomRCommon.MyFormat("EUploadDownloadFileTypes {0} not implemented",
                                              ((EPAT2RoomR.EUploadDownloadFileTypes)epaobj.DNLOAD.DNLOAD_FT).ToString()),
                                                     LogLevel.ERROR);
+                  status = false;
                   break;
             }
          }
