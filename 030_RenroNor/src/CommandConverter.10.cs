@@ -105,11 +105,11 @@ namespace RenroNor
 
                 break;
 
-            // result keeps its initial true here, so an unknown file type is reported as converted
-            // with no command attached.
+            // An unknown file type fails, with no command attached.
             default:
 
                 E2RCommon.ThrowNotImplementedException("GetSPacketForDNLOADCmd", EPPT2RoomRCommon.MyFormat("EUploadDownloadFileTypes {0} not implemented", new object[] { ((EUploadDownloadFileTypes)epaObj.DNLOAD.DNLOAD_FT).ToString() }), LogLevel.Medium);
+                result = false;
                 break;
             }
         }
