@@ -253,7 +253,7 @@ namespace VelviRix
 				// 16.
 				eobj.MTX.MTX_EPTO = 16; // Always a virtual reference
 				object o = GetRoomRObjectFromLocationId(robj.OutputRefCpt.OutputRefPropsLocID, kernel, false);
-				if (_VirtualRefs.ContainsKey("live"))
+				if (o is COutputRefCustomProps && _VirtualRefs.ContainsKey("live"))
 				{
 					COutputRefCustomProps ocp = (COutputRefCustomProps)o;
 					// The number is derived from the device id in node 0 and the one-based index
