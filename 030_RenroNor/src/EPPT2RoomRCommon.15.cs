@@ -800,12 +800,10 @@ namespace RenroNor
                 eobj.MTX.MTX_EPTO = 16;
                 var refObject = GetRoomRObjectFromLocationId(robj.OutputRefCpt.OutputRefPropsLocID, kernel);
    
-                // Without a "live" entry the output number stays unset and only the type 16 goes
-                // out.
-                if (_VirtualRefs.ContainsKey("live"))
+                // Without a "live" entry or a custom output reference the output number stays
+                // unset and only the type 16 goes out.
+                if (refObject is COutputRefCustomProps && _VirtualRefs.ContainsKey("live"))
                 {
-                    // The cast throws InvalidCastException if the location does not resolve to a
-                    // COutputRefCustomProps.
                     var vr = (COutputRefCustomProps)refObject;
 
                     decimal t2 = GetSystemNumbering(GetFwDidFromModelID(vr.LocationID.IDNode[0].ObjectID, kernel),
