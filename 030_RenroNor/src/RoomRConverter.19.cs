@@ -218,10 +218,9 @@ namespace RenroNor
                 }
             }
 
-            // Dictionary.Add throws if this configuration name is already present, and nothing
-            // here catches it.
+            // A repeated configuration name replaces the earlier list.
             if (micsForConfig.Count > 0)
-                E2RCommon._Microphones.Add(configName, micsForConfig);
+                E2RCommon._Microphones[configName] = micsForConfig;
 
             return rval;
         }
