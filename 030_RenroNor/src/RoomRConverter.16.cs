@@ -559,9 +559,9 @@ namespace RenroNor
             var c2 = row.Split(new[] { ',' });
             if (row.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length < 5) return true;
 
-            // If no device has this name, vTableDevice is null and any recognised interface type
-            // throws on the lookup.
+            // A row for a device name the table lacks is skipped as successful.
             var vTableDevice = VTable.VTableDevice.Where(x => x.Name == devName).FirstOrDefault();
+            if (vTableDevice == null) return true;
             CEthernetValues ethernetValues = null;
             // Unknown interface types leave ethernetValues null and the row is ignored.
             switch (c2[0])
