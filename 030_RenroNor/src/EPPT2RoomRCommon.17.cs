@@ -651,27 +651,31 @@ namespace RenroNor
 
 
             CIDNode cidNodeObj = null;
+            CIDNode rootID = null;
 
             if (robj.Output != null)
             {
                 cidNodeObj = robj.Output.LocationID.IDNode[robj.Output.LocationID.IDNode.Length - 1];
+                rootID = robj.Output.LocationID.IDNode[0];
             }
             else if (robj.OutputGR != null)
             {
                 cidNodeObj = robj.OutputGR.LocationID.IDNode[robj.OutputGR.LocationID.IDNode.Length - 1];
+                rootID = robj.OutputGR.LocationID.IDNode[0];
             }
             else if (robj.SpeakerOutput != null)
             {
                 cidNodeObj = robj.SpeakerOutput.LocationID.IDNode[robj.SpeakerOutput.LocationID.IDNode.Length - 1];
+                rootID = robj.SpeakerOutput.LocationID.IDNode[0];
             }
             // Property 197 is looked up with the output's own type as both object and endpoint
             // type.
             Tuple<ushort, ushort, ushort> tupleEndpoint = GetEPAParameterNumberFromRoomr(cidNodeObj.Type, 197u, cidNodeObj.Type, 0, true);
 
             eobj.SYSTEMCHECK.SYSTEMCHECK_EPT = tupleEndpoint.Item1;
-            // The output node's ObjectID supplies both the model ID and the endpoint index, with
-            // the index made one-based.
-            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(cidNodeObj.ObjectID, kernel), (cidNodeObj.ObjectID + 1));
+            // The device ID is looked up from the root node of the output's path, and the output
+            // node's ObjectID supplies the endpoint index, made one-based.
+            eobj.SYSTEMCHECK.SYSTEMCHECK_EPN = GetSystemNumbering(GetFwDidFromModelID(rootID.ObjectID, kernel), (cidNodeObj.ObjectID + 1));
 
             // The first microphone set present wins, in the order basic, standard-list, standard.
             if (robj.BasicMicrophone != null)
