@@ -84,7 +84,8 @@ namespace VelviRix
                 if (robj.PropertyID == 109)
                 {
                     EPPT2RoomRCommon.EBaudRate bRate;
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out bRate);
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out bRate))
+                        return false;
                     byte[] valArr = E2RCommon.GetValueArrayFromString(((int)bRate).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (uint)valArr.Length;
                     robj.ValueArray = valArr;
@@ -774,7 +775,8 @@ namespace VelviRix
                 {
                     EPPT2RoomRCommon.EBaudRate baudrate;
                     string b = "baud_" + eobj.EP.EP_PV;
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>(b, true, out baudrate);
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>(b, true, out baudrate))
+                        return false;
                     byte[] valueArray = E2RCommon.GetValueArrayFromString(((int)baudrate).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (uint)valueArray.Length;
                     robj.ValueArray = valueArray;
