@@ -602,9 +602,9 @@ namespace ObroNia
                 {
                     EBaudRate bRate;
                     // The PV is prefixed to match the enum member names, so "9600" is looked up as
-                    // "baud_9600", ignoring case. If no member matches, TryParse leaves bRate at
-                    // the zero-valued default, and that zero is sent.
-                    Enum.TryParse<EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out bRate);
+                    // "baud_9600", ignoring case. If no member matches, the command is not used.
+                    if (!Enum.TryParse<EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out bRate))
+                        return false;
                     // The enum's numeric value, not the text from the packet, is what is encoded
                     // into the value array.
                     byte[] valArr = E2RCommon.GetValueArrayFromString(((int)bRate).ToString(), robj.PropertyTypeID);
