@@ -305,10 +305,10 @@ namespace ObroNia
                 {
                     EPPT2RoomRCommon.EBaudRate baudrate;
                     // The enum name is built from the value, e.g. "9600" becomes "baud_9600", and
-                    // the match ignores case. If TryParse fails it leaves the default, 0, and that
-                    // is what gets encoded.
+                    // the match ignores case. If TryParse fails the command is not used.
                     string b = "baud_" + eobj.EP.EP_PV;
-                    Enum.TryParse<EPPT2RoomRCommon.EBaudRate>(b, true, out baudrate);
+                    if (!Enum.TryParse<EPPT2RoomRCommon.EBaudRate>(b, true, out baudrate))
+                        return false;
                     byte[] valueArray = E2RCommon.GetValueArrayFromString(((int)baudrate).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = (uint)valueArray.Length;
                     robj.ValueArray = valueArray;
