@@ -519,10 +519,10 @@ namespace RenroNor
                 {
                     // specific protocol logic
                     EBaudRate baudRate;
-                    // The TryParse result is ignored. When "baud_" plus the EP value names no
-                    // EBaudRate member, baudRate stays default(EBaudRate), and its integer value
-                    // is what gets sent.
-                    Enum.TryParse<EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out baudRate);
+                    // When "baud_" plus the EP value names no EBaudRate member, the command is
+                    // not used.
+                    if (!Enum.TryParse<EBaudRate>("baud_" + eobj.BOX.BOX_PV, true, out baudRate))
+                        return false;
                     var bidVal = E2RCommon.GetValueArrayFromString(((int)baudRate).ToString(), robj.PropertyTypeID);
                     robj.ValueArrayLength = MyConvert.ToUInt32(bidVal.Length);
                     robj.ValueArray = bidVal;
