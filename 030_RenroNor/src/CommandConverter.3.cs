@@ -239,9 +239,9 @@ namespace RenroNor
 				else if (robj.PropertyID == 109u)
 				{
 					EPPT2RoomRCommon.EBaudRate rmrInt;
-					// If "baud_" plus EP_PV names no EBaudRate member, TryParse leaves rmrInt at
-					// its default, so the value sent is 0 and no error is raised.
-					Enum.TryParse("baud_" + eobj.EP.EP_PV, true, out rmrInt);
+					// If "baud_" plus EP_PV names no EBaudRate member, the command is not used.
+					if (!Enum.TryParse("baud_" + eobj.EP.EP_PV, true, out rmrInt))
+						return false;
 					var ary = E2RCommon.GetValueArrayFromString(((int)rmrInt).ToString(), robj.PropertyTypeID);
 					robj.ValueArrayLength = (uint)ary.Length;
 					robj.ValueArray = ary;
