@@ -329,6 +329,7 @@ namespace VelviRix
                        }
                        gotLocId = true;
                        uint did = 0;
+                       if(vtable != null)
                        foreach(var vt in vtable.VTableDevice)
                        {
                           foreach(var p in vt.VTablePlink)
@@ -367,6 +368,7 @@ namespace VelviRix
                     }
                     gotLocId = true;
                     uint did = 0;
+                    if(vtable != null)
                     foreach(var vt in vtable.VTableDevice)
                     {
                        foreach(var p in vt.VTablePlink)
