@@ -397,6 +397,7 @@ namespace ObroNia
                        }
                        gotLocId = true;
                        uint did = 0;
+                       if(vtable != null)
                        foreach(var vt in vtable.VTableDevice)
                        {
                           foreach(var p in vt.VTablePlink)
@@ -435,6 +436,7 @@ namespace ObroNia
                     }
                     gotLocId = true;
                     uint did = 0;
+                    if(vtable != null)
                     foreach(var vt in vtable.VTableDevice)
                     {
                        foreach(var p in vt.VTablePlink)
