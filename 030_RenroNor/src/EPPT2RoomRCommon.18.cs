@@ -391,6 +391,7 @@ namespace RenroNor
                      }
                      gotLocId = true;
                      uint did = 0;
+                     if(vtable != null)
                      foreach(var vt in vtable.VTableDevice)
                      {
                         foreach(var p in vt.VTablePlink)
@@ -429,6 +430,7 @@ namespace RenroNor
                   }
                   gotLocId = true;
                   uint did = 0;
+                  if(vtable != null)
                   foreach(var vt in vtable.VTableDevice)
                   {
                      foreach(var p in vt.VTablePlink)
