@@ -105,8 +105,8 @@ namespace SellaTia
         /// <summary>
         /// Reads a directory of CSV tables and converts their live values into RoomR commands. The
         /// VBox and PLink tables come first and make the vtable command, which leads the list;
-        /// the room tables follow, then every other table by its title. The result is that of the
-        /// last step that ran.
+        /// the room tables follow, then every other table by its title. The result is false when
+        /// any step failed.
         /// </summary>
         public bool ConvertLiveValues(string directoryToFileSet, ref List<IRCommand> commands, ref EErrorCodes error, ref CVTableCmd vtableCmd)
         {
@@ -135,7 +135,7 @@ namespace SellaTia
                 tableText = GetPlinkTable(ref tables, ref plinkName);
                 if (tableText.Length > 0)
                 {
-                    retVal = GetPlinkEntries(tableText, plinkName, ref vtableCmd, ref error);
+                    retVal &= GetPlinkEntries(tableText, plinkName, ref vtableCmd, ref error);
                     convertedTypes |= eConvertTypes.PLinkTable;
                 }
             } while (tableText != string.Empty);
@@ -147,7 +147,7 @@ namespace SellaTia
                 string roomTitle = roomTable.Substring(0, roomTable.IndexOf('-', 0));
                 if (roomTitle.Contains(_RoomSettingsPrefix))
                 {
-                    retVal = GetRoomCommands(roomTable, ref commands, ref error);
+                    retVal &= GetRoomCommands(roomTable, ref commands, ref error);
                     tables.RemoveAt(index);
                     convertedTypes |= eConvertTypes.RoomCommands;
                 }
@@ -163,37 +163,37 @@ namespace SellaTia
                 string title = table.Item2.Substring(0, table.Item2.IndexOf('-', 0));
                 if (title.Contains("END POINT"))
                 {
-                    retVal = GetEndPointCommands(table.Item2, ref commands, ref error);
+                    retVal &= GetEndPointCommands(table.Item2, ref commands, ref error);
                     convertedTypes |= eConvertTypes.EndPointCommands;
                 }
                 else if (title.Contains("MATRIX"))
                 {
-                    retVal = GetMatrixCommands(table.Item2, ref commands, ref error);
+                    retVal &= GetMatrixCommands(table.Item2, ref commands, ref error);
                     convertedTypes |= eConvertTypes.MatrixCommands;
                 }
                 else if (title.Contains(_DevicePrefix) && !title.Contains("VBOX"))
                 {
-                    retVal = GetBoxCommands(table.Item1, table.Item2, ref commands, ref error);
+                    retVal &= GetBoxCommands(table.Item1, table.Item2, ref commands, ref error);
                     convertedTypes |= eConvertTypes.BoxCommands;
                 }
                 else if (title.Contains(_StackPrefix))
                 {
-                    retVal = GetStackCommands(table.Item2, ref commands, ref error);
+                    retVal &= GetStackCommands(table.Item2, ref commands, ref error);
                     convertedTypes |= eConvertTypes.StackCommands;
                 }
                 else if (title.Contains("VOIP"))
                 {
-                    retVal = GetVoipCommands(table.Item2, ref commands, ref error);
+                    retVal &= GetVoipCommands(table.Item2, ref commands, ref error);
                     convertedTypes |= eConvertTypes.VoipCommands;
                 }
                 else if (title.Contains("DANTE"))
                 {
-                    retVal = GetDanteCommands(table.Item1, table.Item2, ref commands, ref error);
+                    retVal &= GetDanteCommands(table.Item1, table.Item2, ref commands, ref error);
                     convertedTypes |= eConvertTypes.DanteCommands;
                 }
                 else if (title.Contains("NETWORK PORT"))
                 {
-                    retVal = GetNetworkPortData(table.Item1, table.Item2, ref commands, ref error);
+                    retVal &= GetNetworkPortData(table.Item1, table.Item2, ref commands, ref error);
                     convertedTypes |= eConvertTypes.NetworkPort;
                 }
             }
@@ -202,7 +202,7 @@ namespace SellaTia
             if ((convertedTypes & eConvertTypes.EndPointCommands) == eConvertTypes.EndPointCommands ||
                 (convertedTypes & eConvertTypes.MatrixCommands) == eConvertTypes.MatrixCommands)
             {
-                retVal = GetReferenceCommands(ref commands, ref error, ref convertedTypes);
+                retVal &= GetReferenceCommands(ref commands, ref error, ref convertedTypes);
             }
 
             return retVal;
