@@ -376,7 +376,7 @@ namespace ObroNia
 
                 if ( contents.Length > 0 )
                 {
-                    rval = GetPlinkEntries( contents, thirdStrOf, ref vtableCmd );
+                    rval &= GetPlinkEntries( contents, thirdStrOf, ref vtableCmd );
                     convertTypes |= EConvertTypes.PLinkTable;
                 }
             } while ( contents != String.Empty );
@@ -390,7 +390,7 @@ namespace ObroNia
                 // return -1, and Substring then throws ArgumentOutOfRangeException.
                 if ( fileNameToContents[i].Item2.Substring( 0, fileNameToContents[i].Item2.IndexOf( '-', 0 ) ).Contains( _RoomSettingsPrefix ) )
                 {
-                    rval = GetRoomCommands( fileNameToContents[i].Item2, ref commands );
+                    rval &= GetRoomCommands( fileNameToContents[i].Item2, ref commands );
                     fileNameToContents.RemoveAt( i );
                     convertTypes |= EConvertTypes.RoomCommands;
                 }
@@ -406,53 +406,53 @@ namespace ObroNia
 
             // Branch order matters because matching is by substring of the title. A title
             // containing both "END POINT" and "MATRIX" is treated as endpoints. Titles matching no
-            // branch are skipped silently. Each branch overwrites rval, so the returned value
-            // reflects the last conversion run.
+            // branch are skipped silently. Each branch is combined into rval, so the returned
+            // value reports every conversion run.
             foreach ( Tuple<string, string> fileToContents in fileNameToContents )
             {
                 string commandName = fileToContents.Item2.Substring( 0, fileToContents.Item2.IndexOf( '-', 0 ) );
 
                 if ( commandName.Contains( "END POINT" ) )
                 {
-                    rval = GetEndPointCommands( fileToContents.Item2, ref commands );
+                    rval &= GetEndPointCommands( fileToContents.Item2, ref commands );
                     convertTypes |= EConvertTypes.EndPointCommands;
                 }
                 else if ( commandName.Contains( "MATRIX" ) )
                 {
-                    rval = GetMatrixCommands( fileToContents.Item2, ref commands );
+                    rval &= GetMatrixCommands( fileToContents.Item2, ref commands );
                     convertTypes |= EConvertTypes.MatrixCommands;
                 }
                 else if ( ( commandName.Contains( _DevicePrefix ) ) && ( !commandName.Contains( "VBOX" ) ) )
                 {
-                    rval = GetBoxCommands( fileToContents.Item1, fileToContents.Item2, ref commands );
+                    rval &= GetBoxCommands( fileToContents.Item1, fileToContents.Item2, ref commands );
                     convertTypes |= EConvertTypes.BoxCommands;
                 }
                 else if ( commandName.Contains( _StackPrefix ) )
                 {
-                    rval = GetStackCommands( fileToContents.Item2, ref commands );
+                    rval &= GetStackCommands( fileToContents.Item2, ref commands );
                     convertTypes |= EConvertTypes.StackCommands;
                 }
                 else if ( commandName.Contains( "VOIP" ) )
                 {
-                    rval = GetVoipCommands( fileToContents.Item2, ref commands );
+                    rval &= GetVoipCommands( fileToContents.Item2, ref commands );
                     convertTypes |= EConvertTypes.VoipCommands;
                 }
 
                 else if ( commandName.Contains( "DANTE" ) )
                 {
-                    rval = GetDanteCommands( fileToContents.Item1, fileToContents.Item2, ref commands );
+                    rval &= GetDanteCommands( fileToContents.Item1, fileToContents.Item2, ref commands );
                     convertTypes |= EConvertTypes.DanteCommands;
                 }
 
                 else if (commandName.Contains("NETWORK PORT"))
                 {
-                    rval = GetNetworkPortData(fileToContents.Item1, fileToContents.Item2);
+                    rval &= GetNetworkPortData(fileToContents.Item1, fileToContents.Item2);
                     convertTypes |= EConvertTypes.NetworkPort;
                 }
 
                 else if ( commandName.Contains( "GATING GROUP" ) )
                 {
-                    rval = GetGatingGroupCommands( fileToContents.Item2, ref commands );
+                    rval &= GetGatingGroupCommands( fileToContents.Item2, ref commands );
                     convertTypes |= EConvertTypes.GatingGroupCommands;
                 }
 
@@ -463,7 +463,7 @@ namespace ObroNia
             {
                 // convertTypes is passed by ref, so GetReferenceCommands may add to the flags
                 // gathered above.
-                rval = GetReferenceCommands( ref commands, ref convertTypes );
+                rval &= GetReferenceCommands( ref commands, ref convertTypes );
             }
 
             return rval;
