@@ -222,9 +222,7 @@ namespace RenroNor
                 tableText = GetPlinkTable(ref tables, ref plinkName);
                 if (tableText.Length > 0)
                 {
-                    // retVal is overwritten by each step, so after this loop it reflects only the
-                    // last PLink table that was converted.
-                    retVal = GetPlinkEntries(tableText, plinkName, ref vtableCmd);
+                    retVal &= GetPlinkEntries(tableText, plinkName, ref vtableCmd);
                     convertedTypes |= EConvertTypes.PLinkTable;
                 }
             } while (tableText != string.Empty);
@@ -239,7 +237,7 @@ namespace RenroNor
                 string roomTitle = roomTable.Substring(0, roomTable.IndexOf('-', 0));
                 if (roomTitle.Contains(_RoomSettingsPrefix))
                 {
-                    retVal = GetRoomCommands(roomTable, ref commands);
+                    retVal &= GetRoomCommands(roomTable, ref commands);
                     tables.RemoveAt(index);
                     convertedTypes |= EConvertTypes.RoomCommands;
                 }
@@ -260,53 +258,53 @@ namespace RenroNor
                 string title = table.Item2.Substring(0, table.Item2.IndexOf('-', 0));
                 if (title.Contains("END POINT"))
                 {
-                    retVal = GetEndPointCommands(table.Item2, ref commands);
+                    retVal &= GetEndPointCommands(table.Item2, ref commands);
                     convertedTypes |= EConvertTypes.EndPointCommands;
                 }
                 else if (title.Contains("MATRIX"))
                 {
-                    retVal = GetMatrixCommands(table.Item2, ref commands);
+                    retVal &= GetMatrixCommands(table.Item2, ref commands);
                     convertedTypes |= EConvertTypes.MatrixCommands;
                 }
                 else if (title.Contains(_DevicePrefix) && !title.Contains("VBOX"))
                 {
-                    retVal = GetBoxCommands(table.Item1, table.Item2, ref commands);
+                    retVal &= GetBoxCommands(table.Item1, table.Item2, ref commands);
                     convertedTypes |= EConvertTypes.BoxCommands;
                 }
                 else if (title.Contains(_StackPrefix))
                 {
-                    retVal = GetStackCommands(table.Item2, ref commands);
+                    retVal &= GetStackCommands(table.Item2, ref commands);
                     convertedTypes |= EConvertTypes.StackCommands;
                 }
                 else if (title.Contains("VOIP"))
                 {
-                    retVal = GetVoipCommands(table.Item2, ref commands);
+                    retVal &= GetVoipCommands(table.Item2, ref commands);
                     convertedTypes |= EConvertTypes.VoipCommands;
                 }
                 else if (title.Contains("DANTE"))
                 {
-                    retVal = GetDanteCommands(table.Item1, table.Item2, ref commands);
+                    retVal &= GetDanteCommands(table.Item1, table.Item2, ref commands);
                     convertedTypes |= EConvertTypes.DanteCommands;
                 }
                 else if (title.Contains("NETWORK PORT"))
                 {
                     // Network port data is stored in member state rather than added as commands.
-                    retVal = GetNetworkPortData(table.Item1, table.Item2);
+                    retVal &= GetNetworkPortData(table.Item1, table.Item2);
                     convertedTypes |= EConvertTypes.NetworkPort;
                 }
                 else if (title.Contains("GATING GROUP"))
                 {
-                    retVal = GetGatingGroupCommands(table.Item2, ref commands);
+                    retVal &= GetGatingGroupCommands(table.Item2, ref commands);
                     convertedTypes |= EConvertTypes.GatingGroupCommands;
                 }
                 else if (title.Contains("CAMERA TRUTH"))
                 {
-                    retVal = GetTruthTableCommands(table.Item1, table.Item2, table.Item3, ref commands);
+                    retVal &= GetTruthTableCommands(table.Item1, table.Item2, table.Item3, ref commands);
                     convertedTypes |= EConvertTypes.TruthTableCommands;
                 }
                 else if (title.Contains("VISCA PRESETS"))
                 {
-                    retVal = GetCameraPresetCommands(table.Item1, table.Item2, table.Item3, ref commands);
+                    retVal &= GetCameraPresetCommands(table.Item1, table.Item2, table.Item3, ref commands);
                     convertedTypes |= EConvertTypes.CameraPresetCommands;
                 }
             }
@@ -315,9 +313,7 @@ namespace RenroNor
             if ((convertedTypes & EConvertTypes.EndPointCommands) == EConvertTypes.EndPointCommands ||
                 (convertedTypes & EConvertTypes.MatrixCommands) == EConvertTypes.MatrixCommands)
             {
-                // This last step overwrites retVal, so when it runs the method returns its result
-                // instead of the results of the earlier steps.
-                retVal = GetReferenceCommands(ref commands, ref convertedTypes);
+                retVal &= GetReferenceCommands(ref commands, ref convertedTypes);
             }
 
             // The value returned is the result of the last step that ran, not the combination of
