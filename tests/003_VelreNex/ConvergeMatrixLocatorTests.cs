@@ -119,5 +119,52 @@ namespace Tests.VelreNex
                 Assert.False(locator.Polling);
             }
         }
+
+        [Fact]
+        public void AMalformedDirectedAddressDoesNotKeepTheQueryFromTheOthers()
+        {
+            using (var device = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            using (var locator = new LoopbackMatrixLocator())
+            {
+                device.Client.ReceiveTimeout = 5000;
+                ((ILocatorBase)locator).ConfigureFromDiscovery(Directed(1, "not an address", "127.0.0.1"));
+                locator.WatchLoopback(((IPEndPoint)device.Client.LocalEndPoint).Port);
+
+                var from = new IPEndPoint(IPAddress.Any, 0);
+                IRCommand query;
+                Assert.True(CommandConverter.ConvertFromEpa(0, 0, device.Receive(ref from), out query));
+                Assert.IsType<CDiscovery>(query);
+            }
+        }
+
+        [Fact]
+        public void TurningOffADiscoveryWithStrategiesNeverTurnedOnStopsTheLastOne()
+        {
+            using (var locator = new LoopbackMatrixLocator())
+            {
+                ((ILocatorBase)locator).ConfigureFromDiscovery(Directed(1, "127.0.0.1"));
+                Assert.True(locator.Polling);
+
+                var off = Directed(0, "127.0.0.1");
+                off.DiscoveryStrategies = (uint)(EDiscoveryStrategy.Unicast | EDiscoveryStrategy.Broadcast);
+                locator.ConfigureFromDiscovery(off);
+                Assert.Equal(0, locator.QueryCount);
+                Assert.False(locator.Polling);
+            }
+        }
+
+        [Fact]
+        public void StopsLocatingWhenTheConnectionCloses()
+        {
+            using (var locator = new LoopbackMatrixLocator())
+            {
+                ((ILocatorBase)locator).ConfigureFromDiscovery(Directed(1, "127.0.0.1"));
+                Assert.True(locator.Polling);
+
+                ((ILocatorBase)locator).ConnectionClosed();
+                Assert.Equal(0, locator.QueryCount);
+                Assert.False(locator.Polling);
+            }
+        }
     }
 }

@@ -19,15 +19,22 @@ namespace Tests.SolvaNex
             return (T)form.Invoke(action);
         }
 
-        [Fact]
-        public void TheButtonsStartAndStopTheServiceAndClearTheLog()
+        private static Form StartProgram(out Thread program)
         {
-            LocatorServicePort.WaitFree();
-            var program = new Thread(() => typeof(LocatorServiceHandler).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
+            program = new Thread(() => typeof(LocatorServiceHandler).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] }));
             program.SetApartmentState(ApartmentState.STA);
             program.Start();
             Form form = null;
             Assert.True(SpinWait.SpinUntil(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == "Form1")) != null && form.IsHandleCreated, 10000));
+            return form;
+        }
+
+        [Fact]
+        public void TheButtonsStartAndStopTheServiceAndClearTheLog()
+        {
+            LocatorServicePort.WaitFree();
+            Thread program;
+            Form form = StartProgram(out program);
             var start = (Button)form.Controls["startServiceButton"];
             var stop = (Button)form.Controls["stopServiceButton"];
             var clear = (Button)form.Controls["clearListButton"];
@@ -46,6 +53,31 @@ namespace Tests.SolvaNex
                 Assert.False(LocatorServicePort.Connects());
                 // Stopped by the user, the service is not started again by its watchdog.
                 Thread.Sleep(2500);
+                Assert.False(LocatorServicePort.Connects());
+            }
+            finally
+            {
+                OnForm(form, () => { form.Close(); return 0; });
+                Assert.True(program.Join(10000));
+            }
+        }
+
+        [Fact]
+        public void StopEndsTheServiceAfterStartWasClickedTwice()
+        {
+            LocatorServicePort.WaitFree();
+            Thread program;
+            Form form = StartProgram(out program);
+            var start = (Button)form.Controls["startServiceButton"];
+            var stop = (Button)form.Controls["stopServiceButton"];
+            try
+            {
+                OnForm(form, () => { start.PerformClick(); return 0; });
+                Assert.True(LocatorServicePort.Connects());
+                OnForm(form, () => { start.PerformClick(); return 0; });
+                Assert.True(SpinWait.SpinUntil(LocatorServicePort.Connects, 5000));
+
+                OnForm(form, () => { stop.PerformClick(); return 0; });
                 Assert.False(LocatorServicePort.Connects());
             }
             finally

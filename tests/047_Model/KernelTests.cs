@@ -42,5 +42,24 @@ namespace Tests.Model
             ComponentGroup group = readRoom.GetComponentGroup("Group");
             Assert.Equal(new[] { input.ID }, group.MemberIDs);
         }
+
+        [Fact]
+        public void AStoredChecklistItemTheTemplateNoLongerHoldsIsSkippedAndTheOthersAreRestored()
+        {
+            // The setting names the template with a Windows separator; it is pointed at the same file
+            // with this machine's, as in 037's checklist tests.
+            var settings = (System.Configuration.ApplicationSettingsBase)typeof(Kernel).Assembly.GetType("Model.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["ConvergeProChecklistFilePath"] = System.IO.Path.Combine("Data", "ConvergePro-CheckListTemplate.xml");
+            CKernel saved = new Kernel().GetRmrObject();
+            saved.CheckList = new CCheckList
+            {
+                Version = "1.1",
+                CheckListObjects = new[] { new CCheckListObject { ItemId = "9_9", ItemState = 1 }, new CCheckListObject { ItemId = "2_8", ItemState = 1 } }
+            };
+            var kernel = new Kernel();
+            Assert.True(kernel.PopulateKernelFromRmrObject(saved));
+
+            Assert.Equal(ItemState.Done, kernel.GetProjectCheckList()["2_8"].ItemState);
+        }
     }
 }

@@ -110,6 +110,51 @@ namespace Tests.Model
             Assert.Equal(1, destinationProps.Microphone().PhantomPowerEnable);
             Assert.Equal(destinationMic.ID, destinationProps.ID);
         }
+
+        [Fact]
+        public void ARoomLoadedFromItsMessageKeepsItsRoomChannels()
+        {
+            var kernel = new Kernel();
+            CPhysicalRoom message = kernel.AddPhysicalRoom("Room").GetRmrObject();
+            message.RoomChannels = new[] { new CRoomChannel { ID = 40, KernelChannelID = 3, RoomChannelType = (ushort)ERoomChannelType.RoomOutputChannel } };
+
+            var loaded = new PhysicalRoom(message, null, null);
+
+            Assert.Equal(3u, loaded.GetRoomChannel(40).KernelRoomChannelID);
+        }
+
+        [Fact]
+        public void TakingAChannelBackKeepsAMacroCommandWhoseLocationFindsNoChannel()
+        {
+            var kernel = new Kernel();
+            Device device = kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
+            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
+            uint physCompID = kernel.AllocateChannel(EPhysicalComponentType.AUDIO_ANALOG_STEREO, DeviceInfo.ConnectorType.LINE_OUT, room.ID, device.ID, 0, "In", 10, 10);
+            var ramp = new CRamp { LocationID = new CLocationID { IDNode = new[] { new CIDNode { Type = 1, ObjectID = 999 }, new CIDNode { Type = 2, ObjectID = 5 } } } };
+            var macro = new Macro { Name = "Fade" };
+            macro.AddCommand(ramp.GetPacketData(), 0);
+            room.AddMacro(macro);
+
+            kernel.DeallocateChannel(room.ID, physCompID);
+
+            Assert.Null(room.GetPhysicalComponent(physCompID));
+            Assert.Equal(1, room.GetMacro("Fade").CommandCount);
+        }
+
+        [Fact]
+        public void DeletingAChannelOffTheSystemPartitionsAreaDropsItsPropertyObjectsThere()
+        {
+            var kernel = new Kernel();
+            PhysicalRoom system = kernel.GetSystemRoom();
+            AudioConfiguration config = system.GetAllSubrooms().Single(s => s.ID == 10001u).AudioConfigs.Values.First();
+            uint physCompID = system.AddPhysicalComponent(EPhysicalComponentType.AUDIO_MIC, "Mic", null, 0m, 0m, DeviceInfo.ProductID.GreenRiverLocationIDDevice, 1, 0, true);
+            uint[] logicalIDs = system.GetAllLogicalComponentsByPhysCompID(physCompID).Select(l => l.ID).ToArray();
+            Assert.All(logicalIDs, id => Assert.NotNull(config.GetPropertyObject(id)));
+
+            kernel.DeallocateChannel(system.ID, physCompID);
+
+            Assert.All(logicalIDs, id => Assert.Null(config.GetPropertyObject(id)));
+        }
     }
 
     public class ConfigTests

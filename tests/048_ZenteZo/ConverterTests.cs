@@ -328,6 +328,58 @@ namespace Tests.CyviViaV5
         }
 
         [Fact]
+        public void ADownloadReplyOfAFileTypeWithNoCommandIsNotConverted()
+        {
+            CKernel kernel = MakeKernel();
+            var reply = new global::ZenteZo.CDNLOADCmd();
+            reply.DNLOAD.DNLOAD_BXN = "Box 1";
+            reply.DNLOAD.DNLOAD_BXNL = reply.DNLOAD.DNLOAD_BXN.Length;
+            reply.DNLOAD.DNLOAD_FT = (decimal)EPAT2RoomR.EUploadDownloadFileTypes.TFTP;
+            string payload = string.Empty;
+            reply.GetEPACommandPayload(ref payload);
+            byte[] frame = new CommPacketStructure(new EPPT2RoomRCommon(), kernel) { CommandType = (uint)EpaConstants.EPayloadType.DNLOADCmd, Status = (uint)EpaConstants.EStatus.sOK, PayloadData = payload }.GetDataStream();
+            var converter = new EPAT2RoomR { Kernel = kernel };
+
+            Assert.False(converter.ConvertFromEpa(MakeVTable("Box 1", "SN1", 1), frame, out IRCommand command, out bool notSupported));
+            Assert.Null(command);
+        }
+
+        [Fact]
+        public void AnAtomicSubroomWithAConfigurationNamedAsAnotherGoesToCsv()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "V5Csv" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                CKernel kernel = MakeKernel();
+                CTimpDeviceProps device = kernel.TimpDevicePropObjs[0];
+                kernel.PhysicalRooms[0].Subrooms = Enumerable.Range(0, 2).Select(i =>
+                {
+                    var mic = new CBasicMicrophone { ID = (uint)i, Name = "Basic " + i, ChannelName = "Basic " + i };
+                    mic.SetLocationNodes(device.LocationID.IDNode);
+                    var config = new CAudioConfiguration { Name = "Config" };
+                    config.BasicMicrophones = new[] { mic };
+                    // The second is an atomic subroom that is not available on its own: its
+                    // configuration is read but gets no file of its own.
+                    var subroom = new CSubroom { ID = (uint)i, Name = "Sub " + i, IsAvailable = i == 0, IsAtomicSubroom = i == 1 };
+                    subroom.AudioConfigurations = new[] { config };
+                    return subroom;
+                }).ToArray();
+                var converter = new EPAT2RoomR { Kernel = kernel };
+                CVTable vtable = MakeVTable("Box 1", "SN1", 1);
+                uint error = 0;
+
+                Assert.True(converter.ConvertToCSV(ref vtable, directory, ref error, false));
+            }
+            finally
+            {
+                if (Directory.Exists(directory))
+                {
+                    Directory.Delete(directory, true);
+                }
+            }
+        }
+
+        [Fact]
         public void TheConverterIsForFirmwareVersionFive()
         {
             Common.Interfaces.IRoomrConverter converter = new EPAT2RoomR();
