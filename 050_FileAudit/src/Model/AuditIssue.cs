@@ -486,8 +486,8 @@ namespace FileAudit.Model
         #region Public methods
         /// <summary>
         /// Two issues are duplicates when code, object, device, subroom, preset, object name and
-        /// secondary name match. Type, group, room and descriptions are ignored. ObjectName and
-        /// SecondaryObjectName of this issue must be non-null, and otherIssue must be non-null.
+        /// secondary name match. Type, group, room and descriptions are ignored. otherIssue must
+        /// be non-null.
         /// </summary>
         public bool IsEqual(Issue otherIssue)
         {
@@ -496,8 +496,8 @@ namespace FileAudit.Model
                 && DeviceID == otherIssue.DeviceID 
                 && SubroomID == otherIssue.SubroomID
                 && PresetID == otherIssue.PresetID
-                && ObjectName.Equals(otherIssue.ObjectName)
-                && SecondaryObjectName.Equals(otherIssue.SecondaryObjectName))
+                && string.Equals(ObjectName, otherIssue.ObjectName)
+                && string.Equals(SecondaryObjectName, otherIssue.SecondaryObjectName))
             {
                 return true;
             }
