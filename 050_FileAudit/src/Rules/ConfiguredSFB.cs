@@ -208,12 +208,11 @@ namespace FileAudit.Rules
         private void ValidateForSFBAllocated(Device device, ChannelConnector sfb, CTimpDeviceProps props)
         {
             bool validSFBCreds = false;
-            // With server auto-detection on, EB4 is raised when either email or password is filled
-            // in, which is the reverse of the manual-mode check.
+            // With server auto-detection on, EB4 is raised when either email or password is empty.
             if (props.SkypeBase.AutoDetectServer == true)
             {
                 var phone = props.GetSkypePhone((uint)sfb.ConnectorIndex);
-                if (!String.IsNullOrEmpty(phone.Email) || !String.IsNullOrEmpty(phone.Password))
+                if (String.IsNullOrEmpty(phone.Email) || String.IsNullOrEmpty(phone.Password))
                 {
                     validSFBCreds = true;
                 }
