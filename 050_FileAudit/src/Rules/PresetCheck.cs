@@ -235,7 +235,7 @@ namespace FileAudit.Rules
                 var resultEnumrator = DirectedGraphHelper.FindCycles(node);
                 foreach (var nodeArray in resultEnumrator)
                 {
-                    var resultList = nodeArray.Select(n => n.Id).Distinct().ToList();
+                    var resultList = nodeArray.Skip(Array.IndexOf(nodeArray, nodeArray[nodeArray.Length - 1])).Select(n => n.Id).Distinct().ToList();
                     resultList.RemoveAll((x) => errorReportList.Contains(x));
 
                     foreach (int targetId in resultList)
