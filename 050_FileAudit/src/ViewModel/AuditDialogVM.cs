@@ -193,7 +193,7 @@ namespace FileAudit.ViewModel
 
         /// <summary>
         /// Unlike Audit_OnIssueFound, this adds the issue to its group immediately and also queues
-        /// it, so the timer adds it to the group a second time.
+        /// it; when the timer drains the queue, the group drops it as a duplicate.
         /// </summary>
         public void AddIssue(Issue e)
         {
@@ -294,17 +294,20 @@ namespace FileAudit.ViewModel
         }
 
         /// <summary>
-        /// Called on worker threads. The duplicate check reads and writes a plain List without a
-        /// lock, and only the queue handles concurrent access.
+        /// Called on worker threads. The duplicate check on the plain List is done under a lock,
+        /// and the queue handles concurrent access.
         /// </summary>
         private void Audit_OnIssueFound(object sender, Issue e)
         {
             Issue detectedIssue = e;
             var aGroup = this.GroupList.FirstOrDefault(g => g.GroupType == detectedIssue.Group);
-            if (aGroup != null && !IsExistingIssue(_antiDuplicateIssueFound, e))
+            lock (_obj)
             {
-                _antiDuplicateIssueFound.Add(e);
-                _queueIssueFound.Enqueue(e);
+                if (aGroup != null && !IsExistingIssue(_antiDuplicateIssueFound, e))
+                {
+                    _antiDuplicateIssueFound.Add(e);
+                    _queueIssueFound.Enqueue(e);
+                }
             }
         }
 
