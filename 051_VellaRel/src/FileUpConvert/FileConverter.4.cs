@@ -63,9 +63,9 @@ namespace FileUpConvert
 								dynamic oldPacket = RmrConversion.GetObjectFromElementName(typeof(BradeTia.C1Packet), ((dynamic)packet).GetType().Name);
 								success = oldPacket.FromXml((XElement)packetXml.FirstNode);
 								dynamic checkPacket = RmrConversion.GetObjectFromElementName(typeof(WelsaTro.C1Packet), ((dynamic)packet).GetType().Name);
-								// Only the version 9 re-parse sets success here, because it
-								// overwrites the result of the version 8 parse.
-								success = checkPacket.FromXml((XElement)packetXml.FirstNode);
+								// The version 9 re-parse must also succeed; its result is
+								// combined with the result of the version 8 parse.
+								success &= checkPacket.FromXml((XElement)packetXml.FirstNode);
 								if (success)
 								{
 									packet = oldPacket;
