@@ -277,19 +277,22 @@ namespace FileUpConvert
                         #region Fix Mics
                         foreach (RmrProtocol_V10.CMicrophone mic in ac.Microphones) 
                         {
+                            bool micHeadFixed = false;
                             if (mic.LocationID.IDNode[0].Type == 60008)
                             {
                                 mic.LocationID.IDNode[0].Type = 60016;
+                                micHeadFixed = true;
                                 FixApplied = true;
                             }
                             else if (mic.LocationID.IDNode[0].Type == 60009)
                             {
                                 mic.LocationID.IDNode[0].Type = 60017;
+                                micHeadFixed = true;
                                 FixApplied = true;
                             }
-                            // Microphones end in 1004; when the tail is rewritten, every
-                            // processing child is resynced so it follows the new path.
-                            if (mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1].Type != 1004) 
+                            // Microphones end in 1004; when the first node or the tail is
+                            // rewritten, every processing child is resynced so it follows the new path.
+                            if (micHeadFixed || mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1].Type != 1004) 
                             {
                                 mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1].Type = 1004;
                                 mic.AGC.SetLocationNodes(mic.LocationID.IDNode, true);
@@ -309,20 +312,23 @@ namespace FileUpConvert
                         #region Fix Outputs
                         foreach (RmrProtocol_V10.COutput output in ac.Outputs) 
                         {
+                            bool outputHeadFixed = false;
                             if (output.LocationID.IDNode[0].Type == 60008)
                             {
                                 output.LocationID.IDNode[0].Type = 60016;
+                                outputHeadFixed = true;
                                 FixApplied = true;
                             }
                             else if (output.LocationID.IDNode[0].Type == 60009)
                             {
                                 output.LocationID.IDNode[0].Type = 60017;
+                                outputHeadFixed = true;
                                 FixApplied = true;
                             }
 
-                            // Outputs end in 1005, and their processing children are resynced in
-                            // the same step.
-                            if (output.LocationID.IDNode[output.LocationID.IDNode.Length - 1].Type != 1005) 
+                            // Outputs end in 1005; when the first node or the tail is rewritten,
+                            // their processing children are resynced in the same step.
+                            if (outputHeadFixed || output.LocationID.IDNode[output.LocationID.IDNode.Length - 1].Type != 1005) 
                             {
                                 output.LocationID.IDNode[output.LocationID.IDNode.Length - 1].Type = 1005;
                                 output.Compressor.SetLocationNodes(output.LocationID.IDNode, true);
@@ -340,19 +346,22 @@ namespace FileUpConvert
                         #region Fix ProcBlocks
                         foreach (RmrProtocol_V10.CProcBlock pb in ac.ProcBlocks) 
                         {
+                            bool pbHeadFixed = false;
                             if (pb.LocationID.IDNode[0].Type == 60008)
                             {
                                 pb.LocationID.IDNode[0].Type = 60016;
+                                pbHeadFixed = true;
                                 FixApplied = true;
                             }
                             else if (pb.LocationID.IDNode[0].Type == 60009)
                             {
                                 pb.LocationID.IDNode[0].Type = 60017;
+                                pbHeadFixed = true;
                                 FixApplied = true;
                             }
-                            // Processing blocks end in 1012, and their children are resynced in
-                            // the same step.
-                            if (pb.LocationID.IDNode[pb.LocationID.IDNode.Length - 1].Type != 1012) 
+                            // Processing blocks end in 1012; when the first node or the tail is
+                            // rewritten, their children are resynced in the same step.
+                            if (pbHeadFixed || pb.LocationID.IDNode[pb.LocationID.IDNode.Length - 1].Type != 1012) 
                             {
                                 pb.LocationID.IDNode[pb.LocationID.IDNode.Length - 1].Type = 1012;
                                 pb.CompressorObject.SetLocationNodes(pb.LocationID.IDNode, true);
@@ -369,19 +378,22 @@ namespace FileUpConvert
                         #region Fix TelcoReceives
                         foreach (RmrProtocol_V10.CTelcoReceive tcr in ac.TelcoReceives) 
                         {
+                            bool tcrHeadFixed = false;
                             if (tcr.LocationID.IDNode[0].Type == 60008)
                             {
                                 tcr.LocationID.IDNode[0].Type = 60016;
+                                tcrHeadFixed = true;
                                 FixApplied = true;
                             }
                             else if (tcr.LocationID.IDNode[0].Type == 60009)
                             {
                                 tcr.LocationID.IDNode[0].Type = 60017;
+                                tcrHeadFixed = true;
                                 FixApplied = true;
                             }
-                            // Telco receives end in 1006; only their noise cancellation child is
-                            // resynced.
-                            if (tcr.LocationID.IDNode[tcr.LocationID.IDNode.Length - 1].Type != 1006) 
+                            // Telco receives end in 1006; when the first node or the tail is
+                            // rewritten, only their noise cancellation child is resynced.
+                            if (tcrHeadFixed || tcr.LocationID.IDNode[tcr.LocationID.IDNode.Length - 1].Type != 1006) 
                             {
                                 tcr.LocationID.IDNode[tcr.LocationID.IDNode.Length - 1].Type = 1006;
                                 tcr.NoiseCancellation.SetLocationNodes(tcr.LocationID.IDNode, true);
