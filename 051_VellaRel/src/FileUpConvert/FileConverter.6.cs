@@ -210,8 +210,8 @@ namespace FileUpConvert
 					new_voip_base.DtmfRelayDynamicPayload = td_prop.VoipBase.DtmfRelayDynamicPayload;
                     bFoundVoipSetting = true;
 				}
-                // This is a per-device address compared against a default. A non-default value on
-                // one device is still applied to every device.
+                // This is a per-device address compared against a default. Each device's own value
+                // is put back into the template before its copy is made below.
                 if (td_prop.VoipBase.CurrentVLanIPAddress != RmrProtocol_V10.CVoipBase.CurrentVLanIPAddress_Default)
 				{
 					new_voip_base.CurrentVLanIPAddress = td_prop.VoipBase.CurrentVLanIPAddress;
@@ -318,6 +318,7 @@ namespace FileUpConvert
                     // directly, every device would share one instance and end up with the last
                     // device's identity fields.
                     new_voip_base.VoipConnections = td_prop.VoipBase.VoipConnections;
+                    new_voip_base.CurrentVLanIPAddress = td_prop.VoipBase.CurrentVLanIPAddress;
 
 				    // Set the new settings
 				    td_prop.VoipBase = new RmrProtocol_V10.CVoipBase(new_voip_base);
