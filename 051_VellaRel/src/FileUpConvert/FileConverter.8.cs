@@ -245,9 +245,8 @@ namespace FileUpConvert
             }
 
             // Payload types are compared as ints because the V10 enum and the table's enum are
-            // different types; First throws InvalidOperationException when no entry matches rather
-            // than returning null.
-            object rAndCommand = (_V3CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1).First());
+            // different types; FirstOrDefault returns null when no entry matches.
+            object rAndCommand = (_V3CommandInformation.Where(q => (int)q.Value.Item2 == (int)payloadType).Select(q => q.Value.Item1).FirstOrDefault());
             if (rAndCommand != null)
             {
                 ((dynamic)rAndCommand).SetPacketData((IxteLix.C1Packet.SPacket)packet);
