@@ -594,8 +594,8 @@ namespace VellaRel
         }
         #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
         /// <summary>
-        /// Going down, the command bytes travel only through the XML round trip. They are not
-        /// passed through ConvertRoomRCommand here.
+        /// Going down, the command bytes are copied by the XML round trip and then replaced by
+        /// their version 9 encoding from ConvertRoomRCommand.
         /// </summary>
         public static WelsaTro.CCommand ConvertDown(this RmrProtocol_V10.CCommand obj)
         {
@@ -604,6 +604,13 @@ namespace VellaRel
 
             obj.ToXml(ref el, "", 0u);
             ret.FromXml(el.FirstNode as XElement, "", false, true);
+
+            if (obj.Cmd.Length > 0)
+            {
+                conv.ConvertRoomRCommand(obj.Cmd, out object bytes, 9);
+                ret.CmdLength = (uint)((byte[])bytes).Length;
+                ret.Cmd = (byte[])bytes;
+            }
             return ret;
         }
         #endif
