@@ -7,8 +7,8 @@ namespace VellaRel;
 public static partial class RmrConversion
 {
 	/// <summary>
-	/// Converts a V7 telco config to V6. The enable flag comes only from the ring count, so an
-	/// enabled config with zero rings comes back disabled.
+	/// Converts a V7 telco config to V6. The enable flag is cleared when the source is disabled or
+	/// has zero rings, so an enabled config with zero rings comes back disabled.
 	/// </summary>
 	public static NorvaVex.CTelcoConfig ConvertDown(this RmrProtocol_V7.CTelcoConfig obj)
 	{
@@ -18,16 +18,16 @@ public static partial class RmrConversion
 				AudibleHookIndicationLevel = obj.AudibleHookIndicationLevel,
 			};
 
-		// Zero rings is treated as auto-answer off. Ring count 2 is a placeholder, because the V6
-		// field is ignored while disabled.
-		if (obj.AutoAnswerRings == 0)
+		// A cleared enable flag or zero rings is treated as auto-answer off. Ring count 2 is a
+		// placeholder, because the V6 field is ignored while disabled.
+		if (obj.AutoAnswerEnable == 0 || obj.AutoAnswerRings == 0)
 		{
 			newObj.AutoAnswerRing = 2;
 			newObj.AutoAnswerEnable = 0;
 		}
 		else
 		{
-			// A nonzero ring count means auto-answer on. For example, 4 rings gives AutoAnswerRing
+			// An enabled, nonzero ring count means auto-answer on. For example, 4 rings gives AutoAnswerRing
 			// 4 and AutoAnswerEnable 1.
 			newObj.AutoAnswerRing = obj.AutoAnswerRings;
 			newObj.AutoAnswerEnable = 1;
