@@ -8,7 +8,7 @@ public static partial class RmrConversion
 {
 	/// <summary>
 	/// Converts a V6 telco config to V5. V6 has no meaningful zero ring count when auto-answer is
-	/// off, so the enable flag is rebuilt from the ring count.
+	/// off, so the enable flag is rebuilt from the ring count and the V6 enable flag.
 	/// </summary>
 	public static SellaLin.CTelcoConfig ConvertDown(this NorvaVex.CTelcoConfig obj)
 	{
@@ -18,16 +18,16 @@ public static partial class RmrConversion
 				AudibleHookIndicationLevel = obj.AudibleHookIndicationLevel,
 			};
 
-		// A ring count of zero means auto-answer is off. V5 keeps a separate enable flag, so it is
-		// set to 0 and the ring count gets 2 as a placeholder.
-		if (obj.AutoAnswerRing == 0)
+		// A ring count of zero or a cleared enable flag means auto-answer is off. V5 keeps a separate
+		// enable flag, so it is set to 0 and the ring count gets 2 as a placeholder.
+		if (obj.AutoAnswerRing == 0 || obj.AutoAnswerEnable == 0)
 		{
 			newObj.AutoAnswerRing = 2;
 			newObj.AutoAnswerEnable = 0;
 		}
 		else
 		{
-			// Any nonzero ring count means auto-answer was on. For example, 3 rings becomes
+			// A nonzero ring count with the flag set means auto-answer was on. For example, 3 rings becomes
 			// AutoAnswerRing 3 with AutoAnswerEnable 1.
 			newObj.AutoAnswerRing = obj.AutoAnswerRing;
 			newObj.AutoAnswerEnable = 1;
