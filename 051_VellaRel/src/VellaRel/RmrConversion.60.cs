@@ -1016,9 +1016,14 @@ namespace VellaRel
             // 65535.
             v6TimpProps.TelnetPort = (int)obj.TelnetPort;
             v6TimpProps.VirtualDID = obj.VirtualDID;
-            // The v7 VoipVlan fields are not written back into the v6 VoipBase here; only
-            // VoipBase's own conversion applies.
+            // The v7 VoipVlan fields are written back into the v6 VoipBase after VoipBase's own
+            // conversion, with slot 0 of the VLAN Ethernet list as the v6 VLAN Ethernet values.
             v6TimpProps.VoipBase = obj.VoipBase.ConvertDown();
+            v6TimpProps.VoipBase.LLDP_MED = obj.VoipVlan.LLDP_MED;
+            v6TimpProps.VoipBase.SipVlanPriority = obj.VoipVlan.SipVlanPriority;
+            v6TimpProps.VoipBase.UseVoIPVLAN = obj.VoipVlan.UseVoIPVLAN;
+            v6TimpProps.VoipBase.VoIPVLANEthernetValues = obj.VoipVlan.EthernetValues[0].ConvertDown();
+            v6TimpProps.VoipBase.VoipVlanId = obj.VoipVlan.VoipVlanId;
 
             return v6TimpProps;
         }
