@@ -473,7 +473,7 @@ namespace FlowView.ChannelView
             // case, including pressing Escape to leave the box, raises only a plain lost-focus
             // event, so the old name stays.
             if (!bindingExpr.HasError &&
-                escState != KeyStates.Down &&
+                (escState & KeyStates.Down) != KeyStates.Down &&
                 ViewModel.PhysCompName != ChannelLabel.InternalText)
             {
                 // FVSender here carries the new name as a string, not an element. Handlers of
