@@ -164,7 +164,7 @@ namespace FlowView.ChannelView
       // Rename is raised only when the binding reports no validation error, Escape is not held
       // down, and the text differs from PhysCompName. In every other case the canvas gets a plain
       // Channel_Name_LostFocus, so an unchanged or cancelled edit never reaches it as a rename.
-      if (GroupLabel.GetBindingExpression(EditableTextBlockUC.InternalTextProperty).HasError == false && escapeKey != KeyStates.Down && this.ViewModel.PhysCompName != GroupLabel.InternalText)
+      if (GroupLabel.GetBindingExpression(EditableTextBlockUC.InternalTextProperty).HasError == false && (escapeKey & KeyStates.Down) != KeyStates.Down && this.ViewModel.PhysCompName != GroupLabel.InternalText)
       {
         // For a rename, FVSender carries the new text string rather than an element. FVRootSender
         // carries the control.
