@@ -613,7 +613,7 @@ namespace FlowView.ChannelView
 			// 확정 이벤트 발생
 			// Escape Key up
 			if (System.Windows.Data.BindingOperations.GetBindingExpression(this.ChannelLabel, EditableTextBlockUC.InternalTextProperty).HasError is false
-				&& escapeKeyState != KeyStates.Down
+				&& (escapeKeyState & KeyStates.Down) != KeyStates.Down
 				&& ViewModel.PhysCompName != this.ChannelLabel.InternalText)
 			{
 				this.RaiseEvent(new FVRoutedEventArgs(MouseEvt,
