@@ -366,7 +366,7 @@ namespace FlowView.ChannelView
 				// A rename is raised only when three things hold: the binding has no validation
 				// error, Escape is not held, and the text differs from PhysCompName. Escape is
 				// read from the live key state because losing focus carries no key information.
-				if (!editableTextBlockUC.GetBindingExpression(EditableTextBlockUC.InternalTextProperty).HasError && escapeState != KeyStates.Down && ViewModel.PhysCompName != editableTextBlockUC.InternalText)
+				if (!editableTextBlockUC.GetBindingExpression(EditableTextBlockUC.InternalTextProperty).HasError && (escapeState & KeyStates.Down) != KeyStates.Down && ViewModel.PhysCompName != editableTextBlockUC.InternalText)
 				{
 					RaiseEvent(new FVRoutedEventArgs(MouseEvt, new FVRoutedEventArgs(e)
 					{
