@@ -462,7 +462,7 @@ namespace FlowView.ChannelView
             // not held at the moment focus leaves, and the text differs from the view model's
             // name. Otherwise only a lost-focus event is raised, so pressing Escape or leaving the
             // name unchanged never produces a rename.
-            if ((!ChannelLabel.GetBindingExpression(EditableTextBlockUC.InternalTextProperty).HasError) && (escPressed != KeyStates.Down) && (ViewModel.PhysCompName != ChannelLabel.InternalText))
+            if ((!ChannelLabel.GetBindingExpression(EditableTextBlockUC.InternalTextProperty).HasError) && ((escPressed & KeyStates.Down) != KeyStates.Down) && (ViewModel.PhysCompName != ChannelLabel.InternalText))
             {
                 RaiseEvent(new FVRoutedEventArgs(MouseEvt, new FVRoutedEventArgs(e)
                 {
