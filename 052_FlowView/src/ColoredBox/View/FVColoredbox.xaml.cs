@@ -225,7 +225,7 @@ typeof(FVColoredBox));
         var escKeyState = Keyboard.GetKeyStates(Key.Escape);
         // OriginalName must not be null here or Equals throws.
         if (!ColoredBoxLabel.GetBindingExpression(EditableTextBlockUC.InternalTextProperty).HasError &&
-             escKeyState != KeyStates.Down &&
+             (escKeyState & KeyStates.Down) == 0 &&
              !ViewModel.OriginalName.Equals(ColoredBoxLabel.InternalText) &&
              !string.IsNullOrEmpty(ColoredBoxLabel.InternalText))
             RaiseEvent(new FVRoutedEventArgs(MouseEvent,
