@@ -577,6 +577,10 @@ namespace FlowView.Container
         {
             // Let the ListViewItem know that it is not being dragged anymore.
             ListViewItemDragState.SetIsBeingDragged(draggedItem, false);
+            foreach (var item in _listView.SelectedItems)
+            {
+                ListViewItemDragState.SetIsBeingDragged(item as ListViewItem, false);
+            }
 
             // The flag is cleared first so ListView and ShowDragAdorner can be set again, even if
             // removing the ghosts throws below.
