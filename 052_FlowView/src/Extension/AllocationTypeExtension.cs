@@ -71,9 +71,9 @@ namespace FlowView.Extension
         {
             if (FVItemInfo.PRODUCT_SUPPORT_ALLOCATION_TYPE.TryGetValue(product, out List<EAllocationType> retVal))
             {
-                // An allocation type listed under the product is treated as not allocatable. A
+                // Only an allocation type listed under the product is allocatable. A
                 // product with no entry allows every allocation type.
-                return !retVal.Contains(type);
+                return retVal.Contains(type);
             }
             else
             {
