@@ -208,8 +208,8 @@ namespace FlowView.Extension
         public static bool IsValid(this CrosspointType crosspointType, ERoutableType routableType)
         {
             // GetSupportedCrosspointType returns null for non-input types, so calling this with
-            // such a type throws.
-            return routableType.GetSupportedCrosspointType().Contains(crosspointType);
+            // such a type returns false.
+            return routableType.GetSupportedCrosspointType()?.Contains(crosspointType) == true;
         }
 
         /// <summary>
