@@ -75,7 +75,7 @@ namespace FlowView.FVCommon
             }
             // Keeping the original or component name skips the uniqueness check against other
             // objects, but the name still fails if it contains any device name as a substring.
-            if (candidateName.Equals(originalName) || candidateName.Equals(physicalComponentName))
+            if (candidateName.Equals(originalName, StringComparison.OrdinalIgnoreCase) || candidateName.Equals(physicalComponentName, StringComparison.OrdinalIgnoreCase))
             {
                 
                 if (_instance.GetAllPLinkDeviceName().Any((string name) => candidateName.Contains(name.ToLowerInvariant())))
