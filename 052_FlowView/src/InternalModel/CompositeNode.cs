@@ -646,8 +646,8 @@ namespace FlowView.InternalModel
         }
 
         /// <summary>
-        /// Maps a kind to its dictionary. A kind with no case here, for example InputGroupTag or
-        /// None, gives null. So does any kind after Dispose.
+        /// Maps a kind to its dictionary. A kind with no case here, for example None, gives null.
+        /// So does any kind after Dispose.
         /// </summary>
         private Dictionary<string, FlowLazyNode> GetChannelResource(FlowTypes flowType)
         {
@@ -680,6 +680,7 @@ namespace FlowView.InternalModel
                     break;
                 case FlowTypes.InputTag:
                 case FlowTypes.OutputTag:
+                case FlowTypes.InputGroupTag:
                     resource = _tagResources;
                     break;
                 case FlowTypes.ColoredBox:
@@ -716,7 +717,7 @@ namespace FlowView.InternalModel
 
         /// <summary>
         /// This overload is chosen only when the static type is FlowLazyTag. A tag passed as
-        /// FlowLazyNode goes through GetChannelResource instead, and that ignores InputGroupTag.
+        /// FlowLazyNode goes through GetChannelResource instead.
         /// </summary>
         internal void AddToSource(FlowLazyTag item)
         {
