@@ -611,7 +611,6 @@ namespace FlowView.InternalModel
             foreach (var node in items)
             {
                 AddToSource(node);
-                IncreaseNumberOfNodeInstanceCount(node.ID);
             }
         }
 
