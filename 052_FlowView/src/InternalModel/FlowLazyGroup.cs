@@ -160,9 +160,9 @@ namespace FlowView.InternalModel
 
         public void AddMember(uint memberId)
         {
-            // The duplicate check looks at Members, not at _memberIds, so an ID already listed but
-            // without a loaded node is added again.
-            if (Members.All(mem => mem.ID != memberId))
+            // The duplicate check looks at _memberIds, so an ID already listed is not added again,
+            // whether or not its node is loaded.
+            if (!_memberIds.Contains(memberId))
             {
                 _memberIds.Add(memberId);
             }
