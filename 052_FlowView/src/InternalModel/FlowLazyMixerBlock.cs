@@ -717,8 +717,8 @@ namespace FlowView.InternalModel
             this.LeftMemberIDsInOrder = left.Select(item => item.Key).ToList();
             this.RightMemberIDsInOrder = right.Select(item => item.Key).ToList();
 
-            this._leftConnectorPairs = new FlowObservableCollection<KeyValuePair<uint, uint>>();
-            this._rightConnectorPairs = new FlowObservableCollection<KeyValuePair<uint, uint>>();
+            this._leftConnectorPairs = new FlowObservableCollection<KeyValuePair<uint, uint>>(left);
+            this._rightConnectorPairs = new FlowObservableCollection<KeyValuePair<uint, uint>>(right);
 
             this._inputMemberIDs = new List<uint>(input);
             this._outputMemberIDs = new List<uint>(output);
