@@ -248,8 +248,8 @@ namespace FlowView.Manager
                 acceptableAllocatableResources = acceptableAllocatableResources.Where(item => !notAcceptableAllocatableResources.Contains(item)).ToList();
                 // Accepted link resources are re-inserted into the plain list in the order given
                 // by AllocationTypeInOrder: each goes before the first plain resource whose type
-                // sits later in that order. If no such resource exists, the break never fires and
-                // the item is not added back.
+                // sits later in that order. If no such resource exists, the item is appended at
+                // the end.
                 foreach (var acceptableAllocatableResource in acceptableAllocatableResources)
                 {
                     //to add back the RxChoiceLink at the position before rest of plink field
@@ -263,6 +263,10 @@ namespace FlowView.Manager
                             notPLinkResources.Insert(indexofItem, acceptableAllocatableResource);
                             break;
                         }
+                    }
+                    if (!notPLinkResources.Contains(acceptableAllocatableResource))
+                    {
+                        notPLinkResources.Add(acceptableAllocatableResource);
                     }
                 }
                 // From here on the merged, ordered list replaces the accepted list; refused items
@@ -528,11 +532,10 @@ namespace FlowView.Manager
             {
                 // The vertical offset of the second column equals the height of the first-column
                 // entries that come before the Rx type paired with the first Tx type. If that Rx
-                // type is first, or is not found (IndexOf gives -1), the code takes other paths:
-                // -1 makes GetRange(0, -1) throw.
+                // type is first, or is not found (IndexOf gives -1), there is no vertical offset.
                 int index = firstAllocatedRoutableColumn.IndexOf(FVAllocationResourceTypeRelationship.GetRxRoutableType(secondAllocatedRoutableColumn.FirstOrDefault()));
-                var firstBoundForComparisionReason = index == 0 ? new List<ERoutableType>() : firstAllocatedRoutableColumn.GetRange(0, index);
-                ObjectBound boundForComparison = index == 0 ? new ObjectBound() : _objectBoundHelper.CalculateChannelDefaultBound(firstBoundForComparisionReason, _material.BasePosition, 10, 10, false);
+                var firstBoundForComparisionReason = index <= 0 ? new List<ERoutableType>() : firstAllocatedRoutableColumn.GetRange(0, index);
+                ObjectBound boundForComparison = index <= 0 ? new ObjectBound() : _objectBoundHelper.CalculateChannelDefaultBound(firstBoundForComparisionReason, _material.BasePosition, 10, 10, false);
                 _material.DifferenceInitialBoundBetweenTwoColumn = boundForComparison;
                 _material.SecondReservedChannelBound = _objectBoundHelper.CalculateChannelDefaultBound(secondAllocatedRoutableColumn, _material.BasePosition, 10, 0, false);
             }
@@ -1030,10 +1033,11 @@ namespace FlowView.Manager
                         if (camera != null)
                         {
                             bool changeDevice = false;
+                            stateChanged = true;
+                            hasGGChanged = true;
 
-                            // stateChanged starts true and is only ever cleared. It is not reset
-                            // between cameras, so a camera that clears it also affects every later
-                            // camera in the loop.
+                            // stateChanged starts true for each camera and is only cleared by
+                            // the checks below for that camera.
                             if (item.GatingGroupID == 0 && item.DeviceID == 0)
                             {
                                 stateChanged = false;
@@ -1083,8 +1087,7 @@ namespace FlowView.Manager
                                 }
                             }
                             // hasGGChanged starts true, so a camera is updated unless the user
-                            // declined the gating-group switch. After a decline it stays false for
-                            // all later cameras unless a later prompt sets it again.
+                            // declined the gating-group switch. It is reset for each camera.
                             if (hasGGChanged || changeDevice)
                             {
                                 _kernel.UpdateCameraProps(camera.ID, item.DeviceID, item.GatingGroupID, camera.CameraProps.IsClearoneCamera, changeDevice, stateChanged, true);
