@@ -703,10 +703,10 @@ namespace FlowView.Manager.FVContextMenu
             _factory.UpdateMaterials(selectedChannels, selectedGroups, selectedMixerBlocks, selectedRoutes, selectedColoredBoxes, ownerObject, selectedSystemPoolObjs);
 
             //Calculate showing menu items
-            List<EMenuItemType> toShowingMenuItems = Enum.GetValues(typeof(EMenuItemType)).Cast<EMenuItemType>().ToList();
+            List<EMenuItemType> toShowingMenuItems = CalculateShowingMenuItems();
 
-            // The list is the full EMenuItemType set, so null comes back only when that enum has
-            // no values.
+            // The list holds only the entries allowed for this selection, so null comes back when
+            // none is allowed.
             if (!toShowingMenuItems.Any())
             {
                 return null;
