@@ -297,10 +297,13 @@ namespace FlowView.Manager.FVEffect
             {
                 if (channel.RoutableType.IsMicReferenceTagSupported())
                 {
-                    // MicRef is added even when it is null. Unlike the output tags below, it has
+                    // MicRef is added only when it is set. Unlike the output tags below, it has
                     // no IsAssigned check.
-                    this._resource.AddToSelectionResource(channel.MicRef);
-                    this.SelectRelatedTag(channel.MicRef);
+                    if (channel.MicRef != null)
+                    {
+                        this._resource.AddToSelectionResource(channel.MicRef);
+                        this.SelectRelatedTag(channel.MicRef);
+                    }
                 }
                 else if (channel.RoutableType.IsOutputReferenceTagSupported())
                 {
@@ -365,9 +368,8 @@ namespace FlowView.Manager.FVEffect
             {
                 foreach (var channel in this.GetAllRelatedChannelByIDCallback(tag.OwnerID))
                 {
-                    // MicRef is used without a null check here, whereas DeselectRelatedTag checks
-                    // it.
-                    if (channel.MicRef.RootFlowID.Equals(tag.RootFlowID) && !channel.MicRef.IsSelected && channel.MicRef.IsVisible)
+                    // A channel without a MicRef still has its reference routes walked below.
+                    if (channel.MicRef != null && channel.MicRef.RootFlowID.Equals(tag.RootFlowID) && !channel.MicRef.IsSelected && channel.MicRef.IsVisible)
                     {
                         // Tags selected this way are only marked selected. Only the tags on
                         // reference routes are also added to the resource, so the getters do not
