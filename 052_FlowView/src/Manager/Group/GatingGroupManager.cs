@@ -187,9 +187,9 @@ namespace FlowView.Manager.Group
                 foreach (var camera in cameras)
                 {
                     var cm = camera as FlowLazyCamera;
-                    // Unlike AssignCameraToGatingGroup, a camera already in the target group still
+                    // As in AssignCameraToGatingGroup, only a camera moving from a different group
                     // goes through the prompt path here.
-                    if (cm.AssignedGatingGroupID != 0)
+                    if (cm.AssignedGatingGroupID != 0 && cm.AssignedGatingGroupID != groupId)
                     {
                         // if different camera assigned GG then show the warning msg when there is TRUTH_TABLE config is have
                         if (this.CameraChangeAssignGGPrompt(cameras))
@@ -349,10 +349,8 @@ namespace FlowView.Manager.Group
             FlowLazyChannel channel = _compositeNode.GetNode(memberId, FlowTypes.Input) as FlowLazyChannel;
             if (channel != null && channel.AssignedGatingGroup)
             {
-                // Delegates to the name-based removal, which skips the prompt and config work
-                // already done above only when the group lookup fails, so the config ref may be
-                // deleted twice.
-                RemoveMember(channel, group.OriginalName);
+                // The config and device work is already done above; only the view is refreshed.
+                _propertiesHelper.DisposeItems(group.OriginalName);
             }
         }
 
@@ -479,7 +477,9 @@ namespace FlowView.Manager.Group
                                 // A channel belongs to at most one gating group, so it is taken
                                 // out of the old group (config, device and view) before being
                                 // added to the new one.
-                                RemoveMember(inputCh, inputCh.AssignedGatingGroupName);
+                                if (!ConfirmRemovingMembers(new List<FlowLazyNode> { inputCh }, false, inputCh.AssignedGatingGroupName))
+                                    return;
+                                RemoveMember(inputCh, inputCh.AssignedGatingGroupName, true);
                             }
                             
                             // Order matters: config first, then the device command, then the view,
@@ -496,10 +496,9 @@ namespace FlowView.Manager.Group
                     });
                 }
             }
-            // Runs even when the config or group lookup failed, and reads _assignedItems, so this
-            // overload assumes a drag is in progress; gatingGrp is also dereferenced here without
-            // a null check.
-            _assignedItems.ToList().ForEach(item =>
+            // Runs even when the config or group lookup failed, and reads _assignedItems, which is
+            // null outside a drag; gatingGrp is also dereferenced here without a null check.
+            _assignedItems?.ToList().ForEach(item =>
             {
                  if (item is FlowLazyChannel)
                  {   
@@ -521,6 +520,8 @@ namespace FlowView.Manager.Group
             GatingGroupProps gatingGroupProp = _config.GetGatingGroupPropObj(gatingGroupId);
             FlowLazyNode gatingGrp = _compositeNode.GetNode(gatingGroupId, FlowTypes.GatingGroup);
             var memberIds = members.Select(channel => channel.ID).ToList();
+            // Channels whose move out of their old group was declined keep that group's flag.
+            var declinedIds = new List<uint>();
             if (gatingGroupProp != null)
             {
                 FlowLazyGatingGroup group = gatingGrp as FlowLazyGatingGroup;
@@ -543,7 +544,12 @@ namespace FlowView.Manager.Group
                                 {
                                     return;
                                 }
-                                RemoveMember(inputCh, inputCh.AssignedGatingGroupName);
+                                if (!ConfirmRemovingMembers(new List<FlowLazyNode> { inputCh }, false, inputCh.AssignedGatingGroupName))
+                                {
+                                    declinedIds.Add(id);
+                                    return;
+                                }
+                                RemoveMember(inputCh, inputCh.AssignedGatingGroupName, true);
                             }
 
                             gatingGroupProp.AddMicrophone(inputCh.ID);
@@ -558,8 +564,8 @@ namespace FlowView.Manager.Group
                 }
             }
             // Unlike the drag overload, every channel passed in is flagged, including ones skipped
-            // above because no matching channel node was found.
-            members.ToList().ForEach(item =>
+            // above because no matching channel node was found, but not one whose move was declined.
+            members.Where(item => !declinedIds.Contains(item.ID)).ToList().ForEach(item =>
             {
                 var channel = item as FlowLazyChannel;
                 if (channel == null)
