@@ -1509,11 +1509,13 @@ namespace FlowView.Manager
                     .ToDictionary(x => x.Key, x => x.ToList());
                 if (_positionHelper.IsDefautLayout()) // Channel
                 {
-                    // Throws if every node is a Plink device, because the false group does not
+                    // Skipped if every node is a Plink device, because the false group does not
                     // exist then.
-                    var plinkFalseNodes = nodePairs[false];
-                    InitPositionByDefaultLayout(plinkFalseNodes);
-                    _positionHelper.SetDefautLayout(false);
+                    if (nodePairs.TryGetValue(false, out var plinkFalseNodes))
+                    {
+                        InitPositionByDefaultLayout(plinkFalseNodes);
+                        _positionHelper.SetDefautLayout(false);
+                    }
                 }
                 // PlinkDevices
                 if (nodePairs.Count == 2)
@@ -1687,15 +1689,14 @@ namespace FlowView.Manager
             bound.Bound = Rect.Empty;
             double margin = 10d;
 
-            // Stacks the nodes into one column before measuring. The point is reset to (0,
-            // previous height + 10) rather than added up, so from the third node on, nodes line up
-            // at the same offset as the second.
+            // Stacks the nodes into one column before measuring. Each node is placed 10 units
+            // below the previous one.
             Point p = new Point(0d, 0d);
             foreach (var node in newNodes)
             {
                 node.ObjectBound.MoveBodyBound(p);
 
-                p = new Point(0d, node.Bound.Height + margin);
+                p = new Point(0d, p.Y + node.Bound.Height + margin);
                 bound.BodyBound.Union(node.BodyBound);
                 bound.Bound.Union(node.Bound);
             }
