@@ -213,6 +213,13 @@ namespace FlowView.Manager.MgrResources
             {
                 columnCount[flowType]++;
                 columnYPosition[flowType] = 0;
+                for (int i = orderXColumn.IndexOf(flowType) + 1; i < orderXColumn.Count; i++)
+                {
+                    if (columnXPosition[orderXColumn[i]] != DEFAULT_POSITION_X)
+                    {
+                        columnXPosition[orderXColumn[i]] += NODE_WIDTH;
+                    }
+                }
             }
 
             // Example: column x 500, columnCount 2 and Y 80 give (1000, 80). Each call then
@@ -375,12 +382,15 @@ namespace FlowView.Manager.MgrResources
         /// <param name="vector">offset to apply</param>
         internal void ShiftLayout(Vector vector)
         {
-            // Keys include columns still at DEFAULT_POSITION_X, so a nonzero X shift makes them
-            // stop matching the sentinel and count as inserted. The Y shift lasts only until the
+            // Columns still at DEFAULT_POSITION_X keep the sentinel and still count as not
+            // inserted. The Y shift lasts only until the
             // next CorrectPosition, which resets Y.
             foreach (var flowtype in columnXPosition.Keys.ToList())
             {
-                columnXPosition[flowtype] += vector.X;
+                if (columnXPosition[flowtype] != DEFAULT_POSITION_X)
+                {
+                    columnXPosition[flowtype] += vector.X;
+                }
                 columnYPosition[flowtype] += vector.Y;
             }
         }
