@@ -265,7 +265,7 @@ namespace FlowView.Manager.MgrResources
 			{
 				action = PropertyActionType.Add;
 			}
-			else if (propObj.IsTheSameCollection(oldRouteProperty))
+			else if (!propObj.IsTheSameCollection(oldRouteProperty))
 			{
 				action = PropertyActionType.Add;
 			}
@@ -329,12 +329,12 @@ namespace FlowView.Manager.MgrResources
 			List<ObjectProperty> removeList;
 			GeneratePropertyObjectList(nodes, out finalList, out removeList);
 
-			// When a visible panel has a matching new object, both entries are dropped here. That
-			// panel stays on screen untouched and nothing new is built for it.
+			// When a visible panel has a matching new object that needs no rebuilding, both entries
+			// are dropped here. That panel stays on screen untouched and nothing new is built for it.
 			foreach (var removeItem in removeList.ToList())
 			{
 				var newItem = finalList.Where(item => item.IsBasicallyEqual(removeItem)).FirstOrDefault();
-				if (newItem != null)
+				if (newItem != null && newItem.ActionType != PropertyActionType.Add)
 				{
 					removeList.Remove(removeItem);
 					finalList.Remove(newItem);
