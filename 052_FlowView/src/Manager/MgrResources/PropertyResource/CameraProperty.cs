@@ -120,10 +120,12 @@ namespace FlowView.Manager.MgrResources.PropertyResource
 
         public override bool IsBasicallyEqual(ObjectProperty obj)
         {
-            // Only the count of items is compared, not their contents, so two camera entries with
-            // the same name and count count as basically equal.
+            // Items are compared by ID regardless of order, so two camera entries with the same
+            // name and the same cameras count as basically equal.
             return obj.IsCamera &&
-                   RoutableType == obj.RoutableType && Name == obj.Name && Items.Count == obj.Items.Count;
+                   RoutableType == obj.RoutableType && Name == obj.Name && Items.Count == obj.Items.Count &&
+                   Items.Select(item => (item as FlowLazyNode)?.ID).OrderBy(id => id)
+                       .SequenceEqual(obj.Items.Select(item => (item as FlowLazyNode)?.ID).OrderBy(id => id));
         }
     }
 }
