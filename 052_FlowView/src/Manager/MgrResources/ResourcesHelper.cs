@@ -228,14 +228,14 @@ namespace FlowView.Manager.MgrResources
                     // A fresh default member bound is used, so the old channel's position and size
                     // are not carried over.
                     newChannel = new FlowLazyRoutingGroupMemberChannel(channel.ID, channel.OriginalName, channel.FlowType, _objectBoundHelper.GetDefaultMemberBound(channel.RoutableType),
-                        channel.RoutableType, channel.SubroomID, channel.DevResPoolID, channel.ModelResourceType, channel.HardwareAddress, 0, owner, channel.LineInput);
+                        channel.RoutableType, channel.SubroomID, channel.DevResPoolID, channel.ModelResourceType, channel.HardwareAddress, channel.IDOfDevice, owner, channel.LineInput);
                 }
                 else
                 {
                     // A fresh default bound is used here too. The channel lands at the default
                     // placement rather than at its old position.
                     newChannel = new FlowLazyChannel(channel.ID, channel.OriginalName, channel.FlowType, _objectBoundHelper.GetDefaultBound(channel.RoutableType),
-    channel.RoutableType, channel.SubroomID, channel.DevResPoolID, channel.ModelResourceType, channel.HardwareAddress, 0, channel.LineInput);
+    channel.RoutableType, channel.SubroomID, channel.DevResPoolID, channel.ModelResourceType, channel.HardwareAddress, channel.IDOfDevice, channel.LineInput);
                 }
             }
             else
