@@ -563,7 +563,7 @@ namespace FlowView.Manager
                             }
                             if (removedRoutingGroup.RoutableType.IsMicReferenceTagSupported())
                             {
-                                _compositeNode.AddToSource((removedRoutingGroup as FlowLazyRoutingGroup).MicRef);
+                                _compositeNode.RemoveItem((removedRoutingGroup as FlowLazyRoutingGroup).MicRef);
                                 _selectionManager.Deselect((removedRoutingGroup as FlowLazyRoutingGroup).MicRef);
                             }
                             _sourceCanvas.RemoveItem(removedRoutingGroup);
