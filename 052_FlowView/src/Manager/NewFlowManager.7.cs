@@ -59,7 +59,7 @@ namespace FlowView.Manager
                             // When the first member has line input enabled and the new member does
                             // not, the new member leaves its gating groups and output references
                             // before it takes the first member's payload.
-                            if (LastPropertyHasLineInputEnable && !NewChannelHasLineInputEnable)
+                            if (newPropertyChannel != null && LastPropertyHasLineInputEnable && !NewChannelHasLineInputEnable)
                             {
                                 // ToList takes a snapshot so the lists stay fixed while the
                                 // removal calls change membership.
