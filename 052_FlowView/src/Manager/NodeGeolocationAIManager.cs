@@ -79,6 +79,11 @@ namespace FlowView.Manager
             // order, so Top wins over the others.
             var validNodeByPriority = _nodeGeolocationAIs.Where(n => n.IsValid).ToList().OrderBy(n => n.TotalSteps).FirstOrDefault();
 
+            if (validNodeByPriority == null)
+            {
+                return;
+            }
+
             var moveVector = new Vector();
 
             var currentRect = BoundaryOfSelectedNode(0, 0, Direction.None);
