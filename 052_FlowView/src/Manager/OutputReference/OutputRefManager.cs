@@ -120,15 +120,15 @@ namespace FlowView.Manager.OutputReference
                     DeleteRoutesCallback(refRoutes, true);
                 }
                 _compositeNode.RemoveItem(channel.MicRef);
-                // The same MicRef of the original channel is removed from every insert flow copy.
+                // Each insert flow copy has its own MicRef and routes removed.
                 foreach (FlowLazyChannel targetChexnnelInInsertFlow in _compositeNodeViolation.GetAllNodes(channel.RootFlowID, channel.RoutableType).Cast<FlowLazyChannel>())
                 {
-                    if (channel.MicRef.ID != 0)//This MicRef has created connector, so delete it and the routes
+                    if (targetChexnnelInInsertFlow.MicRef.ID != 0)//This MicRef has created connector, so delete it and the routes
                     {
-                        var refRoutes = channel.ReferenceRoutes.ToList();
+                        var refRoutes = targetChexnnelInInsertFlow.ReferenceRoutes.ToList();
                         DeleteRoutesCallback(refRoutes, true);
                     }
-                    _compositeNodeViolation.RemoveItem(channel.MicRef);
+                    _compositeNodeViolation.RemoveItem(targetChexnnelInInsertFlow.MicRef);
                 }
             }
             else if (channel.RoutableType.IsOutputReferenceTagSupported())
@@ -201,12 +201,14 @@ namespace FlowView.Manager.OutputReference
                 DeleteAllRefRoutes(standardTag);
                 channel.DeleteOutputReferenceConnector(standardTag);
                 _compositeNode.RemoveItem(standardTag);
+                _compositeNodeViolation.RemoveItem(standardTag);
             }
             foreach (FlowLazyTag customTage in channel.CustomRefs.ToList())
             {
                 DeleteAllRefRoutes(customTage);
                 channel.DeleteOutputReferenceConnector(customTage);
                 _compositeNode.RemoveItem(customTage);
+                _compositeNodeViolation.RemoveItem(customTage);
             }
         }
 
