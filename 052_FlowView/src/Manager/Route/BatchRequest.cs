@@ -165,14 +165,14 @@ namespace FlowView.Manager.Route
         {
             if (requestInfo is MemberLineRequestInfo mlr)
             {
-                // The input side is checked first, so a line whose input and output both equal the
-                // block id is recorded as an output only.
-                if (mlr.InputChannel == MixerBlockID)
+                // Only the side typed as a mixer block is matched against the block id, so a
+                // node whose channel number equals this block's id is not merged here.
+                if (mlr.InputType == ERoutableType.MixerBlock && mlr.InputChannel == MixerBlockID)
                 {
                     OutputChannels.Add(mlr.OutputChannel);
                     return true;
                 }
-                else if (mlr.OutputChannel == MixerBlockID)
+                else if (mlr.OutputType == ERoutableType.MixerBlock && mlr.OutputChannel == MixerBlockID)
                 {
                     InputChannels.Add(mlr.InputChannel);
                     return true;
