@@ -53,13 +53,18 @@ namespace FlowView.Utilities
             if (MatchesFlowIDPattern(flowId))
             {
                 // FlowTypes names must contain no underscore, or this split cuts the type name
-                // apart. Every part but the last goes through Convert.ToUInt32, which throws on a
-                // non-numeric part. For example, "12_34_None" gives ids {12, 34}.
+                // apart. Every part but the last must parse as a number, or the method returns
+                // false. For example, "12_34_None" gives ids {12, 34}.
                 string[] temp = Regex.Split(flowId, @"_");
                 ids = new uint[temp.Length - 1];
                 for (int i = 0; i < ids.Length; i++)
                 {
-                    ids[i] = Convert.ToUInt32(temp[i]);
+                    if (!uint.TryParse(temp[i], out ids[i]))
+                    {
+                        ids = null;
+                        flowTypes = FlowTypes.None;
+                        return false;
+                    }
                 }
                 flowTypes = (FlowTypes)Enum.Parse(typeof(FlowTypes), temp.Last());
                 return true;
