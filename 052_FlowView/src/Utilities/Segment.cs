@@ -55,18 +55,18 @@ namespace FlowView.Utilities
             RealEndPoint = endpoint;
             // Set the bounds first
             Bounds = new Rect(startpoint, endpoint);
-            // IsReverseSegment is still false here, so both setters take their non-reverse branch
-            // and write RealStartPoint and RealEndPoint with the normalised corners.
-            StartPoint = Bounds.TopLeft;
-            EndPoint = Bounds.BottomRight;
-            IsAPoint = startpoint == endpoint;
-            IsHorizontalSegment = ShapeHelper.IsHorizontalSegment(startpoint, endpoint);
-            IsVerticalSegment = ShapeHelper.IsVerticalSegment(startpoint, endpoint);
             Vector vect = endpoint - startpoint;
             // The segment counts as reversed when either coordinate decreases from the given start
             // to the given end.
             if (vect.X < 0 || vect.Y < 0)
                 IsReverseSegment = true;
+            // IsReverseSegment is already known here, so the setters write RealStartPoint and
+            // RealEndPoint with the given ends in their original order.
+            StartPoint = IsReverseSegment ? endpoint : startpoint;
+            EndPoint = IsReverseSegment ? startpoint : endpoint;
+            IsAPoint = startpoint == endpoint;
+            IsHorizontalSegment = ShapeHelper.IsHorizontalSegment(startpoint, endpoint);
+            IsVerticalSegment = ShapeHelper.IsVerticalSegment(startpoint, endpoint);
         }
 
         /// <summary>
