@@ -21,7 +21,7 @@ namespace FlowView.Utilities
 
         /// <summary>
         /// This is an exact floating-point test with no tolerance. When p1-p2 differs on both axes,
-        /// the absolute offset ratios of p1-p3 must be equal: p1 (0,0), p2 (2,4), p3 (1,2) gives
+        /// the signed offset ratios of p1-p3 must be equal: p1 (0,0), p2 (2,4), p3 (1,2) gives
         /// 0.5 and 0.5. When p1 equals p2, the result is true only if p3 shares an X or a Y with
         /// p1.
         /// </summary>
@@ -32,7 +32,7 @@ namespace FlowView.Utilities
 
             if (line1.X != 0 && line1.Y != 0)// X轴，Y轴均存在差值
             {
-                if (Math.Abs(line2.X / line1.X) == Math.Abs(line2.Y / line1.Y))
+                if (line2.X / line1.X == line2.Y / line1.Y)
                 {
                     return true;
                 }
