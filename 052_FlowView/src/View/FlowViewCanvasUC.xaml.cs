@@ -63,6 +63,11 @@ namespace FlowView.View
         /// </summary>
         private bool _isMovingContentOffsetDone = false;
         /// <summary>
+        /// Pad center for the next directional pad step, or null when the timer serves the edge
+        /// auto-scroll.
+        /// </summary>
+        private Point? _directionalPadMiddlePoint;
+        /// <summary>
         /// Upper clamp for the edge auto-scroll step, in content units per tick. It also sets the
         /// timer interval in milliseconds and the margin kept from the background edge by the
         /// directional pad.
@@ -573,6 +578,7 @@ namespace FlowView.View
         #region Scrolling the view
         public void TurnOffDirectionalPad()
         {
+            this._directionalPadMiddlePoint = null;
             this._eventManager?.ZoomAndPanControl_ContentScaleChanged();
         }
         /// <summary>
@@ -597,6 +603,16 @@ namespace FlowView.View
             // Stops first, so each tick is one step. EnsureMovingContentOffset restarts the timer
             // only if it moved the view.
             this._movingContentOffsetTimmer.Stop();
+            if (this._directionalPadMiddlePoint is Point padPoint)
+            {
+                this._directionalPadMiddlePoint = null;
+                // A pad closed since the last step stops the panning.
+                if (this.ViewModel?.Manager?.IsTurnOnDirectionalPad == true)
+                {
+                    this.EnsureMovingContentOffset_DirectionalPad(Mouse.GetPosition(this.MainContentCanvas), padPoint);
+                }
+                return;
+            }
             this.EnsureMovingContentOffset(Mouse.GetPosition(this.MainContentCanvas));
         }
 
@@ -745,6 +761,9 @@ namespace FlowView.View
                 // moves can both happen in one pass.
                 if (!this._isMovingContentOffsetDone)
                 {
+                    this._directionalPadMiddlePoint = middleMousePoint + new Vector(
+                        this.zoomAndPanControl.ContentOffsetX - totalRect.Left,
+                        this.zoomAndPanControl.ContentOffsetY - totalRect.Top);
                     this.StartMovingContentOffset();
                 }
             }
