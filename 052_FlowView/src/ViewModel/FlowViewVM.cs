@@ -125,10 +125,9 @@ namespace FlowView.ViewModel
             {
                 _canvasUC.ViewModel.Manager.ItemSelectionChanged += _toolbarVM.CanvasSelectionChanged;
             }
-            if (_resourceMetersVM != null)
+            if (_resourceMetersVM != null && _canvasUC.ViewModel.Manager != null)
             {
-                // Manager is not null-checked here. Whenever the meters are created, this relies
-                // on the canvas having a manager.
+                // The meters are wired only when the canvas has a manager.
                 _canvasUC.ViewModel.Manager.LongDistancePLinkChanged += _resourceMetersVM.LongDistancePLinkChangedHandler;
             }
             CanvasSection = _canvasUC;
@@ -145,7 +144,7 @@ namespace FlowView.ViewModel
             // Handlers are removed before the canvas control is disposed, so the toolbar and
             // meters no longer reference it.
             var canvasUC = _canvasUC;
-            if (_resourceMetersVM != null && canvasUC != null)
+            if (_resourceMetersVM != null && canvasUC != null && canvasUC.ViewModel.Manager != null)
                 canvasUC.ViewModel.Manager.LongDistancePLinkChanged -= _resourceMetersVM.LongDistancePLinkChangedHandler;
             var toolbarUC = _toolbarUC;
             if (toolbarUC != null && canvasUC != null)
@@ -233,17 +232,18 @@ namespace FlowView.ViewModel
                 // case.
                 if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.FlowView_ResourceTab)
                 {
-                    ResourceBarVM.IsExpanded = true;
+                    if (ResourceBarVM != null)
+                        ResourceBarVM.IsExpanded = true;
                 }
             }
             else if (viewType == ViewType.CameraAssignmentDialog)
             {
-                // A Camera audit target opens the camera dialog for the named object. This relies
-                // on the canvas having a manager.
+                // A Camera audit target opens the camera dialog for the named object when the
+                // canvas has a manager.
                 if (payload[0] is INavFileAuditPayload navFileAuditPayload && navFileAuditPayload.ViewType == EFileAuditNavigationView.CameraAssignmentDialog)
                 {
                     if (_canvasUC.DataContext is FlowViewCanvasVM vm)
-                        vm.Manager.ShowDialogCamera(navFileAuditPayload.ObjectName);
+                        vm.Manager?.ShowDialogCamera(navFileAuditPayload.ObjectName);
                 }
             }
         }
