@@ -29,11 +29,13 @@ namespace GRAdmin.View
         #region event handlers
         private void OnOK(object sender, RoutedEventArgs e)
         {
-            // Reads .Value from nullable properties, so a cleared time or date box throws here
-            // instead of closing the dialog.
             UsePCTime = UsePCTimeRB.IsChecked.Value;
-            SelectedTime = TimeCtrl.Value.Value;
-            SelectedDate = DateCtrl.SelectedDate.Value;
+            // A cleared time or date box keeps the dialog open only when the time set below is
+            // used; with PC time the boxes are not read.
+            if (!UsePCTime && (!TimeCtrl.Value.HasValue || !DateCtrl.SelectedDate.HasValue))
+                return;
+            SelectedTime = TimeCtrl.Value.GetValueOrDefault();
+            SelectedDate = DateCtrl.SelectedDate.GetValueOrDefault();
    
             // Setting DialogResult closes the dialog and makes ShowDialog return true; Cancel
             // returns false through IsCancel.
