@@ -1047,13 +1047,16 @@ namespace GRAdmin.ViewModel
                 {
                     UIServices.SetBusyState();
 
-                    var req = new FileStream(dlg.FileName, FileMode.Create);
+                    var pData = new CGetSystemFileCmd();
+                    bool decoded = pData.SetPacketData(packetData) && pData.SuccessStatus;
+                    if (!decoded)
+                        C1MessageBox.Show(Properties.Resources.RetrieveSDFFailureMessage, Properties.Resources.TitleBar_Error);
+                    var req = decoded ? new FileStream(dlg.FileName, FileMode.Create) : null;
                     if (req != null)
                     {
                         try
                         {
-                            var pData = new CGetSystemFileCmd();
-                            if (pData.SetPacketData(packetData) && pData.SuccessStatus)
+                            if (decoded)
                             {
                                 var temp = C1Packet.PacketToByteArray(packetData);
                                 req.Write(pData.SystemFile, 0, pData.SystemFile.Length);
