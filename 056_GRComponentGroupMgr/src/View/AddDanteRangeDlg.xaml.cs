@@ -197,8 +197,9 @@ namespace GRComponentGroupMgr.View
                 var beginVal = (sender as TextBox).Text;
                 var endVal = EndRangeValue.Text;
 
-                // OK follows only this pair. The state of the other pair is not rechecked.
-                OKBtn.IsEnabled = IsBtnEnalbe(beginVal, endVal);
+                // OK follows this pair, and stays disabled while the card pair is half-filled.
+                OKBtn.IsEnabled = IsBtnEnalbe(beginVal, endVal) &&
+                    !IsPairHalfFilled(BeginCardRangeValue.Text, EndCardRangeValue.Text);
             }
         }
 
@@ -213,7 +214,8 @@ namespace GRComponentGroupMgr.View
                 var endVal = BeginRangeValue.Text;
 
                 // The arguments are passed as (start, end), for example start "1" and end "8".
-                OKBtn.IsEnabled = IsBtnEnalbe(endVal, beginVal);
+                OKBtn.IsEnabled = IsBtnEnalbe(endVal, beginVal) &&
+                    !IsPairHalfFilled(BeginCardRangeValue.Text, EndCardRangeValue.Text);
             }
         }
 
@@ -227,7 +229,8 @@ namespace GRComponentGroupMgr.View
                 var beginVal = (sender as TextBox).Text;
                 var endVal = BeginCardRangeValue.Text;
 
-                OKBtn.IsEnabled = IsBtnEnalbe(endVal, beginVal);
+                OKBtn.IsEnabled = IsBtnEnalbe(endVal, beginVal) &&
+                    !IsPairHalfFilled(BeginRangeValue.Text, EndRangeValue.Text);
             }
         }
 
@@ -241,8 +244,15 @@ namespace GRComponentGroupMgr.View
                 var beginVal = (sender as TextBox).Text;
                 var endVal = EndCardRangeValue.Text;
 
-                OKBtn.IsEnabled = IsBtnEnalbe(beginVal, endVal);
+                OKBtn.IsEnabled = IsBtnEnalbe(beginVal, endVal) &&
+                    !IsPairHalfFilled(BeginRangeValue.Text, EndRangeValue.Text);
             }
+        }
+
+        //************************************************************************
+        private static bool IsPairHalfFilled(string startRange, string endRange)
+        {
+            return (startRange == string.Empty) != (endRange == string.Empty);
         }
 
         //************************************************************************
