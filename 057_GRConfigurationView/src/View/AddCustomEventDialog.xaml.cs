@@ -111,6 +111,7 @@ namespace GRConfigurationView.View
 		private void ExecuteOKCommand(object param)
 		{
             uint eventID;
+            bool checkExisting = _isAdd;
             try
             {
                 // Convert.ToUInt32 throws on empty, non-numeric, negative or too-large text. All
@@ -121,7 +122,7 @@ namespace GRConfigurationView.View
                 {
                     //make sure that we have not modified the event number that we are editing.
                     if (eventID != Convert.ToUInt32(_originalEditEventNumber))
-                        _isAdd = true;
+                        checkExisting = true;
                 }
             }
             catch
@@ -132,7 +133,7 @@ namespace GRConfigurationView.View
 
             // In edit mode, a changed number is treated as an add and checked against the list.
             // For example, editing 5 to 7 fails if 7 exists, while keeping 5 passes.
-            if (_isAdd && _existingEventIDList.Contains(eventID))
+            if (checkExisting && _existingEventIDList.Contains(eventID))
             {
                 C1MessageBox.Show(Properties.Resources.ExistsError, Properties.Resources.ErrorTitle);
                 return;
