@@ -185,7 +185,7 @@ namespace GRConfigurationView.ViewModel
             }
             else
             {
-                if (string.IsNullOrWhiteSpace(_cachedLocalCommand))
+                if (string.IsNullOrWhiteSpace(_cachedCMXECommand.TextCommand))
                 {
 
                     _cmdStatus = CmdEditorStatus.Empty;
@@ -193,7 +193,7 @@ namespace GRConfigurationView.ViewModel
                 }
                 else
                 {
-                    if (ValidateRemoteCmd(_cachedLocalCommand))
+                    if (ValidateRemoteCmd(_cachedCMXECommand.TextCommand))
                     {
                         _cmdStatus = CmdEditorStatus.Valid;
                     }
@@ -204,9 +204,11 @@ namespace GRConfigurationView.ViewModel
                 }
             }
 
-            // ShowCommandTextHint and HintText are not raised here, so hint visibility updates
-            // only when the CommandStatus setter is used.
+            // ShowCommandTextHint and HintText are raised here too, so hint visibility follows
+            // every validation.
             RaisePropertyChanged("CommandStatus");
+            RaisePropertyChanged("ShowCommandTextHint");
+            RaisePropertyChanged("HintText");
         }
 
         #endregion
@@ -290,8 +292,8 @@ namespace GRConfigurationView.ViewModel
                     }
                     else
                     {
-                        // Remote commands read the stored text directly, while validation uses
-                        // _cachedLocalCommand, which is empty until the setter runs.
+                        // Remote commands read the stored text directly, and validation uses
+                        // the same stored text.
                         return _cachedCMXECommand.TextCommand;
                     }
                 }
