@@ -60,7 +60,7 @@ namespace GRConfigurationView.ViewModel
             // of it in an ObservableCollection, so later changes to the config are only seen after
             // the list is fetched again.
             _events = config.GetConvergeMatrixEventsList();
-            // OrderByKey gives ascending EventID order. It never returns 0, so events with equal
+            // OrderByKey gives ascending EventID order. The sort is not stable, so events with equal
             // IDs come out in no fixed order.
             _events.Sort(OrderByKey);
 
@@ -502,12 +502,15 @@ namespace GRConfigurationView.ViewModel
         }
 
         /// <summary>
-        /// For equal IDs this returns -1 both ways round, so ties have no stable order.
+        /// Orders events by ascending EventID; equal IDs compare as 0.
         /// </summary>
         private int OrderByKey(ConvergeMatrixEvent e1, ConvergeMatrixEvent e2)
         {
             if (e1.EventID > e2.EventID)
                 return 1;
+
+            if (e1.EventID == e2.EventID)
+                return 0;
 
             return -1;
 
