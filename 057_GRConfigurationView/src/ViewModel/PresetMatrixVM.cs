@@ -50,10 +50,9 @@ namespace GRConfigurationView.ViewModel
             HideBackgroundAudioConfig = false;
 
             _activeRoom = _kernel.GetSystemRoom();
-            // Subroom ID 10001 is fixed here. _activeRoom is used before the null check below, so
-            // that check cannot catch a null room from GetSystemRoom.
-            _activeSubroom = _activeRoom.GetSubroom(10001u);
-            _activePreset = _activeSubroom.GetPreset(presetID);
+            // Subroom ID 10001 is fixed here. Without a system room the subroom and preset stay null.
+            _activeSubroom = _activeRoom == null ? null : _activeRoom.GetSubroom(10001u);
+            _activePreset = _activeSubroom == null ? null : _activeSubroom.GetPreset(presetID);
 
             _activeAudioConfig = Resources.PresetBackgroundMatrixNone;
             if (_activeRoom == null)
@@ -74,10 +73,10 @@ namespace GRConfigurationView.ViewModel
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing)
+            if (disposing && _matrixUC != null && _matrixUCVM != null)
             {
                 // Unhooking needs the objects from InitMatrix. If there was never an active
-                // preset, both are null and this throws.
+                // preset, both are null and there is nothing to unhook.
                 _matrixUC.ScrollChangedEvt -= _matrixUCVM.ScrollChangedHandler;
                 _matrixUC.MouseUpEvt -= _matrixUCVM.MouseUpHandler;
                 _matrixUC.KeyUpEvt -= _matrixUCVM.KeyUpEvtHandler;
