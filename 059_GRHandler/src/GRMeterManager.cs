@@ -32,9 +32,11 @@ namespace GRHandler
         private ILogger _logger;
 
         /// <summary>
-        /// Only the meter list edits in MeterRequest take this lock.
+        /// The meter list edits in MeterRequest and the timer's copy of that list take this lock.
         /// </summary>
         private readonly object _meterlocker = new object();
+
+        private readonly object _aupLocker = new object();
 
         /// <summary>
         /// Timer period in milliseconds: 74000 gives a first resend 74 seconds after Start and one
@@ -313,6 +315,7 @@ namespace GRHandler
                 _logger.Info("[GRMeterManager][MeterRequest][RemoveAUP]");
             }
 
+            lock (_aupLocker)
             foreach (var audP in cAudioPresence)
             {
                 // Audio presence is identified by LocationID alone, unlike meters.
@@ -351,6 +354,7 @@ namespace GRHandler
                 _logger.Info("[GRMeterManager][MeterRequest][AddAUP]");
             }
 
+            lock (_aupLocker)
             foreach (var audP in cAudioPresence)
             {
                 var aup = _audioPresence.Find(item => item.LocationID.Equals(audP.LocationID));
@@ -544,11 +548,12 @@ namespace GRHandler
 
                 retVal.Enable = enable;
 
-                retVal.AudioPresence = new CAudioPresence[_audioPresence.Count()];
-                for (int i = 0; i < _audioPresence.Count(); i++)
+                var items = audioPresence.ToArray();
+                retVal.AudioPresence = new CAudioPresence[items.Length];
+                for (int i = 0; i < items.Length; i++)
                 {
                     retVal.AudioPresence[i] = new CAudioPresence();
-                    retVal.AudioPresence[i].LocationID = _audioPresence[i].LocationID;
+                    retVal.AudioPresence[i].LocationID = items[i].LocationID;
                 }
             }
 
@@ -568,11 +573,12 @@ namespace GRHandler
 
                 retVal.Enable = enable;
 
-                retVal.GatePresence = new CGatePresence[_gatingPresence.Count()];
-                for (int i = 0; i < _gatingPresence.Count(); i++)
+                var items = gatingPresence.ToArray();
+                retVal.GatePresence = new CGatePresence[items.Length];
+                for (int i = 0; i < items.Length; i++)
                 {
                     retVal.GatePresence[i] = new CGatePresence();
-                    retVal.GatePresence[i].LocationID = _gatingPresence[i].LocationID;
+                    retVal.GatePresence[i].LocationID = items[i].LocationID;
                 }
             }
 
@@ -592,8 +598,13 @@ namespace GRHandler
                 return;
             }
 
+            List<CMeter> meters;
+            lock (_meterlocker)
+            {
+                meters = _meters.ToList();
+            }
 
-            foreach (var item in GenerateMeterCmds(_meters, 1))
+            foreach (var item in GenerateMeterCmds(meters, 1))
             {
                 conversionDatatunnel.SendCommandToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.Handler, _connectString, DataTunnelCommon.EDataType.Command, item.GetPacketData());
 
@@ -603,7 +614,11 @@ namespace GRHandler
                 }
             }
 
-            var auCmd = MakeAUPCmd(_audioPresence, 1);
+            CAudioPresenceCmd auCmd;
+            lock (_aupLocker)
+            {
+                auCmd = MakeAUPCmd(_audioPresence, 1);
+            }
 
             if ( auCmd != null)
             {
