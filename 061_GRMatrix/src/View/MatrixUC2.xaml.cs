@@ -228,6 +228,8 @@ namespace GRMatrix.View
             // Clearing drops every line drawn before, including the selection highlight, so lines
             // do not pile up across redraws.
             MatrixCanvas.Children.Clear();
+            _selectedX = NO_CELL;
+            _selectedY = NO_CELL;
 
             MatrixCanvas.Children.Add(ic);
             MatrixCanvas.Children.Add(mr);
