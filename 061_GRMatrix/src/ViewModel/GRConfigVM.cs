@@ -1020,6 +1020,7 @@ namespace GRMatrix.ViewModel
             // single attenuation to edit.
             if (compCpt.UnselVCType != EViewableCrosspointType.cpt_Off &&
                 compCpt.UnselVCType != EViewableCrosspointType.cpt_JunctionMute &&
+                compCpt.UnselVCType != EViewableCrosspointType.cpt_JunctionPresetMute &&
                 compCpt.UnselVCType != EViewableCrosspointType.cpt_Tie)
             {
                 // A group cell with the mixed symbol has no single value, so the dialog starts at
