@@ -54,7 +54,7 @@ namespace GRMatrix.ViewModel
             _kernel = kernel;
             _kernelWrapper = kernelWrapper;
 
-            // Unsubscribed in Dispose only when the wrapper is a GRPlanKernelWrapper.
+            // Unsubscribed in Dispose.
             _kernelWrapper.DanteChannelNamesConsumedEvt += new DanteChannelNamesConsumedDelegate( DanteChannelNamesConsumedEvtHandler );
 
             _isMacroRecordMode = isMacroRecordMode;
@@ -178,8 +178,8 @@ namespace GRMatrix.ViewModel
                     // Removing a new delegate built from the same method and target unhooks the
                     // earlier subscription, since delegates compare by target and method.
                     planWrapper.SyncCompletedEvt -= new GRPlanKernelWrapper.SyncCompleted(PlanKernelWrapper_SyncCompletedEvt);
-                    _kernelWrapper.DanteChannelNamesConsumedEvt -= new DanteChannelNamesConsumedDelegate( DanteChannelNamesConsumedEvtHandler );
                 }
+                _kernelWrapper.DanteChannelNamesConsumedEvt -= new DanteChannelNamesConsumedDelegate( DanteChannelNamesConsumedEvtHandler );
 
                 _configVM.SelectedItemChanged -= new GRConfigVM.SelectedItemChangedDelegate(SelectedItemChanged);
                 _configVM.VisibleCellsAdded -= new GRConfigVM.VisibleCellsAddedDelegate( VisibleCellsAddedHandler );
@@ -505,9 +505,13 @@ namespace GRMatrix.ViewModel
                 _audioConfig = audioConfig;
                 _viewFilter = viewFilter;
 
+                _configVM.SelectedItemChanged -= new GRConfigVM.SelectedItemChangedDelegate(SelectedItemChanged);
+                _configVM.VisibleCellsAdded -= new GRConfigVM.VisibleCellsAddedDelegate( VisibleCellsAddedHandler );
+                _configVM.Dispose();
+
                 if (_matrixMode == MatrixMode.AudioConfiguration)
                 {
-                    _configVM = new GRConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, false, null);
+                    _configVM = new GRConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, _isControlMode, null);
                 }
                 else
                 {
@@ -546,11 +550,13 @@ namespace GRMatrix.ViewModel
 
 
         /// <summary>
-        /// Each call adds another pair of handlers to _configVM. Dispose removes one pair.
+        /// Each call leaves exactly one pair of handlers on _configVM. Dispose removes that pair.
         /// </summary>
         private void Init()
         {
             _configVM.InitConfiguration();
+            _configVM.SelectedItemChanged -= new GRConfigVM.SelectedItemChangedDelegate(SelectedItemChanged);
+            _configVM.VisibleCellsAdded -= new GRConfigVM.VisibleCellsAddedDelegate( VisibleCellsAddedHandler );
             _configVM.SelectedItemChanged += new GRConfigVM.SelectedItemChangedDelegate(SelectedItemChanged);
             _configVM.VisibleCellsAdded += new GRConfigVM.VisibleCellsAddedDelegate( VisibleCellsAddedHandler );
         }
