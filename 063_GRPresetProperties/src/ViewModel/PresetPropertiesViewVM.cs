@@ -317,6 +317,8 @@ namespace GRPresetProperties.ViewModel
             }
             else
             {
+                _selectedItemList.Clear();
+                _selectedItems.Clear();
                 _presetResources.Clear();
                 SelectedChannelContent = null;
                 SelectedFullContent = null;
@@ -1051,12 +1053,15 @@ namespace GRPresetProperties.ViewModel
             }
 
             //Make sure that the UI is updated.
-            object o = (_selectedItems[0] as FrameworkElement).DataContext;
-            // Only the first displayed element is refreshed, because in Combined mode a single
-            // type shows as one combined view.
-            if (o != null && o is PropertyBaseVM)
+            // Every displayed element is refreshed, because in Stack mode each resource has its
+            // own view.
+            foreach (var shown in _selectedItems)
             {
-                (o as PropertyBaseVM).RefreshAllProperties();
+                object o = (shown as FrameworkElement).DataContext;
+                if (o != null && o is PropertyBaseVM)
+                {
+                    (o as PropertyBaseVM).RefreshAllProperties();
+                }
             }
         }
 
