@@ -101,9 +101,11 @@ namespace GRStkSettings.ViewModel
                     break;
   
                 case DEVICE_SETTINGS_INDEX:
-                    _deviceMgtView = new View.DeviceMgtView3();
                     List<uint> tmpDevice = _kernel.GetDeviceIDs();
-                    // Only the first device ID is used. An empty list makes the indexer throw.
+                    // Only the first device ID is used. An empty list builds nothing and leaves the previous views in place.
+                    if (tmpDevice.Count == 0)
+                        break;
+                    _deviceMgtView = new View.DeviceMgtView3();
                     _deviceMgtVM = new DeviceMgtVM(_kernel.GetDevice(tmpDevice[0]),_kernel, _commMgr);
                     _deviceMgtView.DataContext = _deviceMgtVM;
                     RaisePropertyChanged("DevicesMgtViewUC");
