@@ -228,7 +228,11 @@ namespace GRSystemView.ViewModel
                                 select pair.Key;
             // FirstOrDefault gives null when the current type is not in the family, and
             // Dictionary.Remove throws on a null key.
-            deviceTypes.Remove(currentDevice.FirstOrDefault<string>());
+            string currentKey = currentDevice.FirstOrDefault<string>();
+            if (currentKey != null)
+            {
+                deviceTypes.Remove(currentKey);
+            }
 
             List<string> deviceTypeList = deviceTypes.Keys.ToList<string>();
             // Now show the window
