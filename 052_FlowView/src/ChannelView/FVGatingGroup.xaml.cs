@@ -209,7 +209,7 @@ namespace FlowView.ChannelView
             // A rename is raised only when the name binding has no error, Escape is not held down
             // and the text differs from the current name; otherwise a plain lost-focus event is
             // sent so the diagram can end editing without renaming.
-            if (GroupLabel.GetBindingExpression(C1_WPFControlsLibrary.EditableTextBlockUC.InternalTextProperty).HasError || esc == KeyStates.Down || ViewModel.PhysCompName == GroupLabel.InternalText)
+            if (GroupLabel.GetBindingExpression(C1_WPFControlsLibrary.EditableTextBlockUC.InternalTextProperty).HasError || (esc & KeyStates.Down) == KeyStates.Down || ViewModel.PhysCompName == GroupLabel.InternalText)
             {
                 RaiseEvent(new InternalModel.FVRoutedEventArgs(MouseEvent, new InternalModel.FVRoutedEventArgs(e)
                 {
