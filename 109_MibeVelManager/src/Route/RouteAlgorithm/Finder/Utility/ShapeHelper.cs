@@ -28,7 +28,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Utility
             Vector vector13 = p1 - p3;
             if (vector12.X != 0 && vector12.Y != 0)//not direct line
             {
-                if (((Math.Abs(vector13.X / vector12.X)) == (Math.Abs(vector13.Y / vector12.Y))))//point on line
+                if (vector13.X / vector12.X == vector13.Y / vector12.Y)//point on line
                     return true;
             }
             else
