@@ -33,14 +33,17 @@ namespace HDLAdmin.View
 
 
 		/// <summary>
-		/// Both pickers must hold a value, because .Value on an empty one throws.
+		/// Both pickers must hold a value when the time set in them is to be sent; otherwise the
+		/// dialog stays open.
 		/// </summary>
 		private void OnOK(object sender, RoutedEventArgs e)
 		{
       SetCurrentTimeDate = this.SetCurrentTimeCB.IsChecked.Value;
       UsePCTime = UsePCTimeRB.IsChecked.Value;
-      SelectedTime = TimeCtrl.Value.Value;
-      SelectedDate = DateCtrl.SelectedDate.Value;
+      if (SetCurrentTimeDate && !UsePCTime && (!TimeCtrl.Value.HasValue || !DateCtrl.SelectedDate.HasValue))
+        return;
+      SelectedTime = TimeCtrl.Value.GetValueOrDefault();
+      SelectedDate = DateCtrl.SelectedDate.GetValueOrDefault();
       UseNTPServers = UseNTPRB.IsChecked.Value;
       
       DialogResult = true;
