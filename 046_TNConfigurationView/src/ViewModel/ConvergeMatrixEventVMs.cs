@@ -264,14 +264,13 @@ namespace TNConfigurationView.ViewModel
             }
             else
             {
-                // Remote commands are checked against _cachedLocalCommand, which the setter fills
-                // for both target kinds. A remote command that was only loaded and never edited
-                // therefore shows as Neutral.
-                if (string.IsNullOrWhiteSpace(_cachedLocalCommand))
+                // Remote commands are checked against the stored text, so a remote command that
+                // was only loaded is checked too.
+                if (string.IsNullOrWhiteSpace(_cachedCMXECommand.TextCommand))
                 {
                     _cmdStatus = CmdEditorStatus.Empty;
                 }
-                else if (ValidateRemoteCmd(_cachedLocalCommand))
+                else if (ValidateRemoteCmd(_cachedCMXECommand.TextCommand))
                 {
                     _cmdStatus = CmdEditorStatus.Valid;
                 }
@@ -281,6 +280,8 @@ namespace TNConfigurationView.ViewModel
                 }
             }
             RaisePropertyChanged("CommandStatus");
+            RaisePropertyChanged("ShowCommandTextHint");
+            RaisePropertyChanged("HintText");
         }
 
         /// <summary>
@@ -786,14 +787,17 @@ namespace TNConfigurationView.ViewModel
         }
  
         /// <summary>
-        /// Never returns 0, so equal IDs are still ordered one way or the other. IDs are expected
-        /// to be unique.
+        /// Orders events by ascending EventID; equal IDs compare as 0.
         /// </summary>
         private int OrderByKey(ConvergeMatrixEvent e1, ConvergeMatrixEvent e2)
         {
             if (e1.EventID > e2.EventID)
             {
                 return 1;
+            }
+            else if (e1.EventID == e2.EventID)
+            {
+                return 0;
             }
             else
             {
