@@ -429,13 +429,17 @@ namespace Model
         }
 
         /// <summary>
-        /// Comparison for List.Sort: the larger EventID sorts later.
+        /// Comparison for List.Sort: the larger EventID sorts later; equal IDs compare as 0.
         /// </summary>
         private int OrderByKey(ConvergeMatrixEvent e1, ConvergeMatrixEvent e2)
         {
             if (e1.EventID > e2.EventID)
             {
                 return 1;
+            }
+            else if (e1.EventID == e2.EventID)
+            {
+                return 0;
             }
             else
             {
