@@ -1053,8 +1053,8 @@ namespace ZenteZo
 				
 			payload += C1Packet.ConvertNumberToString(TIMP017Beamforming_MicBF_BF_ZONE_6, TIMP017Beamforming_MicBF_BF_ZONE_6_MaxParameterSize, TIMP017Beamforming_MicBF_BF_ZONE_6.ToString().Length);
 				
-			// The four strings are appended as their current text. An empty string adds no
-			// characters.
+			// The four strings are padded with '\0' to their field widths, so an empty string
+			// still fills its slot.
 			payload += TIMP017Beamforming_MicBF_BF_MUTE_ON.PadRight((int)TIMP017Beamforming_MicBF_BF_MUTE_ON_MaxParameterSize, '\0');
 				
 			payload += TIMP017Beamforming_MicBF_BF_MUTE_OFF.PadRight((int)TIMP017Beamforming_MicBF_BF_MUTE_OFF_MaxParameterSize, '\0');
