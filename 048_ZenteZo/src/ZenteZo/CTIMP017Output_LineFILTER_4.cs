@@ -586,7 +586,7 @@ namespace ZenteZo
 		/// <summary>
 		/// Appends to payload rather than replacing it, so the caller must supply the starting
 		/// text. Type and enable pass their MaxParameterSize and current digit count to C1Packet.
-		/// The five string fields are appended unchanged. The order here must match
+		/// The five string fields are padded with '\0' to their widths. The order here must match
 		/// SetEPACommandPayload.
 		/// </summary>
 		public virtual void GetEPACommandPayload (ref string payload)
