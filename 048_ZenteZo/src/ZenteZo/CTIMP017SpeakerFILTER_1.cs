@@ -550,8 +550,8 @@ namespace ZenteZo
         }
         /// <summary>
         /// Appends to payload rather than replacing it. Number fields go through
-        /// C1Packet.ConvertNumberToString with their width, and string fields are appended as
-        /// stored.
+        /// C1Packet.ConvertNumberToString with their width, and string fields are padded with '\0'
+        /// to theirs.
         /// </summary>
         public virtual void GetEPACommandPayload(ref string payload)
         {
