@@ -630,7 +630,7 @@ namespace ZenteZo
 			payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE,CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE_MaxParameterSize,this.TIMP018SRMicrophoneLEVEL_LEVEL_GAIN_COARSE.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN,CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN_MaxParameterSize,this.TIMP018SRMicrophoneLEVEL_LEVEL_MAX_GAIN.ToString().Length);
 			payload += C1Packet.ConvertNumberToString(this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN,CTIMP018SRMicrophoneLEVEL.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN_MaxParameterSize,this.TIMP018SRMicrophoneLEVEL_LEVEL_MIN_GAIN.ToString().Length);
-			// The digital source is appended as it stands, with no width applied here.
+			// The digital source is padded with NUL characters to its fixed width.
 			// SetEPACommandPayload reads this position as a fixed block of 129 characters.
 			payload += this.TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC.PadRight((int)TIMP018SRMicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize, '\0');
 		}
