@@ -191,6 +191,28 @@ namespace Tests.FileAudit
             room.Room.DeleteComponentGroup(room.Group.ID);
             Assert.Equal(new[] { EFileAuditErrorCode.MACRO_ARG_DELETED }, Run(5, room.Kernel).Select(issue => issue.Code).ToArray());
         }
+
+        /// <summary>
+        /// With server auto-detection on, an allocated Skype channel is reported (EB4) while its
+        /// email and password are missing, and no longer once they are filled in.
+        /// </summary>
+        [Fact]
+        public void AnAutoDetectedSkypeChannelIsReportedOnlyWhileItsCredentialsAreMissing()
+        {
+            Kernel kernel = AuditKernels.PhoneUnit(DeviceInfo.ProductID.TLP1070, 1);
+            Device device = kernel.GetDeviceAll().Single();
+            var props = (CTimpDeviceProps)device.DeviceProps;
+            props.SkypeBase.AutoDetectServer = true;
+            props.SkypeBase.VoipSkypePhone = new[] { new CVoipSkypePhone() };
+            PhysicalRoom room = kernel.AddPhysicalRoom("Room");
+            room.GetAllSubrooms()[0].IsAvailable = true;
+            kernel.AllocateChannel(EPhysicalComponentType.VOIP, DeviceInfo.ConnectorType.VOIP_AUX, room.ID, device.ID, 0, "Phone", 10, 10);
+
+            Assert.Contains(EFileAuditErrorCode.EB4, Run(2, kernel).Select(issue => issue.Code));
+            props.SkypeBase.VoipSkypePhone[0].Email = "room@example.com";
+            props.SkypeBase.VoipSkypePhone[0].Password = "secret";
+            Assert.DoesNotContain(EFileAuditErrorCode.EB4, Run(2, kernel).Select(issue => issue.Code));
+        }
     }
 
     public class DescriptionHelperTests

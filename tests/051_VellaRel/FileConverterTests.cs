@@ -80,6 +80,28 @@ namespace Tests.VellaRel
             Assert.Equal("Lectern", v10.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].Microphones[0].ChannelName);
         }
 
+        /// <summary>
+        /// The VoIP settings repair shares the settings one device changed with every device, but
+        /// each device's current VLAN address stays its own.
+        /// </summary>
+        [Fact]
+        public void EachDeviceKeepsItsOwnVlanAddressWhenVoipSettingsAreShared()
+        {
+            var first = new V10.CTimpDeviceProps { ID = 1 };
+            var second = new V10.CTimpDeviceProps { ID = 2 };
+            first.VoipBase.CurrentVLanIPAddress = "10.0.0.11";
+            second.VoipBase.CurrentVLanIPAddress = "10.0.0.12";
+            var file = new V10.CFileContainer();
+            file.Kernel.TimpDevicePropObjs = new[] { first, second };
+
+            object converted;
+            ushort currentVersion;
+            Assert.True(new FileConverter().ConvertFile(file, out converted, 10, out currentVersion));
+
+            var devices = Assert.IsType<V10.CFileContainer>(converted).Kernel.TimpDevicePropObjs;
+            Assert.Equal(new[] { "10.0.0.11", "10.0.0.12" }, devices.Select(d => d.VoipBase.CurrentVLanIPAddress));
+        }
+
         [Fact]
         public void FileNeedsConvertingReadsTheVersionAndConvertsNothing()
         {

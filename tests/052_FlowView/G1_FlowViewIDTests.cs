@@ -35,5 +35,13 @@ namespace Tests.FlowView
             Assert.Null(ids);
             Assert.Equal(FlowTypes.None, kind);
         }
+
+        [Fact]
+        public void ACopyIDReadAsAPlainIDIsRefused()
+        {
+            Assert.False(FlowViewID.DescriptFlowID(FlowViewID.GenerateFlowID(7, 2, FlowTypes.MixerBlock), out uint[] ids, out FlowTypes kind));
+            Assert.Null(ids);
+            Assert.Equal(FlowTypes.None, kind);
+        }
     }
 }

@@ -79,5 +79,19 @@ namespace Tests.FlowView
             Assert.Equal(new uint[] { 10 }, requests[0].OutputChannels);
             Assert.Equal(new uint[] { 3 }, requests[1].InputChannels);
         }
+
+        [Fact]
+        public void ANodeNumberedLikeAQueuedBlockGoesToItsOwnBlock()
+        {
+            var batch = new BatchRequest();
+            var kind = BatchRequest.RequestType.AddMemberLine;
+            batch.PutRequest(Line(kind, ERoutableType.StandardMicrophone, ERoutableType.MixerBlock, 1, 50));
+            batch.PutRequest(Line(kind, ERoutableType.StandardMicrophone, ERoutableType.MixerBlock, 50, 60));
+
+            var requests = batch.GetRequests(kind).Cast<MemberLineRequest>().ToList();
+            Assert.Equal(new uint[] { 50, 60 }, requests.Select(r => r.MixerBlockID));
+            Assert.Empty(requests[0].OutputChannels);
+            Assert.Equal(new uint[] { 50 }, requests[1].InputChannels);
+        }
     }
 }

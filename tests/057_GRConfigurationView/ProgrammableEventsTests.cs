@@ -70,6 +70,30 @@ namespace Tests.GRConfigurationView
         }
 
         [Fact]
+        public void ARemoteCommandTheEventAlreadyHoldsIsCheckedWhenItsRowIsBuilt()
+        {
+            var evt = new ConvergeMatrixEvent(1, "Event");
+            evt.CommandList.Add(new ConvMatrixEvtCommand("", false, "call 5", new CCommand()));
+            evt.CommandList.Add(new ConvMatrixEvtCommand("", false, "route 5", new CCommand()));
+            Assert.Equal("Valid Command", new ConvMatrixEvtCmdVM(evt, 0, _kernel, _room).CommandStatus);
+            Assert.Equal("Invalid Command", new ConvMatrixEvtCmdVM(evt, 1, _kernel, _room).CommandStatus);
+        }
+
+        [Fact]
+        public void TheCustomEventsAreListedInEventIDOrder()
+        {
+            // Event 17 was made first, then events 1 to 16.
+            var config = _subroom.GetAudioConfiguration(1);
+            config.AddConvergeMatrixEvent(17, "", null);
+            for (uint id = 1; id <= 16; id++)
+            {
+                config.AddConvergeMatrixEvent(id, "", null);
+            }
+            var events = new ConvergeMatrixEventsVM(_kernel, config, ConfigurationsTabViewVM.ConfigMode.AudioConfig).Events;
+            Assert.Equal(Enumerable.Range(1, 17).Select(id => (uint)id), events.Select(e => e.EventID));
+        }
+
+        [Fact]
         public void ATimerGPIOPinOrStatusPinIsIncludedAddsItToOrDropsItFromThePreset()
         {
             uint timerID = _room.AddScheduledEvent(new ScheduledEvent("Timer", "", new DateTime(2030, 1, 1), new DateTime(2030, 2, 1), false, EScheduledEventType.Weekly));
