@@ -183,7 +183,7 @@ namespace CyviVia
         /// Returns the first device whose first location node has the same object ID, or null when
         /// none does.
         /// </summary>
-        private CTimpDeviceProps GetDeviceFromRoomR(CLocationID locationID)
+        internal CTimpDeviceProps GetDeviceFromRoomR(CLocationID locationID)
         {
             foreach (CTimpDeviceProps device in Kernel.TimpDevicePropObjs)
             {

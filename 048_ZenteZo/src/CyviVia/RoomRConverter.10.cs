@@ -77,7 +77,7 @@ namespace CyviVia
                     case Constants.EPayloadType.BOXCmd:
                         {
                             var eobj = new CBOXCmd();
-                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel.TimpDevicePropObjs.First(d => d.LocationID.IDNode[0].ObjectID == robj.LocationID.IDNode[0].ObjectID).Name);
+                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, CommandConverter.GetDeviceFromRoomR(robj.LocationID).Name);
                             // The box name is part of the prefix, so the generated line addresses
                             // that box directly.
                             eobj.BOX.GetEPAMacroString("BOX," + eobj.BOX.BOX_BXN, (uint)eobj.BOX.BOX_BN, (uint)eobj.BOX.BOX_PN, ref macrostring);
@@ -417,7 +417,7 @@ namespace CyviVia
                             CBOXCmd[] eobj = null;
                             // The device whose first location node has the command's first node's
                             // object id gives the device name. An id no device has throws.
-                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, Kernel.TimpDevicePropObjs.First(d => d.LocationID.IDNode[0].ObjectID == robj.LocationID.IDNode[0].ObjectID).Name);
+                            E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj, CommandConverter.GetDeviceFromRoomR(robj.LocationID).Name);
                             eobj[0].BOX.GetEPAMacroString("BOX," + eobj[0].BOX.BOX_BXN, (uint)eobj[0].BOX.BOX_BN, (uint)eobj[0].BOX.BOX_PN, ref macrostring);
                         }
                         else
