@@ -323,7 +323,7 @@ namespace CyviVia
 
         internal void CopyRoomRCmdToEPACmd(CMeterCmd robj, ref CMETERTABLECmd eobj, CKernel kernel, CVTable vtable)
         {
-            var ne = robj.Count;
+            UInt16 ne = robj.Count;
             for (int i = 0; i < robj.Count; i++)
             {
                 // Meters with an empty location path add no entry and are not counted in NE.
@@ -362,7 +362,9 @@ namespace CyviVia
                     eobj.METERTABLE.METERTABLE_PV += MyFormat("{0} {1} {2} ", epaEPT, epaEPN, robj.Meter[i].MeterType);
                 }
                 else
+                {
                     ne--;
+                }
             }
 
             ThrowNotImplementedException("CopyRoomRCmdToEPACmd(CMeterCmd)", String.Format("Meter Table = {0}", eobj.METERTABLE.METERTABLE_PV), LogLevel.Info);

@@ -251,13 +251,15 @@ namespace CyviVia
                 gotLocId = true;
                 uint Id = 0;
                 if (vtable != null)
-                foreach (CVTableDevice device in vtable.VTableDevice)
                 {
-                  foreach (CVTablePlink plink in device.VTablePlink)
+                  foreach (CVTableDevice device in vtable.VTableDevice)
                   {
-                    if (plink.SerialNumber == prop.SerialNumber)
+                    foreach (CVTablePlink plink in device.VTablePlink)
                     {
-                      Id = device.IDNode.ObjectID;
+                      if (plink.SerialNumber == prop.SerialNumber)
+                      {
+                        Id = device.IDNode.ObjectID;
+                      }
                     }
                   }
                 }
@@ -291,13 +293,15 @@ namespace CyviVia
             gotLocId = true;
             uint Id = 0;
             if (vtable != null)
-            foreach (CVTableDevice device in vtable.VTableDevice)
             {
-              foreach (CVTablePlink plink in device.VTablePlink)
+              foreach (CVTableDevice device in vtable.VTableDevice)
               {
-                if (plink.SerialNumber == prop.SerialNumber)
+                foreach (CVTablePlink plink in device.VTablePlink)
                 {
-                  Id = device.IDNode.ObjectID;
+                  if (plink.SerialNumber == prop.SerialNumber)
+                  {
+                    Id = device.IDNode.ObjectID;
+                  }
                 }
               }
             }
