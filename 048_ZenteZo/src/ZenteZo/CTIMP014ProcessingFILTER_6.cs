@@ -267,7 +267,7 @@ namespace ZenteZo
 			return ID.GetHashCode();
 		}
 		/// <summary>
-		/// Individual checks are joined with &&, so the result is true only when every field
+		/// Individual checks are joined with &amp;&amp;, so the result is true only when every field
 		/// passes its check.
 		/// </summary>
 		public virtual bool IsValid()

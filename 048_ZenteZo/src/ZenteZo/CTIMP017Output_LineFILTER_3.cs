@@ -527,7 +527,7 @@ namespace ZenteZo
 			}
 			
 			/// <summary>
-			/// The checks are joined with &&, so the result is true only when every field passes
+			/// The checks are joined with &amp;&amp;, so the result is true only when every field passes
 			/// its own check.
 			/// </summary>
 			public virtual bool IsValid()
