@@ -169,7 +169,7 @@ namespace RmrProtocol_V10 {
         }
 
         public override int GetHashCode() {
-            return ID.GetHashCode();
+            return base.GetHashCode();
         }
 
         public override bool IsValid() {
