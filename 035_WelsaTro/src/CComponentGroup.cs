@@ -1302,7 +1302,7 @@ namespace RmrProtocol_V10
         /// <summary>
         /// Is this object valid?
         /// </summary>
-        /// <returns>True if any of the props are valid</returns>
+        /// <returns>True if all of the props are valid</returns>
         public virtual bool IsValid()
         {
             return IsValidName(_ComponentGroup.Name)
