@@ -814,7 +814,8 @@ public Byte                   FWPLinkOrder
      SerialNumber = Convert.ToString(attrib.Value);
      break;                   
    case "Type":
-     // Convert throws FormatException or OverflowException on bad text to the caller. A value that parses but is out of range is clamped by the setter.
+     // Convert throws FormatException or OverflowException on bad text, which reaches the
+     // caller. A value that parses but is out of range is clamped by the setter.
      Type = Convert.ToUInt32(attrib.Value);
      break;                   
    case "ID":
