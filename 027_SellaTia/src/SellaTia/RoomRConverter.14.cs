@@ -399,11 +399,10 @@ namespace SellaTia
                     error = EErrorCodes.FileCreationFailed;
                 }
 
-                bResult = FinishFile(fs, _MacroTableEnd, ref error) && bResult;
-
-                // A failure here stops the remaining GPIO keys.
-                if (!bResult)
-                { break; }
+                // A failure here stops the remaining GPIO keys; an earlier failure stays in
+                // bResult.
+                if (!FinishFile(fs, _MacroTableEnd, ref error))
+                { bResult = false; break; }
             }
             return bResult;
         }
