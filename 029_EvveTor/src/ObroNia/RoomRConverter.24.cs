@@ -180,10 +180,11 @@ namespace ObroNia
 
                 }
 
-                // Any failure to finish a file stops the remaining GPIO files.
-                ret = FinishFile(fileStream, _MacroTableEnd, ref error) && ret;
-                if (!ret)
+                // Any failure to finish a file stops the remaining GPIO files; an earlier failure
+                // stays in ret.
+                if (!FinishFile(fileStream, _MacroTableEnd, ref error))
                 {
+                    ret = false;
                     break;
                 }
             }
