@@ -167,7 +167,7 @@ namespace SellaTia
             {
                 // A start month above the end month means the range wraps past December, so two
                 // spans are joined and the value is quoted because it holds a comma. Start 11 and
-                // end 2 give "1-2,11-12". Years are not checked on this path.
+                // end 2 give "1-2,11-12".
                 months = E2RCommon.MyFormat("\"1-{0},{1}-12\"", endDate.Month, startDate.Month);
             }
 
