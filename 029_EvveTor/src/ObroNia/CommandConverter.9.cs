@@ -299,7 +299,7 @@ namespace ObroNia
       /// <summary>
       /// Converts a file receive reply. There is no try/catch here, so exceptions from payload
       /// parsing or the file type conversion reach the caller instead of being logged. status is
-      /// assigned in every branch, and an unknown type returns false, unlike the download
+      /// assigned in every branch, and an unknown type returns false, as in the download
       /// converter.
       /// </summary>
       private bool GetSPacketForFILERXCmd(CommPacketStructure packet, out IRCommand irobj, out bool commandNotSupported)

@@ -392,7 +392,7 @@ namespace ObroNia
             {
                 // A start month later than the end month wraps over the new year: start 10 and end
                 // 3 give "1-3,10-12", double quotes included. This is the only result that holds a
-                // comma. The years are not compared on this path.
+                // comma.
                 outVal = MyFormat("\"1-{0},{1}-12\"", endDate.Month, startDate.Month);
             }
 

@@ -737,7 +737,7 @@ namespace ObroNia
                 {
                     E2RCommon._BeamFormingMicrophones.Remove(configName);
                 }
-                // Unlike basic microphones, a repeated config name replaces the earlier list here.
+                // As for basic microphones, a repeated config name replaces the earlier list here.
                 // An empty result leaves any earlier list untouched.
                 E2RCommon._BeamFormingMicrophones.Add(configName, items);
             }
