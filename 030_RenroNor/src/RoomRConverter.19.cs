@@ -326,8 +326,7 @@ namespace RenroNor
 
             if (bfMicsForConfig.Count > 0)
             {
-                // A configuration parsed again replaces its earlier list, unlike _Microphones,
-                // where Add throws on a repeated name.
+                // A configuration parsed again replaces its earlier list, as for _Microphones.
                 if (E2RCommon._BeamFormingMicrophones.ContainsKey(configName))
                     E2RCommon._BeamFormingMicrophones.Remove(configName);
 

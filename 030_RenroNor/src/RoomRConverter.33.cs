@@ -446,8 +446,9 @@ namespace RenroNor
             else // startDate.Month > endDate.Month
             {
                 // When the end month is earlier, the range wraps across a year end. If the months
-                // sit next to each other almost every month is covered, so "*" is used. Otherwise
-                // two ranges are written in quotes, e.g. start 10 and end 3 give "1-3,10-12".
+                // sit next to each other almost every month is covered, and with years two or more
+                // apart every month is, so "*" is used. Otherwise two ranges are written in quotes,
+                // e.g. start 10 and end 3 give "1-3,10-12".
                 if ((startDate.Month + 1) == endDate.Month || (startDate.Month - 1) == endDate.Month || endDate.Year - startDate.Year >= 2)
                     months = "*";
                 else

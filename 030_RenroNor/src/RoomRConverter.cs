@@ -187,7 +187,7 @@ namespace RenroNor
         /// <param name="commands">receives the converted commands.</param>
         /// <param name="error"><see cref="EPAT2RoomR.EErrorCodes"/></param>
         /// <param name="vtableCmd">receives the vtable command built from the VBox and PLink tables.</param>
-        /// <returns>the result of the last conversion step.</returns>
+        /// <returns>false when any conversion step failed.</returns>
         public bool ConvertLiveValues(string directoryToFileSet, ref List<IRCommand> commands, ref EErrorCodes error, ref CVTableCmd vtableCmd)
         {
             bool retVal = true;
@@ -316,8 +316,6 @@ namespace RenroNor
                 retVal &= GetReferenceCommands(ref commands, ref convertedTypes);
             }
 
-            // The value returned is the result of the last step that ran, not the combination of
-            // all steps. A failure in an earlier table can therefore be masked by a later success.
             return retVal;
         }
 
