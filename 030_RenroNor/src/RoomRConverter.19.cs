@@ -123,13 +123,13 @@ namespace RenroNor
 
 
 
-                // Duplicate keys are expected: several sub-nodes of one virtual channel resolve to
-                // the same parent channel, serial number and sepn, so they land on one entry.
                 if (device == null || presset == null || chan == null)
                 {
                     error = EErrorCodes.PartialConversionFailed;
                     continue;
                 }
+                // Duplicate keys are expected: several sub-nodes of one virtual channel resolve to
+                // the same parent channel, serial number and sepn, so they land on one entry.
                 var key = new Tuple<string, uint, ushort, uint, string, bool>(device.Name, presset.ID + 1, channelType, sepn, chan.ChannelName, flagivelvirtual);
 
 
