@@ -248,8 +248,8 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// The per-field checks are joined with ||. Evaluation stops at the first check that
-        /// returns true, and the result is true as soon as any single field passes its check.
+        /// The per-field checks are joined with &&. Evaluation stops at the first check that
+        /// returns false, and the result is true only when every field passes its check.
         /// </summary>
         public virtual bool IsValid()
         {
