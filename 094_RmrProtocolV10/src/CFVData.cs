@@ -426,8 +426,10 @@ namespace RmrProtocol_V10
                     // count or a nested payload that could not be read. The caller sees only
                     // false.
                     ret = false;
-                    if(sendNotifications == false)
-                    _SendNotification= true;
+                    if (sendNotifications == false)
+                    {
+                        _SendNotification = true;
+                    }
                 }
             }
             else
