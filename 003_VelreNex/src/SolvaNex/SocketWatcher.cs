@@ -229,7 +229,7 @@ namespace SolvaNex
                                     try
                                     {
                                         Program.WriteToLogFile(string.Format("{0}.StartLocating sending directed discovery[{1}] from {2} to {3}", ToString(), queryCount, NetworkCardAddress, dq), EventLogEntryType.Information);
-                                        numBytesSent = _Socket.SendTo(query, query.Length, SocketFlags.None, new IPEndPoint(IPAddress.Parse(dq), ListenPort));
+                                        numBytesSent = _Socket.SendTo(query, query.Length, SocketFlags.None, new IPEndPoint(dqAddress, ListenPort));
                                         Program.WriteToLogFile(string.Format("{0}.StartLocating sent {1} bytes", ToString(), numBytesSent), EventLogEntryType.Information);
                                     }
                                     catch (SocketException se)
