@@ -505,7 +505,7 @@ namespace SolvaNex
                                             ToString(), localIPAddress, kvp.Key), EventLogEntryType.Information);
                                         try
                                         {
-                                            var ep = new IPEndPoint(IPAddress.Parse(kvp.Key), _ListenPort);
+                                            var ep = new IPEndPoint(kvpAddress, _ListenPort);
                                             cnt = _receiveUdpClient.Send(buf, buf.Length, ep);
                                         }
                                         catch (SocketException se)
