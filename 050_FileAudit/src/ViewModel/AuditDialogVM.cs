@@ -418,7 +418,8 @@ namespace FileAudit.ViewModel
             lock (_obj)
             {
                 // A new queue is swapped in so that anything still queued from the stopped audit
-                // is discarded. The lock guards only this assignment; readers do not take it.
+                // is discarded. The lock keeps this assignment apart from Audit_OnIssueFound's
+                // check and enqueue; readers do not take it.
                 _queueIssueFound = new ConcurrentQueue<Issue>();
             }
             ErrorAndWarningCount();
