@@ -31,7 +31,7 @@ namespace GRAdmin.View
         {
             UsePCTime = UsePCTimeRB.IsChecked.Value;
             // A cleared time or date box keeps the dialog open only when the time set below is
-            // used; with PC time the boxes are not read.
+            // used; with PC time a cleared box is allowed.
             if (!UsePCTime && (!TimeCtrl.Value.HasValue || !DateCtrl.SelectedDate.HasValue))
                 return;
             SelectedTime = TimeCtrl.Value.GetValueOrDefault();
