@@ -36,6 +36,10 @@ namespace GRHandler
         /// </summary>
         private readonly object _meterlocker = new object();
 
+        /// <summary>
+        /// The audio presence list edits in AddAUP and RemoveAUP and the timer's command from
+        /// that list take this lock.
+        /// </summary>
         private readonly object _aupLocker = new object();
 
         /// <summary>
