@@ -27,8 +27,8 @@ public static partial class RmrConversion
 		}
 		else
 		{
-			// An enabled, nonzero ring count means auto-answer on. For example, 4 rings gives AutoAnswerRing
-			// 4 and AutoAnswerEnable 1.
+			// An enabled, nonzero ring count means auto-answer on. For example, 4 rings gives
+			// AutoAnswerRing 4 and AutoAnswerEnable 1.
 			newObj.AutoAnswerRing = obj.AutoAnswerRings;
 			newObj.AutoAnswerEnable = 1;
 		}

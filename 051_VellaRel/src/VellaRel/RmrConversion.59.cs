@@ -27,8 +27,8 @@ public static partial class RmrConversion
 		}
 		else
 		{
-			// A nonzero ring count with the flag set means auto-answer was on. For example, 3 rings becomes
-			// AutoAnswerRing 3 with AutoAnswerEnable 1.
+			// A nonzero ring count with the flag set means auto-answer was on. For example, 3 rings
+			// becomes AutoAnswerRing 3 with AutoAnswerEnable 1.
 			newObj.AutoAnswerRing = obj.AutoAnswerRing;
 			newObj.AutoAnswerEnable = 1;
 		}
