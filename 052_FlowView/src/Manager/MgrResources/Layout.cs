@@ -383,8 +383,7 @@ namespace FlowView.Manager.MgrResources
         internal void ShiftLayout(Vector vector)
         {
             // Columns still at DEFAULT_POSITION_X keep the sentinel and still count as not
-            // inserted. The Y shift lasts only until the
-            // next CorrectPosition, which resets Y.
+            // inserted. The Y shift lasts only until the next CorrectPosition, which resets Y.
             foreach (var flowtype in columnXPosition.Keys.ToList())
             {
                 if (columnXPosition[flowtype] != DEFAULT_POSITION_X)
