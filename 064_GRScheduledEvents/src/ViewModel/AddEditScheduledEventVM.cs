@@ -699,8 +699,9 @@ namespace GRScheduledEvents.ViewModel
                         // the recurrence type.
                         _selectedMonthlyFrequency = (int)EMonthlyRecurrenceType.Specific;
 
-                        // Only the day of the month and the time of day matter here; January of the current
-                        // year is used because it has 31 days, so every selectable day is valid.
+                        // Only the day of the month and the time of day matter here; January of
+                        // the current year is used because it has 31 days, so every selectable day
+                        // is valid.
                         evtStartDateTime = new DateTime(DateTime.Now.Year, 1, _selectedMonthlyDateIndex + 1, _startTime.Hour, _startTime.Minute, _startTime.Second);
 
                     }
