@@ -102,7 +102,8 @@ namespace GRStkSettings.ViewModel
   
                 case DEVICE_SETTINGS_INDEX:
                     List<uint> tmpDevice = _kernel.GetDeviceIDs();
-                    // Only the first device ID is used. An empty list builds nothing and leaves the previous views in place.
+                    // Only the first device ID is used. An empty list builds nothing and leaves
+                    // the previous views in place.
                     if (tmpDevice.Count == 0)
                         break;
                     _deviceMgtView = new View.DeviceMgtView3();
