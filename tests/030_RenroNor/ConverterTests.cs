@@ -211,13 +211,13 @@ namespace Tests.RenroNorV8
         {
             var preset = new CCameraPreset { Name = "Home" };
             _Kernel.TimpDevicePropObjs[0].CameraProps = new CCameraProps { CameraPreset = new[] { preset } };
-            var controller = new CMicrophone { Name = "Mic 2" };
-            var second = new CPhysicalRoom { Name = "Room 2", Subrooms = new[] { new CSubroom { Name = "Sub 2",
+            var controller = new CMicrophone { Name = "Mic 2", Filter = new[] { new CFilter() } };
+            var second = new CPhysicalRoom { ID = 1, Name = "Room 2", Subrooms = new[] { new CSubroom { Name = "Sub 2",
                 AudioConfigurations = new[] { new CAudioConfiguration { Name = "Config 2", Microphones = new[] { controller } } } } } };
             _Kernel.PhysicalRooms = new[] { _Kernel.PhysicalRooms[0], second };
             _Kernel.SetLocationNodes(new CIDNode[0]);
             var truth = new CTruthConfig { TruthConfigState = 1 };
-            truth.ControllerLocationID = new CLocationID(controller.LocationID);
+            truth.ControllerLocationID = new CLocationID(controller.Filter[0].LocationID);
             truth.CameraPresetLocationID = new CLocationID(preset.LocationID);
             _Kernel.PhysicalRooms[0].Subrooms[0].AudioConfigurations[0].TruthConfig = new[] { truth };
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -226,6 +226,7 @@ namespace Tests.RenroNorV8
                 var vtable = new CVTable();
                 uint error = 0;
                 Assert.True(new EPAT2RoomR { Kernel = _Kernel }.ConvertToCSV(ref vtable, folder, ref error, false));
+                Assert.Contains(Directory.GetFiles(folder, "*", SearchOption.AllDirectories), file => File.ReadAllText(file).Contains(",Mic 2,"));
             }
             finally
             {
