@@ -248,7 +248,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// The per-field checks are joined with &&. Evaluation stops at the first check that
+        /// The per-field checks are joined with &amp;&amp;. Evaluation stops at the first check that
         /// returns false, and the result is true only when every field passes its check.
         /// </summary>
         public virtual bool IsValid()

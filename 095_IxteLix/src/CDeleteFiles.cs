@@ -202,7 +202,7 @@ namespace IxteLix
 
 
         /// <summary>
-        /// The checks are joined with &&, so this returns true only when every field passes.
+        /// The checks are joined with &amp;&amp;, so this returns true only when every field passes.
         /// </summary>
         public virtual bool IsValid()
         {

@@ -636,7 +636,7 @@ namespace EvveTor
 		}
 		
 		/// <summary>
-		/// The checks are joined with &&, so this returns true only when every field passes
+		/// The checks are joined with &amp;&amp;, so this returns true only when every field passes
 		/// its check.
 		/// </summary>
 		public virtual bool IsValid()
