@@ -65,15 +65,15 @@ namespace GRSystemView.ViewModel
                 }
                 else
                 {
-                    // Always picks the first device ID, port 0; an empty device list throws before
-                    // the null check.
+                    // Always picks the first device ID, port 0; an empty device list allocates
+                    // nothing.
                     List<UInt32> deviceList = _kernel.GetDeviceIDs();
-                    Device device = _kernel.GetDevice(deviceList[0]);
+                    Device device = (deviceList.Count > 0) ? _kernel.GetDevice(deviceList[0]) : null;
                     if (device != null)
                     {
                         _kernel.AllocateController(_sysRoom.ID, device.ID, 0);
+                        _hasRoomController = true;
                     }
-                    _hasRoomController = true;
                 }
                 RaisePropertyChanged("HasRoomController");
             }
@@ -174,7 +174,7 @@ namespace GRSystemView.ViewModel
 
         /// <summary>
         /// Sort comparer: control pins come before status pins, then port "A" before every other
-        /// port, then ascending pin number. Equal pins never return 0.
+        /// port, then ascending pin number. Equal pins return 0.
         /// </summary>
         private int OrderByTypePortNumber(GPIOPin pin1, GPIOPin pin2)
         {
@@ -183,18 +183,21 @@ namespace GRSystemView.ViewModel
                 return (pin1.PinType == EGPIOPinType.Control) ? -1 : 1;
             }
 
-            // Any two ports other than "A" compare as unequal in both directions, so the order
-            // among them is not stable.
+            // Ports other than "A" are ordered among themselves by ordinal name.
             if (pin1.Port != pin2.Port)
             {
-                return (pin1.Port == "A") ? -1 : 1;
+                return (pin1.Port == "A") ? -1 : (pin2.Port == "A") ? 1 : string.CompareOrdinal(pin1.Port, pin2.Port);
             }
 
             if (pin1.PinNumber < pin2.PinNumber)
             {
                 return -1;
             }
-            return 1;
+            if (pin1.PinNumber > pin2.PinNumber)
+            {
+                return 1;
+            }
+            return 0;
         }
         #endregion //Methods
 
