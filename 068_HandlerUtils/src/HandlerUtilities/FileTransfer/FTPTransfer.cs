@@ -147,6 +147,7 @@ namespace HandlerUtilities.FileTransfer
             // Only the file name part of fileName goes into the remote path. The full local path
             // is the upload source.
             var ftpTarget = BuildURI(targetUri, fileName);
+            _error = null;
             try
             {
                 client.DownloadProgressChanged += WebClient_DownloadProgressChanged;
@@ -169,8 +170,8 @@ namespace HandlerUtilities.FileTransfer
                 }
             }
             _logger.Debug($"[FTPTransfer][Put] Completed PUT request for {fileName} going to {targetUri}");
-            // Null means success. Only failures assign _error and nothing clears it, so one
-            // instance keeps returning its last failure.
+            // Null means success. _error is cleared at the start of each call and assigned
+            // only on failure.
             return _error;
         }
 
@@ -211,6 +212,7 @@ namespace HandlerUtilities.FileTransfer
             client.Credentials = new NetworkCredential(userName, password);
             _logger.Debug($"[FTPTransfer][Get] Received GET request for {fileName} going to {targetUri}");
             var ftpTarget = BuildURI(targetUri, fileName);
+            _error = null;
 
             try
             {
