@@ -184,6 +184,7 @@ namespace HandlerUtilities.FileTransfer
 		/// <returns>IFileTransfer error </returns>
 		public IFileTransferError Get(string hostIP, string fileName)
 		{
+			_error = null;
 			_tftpClient = new TftpClient(RemoveFTPURL(hostIP));
 			TftpTrace.Enabled = _traceEnabled;
 			// The remote name is the local file name without its directory.
@@ -248,6 +249,7 @@ namespace HandlerUtilities.FileTransfer
 		/// <returns>IFileTransfer error </returns>
 		public IFileTransferError Put(string hostIP, string fileName)
 		{
+			_error = null;
 			_tftpClient = new TftpClient(RemoveFTPURL(hostIP));
 			// The remote file takes the local file name without its directory.
 			ITftpTransfer trans = _tftpClient.Upload(Path.GetFileName(fileName));
