@@ -144,7 +144,13 @@ namespace HandlerUtilities
 
         public void ClearCounters()
         {
-            _counter.Clear();
+            if (_counterSemaphore.WaitOne(SEMAPHORE_TIMEOUT)) {
+                _counter.Clear();
+                _counterSemaphore.Release();
+            }
+            else {
+                _logger.Warn("[RequestCountDown][ClearCounters] semaphoreSignalled == FALSE retry.");
+            }
         }
 
         /// <summary>
