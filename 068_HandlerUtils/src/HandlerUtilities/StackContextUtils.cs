@@ -214,10 +214,10 @@ namespace HandlerUtilities
                 }
             }
 
-            // For the Z2 input pod type, the result is the remainder after dividing by 24. For
-            // example, 26 matching PLink entries give 2, and exactly 24 give 0. Other types return
+            // For the Z2 input pod type, the result is the count divided by 24. For
+            // example, 24 matching PLink entries give 1, and 48 give 2. Other types return
             // the raw count.
-            return (deviceType == Constants.EDataType.C_Z2_INPUT_POD) ? (count % 24) : count;
+            return (deviceType == Constants.EDataType.C_Z2_INPUT_POD) ? (count / 24) : count;
         }
 
         /// <summary>
