@@ -118,7 +118,7 @@ namespace HandlerUtilities
             {
                 if(_settings.LogMeterManager)
                     _logger.Info("[TNMeterManager][Stop] Sending Stop meter commands to device.");
-                IConversionDataTunnel tunnel = null;
+                IConversionDataTunnel tunnel = (_commandConsumer as IConversionDataTunnel);
                 if (tunnel == null) return;
                 foreach (CMeterCmd meterCmd in GenerateMeterCmds(_meters, 0))
                     tunnel.SendCommandToDevice_S(_connectString, ECommDataType.COMM_RMR_CMD, meterCmd);
@@ -424,7 +424,8 @@ namespace HandlerUtilities
                 if (_settings.LogMeterManager)
                     _logger.Info("[TNMeterManager][RFScanRequest][RemoveRFScanRequest] Removing rfscan at location {0}",
                                  LocationIdHelper.LocationIDToString(rfscan.LocationID));
-                _rfScans.Remove(rfScanCmd);
+                lock (RfscanLocker)
+                    _rfScans.Remove(rfScanCmd);
             }
             if (_settings.LogMeterManager)
                 _logger.Info("[TNMeterManager][RFScanRequest][RemoveRFScanRequest] RFScan count is {0}", _rfScans.Count);
@@ -448,7 +449,8 @@ namespace HandlerUtilities
                 if (_settings.LogMeterManager)
                     _logger.Info("[TNMeterManager][RFScanRequest][AddRFScan] Adding _rfScans at location {0}",
                                  LocationIdHelper.LocationIDToString(rfscan.LocationID));
-                _rfScans.Add(rfscan);
+                lock (RfscanLocker)
+                    _rfScans.Add(rfscan);
             }
             if (_settings.LogMeterManager)
                 _logger.Info("[TNMeterManager][RFScanRequest][AddRFScan] _rfScans count is {0}", _rfScans.Count);
@@ -477,11 +479,14 @@ namespace HandlerUtilities
             var tunnel = (_commandConsumer as IConversionDataTunnel);
             if (tunnel == null)
                 return;
-            foreach (CRFScanCmd rfscan in _rfScans)
+            lock (RfscanLocker)
             {
-                    tunnel.SendCommandToDevice_S(_connectString, ECommDataType.COMM_RMR_CMD, rfscan);
-                    if(_settings.LogMeterManager)
-                        _logger.Info("[TNMeterManager][RFScanCallback] Sent rfscan command to device");
+                foreach (CRFScanCmd rfscan in _rfScans)
+                {
+                        tunnel.SendCommandToDevice_S(_connectString, ECommDataType.COMM_RMR_CMD, rfscan);
+                        if(_settings.LogMeterManager)
+                            _logger.Info("[TNMeterManager][RFScanCallback] Sent rfscan command to device");
+                }
             }
         }
 
@@ -582,7 +587,12 @@ namespace HandlerUtilities
             var tunnel = (_commandConsumer as IConversionDataTunnel);
             if (tunnel == null)
                 return;
-            foreach (CMeterCmd cmd in GenerateMeterCmds(_meters, 1))
+            IEnumerable<CMeterCmd> meterCmds;
+            lock (_meterlocker)
+            {
+                meterCmds = GenerateMeterCmds(_meters, 1);
+            }
+            foreach (CMeterCmd cmd in meterCmds)
             {
                 tunnel.SendCommandToDevice_S(_connectString, ECommDataType.COMM_RMR_CMD, cmd);
                 if(_settings.LogMeterManager)
