@@ -72,9 +72,9 @@ namespace HandlerUtilities
         public string CreateTempDirectory()
         {
             // With no connection folder yet, ConnectionDirName is empty and the tick count becomes
-            // a path relative to the working directory. Two calls within the same 100 ns tick give
-            // the same name.
-            string tempDirName = Path.Combine(ConnectionDirName, DateTime.Now.Ticks.ToString());
+            // a path relative to the working directory. A GUID suffix keeps names made within the
+            // same tick distinct.
+            string tempDirName = Path.Combine(ConnectionDirName, DateTime.Now.Ticks.ToString() + "_" + Guid.NewGuid().ToString("N"));
             return CreateDirectory(tempDirName);
         }
 
