@@ -40,8 +40,7 @@ namespace HandlerUtils
             {
                 throw new ArgumentNullException("action");
             }
-            Mutex m = new Mutex(false);
-            TimeSpan ts = new TimeSpan(waitTime);
+            TimeSpan ts = TimeSpan.FromMilliseconds(waitTime);
             for (int i = 0; i < retryCount; i++)
             {
                 try
@@ -65,7 +64,7 @@ namespace HandlerUtils
 
                         if (retry)
                         {
-                            m.WaitOne(ts);
+                            Thread.Sleep(ts);
                         }
                     }
                     else
