@@ -315,6 +315,7 @@ namespace HandlerUtils.FileTransfer
             client.Credentials = new NetworkCredential(userName, password);
 
             _logger.Debug(string.Format("[FTPTransfer][Put] Received PUT request for {0} going to {1}", fileName, targetUri));
+            _error = null;
             // Only the file-name part of fileName is used remotely. The full local path is the
             // upload source.
             Uri target = BuildURI(targetUri, fileName);        
@@ -368,6 +369,7 @@ namespace HandlerUtils.FileTransfer
             }
             client.Credentials = new NetworkCredential(userName, password);
             _logger.Debug(string.Format("[FTPTransfer][Get] Received GET request for {0} going to {1}", fileName, targetUri));            
+            _error = null;
             // The remote name is the file-name part of fileName, and the download is written to
             // fileName itself, so local and remote names always match. DownloadFile overwrites an
             // existing local file.
