@@ -156,6 +156,7 @@ namespace HandlerUtils.FileTransfer
 
         public IFileTransferError Get(string hostIP, string fileName)
         {
+            _error = null;
             _tftpClient = new TftpClient(RemoveFTPURL(hostIP));
             // TftpTrace.Enabled is static, so this switch applies to every TFTP transfer in the
             // process. Put does not set it.
@@ -213,6 +214,7 @@ namespace HandlerUtils.FileTransfer
 
         public IFileTransferError Put(string hostIP, string fileName)
         {
+            _error = null;
             _tftpClient = new TftpClient(RemoveFTPURL(hostIP));
             ITftpTransfer transfer = _tftpClient.Upload(Path.GetFileName(fileName));
 
