@@ -135,6 +135,8 @@ namespace HandlerUtils
          catch (Exception ex)
          {
             logger.Error(ex.ToString());
+            Directory.SetCurrentDirectory(saveCurrentDir);
+            return new Tuple<String, CmnHandlerReturnCode>(string.Empty, CmnHandlerReturnCode.ArchiveCreationFailure);
          }
          finally
          {
@@ -315,6 +317,12 @@ namespace HandlerUtils
             {
                // skip the tarball
                if (fname.EndsWith(TARBALLEXT))
+               {
+                  continue;
+               }
+
+               // skip files that already carry the device name
+               if (Path.GetFileName(fname).StartsWith("[" + deviceName + "]"))
                {
                   continue;
                }
