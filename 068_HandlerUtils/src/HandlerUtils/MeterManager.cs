@@ -63,7 +63,8 @@ namespace HandlerUtils
             if (_timer != null)
             {
                this.StopAll();
-               _timer.Dispose();
+               if (_timer != null)
+                  _timer.Dispose();
                _timer = null;
             }
 
@@ -153,6 +154,7 @@ namespace HandlerUtils
          if (this._timer != null)
          {
             this._timer.Dispose();
+            this._timer = null;
          }
       }
 
@@ -291,11 +293,12 @@ namespace HandlerUtils
       {
          // Entries are default placeholders for the single global request; StopTimer only checks
          // how many there are.
+         // Global Requests only
+         // Meters can only be requested by M.AUP = 1, RM2_V3 currently prevents from calling DM.HandlerAction(REQUESTMETER(ctype=AUP))
+         _aupMeters.Add(new CAudioPresence());
+
          if (this._timer == null)
          {
-            // Global Requests only
-            // Meters can only be requested by M.AUP = 1, RM2_V3 currently prevents from calling DM.HandlerAction(REQUESTMETER(ctype=AUP))
-            _aupMeters.Add(new CAudioPresence());
 
             // this is a setup that just rx's the data back from the tunnel, so we don't need to share
             this._timer = new System.Threading.Timer(new System.Threading.TimerCallback(ElapsedCallBack), this, MeterManager.TIMEWAIT, MeterManager.TIMEWAIT);
