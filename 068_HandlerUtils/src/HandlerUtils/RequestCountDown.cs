@@ -93,9 +93,11 @@ namespace HandlerUtils
             // Returns the remaining count for the key. It returns 0 when the key is unknown or the
             // lock times out, and -1 when an exception is caught.
             int returnCnt = 0;
+            bool acquired = false;
             try
             {
-                if (_counterSemaphore.WaitOne(SEMAPHORE_TIMEOUT))
+                acquired = _counterSemaphore.WaitOne(SEMAPHORE_TIMEOUT);
+                if (acquired)
                 {
                     // Unknown keys are not added, so a reply with no matching request leaves the
                     // table unchanged. No floor is applied, so extra replies drive a count below
@@ -107,6 +109,7 @@ namespace HandlerUtils
                         returnCnt = _counter[requestType];
                     }
                     _counterSemaphore.Release();
+                    acquired = false;
                 }                
                 else
                 {
@@ -115,6 +118,10 @@ namespace HandlerUtils
             }
             catch (Exception e)
             {
+                if (acquired)
+                {
+                    _counterSemaphore.Release();
+                }
                 LoggerService.GetLogger().Error("[RequestCountDown][CountOperationReply] Error {0} ", e.ToString());
                 returnCnt = -1;
             }         
@@ -171,7 +178,11 @@ namespace HandlerUtils
         /// </summary>
         public void ClearCounters()
         {
-            _counter.Clear();
+            if (_counterSemaphore.WaitOne(SEMAPHORE_TIMEOUT))
+            {
+                _counter.Clear();
+                _counterSemaphore.Release();
+            }
         }
         /// <summary>
         /// ClearAndAddCounter
@@ -207,7 +218,7 @@ namespace HandlerUtils
             {                
                 foreach (KeyValuePair<T, int> item in _counter)
                 {
-                    strb.AppendFormat(string.Format("Key: {0}\tCount: {1}\n", item.Key, item.Value));
+                    strb.AppendFormat("Key: {0}\tCount: {1}\n", item.Key, item.Value);
                 }
                 _counterSemaphore.Release();
             }
