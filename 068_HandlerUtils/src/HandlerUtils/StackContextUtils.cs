@@ -162,11 +162,11 @@ namespace HandlerUtils
                 }
             }
 
-            // For EDT_QUILTER the link count is taken modulo 24, so 25 matching links report 1 and
-            // 24 report 0.
+            // For EDT_QUILTER the link count is divided by 24, so 24 to 47 matching links report 1
+            // and fewer than 24 report 0.
             if (deviceType == Constants.EDataType.EDT_QUILTER)//AEC - multi dsp device
             {
-                return res % 24;
+                return res / 24;
             }
 
             return res;
@@ -186,7 +186,7 @@ namespace HandlerUtils
         {
             Constants.EDataType deviceType = (Constants.EDataType)device.DeviceType;
             if (stackVersion != null && stackVersion.Major == 3) {
-                deviceType = (Constants.EDataType)device.DeviceType;
+                deviceType = ConvertDeviceType((Constants.EDevices)device.DeviceType);
             }
 
             return IsDanteDevice(deviceType);
