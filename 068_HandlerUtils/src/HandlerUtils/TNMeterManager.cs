@@ -491,7 +491,8 @@ namespace HandlerUtils
                 {
                     _logger.Info("[TNMeterManager][RFScanRequest][RemoveRFScanRequest] Removing rfscan at location {0}", LocationIdHelper.LocationIDToString(rfscan.LocationID));
                 }
-                _rfScans.Remove(r);
+                lock (_rfscanLocker)
+                    _rfScans.Remove(r);
             }
 
             if (_settings.LogMeterManager)
@@ -528,7 +529,8 @@ namespace HandlerUtils
                     _logger.Info("[TNMeterManager][RFScanRequest][AddRFScan] Adding _rfScans at location {0}", LocationIdHelper.LocationIDToString(rfscan.LocationID));
                 }
 
-                _rfScans.Add(rfscan);
+                lock (_rfscanLocker)
+                    _rfScans.Add(rfscan);
             }
 
             if (_settings.LogMeterManager)
@@ -573,7 +575,11 @@ namespace HandlerUtils
             if (conversionCommandDataTunnel == null)
                 return;
 
-            foreach (CRFScanCmd rfscan in _rfScans)
+            CRFScanCmd[] scans;
+            lock (_rfscanLocker)
+                scans = _rfScans.ToArray();
+
+            foreach (CRFScanCmd rfscan in scans)
             {
                 conversionCommandDataTunnel.SendCommandToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.ClearOneDeviceNetTAP, _connectString, BrilaTor.DataTunnelCommon.EDataType.Response, rfscan.GetPacketData());
                 if (_settings.LogMeterManager)
@@ -698,7 +704,9 @@ namespace HandlerUtils
                 return;
 
             //send meter command..
-            IEnumerable<CMeterCmd> meterCmds = GenerateMeterCmds(_meters, 1);
+            IEnumerable<CMeterCmd> meterCmds;
+            lock (_meterlocker)
+                meterCmds = GenerateMeterCmds(_meters, 1);
             foreach (CMeterCmd genMeterCmd in meterCmds)
             {
                 conversionCommandDataTunnel.SendCommandToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.ClearOneDeviceNetTAP, _connectString, BrilaTor.DataTunnelCommon.EDataType.Response, genMeterCmd.GetPacketData());
