@@ -8,7 +8,7 @@ namespace HandlerUtils
 {
     /// <summary>
     /// Creates and removes per-connection working folders under the user's application data folder.
-    /// Folder names come from DateTime.Now.Ticks, so two names made within the same clock tick are
+    /// Connection folder names come from DateTime.Now.Ticks, so two made within the same clock tick are
     /// identical, and CreateDirectory would then empty the earlier folder.
     /// </summary>
     public class TempDirectoryMgr
@@ -86,7 +86,13 @@ namespace HandlerUtils
             // ConnectionDirName must be set by CreateConnectionTempDir first. While it is empty,
             // Path.Combine yields just the tick string, which is a path relative to the current
             // directory.
-            string new_path = System.IO.Path.Combine(ConnectionDirName, System.DateTime.Now.Ticks.ToString());
+            long ticks = System.DateTime.Now.Ticks;
+            string new_path = System.IO.Path.Combine(ConnectionDirName, ticks.ToString());
+            while (System.IO.Directory.Exists(new_path))
+            {
+                ticks++;
+                new_path = System.IO.Path.Combine(ConnectionDirName, ticks.ToString());
+            }
             return CreateDirectory(new_path);
         }
         /// <summary>
