@@ -136,8 +136,17 @@ namespace HDLAdmin
 						// as the archive is also left out.
 						if (Path.GetFileName(fileName) == Path.GetFileName(archiveName)) continue;
 
-            TarEntry tarEntry = TarEntry.CreateEntryFromFile(fileName);
-            archive.WriteEntry(tarEntry, true);
+            try
+            {
+              TarEntry tarEntry = TarEntry.CreateEntryFromFile(fileName);
+              archive.WriteEntry(tarEntry, true);
+            }
+            catch
+            {
+              Directory.SetCurrentDirectory(srcDir);
+              archive.Close();
+              throw;
+            }
           }
 
           //Ensure that archive is valid
@@ -267,7 +276,7 @@ namespace HDLAdmin
 			// Both versions come from the first line of their file, and the app version has
 			// surrounding double quotes removed. A missing file gives an empty string.
 			appVersion = ReadFileLineString(0, System.IO.Path.Combine(outDir, "VERSION_APP.TXT"));
-			appVersion = appVersion.Trim(new char[]{'"'});
+			appVersion = appVersion.Trim(new char[]{'"', '\r'});
 			// Remove uncompressed files.
 			Directory.Delete(outDir, true);
 
