@@ -255,8 +255,11 @@ namespace SyteVel.ViewModel
                     progSettings.ShowSubLabel = true;
                 }
 
+                System.Threading.AutoResetEvent waitEvent = new System.Threading.AutoResetEvent(false);
+                _autoEvent = waitEvent;
+
                 //The application is busy with this task.  The progress bar window will pop-up on the main window until the task completes
-                Application.Current.Dispatcher.BeginInvoke(new Action(() => ProgressDialog.Execute(Application.Current.MainWindow, progressMsg1, ProgressWaitForRelease, progSettings)),
+                Application.Current.Dispatcher.BeginInvoke(new Action(() => ProgressDialog.Execute(Application.Current.MainWindow, progressMsg1, () => ProgressWaitForRelease(waitEvent), progSettings)),
                                                             DispatcherPriority.Normal, null);
             }
             else if (progressVerb == EProgressVerb.update)
@@ -296,17 +299,13 @@ namespace SyteVel.ViewModel
         }
 
         /// <summary>
-        /// Runs as the work delegate handed to ProgressDialog.Execute and blocks its thread on a
-        /// fresh AutoResetEvent until ProgressStopWaiting sets it. The dialog's task therefore
+        /// Runs as the work delegate handed to ProgressDialog.Execute and blocks its thread on the
+        /// event created at start until ProgressStopWaiting sets it. The dialog's task therefore
         /// lasts exactly as long as this wait.
         /// </summary>
-        private void ProgressWaitForRelease()
+        private void ProgressWaitForRelease(System.Threading.AutoResetEvent waitEvent)
         {
-            _autoEvent = new System.Threading.AutoResetEvent(false);
-            //Blocks the thread until ProgressStopWaiting signals the event
-            _autoEvent.WaitOne();
-
-
+            waitEvent.WaitOne();
         }
 
         /// <summary>
