@@ -55,7 +55,7 @@ namespace HDLCommMgr.LocalModel
         {
             get
             {
-				if ((!IsNetworkAvailable) && (SubNetMask == "0"))
+				if ((!IsNetworkAvailable) && string.IsNullOrEmpty(SubNetMask))
 					return "Yellow";
                 else
                     return "Transparent";
@@ -68,7 +68,7 @@ namespace HDLCommMgr.LocalModel
             {
                 // Reading this needs a running WPF Application, because Application.Current is
                 // null without one.
-                if ((!IsNetworkAvailable) && (SubNetMask == "0"))
+                if ((!IsNetworkAvailable) && string.IsNullOrEmpty(SubNetMask))
                     return Brushes.Black;
                 else
                     return (Brush)Application.Current.Resources["StandardView.ForegroundBrush"];
