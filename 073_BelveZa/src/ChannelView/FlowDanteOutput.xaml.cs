@@ -142,9 +142,11 @@ namespace BelveZa.ChannelView
             // channel's parent view model as sender.
             var mouseArgs = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
             // Requires the drag manager to hold a control whose DataContext is a FlowChannelVM;
-            // any other source throws here.
-            OutConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM,
-                mouseArgs);
+            // any other source is ignored here.
+            var sourceVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (sourceVM != null)
+                OutConnect_MouseLeftButtonUp(sourceVM._lazyParentVM,
+                    mouseArgs);
             e.Handled = true;
         }
 
