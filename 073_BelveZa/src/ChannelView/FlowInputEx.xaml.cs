@@ -227,9 +227,15 @@ namespace BelveZa.ChannelView
         {
             MouseButtonEventArgs args = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
             // The release is sent with the dragged channel's _lazyParentVM as sender, not the
-            // connector; this throws when no channel is selected or its DataContext is not a
+            // connector; the drop is ignored when no channel is selected or its DataContext is not a
             // FlowChannelVM.
-            this.InConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, args);
+            UserControl selectedChannel = CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl;
+            FlowChannelVM channelVM = selectedChannel == null ? null : selectedChannel.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            this.InConnect_MouseLeftButtonUp(channelVM._lazyParentVM, args);
             e.Handled = true;
         }
 
