@@ -316,9 +316,14 @@ namespace BelveZa.ChannelView
             // Completes a connector drop by replaying a left-button-up on this node's connector
             // handler. The sender passed on is the parent view model of the channel the shared
             // drag manager holds, not the drop target, so the receiving view model can see which
-            // channel the wire started from. This cast chain assumes a drag is in progress with a
+            // channel the wire started from. Nothing is replayed unless a drag is in progress with a
             // UserControl whose DataContext is a FlowChannelVM.
-            OutConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, mouseMoveArgs);
+            FlowChannelVM draggedChannelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (draggedChannelVM == null)
+            {
+                return;
+            }
+            OutConnect_MouseLeftButtonUp(draggedChannelVM._lazyParentVM, mouseMoveArgs);
             e.Handled = true;
         }
         private void OutConnect_DragLeave(object sender, DragEventArgs e)
