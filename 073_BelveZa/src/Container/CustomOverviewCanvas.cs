@@ -410,10 +410,10 @@ namespace BelveZa.Container
                 case NotifyCollectionChangedAction.Move:
                     //do nothing
                     break;
-                // Reset, which Clear raises, leaves the existing thumbnails on the canvas because
-                // Reset carries no OldItems.
+                // Reset, which Clear raises, carries no OldItems, so thumbnails whose items are no
+                // longer in any watched column are removed.
                 case NotifyCollectionChangedAction.Reset:
-                    //do nothing
+                    RemoveStaleThumbnails();
                     break;
 
             }
@@ -446,6 +446,10 @@ namespace BelveZa.Container
         /// </summary>
         private void InputColumn_PropertyChanged(IList<IFlowItemVM> oldValue, IList<IFlowItemVM> newValue)
         {
+            if (oldValue is INotifyCollectionChanged)
+            {
+                RemoveItems(new List<IFlowItemVM>(oldValue));
+            }
             if (newValue.Count > 0)
             {
                 // BeginInvoke defers thumbnail creation until the dispatcher processes its queue,
@@ -456,6 +460,10 @@ namespace BelveZa.Container
         }
         private void OutputColumn_PropertyChanged(IList<IFlowItemVM> oldValue, IList<IFlowItemVM> newValue)
         {
+            if (oldValue is INotifyCollectionChanged)
+            {
+                RemoveItems(new List<IFlowItemVM>(oldValue));
+            }
             if (newValue.Count > 0)
             {
                 this.Dispatcher.BeginInvoke(new CustomcanvasEventHandler(InitChannelGroupColumn), newValue);
@@ -464,6 +472,10 @@ namespace BelveZa.Container
         }
         private void InOutColumn_PropertyChanged(IList<IFlowItemVM> oldValue, IList<IFlowItemVM> newValue)
         {
+            if (oldValue is INotifyCollectionChanged)
+            {
+                RemoveItems(new List<IFlowItemVM>(oldValue));
+            }
             if (newValue.Count > 0)
             {
                 this.Dispatcher.BeginInvoke(new CustomcanvasEventHandler(InitChannelGroupColumn), newValue);
@@ -472,6 +484,10 @@ namespace BelveZa.Container
         }
         private void GatingGroupColumn_PropertyChanged(IList<IFlowItemVM> oldValue, IList<IFlowItemVM> newValue)
         {
+            if (oldValue is INotifyCollectionChanged)
+            {
+                RemoveItems(new List<IFlowItemVM>(oldValue));
+            }
             if (newValue.Count > 0)
             {
                 this.Dispatcher.BeginInvoke(new CustomcanvasEventHandler(InitChannelGroupColumn), newValue);
@@ -479,6 +495,10 @@ namespace BelveZa.Container
         }
         private void InputGroupColumn_PropertyChanged(IList<IFlowItemVM> oldValue, IList<IFlowItemVM> newValue)
         {
+            if (oldValue is INotifyCollectionChanged)
+            {
+                RemoveItems(new List<IFlowItemVM>(oldValue));
+            }
             if (newValue.Count > 0)
             {
                 this.Dispatcher.BeginInvoke(new CustomcanvasEventHandler(InitChannelGroupColumn), newValue);
@@ -486,6 +506,10 @@ namespace BelveZa.Container
         }
         private void OutputGroupColumn_PropertyChanged(IList<IFlowItemVM> oldValue, IList<IFlowItemVM> newValue)
         {
+            if (oldValue is INotifyCollectionChanged)
+            {
+                RemoveItems(new List<IFlowItemVM>(oldValue));
+            }
             if (newValue.Count > 0)
             {
                 this.Dispatcher.BeginInvoke(new CustomcanvasEventHandler(InitChannelGroupColumn), newValue);
@@ -493,6 +517,10 @@ namespace BelveZa.Container
         }
         private void InOutGroupColumn_PropertyChanged(IList<IFlowItemVM> oldValue, IList<IFlowItemVM> newValue)
         {
+            if (oldValue is INotifyCollectionChanged)
+            {
+                RemoveItems(new List<IFlowItemVM>(oldValue));
+            }
             if (newValue.Count > 0)
             {
                 this.Dispatcher.BeginInvoke(new CustomcanvasEventHandler(InitChannelGroupColumn), newValue);
@@ -500,6 +528,31 @@ namespace BelveZa.Container
         }
         #endregion
         #region Adding/Removing Items after initialization
+        private void RemoveStaleThumbnails()
+        {
+            HashSet<UIElement> kept = new HashSet<UIElement>();
+            foreach (IList<IFlowItemVM> column in new IList<IFlowItemVM>[] { InputColumn, OutputColumn, InOutColumn, GatingGroupColumn, InputGroupColumn, OutputGroupColumn, InOutGroupColumn })
+            {
+                if (column is INotifyCollectionChanged)
+                {
+                    foreach (IFlowItemVM item in column)
+                    {
+                        IFlowItemThumbnail itemThumbnail = item as IFlowItemThumbnail;
+                        if (itemThumbnail != null && itemThumbnail.Thumbnail != null)
+                        {
+                            kept.Add(itemThumbnail.Thumbnail);
+                        }
+                    }
+                }
+            }
+            for (int i = this.Children.Count - 1; i >= 0; i--)
+            {
+                if (!kept.Contains(this.Children[i]))
+                {
+                    this.Children.RemoveAt(i);
+                }
+            }
+        }
         /// <summary>
         /// Skips items that are not IFlowItemThumbnail or have no thumbnail yet.
         /// </summary>
