@@ -346,20 +346,27 @@ namespace BelveZa.Manager
             // The column items are built off the UI thread into a local collection. They are
             // handed to Parent only after the await, back on the UI thread, so the view never sees
             // a collection that is still being filled.
-            await Task.Run(() =>
+            try
             {
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+                    try
+                    {
+                        if (_token.IsCancellationRequested)
+                            return;
+                        _layoutHandling.InitGatingGroupColumn(gatingGroupColumnSourceCanvas, _gatingGroupDataModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitGatingGroupColumn][Calculator] " + ex.ToString());
                         return;
-                    _layoutHandling.InitGatingGroupColumn(gatingGroupColumnSourceCanvas, _gatingGroupDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitGatingGroupColumn][Calculator] " + ex.ToString());
-                    return;
-                }
-            }, _token);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
@@ -392,20 +399,27 @@ namespace BelveZa.Manager
         {
             logger.Debug("[FlowManager] InitInputGroupColumn");
             var inputGroupColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
+            try
             {
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+                    try
+                    {
+                        if (_token.IsCancellationRequested)
+                            return;
+                        _layoutHandling.InitInputGroupColumn(inputGroupColumnSourceCanvas, _inputGroupDataModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitInputGroupColumn][Calculator] " + ex.ToString());
                         return;
-                    _layoutHandling.InitInputGroupColumn(inputGroupColumnSourceCanvas, _inputGroupDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitInputGroupColumn][Calculator] " + ex.ToString());
-                    return;
-                }
-            }, _token);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
@@ -434,20 +448,27 @@ namespace BelveZa.Manager
         {
             logger.Debug("[FlowManager] InitOutputGroupColumn");
             var outputGroupColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
+            try
             {
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+                    try
+                    {
+                        if (_token.IsCancellationRequested)
+                            return;
+                        _layoutHandling.InitOutputGroupColumn(outputGroupColumnSourceCanvas, _outputGroupDataModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitOutputGroupColumn][Calculator] " + ex.ToString());
                         return;
-                    _layoutHandling.InitOutputGroupColumn(outputGroupColumnSourceCanvas, _outputGroupDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitOutputGroupColumn][Calculator] " + ex.ToString());
-                    return;
-                }
-            }, _token);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
@@ -477,20 +498,27 @@ namespace BelveZa.Manager
         {
             logger.Debug("[FlowManager] InitInOutGroupColumn");
             var inOutGroupColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
+            try
             {
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+                    try
+                    {
+                        if (_token.IsCancellationRequested)
+                            return;
+                        _layoutHandling.InitInOutGroupColumn(inOutGroupColumnSourceCanvas, _inOutGroupDataModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitInOutGroupColumn][Calculator] " + ex.ToString());
                         return;
-                    _layoutHandling.InitInOutGroupColumn(inOutGroupColumnSourceCanvas, _inOutGroupDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitInOutGroupColumn][Calculator] " + ex.ToString());
-                    return;
-                }
-            }, _token);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
@@ -520,20 +548,27 @@ namespace BelveZa.Manager
         {
             logger.Debug("[FlowManager] InitInputColumn");
             var inputColumnCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
+            try
             {
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+                    try
+                    {
+                        if (_token.IsCancellationRequested)
+                            return;
+                        _layoutHandling.InitInputColumn(inputColumnCanvas, _inputDataModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitInputColumn][Calculator] " + ex.ToString());
                         return;
-                    _layoutHandling.InitInputColumn(inputColumnCanvas, _inputDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitInputColumn][Calculator] " + ex.ToString());
-                    return;
-                }
-            }, _token);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
@@ -561,20 +596,27 @@ namespace BelveZa.Manager
         {
             logger.Debug("[FlowManager] InitOutputColumn");
             var outputColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
+            try
             {
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+                    try
+                    {
+                        if (_token.IsCancellationRequested)
+                            return;
+                        _layoutHandling.InitOutputColumn(outputColumnSourceCanvas, _outputDataModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitOutputColumn][Calculator] " + ex.ToString());
                         return;
-                    _layoutHandling.InitOutputColumn(outputColumnSourceCanvas, _outputDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitOutputColumn][Calculator] " + ex.ToString());
-                    return;
-                }
-            }, _token);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
@@ -602,20 +644,27 @@ namespace BelveZa.Manager
         {
             logger.Debug("[FlowManager] InitInOutColumn");
             var inOutColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
+            try
             {
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+                    try
+                    {
+                        if (_token.IsCancellationRequested)
+                            return;
+                        _layoutHandling.InitInOutColumn(inOutColumnSourceCanvas, _inOutDataModel);
+                    }
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitInOutColumn][Calculator] " + ex.ToString());
                         return;
-                    _layoutHandling.InitInOutColumn(inOutColumnSourceCanvas, _inOutDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitInOutColumn][Calculator] " + ex.ToString());
-                    return;
-                }
-            }, _token);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
