@@ -59,11 +59,17 @@ namespace BelveZa.Manager
                             foreach (var id in referentObject.GetMicRefList())
                             {
                                 //Initially, we insert root item into ReferentIds.
-                                listReferentIdsType.Add(id, type);
-                                // Each mic id is added with Dictionary.Add. If the same mic id is
-                                // referenced by more than one output, or more than once, this
-                                // throws ArgumentException.
-                                listReferentIds.Add(id, new Dictionary<uint, WOutputReferenceProps>() {{channel.Id, referentObject}});
+                                if (!listReferentIdsType.ContainsKey(id))
+                                    listReferentIdsType.Add(id, type);
+                                // A mic id referenced by more than one output, or more than once,
+                                // is merged into a single entry holding every referencing output.
+                                Dictionary<uint, WOutputReferenceProps> outputs;
+                                if (!listReferentIds.TryGetValue(id, out outputs))
+                                {
+                                    outputs = new Dictionary<uint, WOutputReferenceProps>();
+                                    listReferentIds.Add(id, outputs);
+                                }
+                                outputs[channel.Id] = referentObject;
                             }
                         }
                     }
