@@ -329,7 +329,7 @@ namespace BelveZa.Manager
         /// </summary>
         private Rect GetVirtualBoundary(IFlowItemVM item, Vector rectangleDragVector)
         {
-            Rect returnValue = Rect.Empty;
+            Rect returnValue = new Rect();
             returnValue.X = item.X + rectangleDragVector.X;
             returnValue.Y = item.Y + rectangleDragVector.Y;
             returnValue.Width = item.Bounds.Width;
