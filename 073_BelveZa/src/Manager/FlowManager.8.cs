@@ -249,7 +249,7 @@ namespace BelveZa.Manager
                          {
                                 _routeComposite.BuildCreateRoutesRequests(channelsByRelationship.RoutingSourceChannel,
                                     channelsByRelationship.RoutingSourceGroup, channelsByRelationship.RoutingDesChannel,
-                                    channelsByRelationship.RoutingDesGroup, batchRequest, isDefault, false, false);
+                                    channelsByRelationship.RoutingDesGroup, batchRequest, isDefault, isRevertDrop, false);
                                 // push batch request
                                 PushBatchRequests(batchRequest);
                             }
