@@ -32,21 +32,27 @@ namespace BelveZa.Manager
             if (desChannels.Count + desGroups.Count == 0) return false;
 
             // Dropping onto a group whose members are exactly the selected channels is rejected:
-            // when the counts match and every member id is selected, the check falls through; a
-            // member id not selected returns false.
+            // when the counts match and every member id is selected, this returns false; a
+            // member id not selected lets the check fall through.
             if (targetItem is FlowLazyGroupVM)
             {
                 List<uint> desGroupMemberIds = (targetItem as FlowLazyGroupVM).MemberIds;
                 List<uint> selectChannelIDs = new List<uint>(_selectedChannels.Keys);
                 if (desGroupMemberIds.Count == selectChannelIDs.Count)
                 {
+                    bool isSameMembers = true;
                     foreach (uint id in desGroupMemberIds)
                     {
                         if (selectChannelIDs.Contains(id))
                             continue;
                         else
-                            return false;
+                        {
+                            isSameMembers = false;
+                            break;
+                        }
                     }
+                    if (isSameMembers)
+                        return false;
                 }
             }
             // Type limits are checked first; each destination must then accept the sources and the
