@@ -31,12 +31,6 @@ namespace BelveZa.Manager
         private Vector _rectangleDragVector;
 
         /// <summary>
-        /// Read once when the singleton is created and never reassigned, so it does not follow
-        /// later flow state changes.
-        /// </summary>
-        private bool _isValidMoving = (FlowStateHandling.Instance.CurrentFlowState == FlowState.ValidMoving);
-
-        /// <summary>
         /// True until StartMoving applies ghosting; the All mode ghosts every channel only while
         /// this is true.
         /// </summary>
@@ -67,7 +61,7 @@ namespace BelveZa.Manager
 
         public bool IsValidMoving
         {
-            get { return _isValidMoving; }
+            get { return CurrentFlowState == FlowState.ValidMoving; }
         }
 
         public Vector RectangleDragVector
