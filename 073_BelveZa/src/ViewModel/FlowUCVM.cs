@@ -2397,14 +2397,13 @@ namespace BelveZa.ViewModel
         #region Flow Heavy Calculation Related 
 
         /// <summary>
-        /// This returns true while routing is running, so the name reads the opposite way to the
-        /// value.
+        /// This returns true while no routing is running, so the keyboard may be used.
         /// </summary>
         public bool IsFreeForAccessKeyboard
         {
             get
             {
-                return _isRunningRouting;
+                return !_isRunningRouting;
             }
         }
 
