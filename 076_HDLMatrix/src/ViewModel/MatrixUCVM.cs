@@ -233,6 +233,9 @@ namespace HDLMatrix.ViewModel
                 _configFilterVMDictionary.Add(_audioConfig.ID, _viewFilter);
             }
             IsControlMode = mode == EEditMode.Runtime;
+            // Device resources are listed as outputs too, as the config VM's default does; a
+            // rebuild in UpdateTarget passes the same.
+            _includeDevResourcesAsOutputs = true;
             _configVM = new HDLConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, IsControlMode);
             Init();
 
@@ -535,9 +538,18 @@ namespace HDLMatrix.ViewModel
                 // reference when the binding echoes the same value back.
                 if (_outputRefIndex == value)
                     return;
+                if (value < 0 || value >= OutputList.Count)
+                    return;
                 _outputRefIndex = value;
 
                 var outRefPropObjs = _audioConfig.GetAllOutputRefPropObjs();
+                // The component is looked up by its display name from OutputList. Nothing is
+                // changed when it has no output reference in this audio configuration.
+                var comp = _physRoom.GetPhysicalComponent(OutputList[_outputRefIndex]);
+                var outRef = comp == null ? null : _physRoom.GetOutputRefByPhysCompID(comp.ID);
+                var outputRefProps = outRef == null ? null : outRefPropObjs.FirstOrDefault(item => item.OutputRefID == outRef.ID);
+                if (outputRefProps == null)
+                    return;
                 var dirs = _physRoom.GetLogicalComponents(ELogicalComponentType.Director);
                 var confMics = _physRoom.GetLogicalComponents(ELogicalComponentType.ConferenceMic);
                 // First remove every director and conference mic from every output reference.
@@ -554,12 +566,6 @@ namespace HDLMatrix.ViewModel
                     }
                 }
 
-                // The component is looked up by its display name from OutputList. The index must
-                // lie within OutputList, and the chosen component must have an output reference in
-                // this audio configuration.
-                var comp = _physRoom.GetPhysicalComponent(OutputList[_outputRefIndex]);
-                var outRef = _physRoom.GetOutputRefByPhysCompID(comp.ID);
-                var outputRefProps = outRefPropObjs.FirstOrDefault(item => item.OutputRefID == outRef.ID);
                 foreach (var item in dirs)
                 {
                     // Directors are added as HuddleMic, and conference mics as
@@ -1000,12 +1006,17 @@ namespace HDLMatrix.ViewModel
             {
                 _physRoom = physRoom;
                 _subroom = subroom;
+                _audioConfig.CrosspointChanged -= _audioConfig_CrosspointChanged;
                 _audioConfig = audioConfig;
+                _audioConfig.CrosspointChanged += _audioConfig_CrosspointChanged;
                 _viewFilter = viewFilter;
+                UnHookConfigEvents();
+                _configVM.Dispose();
                 // Since _matrixMode is set only to AudioConfiguration, the preset overload below
                 // is reached only if the mode is ever changed.
                 if (_matrixMode == MatrixMode.AudioConfiguration)
-                    _configVM = new HDLConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig);
+                    _configVM = new HDLConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, IsControlMode,
+                        _miniMatrixInputChannelIDs, _miniMatrixOutputChannelIDs, _miniMatrixDeviceResourceIDs, _includeDevResourcesAsOutputs, null, _mixBlockEntries);
                 else
                     _configVM = new HDLConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, false, null, null, null, true, _preset);
 
