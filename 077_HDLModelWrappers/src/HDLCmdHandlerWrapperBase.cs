@@ -119,10 +119,10 @@ namespace HDLModelWrappers
                                 }
                             }
                             #region New Device Dialog Buttons for Dialog 20 Device
-                            // This reads IDNode[1] after only checking for at least one node, so a
-                            // one-node location throws here and is logged by the catch at the end.
+                            // This reads IDNode[1] only after checking for at least two nodes, so a
+                            // one-node location falls through to the handling below.
                             if (setVal.LocationID != null &&
-                                setVal.LocationID.IDNode.Length > 0 &&
+                                setVal.LocationID.IDNode.Length > 1 &&
                                 setVal.LocationID.IDNode[1].Type == (uint)EIDType.edb_IDTypeDeviceRoutable &&
                                 (setVal.LocationID.IDNode.Length == 2 || (setVal.LocationID.IDNode.Length > 2
                                     && setVal.LocationID.IDNode[2].Type != (uint)EIDType.edb_IDTypeDevicePreset)))
