@@ -634,11 +634,12 @@ namespace HDLModelWrappers
                 return;
             }
             _processingLiveValues = true;
+            try
+            {
             PhysicalRoom physRoom = _kernel.GetFirstPhysicalRoom();
 
             // This null check comes after _kernel was already dereferenced one line above, so a
-            // null kernel throws there before it reaches this return; note also that an early
-            // return here leaves _processingLiveValues set to true.
+            // null kernel throws there before it reaches this return.
             if (null == _kernel)
             {
                 return;
@@ -661,9 +662,12 @@ namespace HDLModelWrappers
 
             LiveValuesConsumedEvt?.Invoke(consumptionSuccessful);
 
-            // Cleared only on the path that reaches the end; an exception in processing leaves the
-            // flag set and every later file is queued without being handled.
-            _processingLiveValues = false;
+            }
+            finally
+            {
+                // Cleared on every path out, including an exception in processing.
+                _processingLiveValues = false;
+            }
         }
 
         /// <summary>
