@@ -288,7 +288,12 @@ namespace ObbeRen.ViewModel
         {
             // Blank names are ignored. The property is found by its old name, so this relies on
             // names being unique.
-            if (!string.IsNullOrWhiteSpace(newItemName))
+            if (newItemName != oldItemName && CompareNameList.Contains(newItemName))
+            {
+                C1MessageBox.Show(Properties.Resource1.NameNotUnique,
+                    Properties.Resource1.NameErrDlgTitle, MessageBoxButton.OK);
+            }
+            else if (!string.IsNullOrWhiteSpace(newItemName))
             {
                 var oldProp = _propertyList.Where(userDefProp => userDefProp.PropertyName == oldItemName).FirstOrDefault();
                 oldProp.PropertyName = newItemName;
