@@ -401,6 +401,10 @@ namespace MacroCommand
 				string locationString = GetLocationString(roomModel, TimpCommandId.Get, cGetValue.GroupID, string.Empty, cGetValue.LocationID, platform);
 				stringBuilder.AppendFormat("{0} ", locationString);
 				NameMap propertyNameFromIdType = ModelWalker.GetPropertyNameFromIdType(roomModel, locationString, cGetValue.PropertyID, cGetValue.PropertyTypeID);
+				if (propertyNameFromIdType == null)
+				{
+					propertyNameFromIdType = new NameMap();
+				}
 				// A query always prints the model name (RmrName), whether or not an alias exists.
 				// If neither name is found, only an error is logged and no property name is
 				// written.
@@ -546,9 +550,9 @@ namespace MacroCommand
 				stringBuilder.AppendFormat("{0} ", TimpCommandId.Ramp.GetDescription());
 				string locationString = GetLocationString(roomModel, TimpCommandId.Ramp, cRamp.GroupID, cRamp.GroupName, cRamp.LocationID, platform);
 				stringBuilder.AppendFormat("{0} ", locationString);
-				// Target gain and ramp rate use default formatting in the current culture, unlike
-				// the filter values, which are formatted as en-US.
-				stringBuilder.AppendFormat("TargetGain {0}, RampRate {1}", cRamp.TargetGain, cRamp.RampRate);
+				// Target gain and ramp rate use default formatting in the en-US culture, like
+				// the filter values.
+				stringBuilder.AppendFormat(new CultureInfo("En-us"), "TargetGain {0}, RampRate {1}", cRamp.TargetGain, cRamp.RampRate);
 			}
 			return stringBuilder.ToString();
 		}
@@ -566,6 +570,10 @@ namespace MacroCommand
 				if (cSetRelativeValue.PropertyID != 0 && !string.IsNullOrWhiteSpace(locationString))
 				{
 					NameMap nameMap = ModelWalker.GetPropertyNameFromIdType(roomModel, locationString, cSetRelativeValue.PropertyID, cSetRelativeValue.PropertyTypeID);
+					if (nameMap == null)
+					{
+						nameMap = new NameMap();
+					}
 					if (string.IsNullOrWhiteSpace(nameMap.Alias))
 					{
 						if (!string.IsNullOrWhiteSpace(nameMap.RmrName))
