@@ -153,6 +153,9 @@ namespace MacroCommand
         				// this flag to treat key/value pairs as crosspoint mute, so a stale true
         				// would misclassify ordinary set values.
         				_isRoutingCommand = false;
+        				_propertyNameValue.Clear();
+        				_filterType = FilterTypes.None;
+        				_locationStr = string.Empty;
         				// Resets the previous statement's result. Since the setter stores null
         				// anyway, this assignment cannot be undone by later valid parts of the
         				// same statement.
@@ -559,9 +562,9 @@ namespace MacroCommand
 					// properties are valid, the last one wins.
 					foreach(var keypair in _propertyNameValue)
 					{
-						// mCmdCap may be null here even though an error was reported above, and it
-						// is dereferenced.
-						if(keypair.Value.Value != null && PropertyCanBeUsed(keypair.Value.PropertyId, mCmdCap.AllowReadOnlyProperties))
+						// mCmdCap may be null here when an error was reported above; read-only
+						// properties are then not allowed.
+						if(keypair.Value.Value != null && PropertyCanBeUsed(keypair.Value.PropertyId, mCmdCap != null && mCmdCap.AllowReadOnlyProperties))
 						{
 							var message = "Adding property " + keypair.Key + " with value ";
 							for(int i = 0; i < keypair.Value.Value.Length; ++i)
@@ -2324,7 +2327,16 @@ namespace MacroCommand
 						}
 						else
 						{
-							data = C1Packet.ObjectToBytes(C1Packet.CLRTypeToRoomRTypeID[typeof(byte)], Convert.ToByte(idString));
+							byte parsedMics;
+							if(byte.TryParse(idString, out parsedMics))
+							{
+								data = C1Packet.ObjectToBytes(C1Packet.CLRTypeToRoomRTypeID[typeof(byte)], parsedMics);
+							}
+							else
+							{
+								_errorReporter.ReportError("Could not convert {0} to a value for property {1}.",
+								                           idString, propertyName);
+							}
 						}
 
 						break;
