@@ -1099,7 +1099,7 @@ namespace MacroCommand
                 else
                 {
                     suggestion = GeneratePropertyValue(_roomModel, _locationStr, parentContext.IDENTIFIER().GetText(), string.Empty, _editor);
-                    MyDebug.WriteLine("SuggestionVisitorIdeal", "VisitPropertyValue", "adding suggestion " + suggestion.ToString());
+                    MyDebug.WriteLine("SuggestionVisitorIdeal", "VisitPropertyValue", "adding suggestion " + suggestion);
                     suggestions = AddSuggestion(suggestions, suggestion);
                 }
             }
@@ -1927,6 +1927,11 @@ namespace MacroCommand
         internal AbstractCmdComponent CreateCmdComponent(Model.Interfaces.IRoomResources roomModel, Common.Interfaces.IRoutable routeableObj)
         {
             var tuple = GetDeviceSpecificData(this._kernel, roomModel, routeableObj);
+
+            if (tuple == null)
+            {
+                return new ObjectLeaf(routeableObj.Name);
+            }
 
             return new ObjectLeaf(routeableObj.Name, tuple.Item1, tuple.Item2, tuple.Item3);
         }
