@@ -244,24 +244,28 @@ namespace MacroCommand.Utils
                                     var matrixCmd = cmdTuple.Item2 as CMatrixCmd;
                                     if (matrixCmd != null)
                                     {
-                                        // When both the input and the output name match, only the
-                                        // input is renamed in this pass because of the else-if.
+                                        // The input and the output name are each renamed when they
+                                        // match, so both are renamed when both match.
+                                        bool matched = false;
                                         if (matrixCmd.InputGroupName == group.Name)
                                         {
                                             matrixCmd.InputGroupName = newGroupName;
+                                            matched = true;
                                         }
-                                        else if (matrixCmd.OutputGroupName == group.Name)
+                                        if (matrixCmd.OutputGroupName == group.Name)
                                         {
                                             matrixCmd.OutputGroupName = newGroupName;
+                                            matched = true;
                                         }
-                                        // Unlike the filter cases, the packet is built whenever a
-                                        // matrix command decodes, even if neither group name
-                                        // matched. Every decodable matrix command is therefore
-                                        // re-encoded and its index recorded, which means it is
-                                        // also dropped when delete is true.
-                                        packet = matrixCmd.GetPacketData();
-                                        matrixCmd.ToXml(ref xcmd, "", 0);
-                                        m.BinaryCommands[i].XCmd = xcmd;
+                                        // As in the filter cases, the packet is built only when a
+                                        // group name matched, so only those commands are
+                                        // re-encoded, recorded and dropped when delete is true.
+                                        if (matched)
+                                        {
+                                            packet = matrixCmd.GetPacketData();
+                                            matrixCmd.ToXml(ref xcmd, "", 0);
+                                            m.BinaryCommands[i].XCmd = xcmd;
+                                        }
                                     }
                                     break;
                                 }
@@ -480,17 +484,23 @@ namespace MacroCommand.Utils
                                         var matrixCmd = cmdTuple.Item2 as CMatrixCmd;
                                         if (matrixCmd != null)
                                         {
+                                            bool matched = false;
                                             if (matrixCmd.InputGroupName == group.Name)
                                             {
                                                 matrixCmd.InputGroupName = newGroupName;
+                                                matched = true;
                                             }
-                                            else if (matrixCmd.OutputGroupName == group.Name)
+                                            if (matrixCmd.OutputGroupName == group.Name)
                                             {
                                                 matrixCmd.OutputGroupName = newGroupName;
+                                                matched = true;
                                             }
-                                            packet = matrixCmd.GetPacketData();
-                                            matrixCmd.ToXml(ref xcmd, "", 0);
-                                            configAction.Value.XCmd = xcmd;
+                                            if (matched)
+                                            {
+                                                packet = matrixCmd.GetPacketData();
+                                                matrixCmd.ToXml(ref xcmd, "", 0);
+                                                configAction.Value.XCmd = xcmd;
+                                            }
                                         }
                                         break;
                                     }
@@ -774,10 +784,10 @@ namespace MacroCommand.Utils
                                 sb.AppendFormat(culture, " {0}", cmdVM.ToString());
                                 if (lastCmdNoun.Name == "route")
                                 {
-                                    // Reading this key requires an earlier COMMAND item whose
-                                    // capabilities contain NIN; otherwise the dictionary indexer
-                                    // throws.
-                                    cmdCapability = outputTypeCommands[TimpCmdNouns.NIN];
+                                    // The NIN capability is used only when an earlier COMMAND item
+                                    // supplied capabilities that contain it.
+                                    cmdCapability = outputTypeCommands != null && outputTypeCommands.ContainsKey(TimpCmdNouns.NIN)
+                                        ? outputTypeCommands[TimpCmdNouns.NIN] : null;
                                     if (cmdCapability != null && cmdCapability.MultiLocation)
                                     {
                                         multiLocationCmd = true;
