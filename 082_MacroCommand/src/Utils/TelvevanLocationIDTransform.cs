@@ -264,8 +264,8 @@ namespace MacroCommand.Utils
             for (int k = 0; k < upto; k++)
             {
                 newLocationId.IDNode[k] = new CIDNode(locationId.IDNode[k]);
-                // Count is set to the source ID's full node length, not to upto.
-                newLocationId.Count = (ushort)(byte)(locationId.IDNode.Length);
+                // Count is set to upto, the number of nodes copied.
+                newLocationId.Count = (ushort)(byte)(upto);
             }
 
             return newLocationId;
@@ -375,6 +375,10 @@ namespace MacroCommand.Utils
             {
                 //find all the instances of model objects whose path can give us that type of property 
                 Tuple<Type, object> tInstanceTypeAndValue = ModelWalker.GetPropertyTypeAndInstanceOfLocation(roomModel, locationString);
+                if (tInstanceTypeAndValue == null)
+                {
+                    return null;
+                }
                 // At most one of these three casts succeeds. GatingGroupProps is cast here but no
                 // branch below builds an ID from it, so those paths return null.
                 var logComp = tInstanceTypeAndValue.Item2 as LogicalComponent;
