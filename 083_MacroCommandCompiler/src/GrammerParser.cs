@@ -593,8 +593,8 @@ namespace MacroCommandCompiler
                 if (_locationData.ContainsKey(locationStr) && _locationData[locationStr].HasLocation)
                 {
                     LocationData locData = _locationData[locationStr];
-                    // A capability without group support reports an error even when the location
-                    // is not a group.
+                    // A capability without group support reports an error only when the location
+                    // is a group.
                     if (nounCap.GroupsInSrcLocation)
                     {
                         if (locData.GroupData != null)
@@ -603,7 +603,7 @@ namespace MacroCommandCompiler
                             getvalue.GroupType = (uint)locData.GroupData.GroupType;
                         }
                     }
-                    else
+                    else if (LocationContainsGroup(locData))
                     {
                         this.ErrorReporter.ReportError(Resources.CommandDoesNotSupportGroupInSource, EnumDescription.GetDescription(TimpCommandId.QUERY));
                     }
@@ -2118,7 +2118,7 @@ namespace MacroCommandCompiler
         /// <summary>
         /// Crosspoint-type and "Attenuation" pairs are skipped here because the route encoders read
         /// them straight from the route token. Every other named pair is converted and stored under
-        /// its name. Dictionary.Add throws if the same property name appears twice in one command.
+        /// its name. A property name that appears twice in one command is reported as an error.
         /// </summary>
         private void ExitPropertyKeyPair(PropertyKeyPair keyPair)
         {
@@ -2133,7 +2133,11 @@ namespace MacroCommandCompiler
                 
                 ValueData valueData = ValueFromPropertyValueContext(keyPair);
 
-                if (valueData != null)
+                if (valueData != null && _propertyNameValue.ContainsKey(propertyName))
+                {
+                    this.ErrorReporter.ReportError("Property {0} is given more than once.", propertyName);
+                }
+                else if (valueData != null)
                 {
                     _propertyNameValue.Add(propertyName, valueData);
                 }
@@ -2417,8 +2421,8 @@ namespace MacroCommandCompiler
         /// such as "Connecto" or "Connector1", becomes uint 0 whatever the property. For the
         /// source, delivery and last-mic properties, "LastOn" and "Off" map to
         /// ELastPriorityMicValue, and any other value must name a logical component with an ID of
-        /// at least 1. For MaxMics, "All" maps to 255, and other text is parsed with
-        /// Convert.ToByte, which throws on non-numeric text or values above 255.
+        /// at least 1. For MaxMics, "All" maps to 255, and other text is parsed as a byte; text
+        /// that is not a number from 0 to 255 is reported as an error.
         /// </summary>
         private bool ConvertIdentifierIntoValue(string idString, string propertyName, ref byte[] data)
         {
@@ -2464,9 +2468,13 @@ namespace MacroCommandCompiler
                     {
                         data = C1Packet.ObjectToBytes(C1Packet.CLRTypeToRoomRTypeID[typeof(byte)], (byte)255);
                     }
-                    else 
+                    else if (byte.TryParse(idString, out byte maxMics))
                     {
-                        data = C1Packet.ObjectToBytes(C1Packet.CLRTypeToRoomRTypeID[typeof(byte)], Convert.ToByte(idString));
+                        data = C1Packet.ObjectToBytes(C1Packet.CLRTypeToRoomRTypeID[typeof(byte)], maxMics);
+                    }
+                    else
+                    {
+                        ErrorReporter.ReportError("Could not convert {0} to populate property {1}.", idString, propertyName);
                     }
                     break;
                 default: break;
