@@ -492,8 +492,8 @@ namespace MacroCommandCompiler.Processors
                         // decimal.
                         var locStr = locIdStr.Split('.');
 
-                        // This is an invalid situation
-                        if (locStr.Length == 0)
+                        // No specific id follows the group name
+                        if (locStr.Length < 2)
                         {
                             stringBuilder.AppendFormat("{0}", gc.Name);
                         }
@@ -552,7 +552,7 @@ namespace MacroCommandCompiler.Processors
                 var locIdStr = GetLocationString(roomModel, TimpCommandId.TEST, getCmd.GroupID, string.Empty, getCmd.LocationID, platform);
                 stringBuilder.AppendFormat("{0} ", locIdStr);
 
-                var nameMap = ModelWalker.GetPropertyNameFromIdType(roomModel, locIdStr, getCmd.PropertyID, getCmd.PropertyTypeID);
+                var nameMap = ModelWalker.GetPropertyNameFromIdType(roomModel, locIdStr, getCmd.PropertyID, getCmd.PropertyTypeID) ?? new NameMap();
 
                 // Both branches append RmrName, so the alias is never shown for query commands. If
                 // neither name exists, only an error is logged, and the text ends after the
@@ -796,7 +796,7 @@ namespace MacroCommandCompiler.Processors
 
                 if (setCmd.PropertyID != 0 && !String.IsNullOrWhiteSpace(locIdStr) && !locIdStr.Equals("Unknown group name"))
                 {
-                    var nameMap = ModelWalker.GetPropertyNameFromIdType(roomModel, locIdStr, setCmd.PropertyID, setCmd.PropertyTypeID);
+                    var nameMap = ModelWalker.GetPropertyNameFromIdType(roomModel, locIdStr, setCmd.PropertyID, setCmd.PropertyTypeID) ?? new NameMap();
 
                     // Both branches use RmrName, so the alias is never displayed for relative set
                     // commands.
