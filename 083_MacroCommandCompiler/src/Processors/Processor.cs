@@ -154,12 +154,13 @@ namespace MacroCommandCompiler.Processors
 		}
 
 		/// <summary>
-		/// Always returns true; failures are only logged by ParseCommand.
+		/// Returns false at the first command ParseCommand fails on; failures are logged by ParseCommand.
 		/// </summary>
 		internal bool ParseCommands(string[] cmds)
 		{
 			foreach (var cmd in cmds)
-				ParseCommand(cmd);
+				if (!ParseCommand(cmd))
+					return false;
 
 			return true;
 		}
