@@ -570,12 +570,14 @@ namespace MacroCommandCompiler.Tokens
 					}
 					MyDebug.WriteLine("BaseToken", "GenerateLocationSuggestions", "generating location in component order", LogLevel.Debug);
 					// The "route" noun is prepended only when the command has a route capability.
-					// The "as" cast assumes GenerateLocationInComponentOrder returned a
-					// CmdMultiSelectData rather than null.
-					cmdMultiSelectData.AddPossibilities((GenerateLocationInComponentOrder(ELogicalComponentType.All_Routable_Component_Types,
+					// Location possibilities are added only when GenerateLocationInComponentOrder
+					// returned a CmdMultiSelectData rather than null.
+					CmdMultiSelectData locationData = GenerateLocationInComponentOrder(ELogicalComponentType.All_Routable_Component_Types,
 																					 EModelResourceType.Device | EModelResourceType.BiAmpBase,
 																				     ESystemPoolResourceType.GatingGroupBase,
-																					 multiCapObj?.GroupsInSrcLocation ?? cmdCap.GroupsInSrcLocation) as CmdMultiSelectData).PossibleValues);
+																					 multiCapObj?.GroupsInSrcLocation ?? cmdCap.GroupsInSrcLocation) as CmdMultiSelectData;
+					if (locationData != null)
+						cmdMultiSelectData.AddPossibilities(locationData.PossibleValues);
 					locationSuggestions = cmdMultiSelectData;
 					break;
 				case TimpCommandId.cmd_ANGMUTE:
@@ -1115,11 +1117,12 @@ namespace MacroCommandCompiler.Tokens
 			{
 				List<LogicalComponent> sourceLogicalComponents = new List<LogicalComponent>();
 
-				// Member IDs are added without a null check. Unlike the LogicalComponent branch
-				// above, a missing component ends up in the list as null.
+				// As in the LogicalComponent branch above, member IDs whose component no longer
+				// exists are skipped.
 				foreach (uint id in (routableItem as ComponentGroup).MemberIDs)
 				{
-					sourceLogicalComponents.Add(this.RoomResource.GetLogicalComponent(id));
+					if (this.RoomResource.GetLogicalComponent(id) != null)
+						sourceLogicalComponents.Add(this.RoomResource.GetLogicalComponent(id));
 				}
 
 				// A single-member source group is treated like that one component. With more
@@ -1137,7 +1140,7 @@ namespace MacroCommandCompiler.Tokens
 						suggestions.AddRange(localsuggestions);
 					}
 				}
-				else
+				else if (sourceLogicalComponents.Count > 0)
 				{
 					var localsuggestions = this.RoomResource.GetLogicalComponents(tpType.Item1).Where(routeObj => routeObj.NameableID != sourceLogicalComponents[0].NameableID).Select(routeObj => new ObjectLeaf(routeObj.Name, GetDeviceSpecificData(this.Kernel, this.RoomResource, routeObj))).OrderBy(r => r.Name, new NaturalStringComparer());
 
@@ -1653,6 +1656,8 @@ namespace MacroCommandCompiler.Tokens
 					else if (stdMic != null)
 					{
 						comp = roomModel.GetLogicalComponent(stdMic.ChannelName);
+						if (comp == null)
+							break;
 						values.AddRange(GetDanteChannelsForAudioChannel(roomModel, comp, ELogicalComponentType.AudioInputDante));
 						break;
 					}
@@ -1665,6 +1670,8 @@ namespace MacroCommandCompiler.Tokens
 						break;
 
 					comp = roomModel.GetLogicalComponent(output.ChannelName);
+					if (comp == null)
+						break;
 					values.AddRange(GetDanteChannelsForAudioChannel(roomModel, comp, ELogicalComponentType.AudioOutputDante));
 					break;
 
@@ -1797,7 +1804,7 @@ namespace MacroCommandCompiler.Tokens
 					}
 					else
 					{
-						vm = this.GeneratePropertyValue(this.RoomResource, this.LocationString, propertyKeyPair.IntValue.ToString(), propertyKeyPair.IntValue.ToString(), this.Editor);
+						vm = this.GeneratePropertyValue(this.RoomResource, this.LocationString, propertyKeyPair.Name, propertyKeyPair.IntValue.ToString(), this.Editor);
 						suggestions = AddSuggestion(suggestions, vm);
 					}
 				}
@@ -1805,17 +1812,17 @@ namespace MacroCommandCompiler.Tokens
 				{
 					if (HaveFilterLocation(this.LocationString))
 					{
-						vm = GenerateFilterPropertyValue(this._filterType, propertyKeyPair.IntValue.ToString(), propertyKeyPair.FloatValue.ToString());
+						vm = GenerateFilterPropertyValue(this._filterType, propertyKeyPair.Name, propertyKeyPair.FloatValue.ToString());
 						suggestions = AddSuggestion(suggestions, vm);
 					}
 					else if (this.IsRamp)
 					{
-						vm = GenValueForPropertyOnType(typeof(CRamp), propertyKeyPair.IntValue.ToString(), propertyKeyPair.FloatValue.ToString(), this.Editor);
+						vm = GenValueForPropertyOnType(typeof(CRamp), propertyKeyPair.Name, propertyKeyPair.FloatValue.ToString(), this.Editor);
 						suggestions = AddSuggestion(suggestions, vm);
 					}
 					else
 					{
-						vm = this.GeneratePropertyValue(this.RoomResource, this.LocationString, propertyKeyPair.IntValue.ToString(), propertyKeyPair.FloatValue.ToString(), this.Editor);
+						vm = this.GeneratePropertyValue(this.RoomResource, this.LocationString, propertyKeyPair.Name, propertyKeyPair.FloatValue.ToString(), this.Editor);
 						suggestions = AddSuggestion(suggestions, vm);
 					}
 				}
