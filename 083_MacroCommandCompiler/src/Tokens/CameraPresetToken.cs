@@ -22,13 +22,13 @@ namespace MacroCommandCompiler.Tokens
         internal override IEnumerable<ICmdViewModel> GetSuggestions()
         {
             var possibleCameras = new List<ObjectLeaf>();
-            // Returns null when Kernel is null, so the Count check below would throw rather than
-            // skip; the camera list only ever comes from the kernel.
+            // Returns null when Kernel is null, and then no cameras are offered; the camera list
+            // only ever comes from the kernel.
             possibleCameras = GenerateCameraPresetSuggestions();
             ICmdViewModel possibilitiesViewModel = null;
             IList<ICmdViewModel> filteredOuput = new List<ICmdViewModel>();
             // The first element is always the list of cameras
-            if (possibleCameras.Count > 0)
+            if (possibleCameras != null && possibleCameras.Count > 0)
             {
                 var multiSelectData = new ViewModel.CmdMultiSelectData();
                 multiSelectData.AddPossibilities(possibleCameras);
@@ -39,7 +39,7 @@ namespace MacroCommandCompiler.Tokens
             if (RunCommandType != null)
             {
                 // Set the first uninitialized command to the camera name we need to use
-                if (!string.IsNullOrEmpty(RunCommandType.Name))
+                if (!string.IsNullOrEmpty(RunCommandType.Name) && possibilitiesViewModel != null)
                 {
                     // We know this is a ICmdViewModel is a CmdMultiSelectData because it was generated from GenerateCameraPresets
                     possibilitiesViewModel.SetSelected(RunCommandType.Name);
