@@ -23,6 +23,8 @@ namespace MacroCommandCompiler.Tokens
 
         private void InitValidation()
         {
+            isInt   = false;
+            isFloat = false;
             if (value == null) return;
             // Only the text before the first comma is kept, e.g. "3.5,x" becomes "3.5".
             var filter = value.Split(",".ToCharArray())[0];
