@@ -88,15 +88,15 @@ namespace MacroCommandCompiler.Tokens
 
                 if (!this.IsRunningPreset)
                 {
-                    funcNames = this.GenerateMacroSuggestions();
+                    funcNames = this.GenerateMacroSuggestions() ?? new List<IdLeaf>();
                 }
                 else
                 {
                     funcNames = this.GeneratePresetsTimp();
                 }
 
-                // The else-if chain depends on the Count checks. Each branch still dereferences
-                // funcNames, so a null list from GenerateMacroSuggestions is not covered here.
+                // The else-if chain depends on the Count checks. A null list from
+                // GenerateMacroSuggestions has already been replaced by an empty one.
                 if (funcNames.Count > 0)
                 {
                     var multiSelect = new CmdMultiSelectData();
@@ -135,7 +135,7 @@ namespace MacroCommandCompiler.Tokens
 
                 // The current name is marked selected only when one was typed. suggestionViewModel
                 // can still be null here when every macro was filtered out.
-                if (!string.IsNullOrWhiteSpace(this.FuncToRun))
+                if (suggestionViewModel != null && !string.IsNullOrWhiteSpace(this.FuncToRun))
                 {
                     suggestionViewModel.SetSelected(this.FuncToRun);
                 }
