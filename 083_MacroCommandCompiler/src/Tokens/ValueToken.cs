@@ -154,7 +154,11 @@ namespace MacroCommandCompiler.Tokens
     private bool FilterParser(string cmd, out FilterTypes filterType)
     {
       // Only the part before the first comma is parsed, so "Peak,2" parses as Peak.
-      if (System.Enum.TryParse<FilterTypes>(cmd.Split(',')[0], out filterType))
+      // Integer text is never taken as a filter type.
+      filterType = FilterTypes.None;
+      int numericValue;
+      if (!int.TryParse(cmd.Split(',')[0], out numericValue)
+          && System.Enum.TryParse<FilterTypes>(cmd.Split(',')[0], out filterType))
       {
         return true;
       }
