@@ -182,7 +182,7 @@ namespace MacroCommandCompiler.Utils
 	            else if (deviceResource != null)
 	            {
 	                // Device resources are resolved through their resource pool ID.
-	                IWPropertyChannel propertyObject2 = RoutableToWChannel.GetPropertyObject(deviceResource, deviceResource.DeviceProductID, logicalComponent.IDofDevice, (int)deviceResource.DevResPoolID);
+	                IWPropertyChannel propertyObject2 = RoutableToWChannel.GetPropertyObject(deviceResource, deviceResource.DeviceProductID, deviceResource.IDofDevice, (int)deviceResource.DevResPoolID);
 	                if (propertyObject2 != null)
 	                {
 	                    result = propertyObject2.LocationID;
