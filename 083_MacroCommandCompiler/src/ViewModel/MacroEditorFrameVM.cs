@@ -389,9 +389,10 @@ namespace MacroCommandCompiler.ViewModel
                                                 string[] cmdParts = cmdText.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                                 if (cmdParts[2] == orig) // assume that the third part (index 2) will be the macro name
                                                 {
-                                                    // Replace changes every occurrence of the old name
-                                                    // in the text, not only the third token.
-                                                    string newCmdText = cmdText.Replace(cmdParts[2], macro.Macro.Name);
+                                                    // Only the third token is replaced; the rest of
+                                                    // the text is kept as it was.
+                                                    int nameStart = cmdText.IndexOf(cmdParts[2], cmdText.IndexOf(cmdParts[1], cmdParts[0].Length) + cmdParts[1].Length);
+                                                    string newCmdText = cmdText.Substring(0, nameStart) + macro.Macro.Name + cmdText.Substring(nameStart + cmdParts[2].Length);
                                                     ac.EventActions[kvp] = newCmdText;
 
                                                     // The binary form is rebuilt from the new text. If
