@@ -179,6 +179,7 @@ namespace MeterMgr
             StartQ();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void RemoveAllMeters()
         {
             StopMeters();
@@ -198,6 +199,7 @@ namespace MeterMgr
                 if (!_ActiveBeamReports.Contains(newItem))
                 {
                     _ActiveBeamReports.Add(newItem);
+                    _CommandConsumer.SendCommand(newItem.Report);
                 }
             }
             StartQ();
@@ -214,6 +216,7 @@ namespace MeterMgr
                     if (!_ActiveBeamReports.Contains(newItem))
                     {
                         _ActiveBeamReports.Add(newItem);
+                        _CommandConsumer.SendCommand(newItem.Report);
                     }
                 }
             }
@@ -319,6 +322,7 @@ namespace MeterMgr
         /// merges queued adds and removes into _ActiveMeters, then turns off every previous meter
         /// request and sends the rebuilt set.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         private void ProcessMeterQueue()
         {
             var lastCount = 0;
@@ -465,6 +469,7 @@ namespace MeterMgr
         /// </summary>
         private void StartQ()
         {
+            StartTimer();
             if (_MeterProcessThread == null || !_MeterProcessThread.IsAlive)
             {
                 var meterProc = new ThreadStart(ProcessMeterQueue);
