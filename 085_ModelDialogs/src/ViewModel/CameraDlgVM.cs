@@ -274,7 +274,7 @@ namespace ModelDialogs.ViewModel
                     RaisePropertyChanged("SelectedSubroom");
 
                     // update config list after new subroom was selected
-                    PopulateConfigList(_physRoom.ID, SubroomID);
+                    PopulateConfigList(RoomID, SubroomID);
                 }
             }
         }
@@ -426,7 +426,7 @@ namespace ModelDialogs.ViewModel
                     }
 
                     // The partition held in SubroomID stays selected while it is still listed;
-                    // otherwise the first entry is chosen. First() throws if nothing was listed.
+                    // otherwise the first entry is chosen, or none if nothing was listed.
                     RoomContextItem contextItem = FindRoomContextItemByID(SubroomList, SubroomID);
                     if (contextItem != null)
                     {
@@ -434,7 +434,7 @@ namespace ModelDialogs.ViewModel
                     }
                     else
                     {
-                        SelectedSubroom = SubroomList.First();
+                        SelectedSubroom = SubroomList.FirstOrDefault();
                     }
                 }
             }
@@ -672,8 +672,9 @@ namespace ModelDialogs.ViewModel
 
         public void SetActiveCamera(uint cameraID)
         {
-            // Matched by the camera's ModelID. An unknown ID leaves the selection as it was.
-            var cam = CameraCollection.FirstOrDefault(x => x.CameraProps.ModelID == cameraID);
+            // Matched by the camera's ModelID. An unknown ID, or no editors because Init never
+            // ran, leaves the selection as it was.
+            var cam = CameraCollection?.FirstOrDefault(x => x.CameraProps.ModelID == cameraID);
 
             if (cam != null)
             {
@@ -705,7 +706,7 @@ namespace ModelDialogs.ViewModel
         private void ShowCameraAssignmentDlg()
         {
             ShowCameraAssignment?.Invoke(
-                CameraCollection.Select(x => x.CameraProps)
+                (CameraCollection ?? new List<CameraPropsVM>()).Select(x => x.CameraProps)
                     .OrderByDescending(x => x == SelectedCameraPropsVM.CameraProps)
                     .ToList(), null);
 
