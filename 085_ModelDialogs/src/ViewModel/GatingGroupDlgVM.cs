@@ -23,6 +23,7 @@ namespace ModelDialogs.ViewModel
             KernelMgr = kernelMgr;
             CommandConsumer = commandConsumer;
             _physRoom = physRoom;
+            _roomID = physRoom.ID;
             // Writes the backing field directly so that UpdatePartitionCombination does not run
             // before Kernel is assigned.
             _subroomID = subroomID;
@@ -112,12 +113,12 @@ namespace ModelDialogs.ViewModel
         private bool ContainsGatingGroups()
         {
             // Looks up the current room, partition and preset in the selected kernel. The last
-            // line dereferences physRoom and subroom without a null check, so it expects both to
+            // line returns false unless physRoom and subroom both
             // exist.
             var physRoom = Kernel.GetPhysicalRoom(RoomID);
             var subroom = physRoom?.GetSubroom(SelectedSubroom.ID);
             var config = subroom?.GetAudioConfiguration(SelectedConfig.ID);
-            return physRoom.GetGatingGroupsForSubroom(subroom.ID).Any();
+            return physRoom != null && subroom != null && physRoom.GetGatingGroupsForSubroom(subroom.ID).Any();
         }
 
         private uint _roomID;
@@ -193,8 +194,8 @@ namespace ModelDialogs.ViewModel
                     SubroomID = _selectedSubroom.ID;
                     RaisePropertyChanged("SelectedSubroom");
                     RaisePropertyChanged("HasGatingGroups");
-                    // Presets are always listed for _physRoom, whichever room is selected.
-                    PopulateConfigList(_physRoom.ID, SubroomID);
+                    // Presets are listed for the selected room.
+                    PopulateConfigList(RoomID, SubroomID);
                 }
             }
         }
@@ -335,9 +336,9 @@ namespace ModelDialogs.ViewModel
                     }
                     else
                     {
-                        // First() throws if no partition qualified, for example in running-values
+                        // No partition is selected if none qualified, for example in running-values
                         // mode when none of this room's partitions is active.
-                        SelectedSubroom = SubroomList.First();
+                        SelectedSubroom = SubroomList.FirstOrDefault();
                     }
                 }
             }
