@@ -222,7 +222,7 @@ namespace PCAudioConfigProperties.ViewModel
                     if (item.IsGroup)
                     {
                         groupVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(item.Name), ERoutableType.BasicMicrophone);
-                        basicMicLineIn = new BasicMicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, false);
+                        basicMicLineIn = new BasicMicLineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, groupVm, groupVm.Channels[0], EExtendedPropertiesLayoutType.PropertiesOnly, EditMode, CanEditRuntime, true);
                     }
                     else
                     {
