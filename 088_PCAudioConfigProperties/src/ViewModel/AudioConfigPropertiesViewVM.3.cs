@@ -46,10 +46,13 @@ namespace PCAudioConfigProperties.ViewModel
                                 // The editor type is picked from the routable type. The last
                                 // argument is true for group editors and false for channel
                                 // editors.
-                                PropertyBaseVM nbVm = Activator.CreateInstance(Helpers.Common.RoutableTypeToChannelVMType(selItem.RoutableType),
-                                    _commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, plgVm, plgVm.Channels[0], PropertyChannels.Enumerations.EExtendedPropertiesLayoutType.AudioConfigurations, this.EditMode, this.CanEditRuntime, true)
-                                    as PropertyBaseVM;
-                                _selectedProperties.Add(nbVm);
+                                if (plgVm.Channels.Count() > 0)
+                                {
+                                    PropertyBaseVM nbVm = Activator.CreateInstance(Helpers.Common.RoutableTypeToChannelVMType(selItem.RoutableType),
+                                        _commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, plgVm, plgVm.Channels[0], PropertyChannels.Enumerations.EExtendedPropertiesLayoutType.AudioConfigurations, this.EditMode, this.CanEditRuntime, true)
+                                        as PropertyBaseVM;
+                                    _selectedProperties.Add(nbVm);
+                                }
                             }
                         }
                         else
@@ -140,11 +143,14 @@ namespace PCAudioConfigProperties.ViewModel
                             if (g != null)
                             {
                                 PropertyListGroupVM plgVm = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, g, selItem.RoutableType);
-                                PropertyBaseVM nbVm = Activator.CreateInstance(Helpers.Common.RoutableTypeToChannelVMType(selItem.RoutableType),
-                                    _commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, plgVm, plgVm.Channels[0],
-                                    PropertyChannels.Enumerations.EExtendedPropertiesLayoutType.AudioConfigurations, this.EditMode, 
-                                    this.CanEditRuntime, true) as PropertyBaseVM;
-                                _selectedProperties.Add(nbVm);
+                                if (plgVm.Channels.Count() > 0)
+                                {
+                                    PropertyBaseVM nbVm = Activator.CreateInstance(Helpers.Common.RoutableTypeToChannelVMType(selItem.RoutableType),
+                                        _commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, plgVm, plgVm.Channels[0],
+                                        PropertyChannels.Enumerations.EExtendedPropertiesLayoutType.AudioConfigurations, this.EditMode, 
+                                        this.CanEditRuntime, true) as PropertyBaseVM;
+                                    _selectedProperties.Add(nbVm);
+                                }
                             }
                         }
                         else
