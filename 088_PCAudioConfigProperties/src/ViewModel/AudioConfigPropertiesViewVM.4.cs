@@ -239,10 +239,9 @@ namespace PCAudioConfigProperties.ViewModel
                                         _selectedProperties.Add(faderVM);
                                     }
                                     break;
-                                // Line inputs differ from every other kind. Both of their paths
-                                // pass EEditMode.Runtime and false where the other kinds pass the
-                                // view's EditMode and CanEditRuntime, so changing those two
-                                // properties does not change how line input panels are built.
+                                // Both line input paths pass the view's EditMode and
+                                // CanEditRuntime, like the other kinds, and neither passes a
+                                // trailing argument.
                                 case ERoutableType.LineInput:
                                     {
                                         LineInputVM lineInputVM = null;
@@ -250,33 +249,32 @@ namespace PCAudioConfigProperties.ViewModel
                                         if (selectedVM.IsGroup)
                                         {
                                             // The group view model is built for LineInput. The
-                                            // edit arguments passed below are fixed rather than
-                                            // taken from the view.
+                                            // edit arguments passed below are taken from the view.
                                             PropertyListGroupVM propertyListGroupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedVM.Name), ERoutableType.LineInput);
                                             if (propertyListGroupVM.Channels.Count() > 0)
                                             {
-                                                // The edit mode here is always Runtime with false,
-                                                // whatever EditMode holds. The single-channel call
-                                                // below uses the same two values.
+                                                // The edit mode here follows EditMode and
+                                                // CanEditRuntime. The single-channel call below
+                                                // uses the same two values.
                                                 lineInputVM = new LineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListGroupVM, propertyListGroupVM.Channels[0],
-                                                    EExtendedPropertiesLayoutType.BasicGraphs, EEditMode.Runtime, false);
+                                                    EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                             }
                                         }
                                         else
                                         {
                                             PropertyListChannelVM propertyListChannelVM = new PropertyListChannelVM(_physRoom, _audioConfiguration, selectedVM.ID, ERoutableType.LineInput);
-                                            // These are the same fixed Runtime mode and false as
+                                            // These are the same EditMode and CanEditRuntime as
                                             // on the group path above, so stacked line input
                                             // panels look the same whether the selection is a
                                             // group or a single channel.
                                             lineInputVM = new LineInputVM(_commMgr, _kernelManager, _kernel, _physRoom, _subroom, _audioConfiguration, propertyListChannelVM, propertyListChannelVM.Channel,
-                                            EExtendedPropertiesLayoutType.BasicGraphs, EEditMode.Runtime, false);
+                                            EExtendedPropertiesLayoutType.BasicGraphs, EditMode, CanEditRuntime);
                                         }
                                         _selectedProperties.Add(lineInputVM);
                                     }
                                     break;
                                 // The combined mixed mic and line input kind follows the common
-                                // pattern and takes the view's EditMode and CanEditRuntime, unlike
+                                // pattern and takes the view's EditMode and CanEditRuntime, like
                                 // the plain line input case above.
                                 case ERoutableType.eMicrophone:
                                     {
@@ -418,9 +416,8 @@ namespace PCAudioConfigProperties.ViewModel
                                         _selectedProperties.Add(standardMicrophoneVM);
                                     }
                                     break;
-                                // Huddle line inputs use the view's EditMode and CanEditRuntime.
-                                // They do not share the fixed Runtime mode of the plain line input
-                                // case.
+                                // Huddle line inputs use the view's EditMode and CanEditRuntime,
+                                // as the plain line input case does.
                                 case ERoutableType.HuddleLineInput:
                                     {
                                         HuddleLineInputVM huddleLineInputVM = null;
@@ -1133,7 +1130,7 @@ namespace PCAudioConfigProperties.ViewModel
                     UpdateCombinedSelectedItems(ERoutableType.SoundReinforcement, typeof(SoundReinforcementVM));
                     UpdateCombinedSelectedItems(ERoutableType.HuddleMicrophone, typeof(HuddleMicrophoneVM));
                     // The plain line input is paired with LineInputVM here too, the same class
-                    // that the stack branch builds with a fixed Runtime edit mode.
+                    // that the stack branch builds.
                     UpdateCombinedSelectedItems(ERoutableType.LineInput, typeof(LineInputVM));
                     UpdateCombinedSelectedItems(ERoutableType.HuddleLineInput, typeof(HuddleLineInputVM));
                     UpdateCombinedSelectedItems(ERoutableType.UsbReceive, typeof(UsbReceiveVM));
