@@ -630,8 +630,8 @@ namespace PCMatrix.View
 
 		/// <summary>
 		/// The old selection is redrawn in white first, then the separators are drawn again because
-		/// that white paint covers them. Only indices above zero are highlighted, so row 0 and
-		/// column 0 never get the red outline.
+		/// that white paint covers them. Only indices of zero or above are highlighted, so NO_CELL
+		/// never gets the red outline.
 		/// </summary>
 		public void MatrixVM_SelectedCrosspointChangeEvt(int yIndex, int xIndex)
 		{
@@ -641,7 +641,7 @@ namespace PCMatrix.View
 			}
 			DrawSelectionLines(_selectedX, _selectedY, false);
 			DrawSectionSeparatorLines();
-			if (yIndex > 0 && xIndex > 0)
+			if (yIndex >= 0 && xIndex >= 0)
 			{
 				DrawSelectionLines(xIndex, yIndex, true);
 			}
@@ -948,11 +948,27 @@ namespace PCMatrix.View
 		}
 
 		/// <summary>
-		/// Handlers are attached on every DataContext change. Dispose detaches them only for the
-		/// current view model.
+		/// Handlers are attached on every DataContext change, after the old view model's are
+		/// detached. Dispose detaches the current view model's.
 		/// </summary>
 		private void MatrixUserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
+			var oldVM = e.OldValue as PCMatrix.ViewModel.MatrixUCVM;
+			if (oldVM != null)
+			{
+				oldVM.SelectedCrosspointChangedEvt -= MatrixVM_SelectedCrosspointChangeEvt;
+				oldVM.RefreshMatrixRequest -= MatrixVM_RefreshMatrixRequest;
+				oldVM.PropertyChanged -= _matrixUCVM_PropertyChanged;
+
+				MouseUpEvt -= oldVM.MouseUpHandler;
+				MultiSelectEvt -= oldVM.MultiselectHandler;
+				MouseDownEvt -= oldVM.MouseDownHandler;
+				ScrollChangedEvt -= oldVM.ScrollChangedHandler;
+				KeyUpEvt -= oldVM.KeyUpEvtHandler;
+				KeyDownEvt -= oldVM.KeyDownEvtHandler;
+				OutputLabelListEvt -= oldVM.OutputLabelListEvtHandler;
+				InputLabelListEvt -= oldVM.InputLabelListEvtHandler;
+			}
 			_matrixUCVM = DataContext as PCMatrix.ViewModel.MatrixUCVM;
 			if (_matrixUCVM != null)
 			{
