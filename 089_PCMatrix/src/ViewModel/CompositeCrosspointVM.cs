@@ -510,7 +510,7 @@ namespace PCMatrix.ViewModel
             {
                 // "-", "-." and "0." are partial entries left while typing a number, so the saved
                 // value is restored.
-                _attenuation = _savedAttenuation;
+                Attenuation = _savedAttenuation;
             }
             else if (_attenuation != "")
             {
