@@ -1094,6 +1094,8 @@ namespace PCMatrix.ViewModel
 		/// </summary>
 		private void InitFilterDictionary()
         {
+			// A preset without a background configuration has no audio configuration and uses ID 0.
+			UInt32 configID = _audioConfig != null ? _audioConfig.ID : 0;
 			// The cast assumes the stored object is this dictionary type.
 			_configFilterVMDictionary = (Dictionary<UInt32, PCViewFilter>)_kernelWrapper.ViewStateMgr.GetStateObjectDef(MATRIX_VIEW_FILTER_DICTIONARY, _viewFilter);
 			if (_configFilterVMDictionary == null)
@@ -1107,7 +1109,7 @@ namespace PCMatrix.ViewModel
 			{
 				// When there is no entry for this configuration, TryGetValue sets _viewFilter to
 				// null and a new filter is created below.
-				_configFilterVMDictionary.TryGetValue(_audioConfig.ID, out _viewFilter);
+				_configFilterVMDictionary.TryGetValue(configID, out _viewFilter);
 				if (_viewFilter == null)
 				{
 					_viewFilter = new PCViewFilter();
@@ -1115,10 +1117,10 @@ namespace PCMatrix.ViewModel
 				_viewFilter.InitializeDevices(_kernel.GetAllDevicesByStackOrder());
 			}
 			// The entry is removed before adding because Add throws on a duplicate key.
-			if(_configFilterVMDictionary.ContainsKey(_audioConfig.ID))
-				_configFilterVMDictionary.Remove(_audioConfig.ID);
+			if(_configFilterVMDictionary.ContainsKey(configID))
+				_configFilterVMDictionary.Remove(configID);
 			
-			_configFilterVMDictionary.Add(_audioConfig.ID, _viewFilter);
+			_configFilterVMDictionary.Add(configID, _viewFilter);
 
 			// If we're resetting the filter then show the groups...
             bool hasGroups = _physRoom.GetSubroomGroups(_subroom.ID, true).Count > 0;
@@ -1184,8 +1186,8 @@ namespace PCMatrix.ViewModel
 				if (_kernelWrapper.KernelWrapperType == EKernelWrapperType.Plan)
 				{
 					_kernelWrapper.SyncCompletedEvt -= PlanKernelWrapper_SyncCompletedEvt;
-					_kernelWrapper.DanteChannelNamesConsumedEvt -= DanteChannelNamesConsumedEvtHandler;
 				}
+				_kernelWrapper.DanteChannelNamesConsumedEvt -= DanteChannelNamesConsumedEvtHandler;
 				_kernel.DeviceAddDeleteEvt -= Kernel_DeviceAddDeleteEvt;
 				_kernel.PlinkDeviceAddDeleteEvt -= Kernel_PlinkDeviceAddDeleteEvt;
 
@@ -1280,8 +1282,10 @@ namespace PCMatrix.ViewModel
 			// handlers.
 			_configVM.InitConfiguration();
 
+			_configVM.SelectedItemChanged -= SelectedItemChanged;
 			_configVM.SelectedItemChanged += SelectedItemChanged;
 
+			_configVM.VisibleCellsAdded -= VisibleCellsAddedHandler;
 			_configVM.VisibleCellsAdded += VisibleCellsAddedHandler;
 		}
 
@@ -1592,7 +1596,7 @@ namespace PCMatrix.ViewModel
 						break;
 
 					default:
-						break;
+						return null;
 
 				}
 
