@@ -110,6 +110,7 @@ namespace PCOutputRefMatrix.View
 				this.ScrollChangedEvt -= _outputRefMatrixVM.ScrollChangedHandler;
 				this.KeyUpEvt -= _outputRefMatrixVM.KeyUpEvtHandler;
 				this.KeyDownEvt -= _outputRefMatrixVM.KeyDownEvtHandler;
+				this.MouseMoveEvt -= _outputRefMatrixVM.MouseMoveHandler;
 			}
 		}
 		#endregion
@@ -152,6 +153,8 @@ namespace PCOutputRefMatrix.View
             var  rect = (Rectangle) MatrixCanvas.Children[1];
 
             MatrixCanvas.Children.Clear();
+            _selectedX = NO_CELL;
+            _selectedY = NO_CELL;
             MatrixCanvas.Children.Add(row);
             MatrixCanvas.Children.Add(rect);
             
@@ -597,8 +600,9 @@ namespace PCOutputRefMatrix.View
 
 		private void MatrixUserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
 		{
-			// Each new view model gets handlers; the old one's handlers are not removed here.
-			// Dispose detaches only the current one's, and not MouseMoveEvt.
+			// Each new view model gets handlers; the old one's handlers are removed first.
+			// Dispose detaches the current one's.
+			Dispose();
 			_outputRefMatrixVM = DataContext as OutputRefMatrixVM;
 			if (_outputRefMatrixVM != null)
 			{
