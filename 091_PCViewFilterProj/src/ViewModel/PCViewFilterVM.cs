@@ -189,12 +189,12 @@ namespace PCViewFilterProj.ViewModel
             set
             {
                 // The value the checkbox sends is ignored: if every Dante channel was filtered
-                // when the getter last ran, the category state is reapplied, otherwise it is
+                // when the getter last ran, the category is turned on, otherwise it is
                 // cleared. This depends on the getter having run first, which sets
                 // _danteChannelsState.
                 if (_danteChannelsState == PCViewFilter.TNFilterState.allFiltered)
                 {
-                    Dante = _workingViewFilter.RoutableFilter[ConcreteRoutableType.Dante].ThreeState;
+                    Dante = true;
                 }
                 else
                 {
