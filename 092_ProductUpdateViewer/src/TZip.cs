@@ -90,6 +90,8 @@ namespace ProductUpdateViewer
                 // The current directory is switched so that entries are stored with paths relative
                 // to source; it must be restored on every exit path below.
                 Directory.SetCurrentDirectory(source);
+                try
+                {
 
                 // Lists every file under source, including subfolders.
                 string[] filenames = GetAllFiles(".");
@@ -123,6 +125,11 @@ namespace ProductUpdateViewer
                 // An empty source folder leaves an archive file that was created but holds
                 // nothing, and false is returned.
                 Directory.SetCurrentDirectory(currentDir);
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(currentDir);
+                }
             }
 
             if (archive != null)
@@ -199,7 +206,7 @@ namespace ProductUpdateViewer
             csvVersion = ReadFileLineString(0, Path.Combine(tmpPath, "csv", "Box.txt"));
             appVersion = ReadFileLineString(0, Path.Combine(tmpPath, "VERSION_APP.TXT"));
             // Strips surrounding double quotes, so "1.2.3" becomes 1.2.3.
-            appVersion = appVersion.Trim(new char[] { '\"' });
+            appVersion = appVersion.Trim(new char[] { '\"', '\r' });
             Directory.Delete(tmpPath, true);
 
             return !string.IsNullOrWhiteSpace(appVersion);
