@@ -129,7 +129,12 @@ namespace ProductUpdateViewer.View
                 if (Common.Dialogs.C1MessageBox.Show(this, ProductUpdateViewer.Properties.Resources.CancelDownloadMessage, ProductUpdateViewer.Properties.Resources.CaptionInformation, MessageBoxButton.YesNo) == MessageBoxResult.No)
                     return;
 
-                FileCleanup();
+                Task cleanup = Task.Run(() => FileCleanup());
+                while (!cleanup.IsCompleted)
+                {
+                    Thread.Sleep(100);
+                    Common.Helpers.UIServices.DoEvents(System.Windows.Threading.DispatcherPriority.Background);
+                }
                 this.Close();
             }
         }
