@@ -173,13 +173,13 @@ namespace ProductUpdateViewer.ViewModel
                                 EDataType dt = (RmrProtocol_V10.Constants.EDataType)item.OriginalType;
                                 if (item != null)
                                 {
-                                    // When a TYPE8 or TYPE9 device is met, the loop stops before
-                                    // that device is checked against UsedWith, and devices after
-                                    // it are never checked.
+                                    // When a TYPE8 or TYPE9 device is met, that device is not
+                                    // checked against UsedWith, and the loop goes on to the
+                                    // devices after it.
                                     if (dt == EDataType.COREOBJ_PID_SPKR_TYPE8 || dt == EDataType.COREOBJ_PID_SPKR_TYPE9)
                                     {
                                         device = dt.ToString();
-                                        break;
+                                        continue;
                                     }
                                 }
                                 // Any other device is mapped to a product name, and that name must
