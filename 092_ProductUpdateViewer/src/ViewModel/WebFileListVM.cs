@@ -135,6 +135,8 @@ namespace ProductUpdateViewer.ViewModel
         /// <param name="obj"></param>
         private void LoadWebFiles(Object obj)
         {
+            try
+            {
             string url = ExtConstants.WEBSITEURL;
             string login = ExtConstants.WEBSITELOGIN;
             if (String.IsNullOrWhiteSpace(FileTypes) == false)
@@ -164,6 +166,13 @@ namespace ProductUpdateViewer.ViewModel
                 _webFiles = _webFiles.Where(r => r.ProductFamily.ToLowerInvariant() != "converge pro 2");
             }
             SetupListView();
+            }
+            catch (Exception)
+            {
+                // The list could not be retrieved, so show the instruction screen
+                _webFiles = new List<File>();
+                _fileTabInfo = new List<FileTabs>();
+            }
             TabSelectIndex = 0;
 
             NotifyAll();
