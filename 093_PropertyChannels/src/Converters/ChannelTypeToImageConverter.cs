@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Data;
 using System.Windows.Interop;
@@ -15,6 +16,9 @@ namespace PropertyChannels.Converters
 	/// </summary>
 	public class ChannelTypeToImageConverter : IValueConverter
 	{
+		[DllImport("gdi32.dll")]
+		[return: MarshalAs(UnmanagedType.Bool)]
+		private static extern bool DeleteObject(IntPtr hObject);
 		/// <summary>
 		/// Returns null for a null bitmap. A new GDI bitmap handle is created and passed to WPF on
 		/// every call.
@@ -24,13 +28,19 @@ namespace PropertyChannels.Converters
 			if (bitmap == null)
 				return null;
 
-			// GetHbitmap creates a GDI handle that is owned by the caller. It is not deleted here,
-			// so each conversion keeps one handle.
+			// GetHbitmap creates a GDI handle that is owned by the caller. It is deleted once WPF
+			// has copied the pixels.
 			IntPtr hBitmap = bitmap.GetHbitmap();
-
-			ImageSource wpfBitmap = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty,
-				BitmapSizeOptions.FromEmptyOptions());
-			return wpfBitmap;
+			try
+			{
+				ImageSource wpfBitmap = Imaging.CreateBitmapSourceFromHBitmap(hBitmap, IntPtr.Zero, Int32Rect.Empty,
+					BitmapSizeOptions.FromEmptyOptions());
+				return wpfBitmap;
+			}
+			finally
+			{
+				DeleteObject(hBitmap);
+			}
 		}
 
 
