@@ -225,8 +225,9 @@ namespace PropertyChannels.Helpers
       /// <param name="finalSize">Final size that needs to be coded for.</param>
       protected override Size ArrangeOverride( Size finalSize )
       {
-         // The child is placed at the computed anchor but given the full final size, so the anchor
-         // math relies on the child's RenderSize from the previous layout pass.
+         // The child is first arranged at the final size so that its RenderSize is current, then
+         // placed at the computed anchor, which relies on that RenderSize.
+         _child.Arrange( new Rect( finalSize ) );
          _child.Arrange( new Rect( AdornerRelativePosition(), finalSize ) );
          return new Size( _child.ActualWidth, _child.ActualHeight );
       }
