@@ -89,8 +89,12 @@ namespace PropertyChannels.View
             {
                 itemVM.IsEditHeight = false;
                 // update the height value in the viewmodel.
-                itemVM.HeightTextValue = HeightEditableTextBlock.InternalText;
-                itemVM.InternalHeight = Convert.ToDouble(itemVM.HeightTextValue);
+                double height;
+                if (double.TryParse(HeightEditableTextBlock.InternalText, out height))
+                {
+                    itemVM.HeightTextValue = HeightEditableTextBlock.InternalText;
+                    itemVM.InternalHeight = Convert.ToDouble(itemVM.HeightTextValue);
+                }
             }
         }
     }
