@@ -32,7 +32,7 @@ namespace PropertyChannels.View
             // moving focus between child elements raises nothing.
             if (((bool)e.OldValue) && (bool)e.NewValue == false)
             {
-                RaiseEvent(new RoutedEventArgs(Gate.GateLostFocusEvent, this));
+                RaiseEvent(new RoutedEventArgs(SignalGeneratorLostFocusEvent, this));
             }
         }
         #endregion
