@@ -143,6 +143,11 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (_refGainTimer != null)
+			{
+				_refGainTimer.Tick -= RefGainTimer_Tick;
+				RefGainTimer_Tick(_refGainTimer, EventArgs.Empty);
+			}
             if (AreMetersAvailable)
             {
                 (Reference?.GetRoomRObject() as IHaveREchoCanceller).MetersEnable = false;
@@ -802,13 +807,24 @@ namespace PropertyChannels.ViewModel
                 if (_remoteChange == false)
                 {
                     // Throttle: a change arriving less than 400 ms after the last one sent is
-                    // dropped, not queued. The check comes before the mode switch, so it covers
-                    // all three write paths.
+                    // held, and the latest held value is sent when the timer fires. The check
+                    // comes before the mode switch, so it covers all three write paths.
                     if ((DateTime.Now - refGainLastSent) < refGainMinElapsed)
                     {
+                        _pendingRefGain = value;
+                        _refGainPending = true;
+                        if (_refGainTimer == null)
+                        {
+                            _refGainTimer = new DispatcherTimer();
+                            _refGainTimer.Interval = refGainMinElapsed;
+                            _refGainTimer.Tick += RefGainTimer_Tick;
+                        }
+                        _refGainTimer.Stop();
+                        _refGainTimer.Start();
                         return;
                     }
                     refGainLastSent = DateTime.Now;
+                    _refGainPending = false;
 
                     if ((_propertyType == EPropertyType.Group) && (EditMode != EEditMode.Normal))
                     {
@@ -838,6 +854,21 @@ namespace PropertyChannels.ViewModel
         /// opened.
         /// </summary>
         DateTime refGainLastSent = DateTime.Now;
+
+        private DispatcherTimer _refGainTimer;
+        private short _pendingRefGain;
+        private bool _refGainPending;
+
+        private void RefGainTimer_Tick(object sender, EventArgs e)
+        {
+            _refGainTimer.Stop();
+            if (_refGainPending)
+            {
+                _refGainPending = false;
+                refGainLastSent = DateTime.MinValue;
+                RefGain = _pendingRefGain;
+            }
+        }
 
 		private void SetReferenceRefGain(short value)
 		{
