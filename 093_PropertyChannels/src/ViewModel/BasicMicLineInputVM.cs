@@ -152,6 +152,10 @@ namespace PropertyChannels.ViewModel
                 {
                     item.PropertyChanged                            -= channel_PropertyChanged;
                     item.AGC.PropertyChanged                        -= AutomaticGainControl_PropertyChanged;
+                    foreach (CFilter filter in item.Filters)
+                    {
+                        filter.PropertyChanged                     -= filter_PropertyChanged;
+                    }
                 }
             }
         }
@@ -271,7 +275,7 @@ namespace PropertyChannels.ViewModel
                 {
                     RaisePropertyChanged("AutomaticGainControlStatus");
                     RaisePropertyChanged("AutomaticGainControlIndeterminate");
-                    RaisePropertyChanged("AutomaticLevelControlEnableIndeterminate");
+                    RaisePropertyChanged("AGCEnableIndeterminate");
                     break;
                 }
             }
