@@ -249,6 +249,7 @@ namespace PropertyChannels.ViewModel
                 case "BFMode":
                     RaisePropertyChanged("MountStyle");
                     RaisePropertyChanged("MountStyleIndeterminate");
+                    RaisePropertyChanged("IsZone6Visible");
                     break;
                 case "MuteOffCommand":
                     RaisePropertyChanged("MuteOffCommand");
@@ -1228,6 +1229,7 @@ namespace PropertyChannels.ViewModel
                     RaisePropertyChanged("MountStyleIndeterminate");
                     RaisePropertyChanged("MountStyle");
                     RaisePropertyChanged("SelectedMountStyle");
+                    RaisePropertyChanged("IsZone6Visible");
                 }
             }
         }
