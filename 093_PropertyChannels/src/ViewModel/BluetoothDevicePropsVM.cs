@@ -36,7 +36,7 @@ namespace PropertyChannels.ViewModel
 			var allBluetoothDevices = _kernel.GetAllPLinkDevices(Common.Devices.PlinkDeviceInfo.PlinkProductID.Bluetooth_Expander).Where(r => ((r.LocationID.IDNode[0].Equals(reference.LocationID.IDNode[0])) && r.LocationID.IDNode[1].Equals(reference.LocationID.IDNode[1]))).ToList();
 
 			// This stays null when no device matches or the match is not a CBluetoothDeviceProps.
-			// InitializeAndShowLayout, Dispose and every property accessor dereference it without
+			// InitializeAndShowLayout and every property accessor dereference it without
 			// a check, so callers must ensure a device exists.
 			_bluetoothDeviceProps = (allBluetoothDevices.FirstOrDefault())?.GetRoomRObject() as CBluetoothDeviceProps;
 			if (_bluetoothDeviceProps != null)
@@ -50,8 +50,8 @@ namespace PropertyChannels.ViewModel
 		}
 
 		/// <summary>
-		/// Subscriptions are made here rather than in the constructor. Dispose removes them, so
-		/// Dispose must only run on an instance whose device was found.
+		/// Subscriptions are made here rather than in the constructor. Dispose removes them, and
+		/// skips the device when none was found.
 		/// </summary>
 		internal void InitializeAndShowLayout()
 		{
@@ -100,12 +100,14 @@ namespace PropertyChannels.ViewModel
 		{
 			base.Dispose(disposing);
 
-			_bluetoothDeviceProps.PropertyChanged -= _bluetoothDeviceProps_PropertyChanged;
+			if (_bluetoothDeviceProps != null)
+				_bluetoothDeviceProps.PropertyChanged -= _bluetoothDeviceProps_PropertyChanged;
 			_channels.CollectionChanged -= _channels_CollectionChanged;
 			_propertyBase.PropertyChanged -= _propertyBase_PropertyChanged;
 			// Clearing the consumer after unsubscribing keeps a disposed editor from passing
 			// further edits on to the device.
-			_bluetoothDeviceProps.CommandConsumer = null; 
+			if (_bluetoothDeviceProps != null)
+				_bluetoothDeviceProps.CommandConsumer = null; 
 		}
 
 		void _propertyBase_PropertyChanged(object sender, PropertyChangedEventArgs e)
