@@ -28,16 +28,15 @@ namespace PropertyChannels.ViewModel
         }
 
         /// <summary>
-        /// srZones is used directly, so this throws if SRZones was never read; Rows, by contrast,
-        /// is built on demand here.
+        /// srZones and rows are disposed only if they were built; nothing is built here.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            foreach(SRZoneVM srZone in srZones)
+            foreach(SRZoneVM srZone in srZones ?? Enumerable.Empty<SRZoneVM>())
             {
                 srZone.Dispose();
             }
-            foreach(BeamRow row in Rows)
+            foreach(BeamRow row in rows ?? Enumerable.Empty<BeamRow>())
             {
                 row.Dispose();
             }
