@@ -292,6 +292,7 @@ namespace PropertyChannels.ViewModel
             {
                 case "Enable":
                 case "NoiseCancellationLevel":
+                case "NoiseCancellationDepth":
                     RaisePropertyChanged("NoiseCancellerStatus");
                     RaisePropertyChanged("NoiseCancellerIndeterminate");
                     break;
@@ -879,8 +880,8 @@ namespace PropertyChannels.ViewModel
         }
 
         /// <summary>
-        /// Takes the reference channel's ALC state and sends it through the same three write paths
-        /// the AutomaticLevelControl setter uses.
+        /// Takes the reference channel's ALC state and copies it to all channels; in group edit mode
+        /// it is written through the group, as the AutomaticLevelControl setter does.
         /// </summary>
         private void ExecuteApplyRefALCCommand(object param)
         {
@@ -897,7 +898,7 @@ namespace PropertyChannels.ViewModel
                 }
                 else
                 {
-                        SetReferenceAutomaticLevelControl(value);
+                        SetCommonAutomaticLevelControl(value);
                 }
             }
         }
