@@ -160,9 +160,9 @@ namespace PropertyChannels.ViewModel
             {
                 case "Enable":
                     {
-                        // This raises "Enable", but the bound property on this class is "Enabled",
-                        // so a view bound to Enabled does not refresh from this notification.
-                        this.RaisePropertyChanged("Enable");
+                        // The delay reports "Enable", but the bound property on this class is "Enabled",
+                        // so the notification is raised under that name.
+                        this.RaisePropertyChanged("Enabled");
                         this.RaisePropertyChanged("DelayEnableIndeterminate");
                         break;
                     }
