@@ -4,8 +4,7 @@ using System.Collections.Generic;
 namespace PropertyChannels.ViewModel
 {
     /// <summary>
-    /// Sorts by ChannelName, except an entry with id 0 ties with everything, so the order is not
-    /// consistent.
+    /// Sorts by ChannelName, except that entries with id 0 come before all others.
     /// </summary>
     public class ChannelDeliveryComparer : IComparer<ChannelDelivery>
     {
@@ -14,7 +13,7 @@ namespace PropertyChannels.ViewModel
             // Null x or y throws here.
             if (x.ChannelDeliveryID == 0 || y.ChannelDeliveryID == 0)
             {
-                return 0;
+                return (x.ChannelDeliveryID == 0 ? 0 : 1) - (y.ChannelDeliveryID == 0 ? 0 : 1);
             }
 
             return String.Compare(x.ChannelName, y.ChannelName);
