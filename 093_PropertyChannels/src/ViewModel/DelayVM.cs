@@ -176,6 +176,12 @@ namespace PropertyChannels.ViewModel
                 foreach (IWPropertyChannel iWpc in e.NewItems)
                 {
                     (iWpc as INotifyPropertyChanged).PropertyChanged += new PropertyChangedEventHandler(this.CDelay_PropertyChanged);
+                    IHaveRDelay vdc = iWpc.GetRoomRObject() as IHaveRDelay;
+                    if (vdc != null)
+                    {
+                        _delays.Add(vdc.Delay);
+                        vdc.Delay.PropertyChanged += new PropertyChangedEventHandler(CDelay_PropertyChanged);
+                    }
                 }
             }
             if (e.OldItems != null)
@@ -183,6 +189,12 @@ namespace PropertyChannels.ViewModel
                 foreach (IWPropertyChannel iWpc in e.OldItems)
                 {
                     (iWpc as INotifyPropertyChanged).PropertyChanged -= new PropertyChangedEventHandler(this.CDelay_PropertyChanged);
+                    IHaveRDelay vdc = iWpc.GetRoomRObject() as IHaveRDelay;
+                    if (vdc != null)
+                    {
+                        _delays.Remove(vdc.Delay);
+                        vdc.Delay.PropertyChanged -= new PropertyChangedEventHandler(CDelay_PropertyChanged);
+                    }
                 }
             }
         }
