@@ -1428,6 +1428,7 @@ namespace PropertyChannels.ViewModel
             {
                 _phasePathVisibility = value;
                 RaisePropertyChanged("PhasePathVisibility");
+                PhasePath = null;
             }
         }
 
