@@ -77,8 +77,8 @@ namespace PropertyChannels.ViewModel
 				item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 			}
 
-			// The list is filled once, from the channels present now. Channels added later get a
-			// change handler but are not added here.
+			// The list is filled from the channels present now; gates of removed channels are taken
+			// out again. Channels added later get a change handler but are not added here.
 			_gates = new ObservableCollection<CGate>();
 
 			foreach (IWPropertyChannel item in _channels)
@@ -190,6 +190,12 @@ namespace PropertyChannels.ViewModel
 				foreach (IWPropertyChannel item in e.OldItems)
 				{
 					item.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
+
+					IHaveRGate haveGate = item?.GetRoomRObject() as IHaveRGate;
+					if (haveGate != null)
+					{
+						_gates.Remove(haveGate.Gate);
+					}
 				}
 			}
 		}
@@ -242,20 +248,20 @@ namespace PropertyChannels.ViewModel
 		}
 
 		/// <summary>
-		/// Handler attached to _gates. Its items are cast to IWPropertyChannel.
+		/// Handler attached to _gates. Its items are cast to CGate.
 		/// </summary>
 		private void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
 			if (e.NewItems != null)
 			{
-				foreach (IWPropertyChannel item in e.NewItems)
+				foreach (CGate item in e.NewItems)
 				{
 					item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 				}
 			}
 			if (e.OldItems != null)
 			{
-				foreach (IWPropertyChannel item in e.OldItems)
+				foreach (CGate item in e.OldItems)
 				{
 					item.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
 				}
