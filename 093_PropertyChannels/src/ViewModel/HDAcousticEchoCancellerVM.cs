@@ -157,6 +157,7 @@ namespace PropertyChannels.ViewModel
                 _propertyAdorner.Loaded -= _propertyAdorner_Loaded;
 
             _vChannel.HDAECLostFocus -= _vChannel_LostFocus;
+            _propertyBase.PropertyChanged -= property_PropertyChanged;
 
             base.Dispose(disposing);
         }
