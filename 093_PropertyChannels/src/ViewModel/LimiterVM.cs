@@ -203,7 +203,8 @@ namespace PropertyChannels.ViewModel
 
         /// <summary>
         /// Attaches CLimiter_PropertyChanged to channels as they are added and detaches it from
-        /// channels as they are removed. _limiters itself is not changed here.
+        /// channels as they are removed. The limiters of added channels are also collected in
+        /// _limiters and hooked.
         /// </summary>
         void _channels_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
@@ -212,6 +213,13 @@ namespace PropertyChannels.ViewModel
                 foreach (IWPropertyChannel fortress in e.NewItems)
                 {
                     fortress.PropertyChanged += CLimiter_PropertyChanged;
+
+                    IHaveRLimiter limiters = fortress?.GetRoomRObject() as IHaveRLimiter;
+                    if (limiters != null)
+                    {
+                        _limiters.Add(limiters.Limiter);
+                        limiters.Limiter.PropertyChanged += CLimiter_PropertyChanged;
+                    }
                 }
             }
 
