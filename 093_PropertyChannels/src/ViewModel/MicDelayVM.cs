@@ -109,6 +109,7 @@ namespace PropertyChannels.ViewModel
                     // ShowDialog blocks until the dialog closes, so the constructor returns only
                     // after editing is done in dialog layout.
                     dlg.ShowDialog();
+                    DetachHandlers();
                     break;
             }
         }
@@ -181,6 +182,24 @@ namespace PropertyChannels.ViewModel
         private void _vChannel_LostFocus(object sender, System.Windows.RoutedEventArgs e)
         {
             PropertyAdorner.RemovePropertyAdorner(_adornedUIElement);
+            DetachHandlers();
+        }
+
+        private void DetachHandlers()
+        {
+            _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
+            foreach (CMicDelay delay in _delays)
+            {
+                delay.PropertyChanged -= new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
+            }
+            _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
+            foreach (var iChannel in _channels)
+            {
+                if (iChannel is INotifyPropertyChanged notifier)
+                {
+                    notifier.PropertyChanged -= new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
+                }
+            }
         }
 
         private void _propertyAdorner_Loaded(object sender, System.Windows.RoutedEventArgs e)
