@@ -657,7 +657,7 @@ namespace PropertyChannels.ViewModel
                 //when the checkbox goes from check -> unchecked add to default gatingGroup
                 if (!IsTemplate)
                 {
-                    foreach (IWPropertyChannel prop in _channels)
+                    foreach (IWPropertyChannel prop in _channels.Where(IsHuddle))
                     {
                         IEnumerator<GatingGroup> gatingGroups = PhysicalRoom.GetGatingGroups().GetEnumerator();
                         gatingGroups.MoveNext();
