@@ -783,14 +783,14 @@ namespace PropertyChannels.ViewModel
             }
         }
 
-        public System.Drawing.Brush ChannelColor
+        public System.Windows.Media.Brush ChannelColor
         {
             get
             {
                 if (_propertyType == Enumerations.EPropertyType.Group)
-                    return (System.Drawing.Brush)Application.Current.Resources["SoundReinforcementGroupColorBrush"];
+                    return (System.Windows.Media.Brush)Application.Current.Resources["SoundReinforcementGroupColorBrush"];
                 else
-                    return (System.Drawing.Brush)Application.Current.Resources["SoundReinforcementColorBrush"];
+                    return (System.Windows.Media.Brush)Application.Current.Resources["SoundReinforcementColorBrush"];
             }
         }
 
