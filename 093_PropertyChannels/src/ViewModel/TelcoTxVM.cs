@@ -255,7 +255,7 @@ namespace PropertyChannels.ViewModel
                     RaisePropertyChanged("Gain");
                     RaisePropertyChanged("GainMax");
                     RaisePropertyChanged("GainMin");
-                    RaisePropertyChanged("RangeIndeterminate");
+                    RaisePropertyChanged("GainIndeterminate");
                     break;
 
                 case "ChannelName":
@@ -675,7 +675,7 @@ namespace PropertyChannels.ViewModel
                     item.GainMin = (Reference?.GetRoomRObject() as CTelcoTransmit).GainMin;
                 }
             }
-            // Raised by hand because the channel handler does not raise GainIndeterminate.
+            // Raised by hand so the mixed-state display refreshes once after the copy.
             RaisePropertyChanged("GainIndeterminate");
         }
 
