@@ -109,7 +109,8 @@ namespace PropertyChannels.ViewModel
                         // _selectedItem being non-null, which holds whenever there are unsaved
                         // edits.
                         _selectedItem.IsSelected = true;
-                        value.IsSelected = false;
+                        if (value != null)
+                            value.IsSelected = false;
                         return;
                     }
 
