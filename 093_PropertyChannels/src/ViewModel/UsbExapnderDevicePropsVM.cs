@@ -371,6 +371,10 @@ namespace PropertyChannels.ViewModel
                 // returns empty.
                 if (_candidateName == _originalName)
                 {
+                    if (deviceName == "DeviceName" && _originalName != null && _DevProps.Name != _originalName)
+                    {
+                        _DevProps.Name = _originalName;
+                    }
                     return string.Empty;
                 }
 
