@@ -112,6 +112,8 @@ namespace PropertyChannels.ViewModel
         {
             // After the original is updated it equals the copy again, so IsDirty becomes false.
             _initialTemplate.Update(_editTemplate);
+            RaisePropertyChanged("IsDirty");
+            RaisePropertyChanged("InitialTemplateName");
         }
 
         #endregion
@@ -127,6 +129,9 @@ namespace PropertyChannels.ViewModel
             _editTemplate = new WChannelTemplate(_initialTemplate);
             _editTemplate.PropertyChanged += _editTemplate_PropertyChanged;
             ResetViewChannel();
+            RaisePropertyChanged("TemplateName");
+            RaisePropertyChanged("Description");
+            RaisePropertyChanged("IsDirty");
         }
 
         private void ResetViewChannel()
