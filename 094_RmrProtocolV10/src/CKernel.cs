@@ -11,7 +11,8 @@ namespace RmrProtocol_V10
         /// Builds one flat payload for the whole kernel. It serializes every nested object first so
         /// that the exact total length is known, allocates the buffer once, then writes the fields
         /// in a fixed order. The reader must consume fields in this same order. Moving, inserting
-        /// or removing any step changes the wire layout. Returns false if any step throws.
+        /// or removing any step changes the wire layout. Returns false if any step throws or any
+        /// nested GetPayloadData returns false.
         /// </summary>
         public virtual bool GetPayloadData(out C1Packet.SPayload payload)
         {
@@ -23,7 +24,7 @@ namespace RmrProtocol_V10
             // assigned, even when serialization fails and false is returned.
             C1Packet.InitPayload(out payload, 1074, 10);
             // Any exception in here is swallowed and turned into a false return. That includes a
-            // null member array or object, a failing nested GetPayloadData, or a buffer overrun
+            // null member array or object, a nested GetPayloadData that throws, or a buffer overrun
             // caused by a length mismatch. Callers get no further detail.
             try
             {
@@ -55,7 +56,7 @@ namespace RmrProtocol_V10
                     // and added to tlen. The same header length later advances the write offset,
                     // so the header must match the bytes PayloadToByteArray produces for that
                     // element.
-                    _BeamFormingMicrophones[loop].GetPayloadData(out pBeamFormingMicrophones[loop]);
+                    retVal &= _BeamFormingMicrophones[loop].GetPayloadData(out pBeamFormingMicrophones[loop]);
                     tlen += pBeamFormingMicrophones[loop].Header.PayloadLength;
                 }
 
@@ -68,7 +69,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForDevices = new C1Packet.SPayload[_Devices.Length];
                 for (loop = 0; loop < _Devices.Length; ++loop)
                 {
-                    _Devices[loop].GetPayloadData(out payloadForDevices[loop]);
+                    retVal &= _Devices[loop].GetPayloadData(out payloadForDevices[loop]);
                     tlen += payloadForDevices[loop].Header.PayloadLength;
                 }
 
@@ -78,7 +79,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload payloadForLocationID;
                 // Single nested objects are not part of tlen. Their lengths are added to the sum
                 // individually instead.
-                _LocationID.GetPayloadData(out payloadForLocationID);
+                retVal &= _LocationID.GetPayloadData(out payloadForLocationID);
                 #endregion
 
                 #region PhysicalRooms
@@ -87,7 +88,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForPhysicalRooms = new C1Packet.SPayload[_PhysicalRooms.Length];
                 for (loop = 0; loop < _PhysicalRooms.Length; ++loop)
                 {
-                    _PhysicalRooms[loop].GetPayloadData(out payloadForPhysicalRooms[loop]);
+                    retVal &= _PhysicalRooms[loop].GetPayloadData(out payloadForPhysicalRooms[loop]);
                     tlen += payloadForPhysicalRooms[loop].Header.PayloadLength;
                 }
 
@@ -95,7 +96,7 @@ namespace RmrProtocol_V10
 
                 #region SystemRoom
                 C1Packet.SPayload payloadForSystemRoom;
-                _SystemRoom.GetPayloadData(out payloadForSystemRoom);
+                retVal &= _SystemRoom.GetPayloadData(out payloadForSystemRoom);
                 #endregion
 
                 #region DanteBoxes Array and Count
@@ -103,7 +104,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForDanteBoxes = new C1Packet.SPayload[_DanteBoxes.Length];
                 for (loop = 0; loop < _DanteBoxes.Length; ++loop)
                 {
-                    _DanteBoxes[loop].GetPayloadData(out payloadForDanteBoxes[loop]);
+                    retVal &= _DanteBoxes[loop].GetPayloadData(out payloadForDanteBoxes[loop]);
                     tlen += payloadForDanteBoxes[loop].Header.PayloadLength;
                 }
                 #endregion
@@ -115,7 +116,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForConnectorsInUseArray = new C1Packet.SPayload[_ConnectorsInUseArray.Length];
                 for (loop = 0; loop < _ConnectorsInUseArray.Length; ++loop)
                 {
-                    _ConnectorsInUseArray[loop].GetPayloadData(out payloadForConnectorsInUseArray[loop]);
+                    retVal &= _ConnectorsInUseArray[loop].GetPayloadData(out payloadForConnectorsInUseArray[loop]);
                     tlen += payloadForConnectorsInUseArray[loop].Header.PayloadLength;
                 }
                 #endregion
@@ -126,7 +127,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForDevicePoolResources = new C1Packet.SPayload[_DevicePoolResources.Length];
                 for (loop = 0; loop < _DevicePoolResources.Length; ++loop)
                 {
-                    _DevicePoolResources[loop].GetPayloadData(out payloadForDevicePoolResources[loop]);
+                    retVal &= _DevicePoolResources[loop].GetPayloadData(out payloadForDevicePoolResources[loop]);
                     tlen += payloadForDevicePoolResources[loop].Header.PayloadLength;
                 }
                 #endregion
@@ -136,7 +137,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForAllocatedConnectors = new C1Packet.SPayload[_AllocatedConnectors.Length];
                 for (loop = 0; loop < _AllocatedConnectors.Length; ++loop)
                 {
-                    _AllocatedConnectors[loop].GetPayloadData(out payloadForAllocatedConnectors[loop]);
+                    retVal &= _AllocatedConnectors[loop].GetPayloadData(out payloadForAllocatedConnectors[loop]);
                     tlen += payloadForAllocatedConnectors[loop].Header.PayloadLength;
                 }
                 #endregion
@@ -147,7 +148,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pLinkDeviceAllocations = new C1Packet.SPayload[_PLinkDeviceAllocations.Length];
                 for (loop = 0; loop < _PLinkDeviceAllocations.Length; ++loop)
                 {
-                    _PLinkDeviceAllocations[loop].GetPayloadData(out pLinkDeviceAllocations[loop]);
+                    retVal &= _PLinkDeviceAllocations[loop].GetPayloadData(out pLinkDeviceAllocations[loop]);
                     tlen += pLinkDeviceAllocations[loop].Header.PayloadLength;
                 }
 
@@ -159,7 +160,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForGPIOPins = new C1Packet.SPayload[_GPIOPins.Length];
                 for (loop = 0; loop < _GPIOPins.Length; ++loop)
                 {
-                    _GPIOPins[loop].GetPayloadData(out payloadForGPIOPins[loop]);
+                    retVal &= _GPIOPins[loop].GetPayloadData(out payloadForGPIOPins[loop]);
                     tlen += payloadForGPIOPins[loop].Header.PayloadLength;
                 }
                 #endregion
@@ -170,14 +171,14 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForKernelRoomChannels = new C1Packet.SPayload[_KernelRoomChannels.Length];
                 for (loop = 0; loop < _KernelRoomChannels.Length; ++loop)
                 {
-                    _KernelRoomChannels[loop].GetPayloadData(out payloadForKernelRoomChannels[loop]);
+                    retVal &= _KernelRoomChannels[loop].GetPayloadData(out payloadForKernelRoomChannels[loop]);
                     tlen += payloadForKernelRoomChannels[loop].Header.PayloadLength;
                 }
                 #endregion
 
                 #region StackSettings
                 C1Packet.SPayload payloadForStackSettings;
-                _StackSettingsObj.GetPayloadData(out payloadForStackSettings);
+                retVal &= _StackSettingsObj.GetPayloadData(out payloadForStackSettings);
                 #endregion
 
                 #region ControllerAllocationObjArray
@@ -186,7 +187,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pAllocatedControllerObjs = new C1Packet.SPayload[_ControllerAllocationObjArray.Length];
                 for (loop = 0; loop < _ControllerAllocationObjArray.Length; ++loop)
                 {
-                    _ControllerAllocationObjArray[loop].GetPayloadData(out pAllocatedControllerObjs[loop]);
+                    retVal &= _ControllerAllocationObjArray[loop].GetPayloadData(out pAllocatedControllerObjs[loop]);
                     tlen += pAllocatedControllerObjs[loop].Header.PayloadLength;
                 }
 
@@ -198,7 +199,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pDeviceCardPair = new C1Packet.SPayload[_DeviceCardPairArray.Length];
                 for (loop = 0; loop < _DeviceCardPairArray.Length; ++loop)
                 {
-                    _DeviceCardPairArray[loop].GetPayloadData(out pDeviceCardPair[loop]);
+                    retVal &= _DeviceCardPairArray[loop].GetPayloadData(out pDeviceCardPair[loop]);
                     tlen += pDeviceCardPair[loop].Header.PayloadLength;
                 }
 
@@ -210,7 +211,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pDevCardArray = new C1Packet.SPayload[_DevCardArray.Length];
                 for (loop = 0; loop < _DevCardArray.Length; ++loop)
                 {
-                    _DevCardArray[loop].GetPayloadData(out pDevCardArray[loop]);
+                    retVal &= _DevCardArray[loop].GetPayloadData(out pDevCardArray[loop]);
                     tlen += pDevCardArray[loop].Header.PayloadLength;
                 }
 
@@ -222,7 +223,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForTimpDeviceProps = new C1Packet.SPayload[_TimpDevicePropObjs.Length];
                 for (loop = 0; loop < _TimpDevicePropObjs.Length; ++loop)
                 {
-                    _TimpDevicePropObjs[loop].GetPayloadData(out payloadForTimpDeviceProps[loop]);
+                    retVal &= _TimpDevicePropObjs[loop].GetPayloadData(out payloadForTimpDeviceProps[loop]);
                     tlen += payloadForTimpDeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -234,7 +235,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] payloadForSystemPoolResources = new C1Packet.SPayload[_SystemPoolResources.Length];
                 for (loop = 0; loop < _SystemPoolResources.Length; ++loop)
                 {
-                    _SystemPoolResources[loop].GetPayloadData(out payloadForSystemPoolResources[loop]);
+                    retVal &= _SystemPoolResources[loop].GetPayloadData(out payloadForSystemPoolResources[loop]);
                     tlen += payloadForSystemPoolResources[loop].Header.PayloadLength;
                 }
                 #endregion
@@ -245,7 +246,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pBeamForm2DeviceProps = new C1Packet.SPayload[_BeamForm2DeviceProps.Length];
                 for (loop = 0; loop < _BeamForm2DeviceProps.Length; ++loop)
                 {
-                    _BeamForm2DeviceProps[loop].GetPayloadData(out pBeamForm2DeviceProps[loop]);
+                    retVal &= _BeamForm2DeviceProps[loop].GetPayloadData(out pBeamForm2DeviceProps[loop]);
                     tlen += pBeamForm2DeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -257,7 +258,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pUserDefinedProjectProperties = new C1Packet.SPayload[_UserDefinedProjectProperties.Length];
                 for (loop = 0; loop < _UserDefinedProjectProperties.Length; ++loop)
                 {
-                    _UserDefinedProjectProperties[loop].GetPayloadData(out pUserDefinedProjectProperties[loop]);
+                    retVal &= _UserDefinedProjectProperties[loop].GetPayloadData(out pUserDefinedProjectProperties[loop]);
                     tlen += pUserDefinedProjectProperties[loop].Header.PayloadLength;
                 }
 
@@ -269,7 +270,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pProjectNotes = new C1Packet.SPayload[_ProjectNotes.Length];
                 for (loop = 0; loop < _ProjectNotes.Length; ++loop)
                 {
-                    _ProjectNotes[loop].GetPayloadData(out pProjectNotes[loop]);
+                    retVal &= _ProjectNotes[loop].GetPayloadData(out pProjectNotes[loop]);
                     tlen += pProjectNotes[loop].Header.PayloadLength;
                 }
 
@@ -281,7 +282,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pOutputRefCustomTrackers = new C1Packet.SPayload[_OutputRefCustomTrackers.Length];
                 for (loop = 0; loop < _OutputRefCustomTrackers.Length; ++loop)
                 {
-                    _OutputRefCustomTrackers[loop].GetPayloadData(out pOutputRefCustomTrackers[loop]);
+                    retVal &= _OutputRefCustomTrackers[loop].GetPayloadData(out pOutputRefCustomTrackers[loop]);
                     tlen += pOutputRefCustomTrackers[loop].Header.PayloadLength;
                 }
 
@@ -293,7 +294,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pDialog20DeviceProps = new C1Packet.SPayload[_Dialog20DevicePropsArray.Length];
                 for (loop = 0; loop < _Dialog20DevicePropsArray.Length; ++loop)
                 {
-                    _Dialog20DevicePropsArray[loop].GetPayloadData(out pDialog20DeviceProps[loop]);
+                    retVal &= _Dialog20DevicePropsArray[loop].GetPayloadData(out pDialog20DeviceProps[loop]);
                     tlen += pDialog20DeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -305,7 +306,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pCP2USBExpanderDeviceProps = new C1Packet.SPayload[_CP2USBExpanderDevicePropsArray.Length];
                 for (loop = 0; loop < _CP2USBExpanderDevicePropsArray.Length; ++loop)
                 {
-                    _CP2USBExpanderDevicePropsArray[loop].GetPayloadData(out pCP2USBExpanderDeviceProps[loop]);
+                    retVal &= _CP2USBExpanderDevicePropsArray[loop].GetPayloadData(out pCP2USBExpanderDeviceProps[loop]);
                     tlen += pCP2USBExpanderDeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -317,7 +318,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pCP2GPIOExpanderDeviceProps = new C1Packet.SPayload[_CP2GPIOExpanderDevicePropsArray.Length];
                 for (loop = 0; loop < _CP2GPIOExpanderDevicePropsArray.Length; ++loop)
                 {
-                    _CP2GPIOExpanderDevicePropsArray[loop].GetPayloadData(out pCP2GPIOExpanderDeviceProps[loop]);
+                    retVal &= _CP2GPIOExpanderDevicePropsArray[loop].GetPayloadData(out pCP2GPIOExpanderDeviceProps[loop]);
                     tlen += pCP2GPIOExpanderDeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -329,7 +330,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pHuddleDeviceProps = new C1Packet.SPayload[_HuddleDeviceProps.Length];
                 for (loop = 0; loop < _HuddleDeviceProps.Length; ++loop)
                 {
-                    _HuddleDeviceProps[loop].GetPayloadData(out pHuddleDeviceProps[loop]);
+                    retVal &= _HuddleDeviceProps[loop].GetPayloadData(out pHuddleDeviceProps[loop]);
                     tlen += pHuddleDeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -341,7 +342,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pCTBeamForm2DeviceProps = new C1Packet.SPayload[_CTBeamForm2DeviceProps.Length];
                 for (loop = 0; loop < _CTBeamForm2DeviceProps.Length; ++loop)
                 {
-                    _CTBeamForm2DeviceProps[loop].GetPayloadData(out pCTBeamForm2DeviceProps[loop]);
+                    retVal &= _CTBeamForm2DeviceProps[loop].GetPayloadData(out pCTBeamForm2DeviceProps[loop]);
                     tlen += pCTBeamForm2DeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -353,7 +354,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pBluetoothDeviceProps = new C1Packet.SPayload[_BluetoothDeviceProps.Length];
                 for (loop = 0; loop < _BluetoothDeviceProps.Length; ++loop)
                 {
-                    _BluetoothDeviceProps[loop].GetPayloadData(out pBluetoothDeviceProps[loop]);
+                    retVal &= _BluetoothDeviceProps[loop].GetPayloadData(out pBluetoothDeviceProps[loop]);
                     tlen += pBluetoothDeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -363,17 +364,17 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload payloadForOriginalVersion;
                 // The two version objects and the check list are single payloads. Their lengths go
                 // straight into the sum.
-                _OriginalVersion.GetPayloadData(out payloadForOriginalVersion);
+                retVal &= _OriginalVersion.GetPayloadData(out payloadForOriginalVersion);
                 #endregion
 
                 #region Current Version
                 C1Packet.SPayload payloadForCurrentVersion;
-                _CurrentVersion.GetPayloadData(out payloadForCurrentVersion);
+                retVal &= _CurrentVersion.GetPayloadData(out payloadForCurrentVersion);
                 #endregion
 
                 #region Check List
                 C1Packet.SPayload payloadForCheckList;
-                _CheckList.GetPayloadData(out payloadForCheckList);
+                retVal &= _CheckList.GetPayloadData(out payloadForCheckList);
                 #endregion
 
                 #region CTH Beam Form 2 Device Props
@@ -383,7 +384,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pCTHBeamForm2DeviceProps = new C1Packet.SPayload[_CTHBeamForm2DeviceProps.Length];
                 for (loop = 0; loop < _CTHBeamForm2DeviceProps.Length; ++loop)
                 {
-                    _CTHBeamForm2DeviceProps[loop].GetPayloadData(out pCTHBeamForm2DeviceProps[loop]);
+                    retVal &= _CTHBeamForm2DeviceProps[loop].GetPayloadData(out pCTHBeamForm2DeviceProps[loop]);
                     tlen += pCTHBeamForm2DeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -394,7 +395,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pCT2DeviceProps = new C1Packet.SPayload[_CT2DeviceProps.Length];
                 for (loop = 0; loop < _CT2DeviceProps.Length; ++loop)
                 {
-                    _CT2DeviceProps[loop].GetPayloadData(out pCT2DeviceProps[loop]);
+                    retVal &= _CT2DeviceProps[loop].GetPayloadData(out pCT2DeviceProps[loop]);
                     tlen += pCT2DeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -406,7 +407,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pDialog360DeviceProps = new C1Packet.SPayload[_Dialog360DeviceProps.Length];
                 for (loop = 0; loop < _Dialog360DeviceProps.Length; ++loop)
                 {
-                    _Dialog360DeviceProps[loop].GetPayloadData(out pDialog360DeviceProps[loop]);
+                    retVal &= _Dialog360DeviceProps[loop].GetPayloadData(out pDialog360DeviceProps[loop]);
                     tlen += pDialog360DeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -419,7 +420,7 @@ namespace RmrProtocol_V10
                 C1Packet.SPayload[] pDialog360MicDeviceProps = new C1Packet.SPayload[_Dialog360MicDeviceProps.Length];
                 for (loop = 0; loop < _Dialog360MicDeviceProps.Length; ++loop)
                 {
-                    _Dialog360MicDeviceProps[loop].GetPayloadData(out pDialog360MicDeviceProps[loop]);
+                    retVal &= _Dialog360MicDeviceProps[loop].GetPayloadData(out pDialog360MicDeviceProps[loop]);
                     tlen += pDialog360MicDeviceProps[loop].Header.PayloadLength;
                 }
 
@@ -931,7 +932,8 @@ namespace RmrProtocol_V10
                 retVal = false;
             }
 
-            // True only when every serialize and pack step finished without throwing.
+            // True only when every serialize and pack step finished without throwing and every
+            // nested GetPayloadData returned true.
             return retVal;
         }
     }
