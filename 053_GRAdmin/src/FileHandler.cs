@@ -230,8 +230,17 @@ namespace GRAdmin
                         // itself.
                         if (Path.GetFileName(f) != Path.GetFileName(archiveName))
                         {
-                            TarEntry entry = TarEntry.CreateEntryFromFile(f);
-                            archive.WriteEntry(entry, true);
+                            try
+                            {
+                                TarEntry entry = TarEntry.CreateEntryFromFile(f);
+                                archive.WriteEntry(entry, true);
+                            }
+                            catch
+                            {
+                                Directory.SetCurrentDirectory(currentDir);
+                                archive.Close();
+                                throw;
+                            }
                         }
                     }
                     //Close the archive
