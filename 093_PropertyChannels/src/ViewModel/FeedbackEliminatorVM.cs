@@ -1059,10 +1059,12 @@ namespace PropertyChannels.ViewModel
                 // Queued with BeginInvoke so this handler returns before the dialog opens. The
                 // dialog's work item is ProgressWaitForRelease, which blocks until
                 // ProgressStopWaiting sets the event when the setup ends.
+                AutoResetEvent waitEvent = new AutoResetEvent(false);
+                _autoEvent = waitEvent;
                 Application.Current.Dispatcher.BeginInvoke((Action)(() =>
                     ProgressDialog.Execute(Application.Current.MainWindow,
                     PropertyChannels.Properties.Resources.ProgressBar_FeedbackSetupMessage,
-                    ProgressWaitForRelease,
+                    () => ProgressWaitForRelease(waitEvent),
                     progSettings)),
                     DispatcherPriority.Normal, null);
             }
@@ -1262,15 +1264,14 @@ namespace PropertyChannels.ViewModel
         }
         
         /// <summary>
-        /// A fresh unsignalled event is made for each wait. WaitOne blocks the thread running this
-        /// method until ProgressStopWaiting signals it.
+        /// The event is made when the setup starts, so a stop that comes before the dialog runs
+        /// this still releases it. WaitOne blocks the thread running this method until
+        /// ProgressStopWaiting signals it.
         /// </summary>
-        private void ProgressWaitForRelease()
+        private void ProgressWaitForRelease(AutoResetEvent waitEvent)
         {
-            _autoEvent = new AutoResetEvent(false);
-
             // This will wait until the event is signaled
-            _autoEvent.WaitOne();
+            waitEvent.WaitOne();
         }
 
         /// <summary>
