@@ -333,9 +333,14 @@ public partial class FlowInoutEx : UserControl
 	{
 		MouseButtonEventArgs args = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
 		// A drop ends the link gesture as a mouse up would, passing the dragged channel's parent
-		// view model as sender instead of the connector. This cast chain assumes the drag
+		// view model as sender instead of the connector. The drop is ignored unless the drag
 		// manager's SelectedControlChannel is a UserControl bound to a FlowChannelVM.
-		this.OutConnect_MouseLeftButtonUp(((BelveZa.Container.CustomCanvasDragDropManager<BelveZa.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as BelveZa.ChannelViewModel.FlowChannelVM)._lazyParentVM
+		BelveZa.ChannelViewModel.FlowChannelVM channelVM = (BelveZa.Container.CustomCanvasDragDropManager<BelveZa.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as BelveZa.ChannelViewModel.FlowChannelVM;
+		if (channelVM == null)
+		{
+			return;
+		}
+		this.OutConnect_MouseLeftButtonUp(channelVM._lazyParentVM
 		, args);
 		e.Handled = true;
 	}
@@ -374,7 +379,12 @@ public partial class FlowInoutEx : UserControl
 		MouseButtonEventArgs args = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
 		// Same as the output drop, routed to the input connector's mouse-up path with the dragged
 		// channel's parent view model as sender.
-		this.InConnect_MouseLeftButtonUp(((BelveZa.Container.CustomCanvasDragDropManager<BelveZa.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as BelveZa.ChannelViewModel.FlowChannelVM)._lazyParentVM
+		BelveZa.ChannelViewModel.FlowChannelVM channelVM = (BelveZa.Container.CustomCanvasDragDropManager<BelveZa.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as BelveZa.ChannelViewModel.FlowChannelVM;
+		if (channelVM == null)
+		{
+			return;
+		}
+		this.InConnect_MouseLeftButtonUp(channelVM._lazyParentVM
 		, args);
 		e.Handled = true;
 	}
