@@ -286,9 +286,14 @@ namespace BelveZa.ChannelView
         private void InConnect_Drop(object sender, DragEventArgs e)
         {
             MouseButtonEventArgs m_e = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
-            // Assumes the drag manager still holds a selected control whose DataContext is a
-            // FlowChannelVM. If it does not, the cast yields null and this line throws.
-            this.InConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, m_e);
+            // The drop is ignored unless the drag manager still holds a selected control whose
+            // DataContext is a FlowChannelVM.
+            FlowChannelVM channelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            this.InConnect_MouseLeftButtonUp(channelVM._lazyParentVM, m_e);
             e.Handled = true;
         }
 
