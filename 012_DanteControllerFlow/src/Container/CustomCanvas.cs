@@ -968,6 +968,7 @@ namespace DanteControllerFlow.Container
             list.AddRange(GatingGroupColumn);
 
             // Remove then add so each item's tree entry matches its current Bounds.
+            RemoveChannelGroup(GetChannelGroupIntersecting(new Rect(0, 0, Width, Height)).ToList());
             RemoveChannelGroup(list);
             AddChannelGroup(list);
         }
@@ -1107,7 +1108,7 @@ namespace DanteControllerFlow.Container
                     sw1 = null;
                 }
               
-                sw2.Start();
+                sw2 = System.Diagnostics.Stopwatch.StartNew();
                 // The DispatcherTimer constructor with a callback starts ticking at once; each
                 // tick stops it, builds one batch, and restarts it only while work is left.
                 _lazyUpdateTimer = new DispatcherTimer(TimeSpan.FromMilliseconds(20), DispatcherPriority.Normal,
