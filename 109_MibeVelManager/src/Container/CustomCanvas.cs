@@ -874,6 +874,7 @@ namespace MibeVel.Container
             list.AddRange(GatingGroupColumn);
 
             // Remove then add so each item's tree entry matches its current Bounds.
+            RemoveChannelGroup(GetChannelGroupIntersecting(new Rect(0, 0, Width, Height)).ToList());
             RemoveChannelGroup(list);
             AddChannelGroup(list);
         }
@@ -1013,7 +1014,7 @@ namespace MibeVel.Container
                     sw1 = null;
                 }
               
-                sw2.Start();
+                sw2 = System.Diagnostics.Stopwatch.StartNew();
                 // The DispatcherTimer constructor with a callback starts ticking at once; each
                 // tick stops it, builds one batch, and restarts it only while work is left.
                 _lazyUpdateTimer = new DispatcherTimer(TimeSpan.FromMilliseconds(20), DispatcherPriority.Normal,
