@@ -176,7 +176,7 @@ namespace DanteControllerFlow.Container
         }
         public void CustomCanvas_PreviewMouseMove(object sender, MouseEventArgs e)
         {
-            if (!this.CanStartDragOperation)
+            if (!this.CanStartDragOperation || !this.HasCursorLeftDragThreshold)
                 return;
             UserControl draggedItem = sender as UserControl;
             if (draggedItem == null)
