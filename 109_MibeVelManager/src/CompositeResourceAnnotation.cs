@@ -583,7 +583,7 @@ namespace MibeVel.Manager
                     if (_flowMgr.ActiveResourceChannel.ShowingGatingGroup.Contains(item.OwnerId))
                         annotationDetailSourceCanvas.Add(item);
                 }
-                else if (item.OwnerFlowType == FlowTypes.InputGroup || item.OwnerFlowType == FlowTypes.OutputGroup)
+                else if (item.OwnerFlowType == FlowTypes.InputGroup || item.OwnerFlowType == FlowTypes.InOutGroup || item.OwnerFlowType == FlowTypes.OutputGroup)
                 {
                     if (_flowMgr.ActiveResourceChannel.ShowingGroup.Contains(item.OwnerId))
                     {
@@ -933,8 +933,7 @@ namespace MibeVel.Manager
 
             foreach (var item in _annotationDetailResources)
             {
-                // Same visibility rules as CheckAddingWithFilterAnnotation, except that InOutGroup
-                // is counted here as a group.
+                // Same visibility rules as CheckAddingWithFilterAnnotation.
                 if (item.Value.OwnerFlowType == FlowTypes.AnnotationCanvas)
                     rt.Union(item.Value.Bounds);
                 else if (item.Value.OwnerFlowType == FlowTypes.InputGroup || item.Value.OwnerFlowType == FlowTypes.InOutGroup || item.Value.OwnerFlowType == FlowTypes.OutputGroup)
