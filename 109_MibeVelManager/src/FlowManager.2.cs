@@ -580,26 +580,33 @@ namespace MibeVel.Manager
             FlowObservableCollection<IFlowItemVM> gatingGroupColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
             // The column is built on a worker thread into a new collection that is not yet bound
             // to the view. It is only handed to Parent once execution is back after the await.
-            await Task.Run(() =>
-                {
-                    try
+            try
+            {
+                await Task.Run(() =>
                     {
-                        // If the page has already been cancelled, nothing is built. If the token
-                        // is cancelled before the task starts, the await throws instead, and that
-                        // exception is not caught here.
-                        if (_token.IsCancellationRequested)
+                        try
                         {
-                            return;
+                            // If the page has already been cancelled, nothing is built. If the token
+                            // is cancelled before the task starts, the await throws instead, and the
+                            // method returns.
+                            if (_token.IsCancellationRequested)
+                            {
+                                return;
+                            }
+                            _layoutHandling.InitGatingGroupColumn(gatingGroupColumnSourceCanvas, _gatingGroupDataModel);
                         }
-                        _layoutHandling.InitGatingGroupColumn(gatingGroupColumnSourceCanvas, _gatingGroupDataModel);
-                    }
-                    catch (Exception ex)
-                    {
-                        // A failure while building is logged and the method carries on, so a
-                        // part-built or empty collection may still count as loaded.
-                        mainLogger.Error("[FlowManager][InitGatingGroupColumn][Calculator] " + ex);
-                    }
-                }, _token);
+                        catch (Exception ex)
+                        {
+                            // A failure while building is logged and the method carries on, so a
+                            // part-built or empty collection may still count as loaded.
+                            mainLogger.Error("[FlowManager][InitGatingGroupColumn][Calculator] " + ex);
+                        }
+                    }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             try
             {
                 // The result is only applied, and the load only counted, on the legal thread.
@@ -634,23 +641,30 @@ namespace MibeVel.Manager
             logger.Debug("[FlowManager] InitInputGroupColumn");
             FlowObservableCollection<IFlowItemVM> inputGroupColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
 
-            await Task.Run(() =>
+            try
             {
-
-
-                try
+                await Task.Run(() =>
                 {
-                    if (_token.IsCancellationRequested)
+
+
+                    try
                     {
-                        return;
+                        if (_token.IsCancellationRequested)
+                        {
+                            return;
+                        }
+                        _layoutHandling.InitInputGroupColumn(inputGroupColumnSourceCanvas, _inputGroupDataModel);
                     }
-                    _layoutHandling.InitInputGroupColumn(inputGroupColumnSourceCanvas, _inputGroupDataModel);
-                }
-                catch (Exception ex)
-                {
-                    mainLogger.Error("[FlowManager][InitInputGroupColumn][Calculator] " + ex);
-                }
-            }, _token);
+                    catch (Exception ex)
+                    {
+                        mainLogger.Error("[FlowManager][InitInputGroupColumn][Calculator] " + ex);
+                    }
+                }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             try
             {
                 if (IsLegalThread())
@@ -682,23 +696,30 @@ namespace MibeVel.Manager
             FlowObservableCollection<IFlowItemVM> outputGroupColumnSourceCanvas =
                 new FlowObservableCollection<IFlowItemVM>();
 
-            await Task.Run(() =>
-                {
-
-
-                    try
+            try
+            {
+                await Task.Run(() =>
                     {
-                        if (_token.IsCancellationRequested)
+
+
+                        try
                         {
-                            return;
+                            if (_token.IsCancellationRequested)
+                            {
+                                return;
+                            }
+                            _layoutHandling.InitOutputGroupColumn(outputGroupColumnSourceCanvas, _outputGroupDataModel);
                         }
-                        _layoutHandling.InitOutputGroupColumn(outputGroupColumnSourceCanvas, _outputGroupDataModel);
-                    }
-                    catch (Exception ex)
-                    {
-                        mainLogger.Error("[FlowManager][InitOutputGroupColumn][Calculator] " + ex);
-                    }
-                }, _token);
+                        catch (Exception ex)
+                        {
+                            mainLogger.Error("[FlowManager][InitOutputGroupColumn][Calculator] " + ex);
+                        }
+                    }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             try
             {
                 if (IsLegalThread())
@@ -729,23 +750,30 @@ namespace MibeVel.Manager
             logger.Debug("[FlowManager] InitInOutGroupColumn");
             FlowObservableCollection<IFlowItemVM> inOutGroupColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
 
-            await Task.Run(() =>
-                {
-
-
-                    try
+            try
+            {
+                await Task.Run(() =>
                     {
-                        if (_token.IsCancellationRequested)
+
+
+                        try
                         {
-                            return;
+                            if (_token.IsCancellationRequested)
+                            {
+                                return;
+                            }
+                            _layoutHandling.InitInOutGroupColumn(inOutGroupColumnSourceCanvas, _inOutGroupDataModel);
                         }
-                        _layoutHandling.InitInOutGroupColumn(inOutGroupColumnSourceCanvas, _inOutGroupDataModel);
-                    }
-                    catch (Exception ex)
-                    {
-                        mainLogger.Error("[FlowManager][InitInOutGroupColumn][Calculator] " + ex);
-                    }
-                }, _token);
+                        catch (Exception ex)
+                        {
+                            mainLogger.Error("[FlowManager][InitInOutGroupColumn][Calculator] " + ex);
+                        }
+                    }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             try
             {
                 if (IsLegalThread())
@@ -775,23 +803,30 @@ namespace MibeVel.Manager
         {
             logger.Debug("[FlowManager] InitInputColumn");
             FlowObservableCollection<IFlowItemVM> inputColumnCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
-                {
-
-
-                    try
+            try
+            {
+                await Task.Run(() =>
                     {
-                        if (_token.IsCancellationRequested)
+
+
+                        try
                         {
-                            return;
+                            if (_token.IsCancellationRequested)
+                            {
+                                return;
+                            }
+                            _layoutHandling.InitInputColumn(inputColumnCanvas, _inputDataModel);
                         }
-                        _layoutHandling.InitInputColumn(inputColumnCanvas, _inputDataModel);
-                    }
-                    catch (Exception ex)
-                    {
-                        mainLogger.Error("[FlowManager][InitInputColumn][Calculator] " + ex);
-                    }
-                }, _token);
+                        catch (Exception ex)
+                        {
+                            mainLogger.Error("[FlowManager][InitInputColumn][Calculator] " + ex);
+                        }
+                    }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
             try
             {
                 if (IsLegalThread())
@@ -823,23 +858,30 @@ namespace MibeVel.Manager
             logger.Debug("[FlowManager] InitOutputColumn");
             FlowObservableCollection<IFlowItemVM> outputColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
 
-            await Task.Run(() =>
-                {
-
-
-                    try
+            try
+            {
+                await Task.Run(() =>
                     {
-                        if (_token.IsCancellationRequested)
+
+
+                        try
                         {
-                            return;
+                            if (_token.IsCancellationRequested)
+                            {
+                                return;
+                            }
+                            _layoutHandling.InitOutputColumn(outputColumnSourceCanvas, _outputDataModel);
                         }
-                        _layoutHandling.InitOutputColumn(outputColumnSourceCanvas, _outputDataModel);
-                    }
-                    catch (Exception ex)
-                    {
-                        mainLogger.Error("[FlowManager][InitOutputColumn][Calculator] " + ex);
-                    }
-                }, _token);
+                        catch (Exception ex)
+                        {
+                            mainLogger.Error("[FlowManager][InitOutputColumn][Calculator] " + ex);
+                        }
+                    }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
@@ -868,22 +910,29 @@ namespace MibeVel.Manager
         {
             logger.Debug("[FlowManager] InitInOutColumn");
             FlowObservableCollection<IFlowItemVM> inOutColumnSourceCanvas = new FlowObservableCollection<IFlowItemVM>();
-            await Task.Run(() =>
-                {
-                    try
+            try
+            {
+                await Task.Run(() =>
                     {
-
-                        if (_token.IsCancellationRequested)
+                        try
                         {
-                            return;
+
+                            if (_token.IsCancellationRequested)
+                            {
+                                return;
+                            }
+                            _layoutHandling.InitInOutColumn(inOutColumnSourceCanvas, _inOutDataModel);
                         }
-                        _layoutHandling.InitInOutColumn(inOutColumnSourceCanvas, _inOutDataModel);
-                    }
-                    catch (Exception ex)
-                    {
-                        mainLogger.Error("[FlowManager][InitInOutColumn][Calculator] " + ex);
-                    }
-                }, _token);
+                        catch (Exception ex)
+                        {
+                            mainLogger.Error("[FlowManager][InitInOutColumn][Calculator] " + ex);
+                        }
+                    }, _token);
+            }
+            catch (OperationCanceledException)
+            {
+                return;
+            }
 
             try
             {
