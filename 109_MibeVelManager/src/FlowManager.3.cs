@@ -143,10 +143,17 @@ namespace MibeVel.Manager
 
 							foreach (uint micId in outputRefProp.GetMicRefList())
 							{
-								// Dictionary.Add throws on a repeated mic id. Each mic may be
-								// referenced by only one output reference across all outputs.
-								connectorTypeList.Add(micId, type);
-								listEdges.Add(micId, new Dictionary<uint, WOutputReferenceProps>() { { item.Id, outputRefProp } });
+								// A mic id referenced by more than one output, or more than once,
+								// is merged into a single entry holding every referencing output.
+								if (!connectorTypeList.ContainsKey(micId))
+									connectorTypeList.Add(micId, type);
+								Dictionary<uint, WOutputReferenceProps> outputs;
+								if (!listEdges.TryGetValue(micId, out outputs))
+								{
+									outputs = new Dictionary<uint, WOutputReferenceProps>();
+									listEdges.Add(micId, outputs);
+								}
+								outputs[item.Id] = outputRefProp;
 							}
 						}
 					}
