@@ -330,20 +330,26 @@ namespace MibeVel.Manager
                 return false;
             }
 
-            // When the target is a group, the selected channels must match its members exactly if
-            // the counts are equal. A selection of a different size is not rejected by this check.
+            // When the target is a group whose members are exactly the selected channels, the
+            // route is rejected. A selection of a different size is not rejected by this check.
             if (targetItem is FlowLazyGroupVM)
             {
                 List<uint> groupMemberIds = (targetItem as FlowLazyGroupVM).MemberIds;
                 List<uint> selectedChannelMemberIds = new List<uint>(_selectedChannels.Keys);
                 if (groupMemberIds.Count == selectedChannelMemberIds.Count)
                 {
+                    bool isSameMembers = true;
                     foreach (uint id in groupMemberIds)
                     {
                         if (!selectedChannelMemberIds.Contains(id))
                         {
-                            return false;
+                            isSameMembers = false;
+                            break;
                         }
+                    }
+                    if (isSameMembers)
+                    {
+                        return false;
                     }
                 }
             }
