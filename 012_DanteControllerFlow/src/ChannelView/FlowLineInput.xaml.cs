@@ -222,9 +222,13 @@ namespace DanteControllerFlow.ChannelView
 
               // The sender passed on is the _lazyParentVM of the dragged control's view model, not
               // a UI element. The selected control must be a UserControl whose DataContext is a
-              // FlowChannelVM, or the cast yields null and this call throws.
-              InConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext
-                  as FlowChannelVM)._lazyParentVM,me);
+              // FlowChannelVM, or the drop is ignored.
+              FlowChannelVM channelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+              if (channelVM == null)
+              {
+                  return;
+              }
+              InConnect_MouseLeftButtonUp(channelVM._lazyParentVM, me);
                // Without this, PreviewDrop and Drop would both complete the connection.
                e.Handled = true;
         }
