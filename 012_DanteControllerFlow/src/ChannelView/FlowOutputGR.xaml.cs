@@ -191,8 +191,13 @@ namespace DanteControllerFlow.ChannelView
             MouseButtonEventArgs newE = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
             // The sender passed on is the dragged channel's _lazyParentVM, not a UI element.
             // SelectedControlChannel must be a UserControl whose DataContext is a FlowChannelVM,
-            // or this line throws.
-            OutConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<DanteControllerFlow.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, newE);            
+            // or the drop is ignored.
+            FlowChannelVM channelVM = (CustomCanvasDragDropManager<DanteControllerFlow.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            OutConnect_MouseLeftButtonUp(channelVM._lazyParentVM, newE);
             // Marking the event handled during PreviewDrop keeps the bubbling Drop, wired to this
             // same handler, from running the release path a second time.
             e.Handled = true;
