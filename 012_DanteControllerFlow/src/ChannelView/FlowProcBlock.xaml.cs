@@ -174,7 +174,12 @@ namespace DanteControllerFlow.ChannelView
         private void OutConnect_Drop(object sender, DragEventArgs e)
         {
             MouseButtonEventArgs eee = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
-            OutConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, eee);
+            FlowChannelVM channelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            OutConnect_MouseLeftButtonUp(channelVM._lazyParentVM, eee);
             e.Handled = true;
         }
 
@@ -196,7 +201,12 @@ namespace DanteControllerFlow.ChannelView
         private void InConnect_Drop(object sender, DragEventArgs e)
         {
             MouseButtonEventArgs eee = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
-            InConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, eee);
+            FlowChannelVM channelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            InConnect_MouseLeftButtonUp(channelVM._lazyParentVM, eee);
             e.Handled = true;
         }
 
