@@ -157,8 +157,13 @@ namespace DanteControllerFlow.ChannelView
             MouseButtonEventArgs m = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
             // A drop replays the button release with the dragged channel's _lazyParentVM as
             // sender. SelectedControlChannel must be a UserControl whose DataContext is a
-            // FlowChannelVM, or this line throws.
-            InConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<DanteControllerFlow.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as ChannelViewModel.FlowChannelVM)._lazyParentVM, m);
+            // FlowChannelVM, or the drop is ignored.
+            ChannelViewModel.FlowChannelVM channelVM = (CustomCanvasDragDropManager<DanteControllerFlow.ViewModel.SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as ChannelViewModel.FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            InConnect_MouseLeftButtonUp(channelVM._lazyParentVM, m);
             e.Handled = true;
                        
         }
