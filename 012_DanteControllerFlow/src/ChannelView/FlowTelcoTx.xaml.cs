@@ -141,9 +141,14 @@ namespace DanteControllerFlow.ChannelView
         {
             MouseButtonEventArgs e1 = new MouseButtonEventArgs(Mouse.PrimaryDevice, 0, MouseButton.Left);
             // The route source comes from the drag manager, not from the drag data. The selected
-            // control must be a UserControl whose DataContext is a FlowChannelVM, or this throws.
-            // Left-button args with timestamp 0 are built for the call.
-            OutConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, e1);
+            // control must be a UserControl whose DataContext is a FlowChannelVM, or the drop is
+            // ignored. Left-button args with timestamp 0 are built for the call.
+            FlowChannelVM channelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            OutConnect_MouseLeftButtonUp(channelVM._lazyParentVM, e1);
             // Handling PreviewDrop keeps the bubbling Drop handler from repeating the route step.
             e.Handled = true;
         }
