@@ -138,7 +138,12 @@ namespace DanteControllerFlow.ChannelView
             // Replays a release on this connector with the dragged channel's parent view model as
             // sender; needs SelectedControlChannel to be a UserControl whose DataContext is a
             // FlowChannelVM, and the release still passes the mode check.
-            InConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, mouseEvent);
+            FlowChannelVM channelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            InConnect_MouseLeftButtonUp(channelVM._lazyParentVM, mouseEvent);
             e.Handled = true;
         }
 
