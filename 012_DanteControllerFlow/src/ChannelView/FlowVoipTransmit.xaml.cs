@@ -150,7 +150,12 @@ namespace DanteControllerFlow.ChannelView
 
             // Completes the route through the release path, with the selected control's parent
             // view model as sender. Requires that control's DataContext to be a FlowChannelVM.
-            OutConnect_MouseLeftButtonUp(((CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl).DataContext as FlowChannelVM)._lazyParentVM, ee);
+            FlowChannelVM channelVM = (CustomCanvasDragDropManager<SimpleViewModelBase>.Instance.SelectedControlChannel as UserControl)?.DataContext as FlowChannelVM;
+            if (channelVM == null)
+            {
+                return;
+            }
+            OutConnect_MouseLeftButtonUp(channelVM._lazyParentVM, ee);
             e.Handled = true;
         }
 
