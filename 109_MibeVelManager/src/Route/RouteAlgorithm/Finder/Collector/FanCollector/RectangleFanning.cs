@@ -40,8 +40,18 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Collector.FanCollector
         Point newPointNearCollector = new Point(nearCollector.X, firstAvailableCollector);
 
         Point propeller;
-        linePoints = Fanning(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, collector, out propeller);
-        AddNewPropeller(propeller, fanCollector);
+        Point crossing;
+        if (ShapeHelper.GetIntersectionWithLineSegments(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, out crossing))
+        {
+          linePoints = Fanning(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, collector, out propeller);
+          AddNewPropeller(propeller, fanCollector);
+        }
+        else
+        {
+          // The shifted segment does not cross the right edge, so the line is drawn straight.
+          linePoints.Add(collector);
+          linePoints.Add(nearCollector);
+        }
       }
       else
       {
