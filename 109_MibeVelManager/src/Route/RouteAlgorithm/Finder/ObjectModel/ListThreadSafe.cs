@@ -30,16 +30,21 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.ObjectModel
         }
 
         /// <summary>
-        /// Copies by index through value's own locked methods, taking value's lock inside this one
-        /// for each call.
+        /// Takes a snapshot of value under value's lock, then adds it under this list's lock,
+        /// never holding both at once.
         /// </summary>
         public void AddRange(ListThreadSafe<T> value)
         {
+            T[] items;
+            lock (value._sync)
+            {
+                items = value._list.ToArray();
+            }
             lock (_sync)
             {
-                for (int i = 0; i < value.Count(); i++)
+                for (int i = 0; i < items.Length; i++)
                 {
-                    _list.Add(value.ElementAt(i));
+                    _list.Add(items[i]);
                 }
             }
         }
