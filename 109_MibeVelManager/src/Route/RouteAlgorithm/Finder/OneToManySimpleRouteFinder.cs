@@ -28,6 +28,8 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
         static bool isRunning = false;
         // current thread is counting
         static int threadCount = 0;
+        // number of the latest run; an older run whose number differs stops its UI task
+        static int runGeneration = 0;
         // boolean variable is disposed
         public static bool IsDispose = false;
         // boolean variable is used to check fastest stop   
@@ -100,6 +102,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
                     isRunning = true;
                     isStop = false;
                 }
+                int runId = Interlocked.Increment(ref runGeneration);
                 // The finder task and the UI task below share routeListBuffer as a double buffer:
                 // the finder always appends to routeListBuffer[bufferIndex], and the UI task swaps
                 // bufferIndex under the same lock, so each side works on a different list.
@@ -215,19 +218,26 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
                     while (true)
                     {
                         List<Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, Dictionary<List<Point>, Point>>>> routesPoint = new List<Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, Dictionary<List<Point>, Point>>>>();
+                        bool doneBeforeSwap;
                         lock (routeListBuffer)
                         {
                             // The swap takes the list filled so far and points the finder at the
                             // other list. Since the lists are drained alternately, one swap can
                             // hand back an empty list while the other still holds routes; the
-                            // check below needs isDone to be true on a swap that returns nothing.
+                            // check below uses isDone as read before that swap.
+                            doneBeforeSwap = isDone;
                             routesPoint = routeListBuffer[bufferIndex];
                             bufferIndex = 1 - bufferIndex;
+                        }
+                        if (runId != runGeneration)
+                        {
+                            EndUpdateGUI(finishAction, count);
+                            return;
                         }
                         // This is the normal end: the finder has set isDone and nothing is left to
                         // draw, so the UI is told the run has finished and this run gives back its
                         // count.
-                        if (isDone && routesPoint.Count == 0)
+                        if (doneBeforeSwap && routesPoint.Count == 0)
                         {
                             ForceStop();
                             isStop = false;
@@ -554,12 +564,11 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
                             RouteNode<Point> newNode = new RouteNode<Point>();
                             newNode.Data = point;
                             newNode.LengthToRoot = vector2.LengthSquared;
-                            // The new node takes the children from index i onward. Because
-                            // children are kept sorted by distance, these are the farther ones; it
-                            // then replaces them in the list.
-                            newNode.Children = children.Skip(i).ToList();
-                            children.RemoveRange(i, children.Count - i);
-                            children.Add(newNode);
+                            // The new node takes the child on this ray below it and then
+                            // replaces that child in the list.
+                            item.LengthToRoot = (point - item.Data).LengthSquared;
+                            newNode.Children = new List<RouteNode<Point>>() { item };
+                            children[i] = newNode;
                             return newNode;
                         }
                     }
