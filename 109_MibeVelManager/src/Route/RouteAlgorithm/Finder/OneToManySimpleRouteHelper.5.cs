@@ -273,7 +273,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
             }
 
             // The order matters: repeats are removed first so that RemoveWanderingLine can match
-            // exact A-B-B-A patterns.
+            // exact A-B-A patterns.
             resolvedList = RemoveDuplicatedPoints(resolvedList);
             resolvedList = RemoveWanderingLine(resolvedList);
             resolvedList = ShapeHelper.NormalizePointsCollection2(resolvedList);
@@ -550,19 +550,20 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
             List<Point> copyList = new List<Point>(list);                   //Make a copy list of points to avoid changing original list
             List<Point> garbagePoints = new List<Point>();                  //The points are considered as small distances and should be eliminated
 
-            // Finds A-B-B-A back-and-forth runs. Each duplicate point is normally already gone, so
-            // a match needs exact equality on both pairs.
-            for (int iCurrent = 0; iCurrent < list.Count() - 3; iCurrent++)
+            // Finds A-B-A back-and-forth runs. Each duplicate point is already gone, so a run
+            // shows as a point that returns exactly to the point before the previous one.
+            for (int iCurrent = 0; iCurrent < list.Count() - 2; iCurrent++)
             {      //Looking for points to eliminate
                 Point pointA = list[iCurrent];
                 Point pointB = list[iCurrent + 1];
                 Point pointC = list[iCurrent + 2];
-                Point pointD = list[iCurrent + 3];
-                if (pointA == pointD && pointB == pointC)
+                if (pointA == pointC)
                 {                      //If there are segment overlap point should be elimiated 
                     garbagePoints.Add(pointB);
                     garbagePoints.Add(pointC);
-                    garbagePoints.Add(pointD);
+                    // The returning point starts the next window, so runs such as A-B-A-B are
+                    // not counted twice.
+                    iCurrent++;
                 }
             }
 
