@@ -316,9 +316,9 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
         }
 
         /// <summary>
-        /// Gives the shared X span of two horizontal segments at the first segment's Y, widened by
-        /// 5 where that stays within the first segment. For example, 0..100 and 40..60 give 35..65.
-        /// Segments that only touch (min == max) or have zero length give an empty list.
+        /// Gives the union of two overlapping X spans at the first segment's Y. For example,
+        /// 0..50 and 40..100 give 0..100. Ranges that only touch still count as overlapping here.
+        /// A zero-length segment gives an empty list.
         /// </summary>
         private List<Point> HorizontalCombination(Point startP1, Point endP1, Point startP2, Point endP2)
         {
@@ -336,8 +336,8 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
 
                 if (minP1 <= maxP2 && maxP1 >= minP2)
                 {
-                    var min = (minP1 > minP2) ? minP1 : minP2;
-                    var max = (maxP1 < maxP2) ? maxP1 : maxP2;
+                    var min = (minP1 < minP2) ? minP1 : minP2;
+                    var max = (maxP1 > maxP2) ? maxP1 : maxP2;
 
                     if (min != max)
                     {
@@ -354,7 +354,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
         }
 
         /// <summary>
-        /// The body is identical to HorizontalCombination and returns the overlapping X span.
+        /// Unlike HorizontalCombination, this returns the overlapping X span.
         /// </summary>
         private List<Point> HorizontalIntersection(Point startP1, Point endP1, Point startP2, Point endP2)
         {
@@ -767,14 +767,14 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
         }
 
         /// <summary>
-        /// Clears the loop flag and starts a fresh map of visited rectangle pairs under the lock.
+        /// Clears the loop flag and empties the map of visited rectangle pairs under the lock.
         /// </summary>
         private void ResetLoopCondition()
         {
             lock (_close)
             {
                 _lock = false;
-                _close = new Dictionary<Rect, Dictionary<Rect, int>>();
+                _close.Clear();
             }
         }
 
