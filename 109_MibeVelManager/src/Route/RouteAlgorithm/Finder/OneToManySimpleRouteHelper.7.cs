@@ -95,7 +95,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
                     resultDirection2 = -resultDirection2;
                 }
 
-                return (int)Math.Floor(resultDirection1 == 0 ? resultDirection2 : resultDirection1);
+                return (resultDirection1 == 0 ? resultDirection2 : resultDirection1).CompareTo(0.0);
 
             }));
 
