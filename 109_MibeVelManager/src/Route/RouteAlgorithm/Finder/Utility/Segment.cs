@@ -61,11 +61,11 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Utility
             this._realStartPoint = startpoint;
             this._realEndPoint = endpoint;
             this.Bounds = new Rect(startpoint, endpoint);
-            // IsReverseSegment is still false here, so these setters also set RealStartPoint and
-            // RealEndPoint to the box corners. For (10,5)–(2,5) this gives StartPoint (2,5) and
+            // The box corners are stored directly, so RealStartPoint and RealEndPoint keep the
+            // given points. For (10,5)–(2,5) this gives StartPoint (2,5) and
             // EndPoint (10,5).
-            this.StartPoint = this.Bounds.TopLeft;
-            this.EndPoint = this.Bounds.BottomRight;
+            this._startPoint = this.Bounds.TopLeft;
+            this._endPoint = this.Bounds.BottomRight;
             this.IsAPoint = (startpoint == endpoint);
             this.IsHorizontalSegment = (startpoint.Y == endpoint.Y);
             this.IsVerticalSegment = (startpoint.X == endpoint.X);
