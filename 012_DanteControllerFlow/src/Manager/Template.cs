@@ -1026,7 +1026,7 @@ namespace DanteControllerFlow.Manager
             // Copy for the same reason: flags are written while iterating.
             foreach (var pair in new Dictionary<ColumnType, bool>(_columnOrderListStatus))
             {
-                if (pair.Value)
+                if (pair.Value && _routableTypeInColumn.ContainsKey(pair.Key))
                 {
                     var list = new List<ChannelViewModel.IFlowItemVM>();
                     var flowType = GetFlowTypeInColumn(pair.Key);
