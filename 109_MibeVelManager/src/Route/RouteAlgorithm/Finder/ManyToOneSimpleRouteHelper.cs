@@ -1742,8 +1742,8 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
                 // touch. For example, 0 to 10 and 14 to 20 merge.
                 if ((edgeCheck1 - edgeCheck4) <= 5 && (edgeCheck3 - edgeCheck2) <= 5)
                 {
-                    var x1 = (edgeCheck1 > edgeCheck3) ? edgeCheck1 : edgeCheck3;
-                    var x2 = (edgeCheck2 < edgeCheck4) ? edgeCheck2 : edgeCheck4;
+                    var x1 = (edgeCheck1 < edgeCheck3) ? edgeCheck1 : edgeCheck3;
+                    var x2 = (edgeCheck2 > edgeCheck4) ? edgeCheck2 : edgeCheck4;
                     if (x1 != x2)
                     {
                         x1 = x1 - 5 >= edgeCheck1 ? x1 - 5 : x1;
