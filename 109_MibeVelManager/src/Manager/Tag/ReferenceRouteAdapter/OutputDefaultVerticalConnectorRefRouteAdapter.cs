@@ -40,8 +40,9 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
             else
             {
                 newTagName = ReferenceTagRouteFactory.Instance.GenerateNewTagName();
-                // Id is the millisecond part of the current time, 0 to 999, so ids can repeat.
-                newTagId = System.DateTime.Now.Millisecond;
+                // The id comes from the clock in whole milliseconds and always rises within a
+                // session.
+                newTagId = OutputCustomVerticalConnector3RefRouteAdapter.NextTagId();
             }
 
             // Runs before the Add so that the list stores the input's newly built TagData.
