@@ -36,9 +36,9 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
             else
             {
                 tagName = ReferenceTagRouteFactory.Instance.GenerateNewTagName();
-                // The id is the millisecond part of the clock, so it is always 0 to 999. Two tags
-                // made in different seconds can get the same id.
-                tagId = DateTime.Now.Millisecond;
+                // The id comes from the clock in whole milliseconds and always rises within a
+                // session.
+                tagId = OutputCustomVerticalConnector3RefRouteAdapter.NextTagId();
             }
 
             // This must run before the Add below. It replaces the input's TagData, and the list
