@@ -35,9 +35,9 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
             else
             {
                 tagName = ReferenceTagRouteFactory.Instance.GenerateNewTagName();
-                // The id is the clock's millisecond part, always 0 to 999. Tags made in different
-                // seconds can share an id.
-                tagId = DateTime.Now.Millisecond;
+                // The id comes from the clock in whole milliseconds and always rises within a
+                // session.
+                tagId = OutputCustomVerticalConnector3RefRouteAdapter.NextTagId();
             }
 
             // This must run before the Add below. It replaces the input's TagData, and the list
