@@ -12,6 +12,19 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
     /// </summary>
     public class OutputCustomVerticalConnector3RefRouteAdapter : IRefRouteAdapter
     {
+        private static int lastTagId;
+
+        internal static int NextTagId()
+        {
+            int id = unchecked((int)(DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond)) & int.MaxValue;
+            if (id <= lastTagId)
+            {
+                id = lastTagId + 1;
+            }
+            lastTagId = id;
+            return id;
+        }
+
         public void UpdateRefRouteWhenAdding(FlowReferentRouteVM refRoute, FlowManager flowManager)
         {
             string tagName = "";
@@ -34,9 +47,9 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
             else
             {
                 tagName = ReferenceTagRouteFactory.Instance.GenerateNewTagName();
-                // The id is the millisecond part of the clock, always 0 to 999. Tags made in
-                // different seconds may collide.
-                tagId = DateTime.Now.Millisecond;
+                // The id comes from the clock in whole milliseconds and always rises within a
+                // session.
+                tagId = NextTagId();
             }
 
             // This must run before the Add below. It replaces the input's TagData, and the list
