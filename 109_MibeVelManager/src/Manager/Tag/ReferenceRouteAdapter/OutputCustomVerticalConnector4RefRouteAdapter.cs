@@ -42,9 +42,9 @@ namespace MibeVel.Manager.Tag.ReferenceRouteAdapter
             else
             {
                 newTagName = ReferenceTagRouteFactory.Instance.GenerateNewTagName();
-                // The id is only the millisecond part of the current time, so it lies in 0 to 999
-                // and two tags made in the same millisecond get the same id.
-                newTagId = System.DateTime.Now.Millisecond;
+                // The id comes from the clock in whole milliseconds and always rises within a
+                // session.
+                newTagId = OutputCustomVerticalConnector3RefRouteAdapter.NextTagId();
             }
 
             // Must run before the Add below, because it replaces the input's TagData and the Add
