@@ -236,19 +236,19 @@ namespace MacroCommandCompiler.Utils
                                 {
                                     var routeValueCtrl = binDeviceType.Item2 as CMatrixCmd;
                                     if (routeValueCtrl == null) { break; }
-                                    // Only the first matching side is renamed. If both input and
-                                    // output name the group, the output keeps the old name.
+                                    // Each side that names the group is renamed, so a route
+                                    // from the group to itself is renamed on both sides.
+                                    if (routeValueCtrl.InputGroupName != group.Name && routeValueCtrl.OutputGroupName != group.Name)
+                                    {
+                                        break;
+                                    }
                                     if (routeValueCtrl.InputGroupName == group.Name)
                                     {
                                         routeValueCtrl.InputGroupName = newGroupName;
                                     }
-                                    else if (routeValueCtrl.OutputGroupName == group.Name)
+                                    if (routeValueCtrl.OutputGroupName == group.Name)
                                     {
                                         routeValueCtrl.OutputGroupName = newGroupName;
-                                    }
-                                    else
-                                    {
-                                        break;
                                     }
 
                                     spData = routeValueCtrl.GetPacketData();
@@ -464,17 +464,17 @@ namespace MacroCommandCompiler.Utils
                                     {
                                         var routeValueCtrl = binDeviceType.Item2 as CMatrixCmd;
                                         if (routeValueCtrl == null) { break; }
+                                        if (routeValueCtrl.InputGroupName != group.Name && routeValueCtrl.OutputGroupName != group.Name)
+                                        {
+                                            break;
+                                        }
                                         if (routeValueCtrl.InputGroupName == group.Name)
                                         {
                                             routeValueCtrl.InputGroupName = newGroupName;
                                         }
-                                        else if (routeValueCtrl.OutputGroupName == group.Name)
+                                        if (routeValueCtrl.OutputGroupName == group.Name)
                                         {
                                             routeValueCtrl.OutputGroupName = newGroupName;
-                                        }
-                                        else
-                                        {
-                                            break;
                                         }
 
                                         spData = routeValueCtrl.GetPacketData();
