@@ -765,9 +765,8 @@ namespace MacroCommandCompiler.Processors
                 var locIdStr = GetLocationString(roomModel, TimpCommandId.RAMP, rampCmd.GroupID, rampCmd.GroupName, rampCmd.LocationID, platform);
                 sb.AppendFormat("{0} ", locIdStr);
 
-                // Ramp values are written with the current culture's default formatting, not en-US
-                // as the filter values are.
-                sb.AppendFormat("TargetGain {0}, RampRate {1}", rampCmd.TargetGain, rampCmd.RampRate);
+                // Ramp values are written as en-US, as the filter values are.
+                sb.AppendFormat(new CultureInfo("En-us"), "TargetGain {0}, RampRate {1}", rampCmd.TargetGain, rampCmd.RampRate);
                 
             }
 
