@@ -699,13 +699,12 @@ namespace TNModelWrappers
             }
 
             _processingLiveValues = true;
-
+            try
+            {
             // Throws before the null check that follows when _kernel is null, which is the case
             // after PrepareToShutdown.
             PhysicalRoom physRoom = _kernel.GetFirstPhysicalRoom();
 
-            // On this return the processing flag stays true, so every later list is queued and
-            // never processed.
             if (null == _kernel) return;
             bool success = ProcessLiveValueList(new List<IRCommand>(liveValue));
 
@@ -722,7 +721,12 @@ namespace TNModelWrappers
             }
 
             LiveValuesConsumedEvt?.Invoke(success);
-            _processingLiveValues = false;
+            }
+            finally
+            {
+                // Cleared on every path out, including an exception in processing.
+                _processingLiveValues = false;
+            }
         }
 
         private bool ProcessLiveValueList(List<IRCommand> liveValuesList)
