@@ -487,7 +487,7 @@ namespace MacroCommand
         								mCmd.GroupType = (UInt32)locData.GroupData.GroupType;
         							}
         						}
-                                else
+                                else if (LocationContainsGroup(locData))
                                 {
                                     _errorReporter.ReportError(Resources.CommandDoesNotSupportGroupInSource, EnumDescription.GetDescription(TimpCommandId.get_value));
                                 }
@@ -1950,11 +1950,12 @@ namespace MacroCommand
 					
 					var vd = ValueFromPropertyValueContext(context.propertyValue()); 
 					
-					if(vd != null)
+					if(vd != null && _propertyNameValue.ContainsKey(propertyName))
 					{
-						// Dictionary.Add throws on a repeated key, so naming the same property
-						// twice in one statement raises ArgumentException rather than reporting an
-						// error.
+						_errorReporter.ReportError("Property {0} is given more than once.", propertyName);
+					}
+					else if(vd != null)
+					{
 						_propertyNameValue.Add(propertyName, vd);
 					}
 					else
