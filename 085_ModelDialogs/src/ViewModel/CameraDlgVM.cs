@@ -53,6 +53,7 @@ namespace ModelDialogs.ViewModel
             KernelMgr = kernelMgr;
             CommandConsumer = commandConsumer;
             _physRoom = physRoom;
+            _roomID = physRoom.ID;
             _subroomID = subroomID;
             Config = config;
             ConfigID = Config.ID;
@@ -361,8 +362,8 @@ namespace ModelDialogs.ViewModel
                     RoomList.Add(new RoomContextItem(room.Name, room.ID, false));
                 }
 
-                // On the first pass from the constructor RoomID is still 0, so the first room is
-                // chosen unless one has that ID.
+                // On the first pass from the constructor RoomID holds the dialog's room, so that
+                // room is chosen; the first room only if the kernel lacks it.
                 RoomContextItem contextItem = FindRoomContextItemByID(RoomList, RoomID);
                 if (contextItem != null)
                 {
