@@ -232,6 +232,8 @@ namespace PCMatrix.View
 			var highlightRectangleItem = (Rectangle)MatrixCanvas.Children[1];
 
 			MatrixCanvas.Children.Clear();
+			_selectedX = NO_CELL;
+			_selectedY = NO_CELL;
 			MatrixCanvas.Children.Add(lst);
 			MatrixCanvas.Children.Add(highlightRectangleItem);
 
