@@ -152,10 +152,10 @@ namespace TNViewFilterProj.ViewModel
             }
             set
             {
-                // The incoming value is ignored: from the state last read by the getter, it keeps
-                // the current Dante value if that was allFiltered and otherwise hides Dante.
+                // The incoming value is ignored: from the state last read by the getter, it shows
+                // Dante if that was allFiltered and otherwise hides Dante.
                 if(_danteChannelsState == TNViewFilter.TNFilterState.allFiltered)
-                    Dante = _workingViewFilter.Dante;
+                    Dante = true;
                 else
                     Dante = false;
                 RaisePropertyChanged("DanteChannels");
