@@ -266,6 +266,7 @@ namespace PropertyChannels.ViewModel
             {
                 case "Enable":
                 case "NoiseCancellationLevel":
+                case "NoiseCancellationDepth":
                     this.RaisePropertyChanged("NoiseCancellerStatus");
                     this.RaisePropertyChanged("NoiseCancellerIndeterminate");
                     break;
@@ -803,8 +804,6 @@ namespace PropertyChannels.ViewModel
                     if (first)
                     {
                         enable = bf.NoiseCancellation.Enable;
-                        // Compared as NoiseCancellationDepth, while the event that refreshes this
-                        // flag is named NoiseCancellationLevel.
                         noiseCancellerLevel = bf.NoiseCancellation.NoiseCancellationDepth;
                         first = false;
                     }
@@ -892,8 +891,8 @@ namespace PropertyChannels.ViewModel
 
         private void ExecuteApplyRefALCCommand(object param)
         {
-            // Re-applies the reference's current ALC state, using the same group, auto-apply or
-            // single-channel choice as the property setter.
+            // Copies the reference's current ALC state to all channels; in group edit mode it is
+            // written through the group, as the property setter does.
             EActiveState value = Helpers.Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CCTHBeamFormingMicrophone).AutomaticLevelControlEnable);
             if (!_remoteChange)
             {
@@ -907,7 +906,7 @@ namespace PropertyChannels.ViewModel
                 }
                 else
                 {
-                    this.SetReferenceAutomaticLevelControl(value);
+                    this.SetCommonAutomaticLevelControl(value);
                 }
             }
         }
