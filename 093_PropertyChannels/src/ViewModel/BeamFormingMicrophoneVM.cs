@@ -347,6 +347,7 @@ namespace PropertyChannels.ViewModel
             {
                 case "Enable":
                 case "NoiseCancellationLevel":
+                case "NoiseCancellationDepth":
                     RaisePropertyChanged("NoiseCancellerStatus");
                     RaisePropertyChanged("NoiseCancellerIndeterminate");
                     break;
@@ -956,8 +957,8 @@ namespace PropertyChannels.ViewModel
         }
         private void ExecuteApplyRefALCCommand(object param)
         {
-            // The reference's current setting is re-applied through the same routing as the
-            // AutomaticLevelControl setter. In auto apply mode this copies it to all channels.
+            // The reference's current setting is copied to all channels; in group edit mode it is
+            // written through the group, as the AutomaticLevelControl setter does.
             EActiveState refAecALC = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as CBeamFormingMicrophone).AutomaticLevelControlEnable);
 
             if (!_remoteChange)
@@ -968,10 +969,7 @@ namespace PropertyChannels.ViewModel
                     return;
                 }
 
-                if (IsAutoApply)
-                    SetCommonAutomaticLevelControl(refAecALC);
-                else
-                    SetReferenceAutomaticLevelControl(refAecALC);
+                SetCommonAutomaticLevelControl(refAecALC);
             }
         }
         /// <summary>
