@@ -276,10 +276,11 @@ namespace PropertyChannels.ViewModel
 
             switch (e.PropertyName)
             {
-                // Enable and NoiseCancellationLevel refresh the noise canceller status.
-                // NoiseCancellerIndeterminate compares NoiseCancellationDepth.
+                // Enable, NoiseCancellationLevel and NoiseCancellationDepth refresh the noise
+                // canceller status. NoiseCancellerIndeterminate compares NoiseCancellationDepth.
                 case "Enable":
                 case "NoiseCancellationLevel":
+                case "NoiseCancellationDepth":
                     RaisePropertyChanged("NoiseCancellerStatus");
                     RaisePropertyChanged("NoiseCancellerIndeterminate");
                     break;
