@@ -188,6 +188,7 @@ namespace PropertyChannels.ViewModel
             {
                 case "Enable":
                 case "NoiseCancellationLevel":
+                case "NoiseCancellationDepth":
                     this.RaisePropertyChanged("NoiseCancellerStatus");
                     this.RaisePropertyChanged("NoiseCancellerIndeterminate");
                     break;
