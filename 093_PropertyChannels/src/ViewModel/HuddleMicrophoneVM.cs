@@ -533,6 +533,7 @@ namespace PropertyChannels.ViewModel
             {
                 case "Enable":
                 case "NoiseCancellationLevel":
+                case "NoiseCancellationDepth":
                     {
                         RaisePropertyChanged("NoiseCancellerStatus");
                         RaisePropertyChanged("NoiseCancellerIndeterminate");
