@@ -2894,6 +2894,10 @@ namespace PropertyChannels.ViewModel
 
                 if (_candidateName == _originalName)
                 {
+                    if (deviceName == "DeviceName" && _originalName != null && Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).Name != _originalName)
+                    {
+                        Kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).Name = _originalName;
+                    }
                     return string.Empty;
                 }
 
