@@ -1920,6 +1920,10 @@ namespace PropertyChannels.ViewModel
                 if (_candidateName == _originalName)
                 {
                     // error panel was triggered, nothing was changed
+                    if (deviceName == "DeviceName" && _originalName != null && _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).Name != _originalName)
+                    {
+                        _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).Name = _originalName;
+                    }
                     return string.Empty;
                 }
                 if (deviceName == "DeviceName")
