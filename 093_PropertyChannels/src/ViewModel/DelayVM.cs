@@ -113,6 +113,7 @@ namespace PropertyChannels.ViewModel
 
                         }
                         PD.ShowDialog();
+                        DetachHandlers();
                         break;
                     }
 
@@ -202,6 +203,21 @@ namespace PropertyChannels.ViewModel
         void _vChannel_LostFocus(object sender, RoutedEventArgs e)
         {
             PropertyAdorner.RemovePropertyAdorner(this._adornedUIElement);
+            DetachHandlers();
+        }
+
+        private void DetachHandlers()
+        {
+            _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
+            foreach (CDelay delay in _delays)
+            {
+                delay.PropertyChanged -= new PropertyChangedEventHandler(CDelay_PropertyChanged);
+            }
+            _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
+            foreach (IWPropertyChannel iWpc in _channels)
+            {
+                (iWpc as INotifyPropertyChanged).PropertyChanged -= new PropertyChangedEventHandler(this.CDelay_PropertyChanged);
+            }
         }
 
         private void _propertyAdorner_Loaded(object sender, RoutedEventArgs e)
