@@ -81,8 +81,8 @@ namespace PropertyChannels.ViewModel
                     vdc.Delay.PropertyChanged += new PropertyChangedEventHandler(CDelay_PropertyChanged);
                 }
             }
-            // Channels added later are hooked through the channel object itself rather than its
-            // Delay, and they are not added to _delays, so auto-apply writes skip them.
+            // Channels added later are hooked through the channel object and its Delay, and their
+            // delays are added to _delays, so auto-apply writes reach them too.
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
             this._adornedUIElement = adornedElement;
@@ -139,6 +139,7 @@ namespace PropertyChannels.ViewModel
                         // ShowDialog blocks until the user closes the dialog, so no statement
                         // after the constructor runs while it is open.
                         PD.ShowDialog();
+                        DetachHandlers();
                         break;
                     }
 
@@ -194,7 +195,7 @@ namespace PropertyChannels.ViewModel
         }
 
         /// <summary>
-        /// Handlers are attached to the channel object, not to its Delay. Removal creates a new
+        /// Handlers are attached to the channel object and to its Delay. Removal creates a new
         /// delegate for the same method on the same instance, which compares equal, so -= detaches
         /// the earlier subscription.
         /// </summary>
@@ -205,6 +206,12 @@ namespace PropertyChannels.ViewModel
                 foreach (IWPropertyChannel iWpc in e.NewItems)
                 {
                     (iWpc as INotifyPropertyChanged).PropertyChanged += new PropertyChangedEventHandler(this.CDelay_PropertyChanged);
+                    IHaveRDelay vdc = iWpc.GetRoomRObject() as IHaveRDelay;
+                    if (vdc != null)
+                    {
+                        _delays.Add(vdc.Delay);
+                        vdc.Delay.PropertyChanged += new PropertyChangedEventHandler(CDelay_PropertyChanged);
+                    }
                 }
             }
             if (e.OldItems != null)
@@ -212,6 +219,12 @@ namespace PropertyChannels.ViewModel
                 foreach (IWPropertyChannel iWpc in e.OldItems)
                 {
                     (iWpc as INotifyPropertyChanged).PropertyChanged -= new PropertyChangedEventHandler(this.CDelay_PropertyChanged);
+                    IHaveRDelay vdc = iWpc.GetRoomRObject() as IHaveRDelay;
+                    if (vdc != null)
+                    {
+                        _delays.Remove(vdc.Delay);
+                        vdc.Delay.PropertyChanged -= new PropertyChangedEventHandler(CDelay_PropertyChanged);
+                    }
                 }
             }
         }
@@ -219,6 +232,21 @@ namespace PropertyChannels.ViewModel
         void _vChannel_LostFocus(object sender, RoutedEventArgs e)
         {
             PropertyAdorner.RemovePropertyAdorner(this._adornedUIElement);
+            DetachHandlers();
+        }
+
+        private void DetachHandlers()
+        {
+            _propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
+            foreach (CDelay delay in _delays)
+            {
+                delay.PropertyChanged -= new PropertyChangedEventHandler(CDelay_PropertyChanged);
+            }
+            _channels.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
+            foreach (IWPropertyChannel iWpc in _channels)
+            {
+                (iWpc as INotifyPropertyChanged).PropertyChanged -= new PropertyChangedEventHandler(this.CDelay_PropertyChanged);
+            }
         }
 
         /// <summary>
