@@ -56,8 +56,7 @@ namespace PropertyChannels.ViewModel
                     haveDelay.MicDelay.PropertyChanged += new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
                 }
             }
-            // Channels added later are not put into _delays, so auto-apply does not reach them;
-            // only their own change notifications are forwarded.
+            // Channels added later are put into _delays too, so auto-apply reaches them.
             _channels.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
 
             _adornedUIElement = adornedElement;
@@ -159,11 +158,17 @@ namespace PropertyChannels.ViewModel
         {
             if (e.NewItems != null)
             {
-                // These handlers are attached to the channel itself, not to its MicDelay, so the
-                // property names that reach CMicDelay_PropertyChanged are the channel's own.
+                // These handlers are attached to the channel itself and to its MicDelay, so the
+                // property names that reach CMicDelay_PropertyChanged are the channel's and the
+                // delay's.
                 foreach (IWPropertyChannel newChannel in e.NewItems)
                 {
                     ((INotifyPropertyChanged)newChannel).PropertyChanged += new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
+                    if (newChannel.GetRoomRObject() is IHaveRMicDelay haveDelay)
+                    {
+                        _delays.Add(haveDelay.MicDelay);
+                        haveDelay.MicDelay.PropertyChanged += new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
+                    }
                 }
             }
 
@@ -172,6 +177,11 @@ namespace PropertyChannels.ViewModel
                 foreach (IWPropertyChannel oldChannel in e.OldItems)
                 {
                     ((INotifyPropertyChanged)oldChannel).PropertyChanged -= new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
+                    if (oldChannel.GetRoomRObject() is IHaveRMicDelay haveDelay)
+                    {
+                        _delays.Remove(haveDelay.MicDelay);
+                        haveDelay.MicDelay.PropertyChanged -= new PropertyChangedEventHandler(CMicDelay_PropertyChanged);
+                    }
                 }
             }
         }
