@@ -204,7 +204,7 @@ namespace PropertyChannels.ViewModel
         /// <summary>
         /// Attaches CLimiter_PropertyChanged to channels as they are added and detaches it from
         /// channels as they are removed. The limiters of added channels are also collected in
-        /// _limiters and hooked.
+        /// _limiters and hooked, and those of removed channels taken out and unhooked.
         /// </summary>
         void _channels_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
@@ -228,6 +228,13 @@ namespace PropertyChannels.ViewModel
                 foreach (IWPropertyChannel fortress in e.OldItems)
                 {
                     fortress.PropertyChanged -= CLimiter_PropertyChanged;
+
+                    IHaveRLimiter limiters = fortress?.GetRoomRObject() as IHaveRLimiter;
+                    if (limiters != null)
+                    {
+                        _limiters.Remove(limiters.Limiter);
+                        limiters.Limiter.PropertyChanged -= CLimiter_PropertyChanged;
+                    }
                 }
             }
         }
