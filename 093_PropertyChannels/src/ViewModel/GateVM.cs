@@ -77,8 +77,8 @@ namespace PropertyChannels.ViewModel
 				item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
 			}
 
-			// The list is filled from the channels present now; gates of removed channels are taken
-			// out again. Channels added later get a change handler but are not added here.
+			// The list is filled from the channels present now; gates of channels added later are
+			// added and those of removed channels taken out again.
 			_gates = new ObservableCollection<CGate>();
 
 			foreach (IWPropertyChannel item in _channels)
@@ -183,6 +183,12 @@ namespace PropertyChannels.ViewModel
 				foreach (IWPropertyChannel item in e.NewItems)
 				{
 					item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
+
+					IHaveRGate haveGate = item?.GetRoomRObject() as IHaveRGate;
+					if (haveGate != null)
+					{
+						_gates.Add(haveGate.Gate);
+					}
 				}
 			}
 			if (e.OldItems != null)
