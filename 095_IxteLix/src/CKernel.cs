@@ -2046,6 +2046,8 @@ namespace IxteLix
 		public bool BeamFormingMicrophonesEquals(CBeamFormingMicrophone[] other)
 		{
 			bool eq = true;
+			if (other.Length != _BeamFormingMicrophones.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _BeamFormingMicrophones[i].Equals(other[i]);
@@ -2059,6 +2061,8 @@ namespace IxteLix
 		public bool DevicesEquals(CGRDevice[] other)
 		{
 			bool eq = true;
+			if (other.Length != _Devices.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _Devices[i].Equals(other[i]);
@@ -2072,6 +2076,8 @@ namespace IxteLix
 		public bool CobraNetsEquals(CCobraNet[] other)
 		{
 			bool eq = true;
+			if (other.Length != _CobraNets.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _CobraNets[i].Equals(other[i]);
@@ -2090,6 +2096,8 @@ namespace IxteLix
 		public bool PhysicalRoomsEquals(CPhysicalRoom[] other)
 		{
 			bool eq = true;
+			if (other.Length != _PhysicalRooms.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _PhysicalRooms[i].Equals(other[i]);
@@ -2108,6 +2116,8 @@ namespace IxteLix
 		public bool DanteBoxesEquals(CDanteInput[] other)
 		{
 			bool eq = true;
+			if (other.Length != _DanteBoxes.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _DanteBoxes[i].Equals(other[i]);
@@ -2121,6 +2131,8 @@ namespace IxteLix
 		public bool ConnectorsInUseArrayEquals(CConnectorsInUse[] other)
 		{
 			bool eq = true;
+			if (other.Length != _ConnectorsInUseArray.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _ConnectorsInUseArray[i].Equals(other[i]);
@@ -2134,6 +2146,8 @@ namespace IxteLix
 		public bool DevicePoolResourcesEquals(CDevicePoolResource[] other)
 		{
 			bool eq = true;
+			if (other.Length != _DevicePoolResources.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _DevicePoolResources[i].Equals(other[i]);
@@ -2147,6 +2161,8 @@ namespace IxteLix
 		public bool AllocatedConnectorsEquals(CChannelConnector[] other)
 		{
 			bool eq = true;
+			if (other.Length != _AllocatedConnectors.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _AllocatedConnectors[i].Equals(other[i]);
@@ -2160,6 +2176,8 @@ namespace IxteLix
 		public bool PLinkDeviceAllocationsEquals(CPLinkDeviceAllocation[] other)
 		{
 			bool eq = true;
+			if (other.Length != _PLinkDeviceAllocations.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _PLinkDeviceAllocations[i].Equals(other[i]);
@@ -2173,6 +2191,8 @@ namespace IxteLix
 		public bool GPIOPinsEquals(CGPIOPin[] other)
 		{
 			bool eq = true;
+			if (other.Length != _GPIOPins.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _GPIOPins[i].Equals(other[i]);
@@ -2186,6 +2206,8 @@ namespace IxteLix
 		public bool KernelRoomChannelsEquals(CKernelRoomChannel[] other)
 		{
 			bool eq = true;
+			if (other.Length != _KernelRoomChannels.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _KernelRoomChannels[i].Equals(other[i]);
@@ -2204,6 +2226,8 @@ namespace IxteLix
 		public bool ControllerAllocationObjArrayEquals(CControllerAllocationObj[] other)
 		{
 			bool eq = true;
+			if (other.Length != _ControllerAllocationObjArray.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _ControllerAllocationObjArray[i].Equals(other[i]);
@@ -2217,6 +2241,8 @@ namespace IxteLix
 		public bool DeviceCardPairArrayEquals(CDeviceCardPair[] other)
 		{
 			bool eq = true;
+			if (other.Length != _DeviceCardPairArray.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _DeviceCardPairArray[i].Equals(other[i]);
@@ -2230,6 +2256,8 @@ namespace IxteLix
 		public bool DevCardArrayEquals(CDevCard[] other)
 		{
 			bool eq = true;
+			if (other.Length != _DevCardArray.Length)
+				return false;
 			for (int i = 0; i < other.Length; i++)
 			{
 				eq = _DevCardArray[i].Equals(other[i]);
@@ -2664,7 +2692,7 @@ namespace IxteLix
 				if (!sendNotifications)
 				{
 					// Holds back OnPropertyChanged for every setter called below. It is switched
-					// back on only at the end of the try block.
+					// back on at the end of the try block, or in the catch if loading throws.
 					_SendNotification = false;
 				}
 				UInt32 offset = 0;
