@@ -657,6 +657,8 @@ namespace IxteLix
                     ret = ((CDelay)obj).GetValue(locationid, propertyid);
                 if (obj is CGraphicEqualizer)
                     ret = ((CGraphicEqualizer)obj).GetValue(locationid, propertyid);
+                if (obj is CEQBand)
+                    ret = ((CEQBand)obj).GetValue(locationid, propertyid);
                 if (obj is CLimiter)
                     ret = ((CLimiter)obj).GetValue(locationid, propertyid);
             }
@@ -706,21 +708,21 @@ namespace IxteLix
                 {
                     if (obj is CCompressor)
                         ret = ((CCompressor)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CAdaptiveVolume)
+                    else if (obj is CAdaptiveVolume)
                         ret = ((CAdaptiveVolume)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CFeedbackElimination)
+                    else if (obj is CFeedbackElimination)
                         ret = ((CFeedbackElimination)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CNoiseGate)
+                    else if (obj is CNoiseGate)
                         ret = ((CNoiseGate)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CSoundMask)
+                    else if (obj is CSoundMask)
                         ret = ((CSoundMask)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CDelay)
+                    else if (obj is CDelay)
                         ret = ((CDelay)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CGraphicEqualizer)
+                    else if (obj is CGraphicEqualizer)
                         ret = ((CGraphicEqualizer)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CEQBand)
+                    else if (obj is CEQBand)
                         ret = ((CEQBand)obj).SetValue(locationid, propertyid, value);
-                    if (obj is CLimiter)
+                    else if (obj is CLimiter)
                         ret = ((CLimiter)obj).SetValue(locationid, propertyid, value);
                     else
                         ret = base.SetValue(locationid, propertyid, value);
