@@ -752,6 +752,10 @@ namespace IxteLix
                     {
                         ret = ((CGraphicEqualizer)obj).GetValue(locationid, propertyid);
                     }
+                    if (obj is CEQBand)
+                    {
+                        ret = ((CEQBand)obj).GetValue(locationid, propertyid);
+                    }
                     if (obj is CLimiter)
                     {
                         ret = ((CLimiter)obj).GetValue(locationid, propertyid);
@@ -794,23 +798,23 @@ namespace IxteLix
                     {
                         ret = ((CFilter)obj).SetValue(locationid, propertyid, value);
                     }
-                    if (obj is CCompressor)
+                    else if (obj is CCompressor)
                     {
                         ret = ((CCompressor)obj).SetValue(locationid, propertyid, value);
                     }
-                    if (obj is CDelay)
+                    else if (obj is CDelay)
                     {
                         ret = ((CDelay)obj).SetValue(locationid, propertyid, value);
                     }
-                    if (obj is CGraphicEqualizer)
+                    else if (obj is CGraphicEqualizer)
                     {
                         ret = ((CGraphicEqualizer)obj).SetValue(locationid, propertyid, value);
                     }
-                    if (obj is CEQBand)
+                    else if (obj is CEQBand)
                     {
                         ret = ((CEQBand)obj).SetValue(locationid, propertyid, value);
                     }
-                    if (obj is CLimiter)
+                    else if (obj is CLimiter)
                     {
                         ret = ((CLimiter)obj).SetValue(locationid, propertyid, value);
                     }
