@@ -58,8 +58,8 @@ namespace IxteLix
         private CLocationID _LocationID = new CLocationID();
 
         /// <summary>
-        /// Cleared only while SetPayloadData runs with sendNotifications false. It is restored on
-        /// that method's success path, and one summary notification follows.
+        /// Cleared only while SetPayloadData runs with sendNotifications false. It is restored
+        /// before that method returns, and on success one summary notification follows.
         /// </summary>
         private bool _SendNotification = true;
 
