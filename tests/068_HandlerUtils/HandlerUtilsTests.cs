@@ -43,6 +43,22 @@ namespace Tests.HandlerUtilsTests
         }
 
         [Fact]
+        public void LiveValueFilesGetTheDeviceNameOnceAndThoseThatHaveItKeepTheirName()
+        {
+            string dir = FileTransferTests.TempDir();
+            File.WriteAllText(Path.Combine(dir, "[Room A]c_a_video.raw"), "video");
+            File.WriteAllText(Path.Combine(dir, "c_b_audio.raw"), "audio");
+            var result = HandlerHelpers.CompressTranslatedFiles("Solution", dir);
+            string outDir = FileTransferTests.TempDir();
+            File.Move(result.Item1, Path.Combine(outDir, "[Room A]live.tgz"));
+
+            Assert.Equal(CmnHandlerReturnCode.NoError, HandlerHelpers.RenameLiveValueFilesToDevice(outDir, "[Room A]live.tgz"));
+            Assert.Equal(new[] { "[Room A]c_a_video.raw", "[Room A]c_b_audio.raw", "[Room A]live.tgz" },
+                Directory.GetFiles(outDir).Select(Path.GetFileName).OrderBy(n => n, System.StringComparer.Ordinal));
+            Assert.Equal("video", File.ReadAllText(Path.Combine(outDir, "[Room A]c_a_video.raw")));
+        }
+
+        [Fact]
         public void TarballWithAnEntryOutsideTheFolderExtractsNothing()
         {
             string dir = FileTransferTests.TempDir();

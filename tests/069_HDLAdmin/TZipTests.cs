@@ -41,6 +41,19 @@ namespace Tests.HDLAdmin
         }
 
         [Fact]
+        public void AQuotedAppVersionWithWindowsLineEndsIsReadWithoutQuotes()
+        {
+            string source = TempDir();
+            File.WriteAllText(Path.Combine(source, "VERSION_APP.TXT"), "\"3.2.1\"\r\nbuild");
+            string archive = Path.Combine(TempDir(), "ConvergeHuddle-v3.2.1.tgz");
+            Assert.True(new TZip().Zip(source, archive));
+
+            string app = null, csv = null;
+            Assert.True(new TZip().GetFileVersions(archive, ref app, ref csv));
+            Assert.Equal("3.2.1", app);
+        }
+
+        [Fact]
         public void AnArchiveWithoutAnAppVersionGivesNoVersions()
         {
             string source = TempDir();

@@ -47,6 +47,19 @@ namespace Tests.BelveZa
         }
 
         [Fact]
+        public void LineEndingBeforeTheFanEdgeGoesStraight()
+        {
+            var root = new Point(100, 100);
+            var fan = new FanCollectorVM(null, root, true);
+            fan.InitFan(new QuadTree<IFlowItemVM>());
+
+            // The near end lies short of the fan's far edge at 150, so the line can't bend there:
+            // it keeps both ends.
+            var near = new Point(120, 100);
+            Assert.Equal(new[] { root, near }, Points(fan.Fanning(root, near, true)));
+        }
+
+        [Fact]
         public void FoundRouteKeepsOnlyItsCorners()
         {
             var route = new List<Point> { new Point(0, 0), new Point(10, 0), new Point(10, 0), new Point(20, 0), new Point(20, 30), new Point(20, 40), new Point(50, 40) };

@@ -83,5 +83,24 @@ namespace Tests.MacroCommandCompiler
             Assert.Null(config.GetEventActionCmd(EEventType.Timer, 1));
             Assert.Equal("run Macro MicsBriefing", config.GetEventAction(EEventType.Timer, 2));
         }
+
+        /// <summary>
+        /// A route whose input and output both name the group is renamed on both sides.
+        /// </summary>
+        [Fact]
+        public void ARouteFromTheGroupToItselfIsRenamedOnBothSides()
+        {
+            var room = new MacroRoom();
+            var route = (CMatrixCmd)Common.Helpers.Decoder.FromCCommand(room.Compile("set route Mic1 Out1 Gated"));
+            route.InputGroupName = "Mics";
+            route.OutputGroupName = "Mics";
+            room.Macro.BinaryCommands[0] = ExtPacketHelpers.SPacketToCComand(route.GetPacketData());
+
+            CmdVMHelper.UpdateGroupNameInMacroCommands(room.Room, room.Group, "Talkers", MacroRoom.Platform);
+
+            var renamed = (CMatrixCmd)Common.Helpers.Decoder.FromCCommand(room.Macro.BinaryCommands[0]);
+            Assert.Equal("Talkers", renamed.InputGroupName);
+            Assert.Equal("Talkers", renamed.OutputGroupName);
+        }
     }
 }

@@ -118,6 +118,22 @@ namespace Tests.MeterMgr
             Assert.Equal(new uint[] { 1, 2 }, stopped.Meter.Select(m => m.ID).ToArray());
         }
 
+        /// <summary>
+        /// A beam report is requested as soon as it is added, once per name, not only at the
+        /// timer's next renewal.
+        /// </summary>
+        [Fact]
+        public void ABeamReportIsSentWhenItIsAdded()
+        {
+            var consumer = new Consumer();
+            var manager = new MeterManager(consumer);
+
+            manager.AddBeamReport(new CBeamReportCmd { Name = "Beam", Enable = 1 });
+            manager.AddBeamReports(new[] { new CBeamReportCmd { Name = "Beam", Enable = 1 }, new CBeamReportCmd { Name = "Zone", Enable = 1 } });
+
+            Assert.Equal(new[] { "Beam", "Zone" }, consumer.Commands<CBeamReportCmd>((c, p) => c.SetPacketData(p)).Select(r => r.Name).ToArray());
+        }
+
         [Fact]
         public void TheTimerRenewsPresencesAndBeamReportsUntilAllAreRemoved()
         {

@@ -40,6 +40,19 @@ namespace Tests.ProductUpdateViewerTests
         }
 
         [Fact]
+        public void AVersionFileWithWindowsLineEndsGivesTheBareVersion()
+        {
+            string source = TempDir();
+            File.WriteAllText(Path.Combine(source, "VERSION_APP.TXT"), "\"5.1.10\"\r\nbuild\r\n");
+            string archive = Path.Combine(TempDir(), "ConvergePro2-v5.1.10.tgz");
+            Assert.True(new TZip().Zip(source, archive));
+
+            string app = null, csv = null;
+            Assert.True(new TZip().GetFileVersions(archive, ref app, ref csv));
+            Assert.Equal("5.1.10", app);
+        }
+
+        [Fact]
         public void AnEmptyFolderAnUnreadableArchiveAndOneWithoutAVersionFail()
         {
             string archive = Path.Combine(TempDir(), "empty.tgz");

@@ -66,6 +66,17 @@ namespace Tests.IxteLixV3
         }
 
         [Fact]
+        public void KernelWithAnotherNumberOfRoomsIsNotEqual()
+        {
+            CKernel kernel = MakeKernel();
+            CKernel other = MakeKernel();
+            other.PhysicalRooms = new[] { other.PhysicalRooms[0], new CPhysicalRoom { ID = 5, Name = "Annex" } };
+
+            Assert.False(kernel.Equals(other));
+            Assert.False(other.Equals(kernel));
+        }
+
+        [Fact]
         public void LocationNodesLeadFromTheKernelToEachObject()
         {
             CKernel kernel = MakeKernel();

@@ -59,6 +59,18 @@ namespace Tests.IxteLixV3
         }
 
         [Fact]
+        public void PowerAmpSetsAndReadsItsBlocksByLocation()
+        {
+            var amp = new CPowerAmp { ID = 1 };
+            amp.GEQ.EQBand = new[] { new CEQBand { ID = 1, EqFilter = 3M } };
+            amp.SetLocationNodes(new CIDNode[0]);
+
+            Assert.True(amp.SetValue(amp.Compressor.LocationID, 0x00011505, 1));
+            Assert.Equal(1, amp.Compressor.Enable);
+            Assert.Equal(3M, amp.GetValue(amp.GEQ.EQBand[0].LocationID, 0x00016C01));
+        }
+
+        [Fact]
         public void SettingATableValueKeepsItsDevices()
         {
             var table = new CVTable();
