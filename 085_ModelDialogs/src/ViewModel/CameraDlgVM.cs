@@ -53,6 +53,7 @@ namespace ModelDialogs.ViewModel
             KernelMgr = kernelMgr;
             CommandConsumer = commandConsumer;
             _physRoom = physRoom;
+            _roomID = physRoom.ID;
             _subroomID = subroomID;
             Config = config;
             ConfigID = Config.ID;
@@ -274,7 +275,7 @@ namespace ModelDialogs.ViewModel
                     RaisePropertyChanged("SelectedSubroom");
 
                     // update config list after new subroom was selected
-                    PopulateConfigList(_physRoom.ID, SubroomID);
+                    PopulateConfigList(RoomID, SubroomID);
                 }
             }
         }
@@ -361,8 +362,8 @@ namespace ModelDialogs.ViewModel
                     RoomList.Add(new RoomContextItem(room.Name, room.ID, false));
                 }
 
-                // On the first pass from the constructor RoomID is still 0, so the first room is
-                // chosen unless one has that ID.
+                // On the first pass from the constructor RoomID holds the dialog's room, so that
+                // room is chosen; the first room only if the kernel lacks it.
                 RoomContextItem contextItem = FindRoomContextItemByID(RoomList, RoomID);
                 if (contextItem != null)
                 {
@@ -426,7 +427,7 @@ namespace ModelDialogs.ViewModel
                     }
 
                     // The partition held in SubroomID stays selected while it is still listed;
-                    // otherwise the first entry is chosen. First() throws if nothing was listed.
+                    // otherwise the first entry is chosen, or none if nothing was listed.
                     RoomContextItem contextItem = FindRoomContextItemByID(SubroomList, SubroomID);
                     if (contextItem != null)
                     {
@@ -434,7 +435,7 @@ namespace ModelDialogs.ViewModel
                     }
                     else
                     {
-                        SelectedSubroom = SubroomList.First();
+                        SelectedSubroom = SubroomList.FirstOrDefault();
                     }
                 }
             }
@@ -672,8 +673,9 @@ namespace ModelDialogs.ViewModel
 
         public void SetActiveCamera(uint cameraID)
         {
-            // Matched by the camera's ModelID. An unknown ID leaves the selection as it was.
-            var cam = CameraCollection.FirstOrDefault(x => x.CameraProps.ModelID == cameraID);
+            // Matched by the camera's ModelID. An unknown ID, or no editors because Init never
+            // ran, leaves the selection as it was.
+            var cam = CameraCollection?.FirstOrDefault(x => x.CameraProps.ModelID == cameraID);
 
             if (cam != null)
             {
@@ -705,7 +707,7 @@ namespace ModelDialogs.ViewModel
         private void ShowCameraAssignmentDlg()
         {
             ShowCameraAssignment?.Invoke(
-                CameraCollection.Select(x => x.CameraProps)
+                (CameraCollection ?? new List<CameraPropsVM>()).Select(x => x.CameraProps)
                     .OrderByDescending(x => x == SelectedCameraPropsVM.CameraProps)
                     .ToList(), null);
 

@@ -249,6 +249,7 @@ namespace PropertyChannels.ViewModel
                 case "BFMode":
                     RaisePropertyChanged("MountStyle");
                     RaisePropertyChanged("MountStyleIndeterminate");
+                    RaisePropertyChanged("IsZone6Visible");
                     break;
                 case "MuteOffCommand":
                     RaisePropertyChanged("MuteOffCommand");
@@ -1228,6 +1229,7 @@ namespace PropertyChannels.ViewModel
                     RaisePropertyChanged("MountStyleIndeterminate");
                     RaisePropertyChanged("MountStyle");
                     RaisePropertyChanged("SelectedMountStyle");
+                    RaisePropertyChanged("IsZone6Visible");
                 }
             }
         }
@@ -1918,6 +1920,10 @@ namespace PropertyChannels.ViewModel
                 if (_candidateName == _originalName)
                 {
                     // error panel was triggered, nothing was changed
+                    if (deviceName == "DeviceName" && _originalName != null && _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).Name != _originalName)
+                    {
+                        _kernel.GetPlinkDevicePropsByLocationID(Reference.LocationID).Name = _originalName;
+                    }
                     return string.Empty;
                 }
                 if (deviceName == "DeviceName")
