@@ -89,7 +89,8 @@ namespace Model
         }
 
         /// <summary>
-        /// A saved ID that the template no longer holds is skipped; its children are still restored.
+        /// A saved ID that the template no longer holds is skipped; its children are still
+        /// restored.
         /// </summary>
         private void RestoreState(CCheckListObject item)
         {

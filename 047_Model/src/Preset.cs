@@ -335,8 +335,7 @@ namespace Model
         public void DeleteLogicalComponent(uint ID, Config.ComponentType type)
         {
             // LogicalComponent and Microphone remove from LogicalCompIDs. Every other type
-            // removes from DevResourceIDs. The property object is dropped by ID either
-            // way.
+            // removes from DevResourceIDs. The property object is dropped by ID either way.
             if (type == Config.ComponentType.LogicalComponent
                 || type == ComponentType.Microphone) LogicalCompIDs.Remove(ID);
             else DevResourceIDs.Remove(ID);
