@@ -291,7 +291,8 @@ namespace FileUpConvert
                                 FixApplied = true;
                             }
                             // Microphones end in 1004; when the first node or the tail is
-                            // rewritten, every processing child is resynced so it follows the new path.
+                            // rewritten, every processing child is resynced so it follows the
+                            // new path.
                             if (micHeadFixed || mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1].Type != 1004) 
                             {
                                 mic.LocationID.IDNode[mic.LocationID.IDNode.Length - 1].Type = 1004;

@@ -18,8 +18,8 @@ public static partial class RmrConversion
 				AudibleHookIndicationLevel = obj.AudibleHookIndicationLevel,
 			};
 
-		// A ring count of zero or a cleared enable flag means auto-answer is off. V5 keeps a separate
-		// enable flag, so it is set to 0 and the ring count gets 2 as a placeholder.
+		// A ring count of zero or a cleared enable flag means auto-answer is off. V5 keeps a
+		// separate enable flag, so it is set to 0 and the ring count gets 2 as a placeholder.
 		if (obj.AutoAnswerRing == 0 || obj.AutoAnswerEnable == 0)
 		{
 			newObj.AutoAnswerRing = 2;
