@@ -98,7 +98,8 @@ namespace CyviVia
             else
             {
                 // The range wraps past December. For example, start 10 and end 3 gives
-                // "1-3,10-12", quoted because of the comma. Years are not checked in this branch.
+                // "1-3,10-12", quoted because of the comma. A range of two or more years gives
+                // "*" above.
                 months = EPPT2RoomRCommon.MyFormat("\"1-{0},{1}-12\"", endDate.Month, startDate.Month);
             }
 
