@@ -336,7 +336,8 @@ namespace CyviVia
                 case EDataType.REPOWER:
                     ZenteZo.CBOXCmd[] boxProtocolObjArr = null;
                     // The device is found by matching the first node's object ID, as on the read
-                    // path. When there are no devices, the first huddle device name is used instead.
+                    // path. When there are no devices, the first huddle device name is used
+                    // instead.
                     String toname = (Kernel.TimpDevicePropObjs.Length > 0) ? GetDeviceFromRoomR(robj.LocationID).Name : Kernel.HuddleDeviceProps[0].Name;
                     E2RCommon.CopyRoomRCmdToEPACmd(robj, ref boxProtocolObjArr, toname);
                     // The array length follows the copy's output, so commandType applies to every
