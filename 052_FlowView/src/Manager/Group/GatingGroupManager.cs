@@ -564,7 +564,8 @@ namespace FlowView.Manager.Group
                 }
             }
             // Unlike the drag overload, every channel passed in is flagged, including ones skipped
-            // above because no matching channel node was found, but not one whose move was declined.
+            // above because no matching channel node was found, but not one whose move was
+            // declined.
             members.Where(item => !declinedIds.Contains(item.ID)).ToList().ForEach(item =>
             {
                 var channel = item as FlowLazyChannel;
