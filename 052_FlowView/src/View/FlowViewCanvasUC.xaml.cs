@@ -63,11 +63,6 @@ namespace FlowView.View
         /// </summary>
         private bool _isMovingContentOffsetDone = false;
         /// <summary>
-        /// Pad center for the next directional pad step, or null when the timer serves the edge
-        /// auto-scroll.
-        /// </summary>
-        private Point? _directionalPadMiddlePoint;
-        /// <summary>
         /// Upper clamp for the edge auto-scroll step, in content units per tick. It also sets the
         /// timer interval in milliseconds and the margin kept from the background edge by the
         /// directional pad.
@@ -578,7 +573,6 @@ namespace FlowView.View
         #region Scrolling the view
         public void TurnOffDirectionalPad()
         {
-            this._directionalPadMiddlePoint = null;
             this._eventManager?.ZoomAndPanControl_ContentScaleChanged();
         }
         /// <summary>
@@ -603,14 +597,11 @@ namespace FlowView.View
             // Stops first, so each tick is one step. EnsureMovingContentOffset restarts the timer
             // only if it moved the view.
             this._movingContentOffsetTimmer.Stop();
-            if (this._directionalPadMiddlePoint is Point padPoint)
+            // While the directional pad is shown, the tick is its next step around the pad's
+            // current center; a pad closed since the last step stops the panning.
+            if (this.ViewModel?.Manager?.IsTurnOnDirectionalPad == true)
             {
-                this._directionalPadMiddlePoint = null;
-                // A pad closed since the last step stops the panning.
-                if (this.ViewModel?.Manager?.IsTurnOnDirectionalPad == true)
-                {
-                    this.EnsureMovingContentOffset_DirectionalPad(Mouse.GetPosition(this.MainContentCanvas), padPoint);
-                }
+                this.EnsureMovingContentOffset_DirectionalPad(Mouse.GetPosition(this.MainContentCanvas), this.ViewModel.Manager.GetCurrentMiddleMousePoint());
                 return;
             }
             this.EnsureMovingContentOffset(Mouse.GetPosition(this.MainContentCanvas));
@@ -761,9 +752,6 @@ namespace FlowView.View
                 // moves can both happen in one pass.
                 if (!this._isMovingContentOffsetDone)
                 {
-                    this._directionalPadMiddlePoint = middleMousePoint + new Vector(
-                        this.zoomAndPanControl.ContentOffsetX - totalRect.Left,
-                        this.zoomAndPanControl.ContentOffsetY - totalRect.Top);
                     this.StartMovingContentOffset();
                 }
             }
