@@ -1056,12 +1056,9 @@ namespace GRAdmin.ViewModel
                     {
                         try
                         {
-                            if (decoded)
-                            {
-                                var temp = C1Packet.PacketToByteArray(packetData);
-                                req.Write(pData.SystemFile, 0, pData.SystemFile.Length);
-                                Settings.Default.LastProjectPath = Path.GetDirectoryName(dlg.FileName);
-                            }
+                            var temp = C1Packet.PacketToByteArray(packetData);
+                            req.Write(pData.SystemFile, 0, pData.SystemFile.Length);
+                            Settings.Default.LastProjectPath = Path.GetDirectoryName(dlg.FileName);
                         }
                         catch (IOException e)
                         {
