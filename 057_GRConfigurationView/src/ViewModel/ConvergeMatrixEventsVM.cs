@@ -60,8 +60,8 @@ namespace GRConfigurationView.ViewModel
             // of it in an ObservableCollection, so later changes to the config are only seen after
             // the list is fetched again.
             _events = config.GetConvergeMatrixEventsList();
-            // OrderByKey gives ascending EventID order. The sort is not stable, so events with equal
-            // IDs come out in no fixed order.
+            // OrderByKey gives ascending EventID order. The sort is not stable, so events with
+            // equal IDs come out in no fixed order.
             _events.Sort(OrderByKey);
 
             _physRoom = _kernel.GetSystemRoom();

@@ -50,7 +50,8 @@ namespace GRConfigurationView.ViewModel
             HideBackgroundAudioConfig = false;
 
             _activeRoom = _kernel.GetSystemRoom();
-            // Subroom ID 10001 is fixed here. Without a system room the subroom and preset stay null.
+            // Subroom ID 10001 is fixed here. Without a system room the subroom and preset stay
+            // null.
             _activeSubroom = _activeRoom == null ? null : _activeRoom.GetSubroom(10001u);
             _activePreset = _activeSubroom == null ? null : _activeSubroom.GetPreset(presetID);
 
