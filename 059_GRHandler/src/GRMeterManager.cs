@@ -320,21 +320,23 @@ namespace GRHandler
             }
 
             lock (_aupLocker)
-            foreach (var audP in cAudioPresence)
             {
-                // Audio presence is identified by LocationID alone, unlike meters.
-                var aup = _audioPresence.Find(item => item.LocationID.Equals(audP.LocationID));
-
-                if (aup != null)
+                foreach (var audP in cAudioPresence)
                 {
-                    if (_settings.LogMeterManager)
+                    // Audio presence is identified by LocationID alone, unlike meters.
+                    var aup = _audioPresence.Find(item => item.LocationID.Equals(audP.LocationID));
+
+                    if (aup != null)
                     {
-                        _logger.Info("[GRMeterManager][MeterRequest][RemoveAUP] Removing audio presence at location {0} {1}", LocationIdHelper.LocationIDToString(audP.LocationID), audP.ID);
+                        if (_settings.LogMeterManager)
+                        {
+                            _logger.Info("[GRMeterManager][MeterRequest][RemoveAUP] Removing audio presence at location {0} {1}", LocationIdHelper.LocationIDToString(audP.LocationID), audP.ID);
+                        }
+
+                        _audioPresence.Remove(aup);
+
+
                     }
-
-                    _audioPresence.Remove(aup);
-
-
                 }
             }
             if (_settings.LogMeterManager)
@@ -359,18 +361,20 @@ namespace GRHandler
             }
 
             lock (_aupLocker)
-            foreach (var audP in cAudioPresence)
             {
-                var aup = _audioPresence.Find(item => item.LocationID.Equals(audP.LocationID));
-
-                if (aup == null)
+                foreach (var audP in cAudioPresence)
                 {
-                    if (_settings.LogMeterManager)
-                    {
-                        _logger.Info("[GRMeterManager][MeterRequest][AddAUP] Adding audio presence at location {0} {1}", LocationIdHelper.LocationIDToString(audP.LocationID), audP.ID);
-                    }
+                    var aup = _audioPresence.Find(item => item.LocationID.Equals(audP.LocationID));
 
-                    _audioPresence.Add(audP);
+                    if (aup == null)
+                    {
+                        if (_settings.LogMeterManager)
+                        {
+                            _logger.Info("[GRMeterManager][MeterRequest][AddAUP] Adding audio presence at location {0} {1}", LocationIdHelper.LocationIDToString(audP.LocationID), audP.ID);
+                        }
+
+                        _audioPresence.Add(audP);
+                    }
                 }
             }
             if (_settings.LogMeterManager)
