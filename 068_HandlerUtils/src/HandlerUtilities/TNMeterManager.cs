@@ -483,9 +483,9 @@ namespace HandlerUtilities
             {
                 foreach (CRFScanCmd rfscan in _rfScans)
                 {
-                        tunnel.SendCommandToDevice_S(_connectString, ECommDataType.COMM_RMR_CMD, rfscan);
-                        if(_settings.LogMeterManager)
-                            _logger.Info("[TNMeterManager][RFScanCallback] Sent rfscan command to device");
+                    tunnel.SendCommandToDevice_S(_connectString, ECommDataType.COMM_RMR_CMD, rfscan);
+                    if(_settings.LogMeterManager)
+                        _logger.Info("[TNMeterManager][RFScanCallback] Sent rfscan command to device");
                 }
             }
         }
