@@ -62,10 +62,8 @@ namespace HandlerUtils
          {
             if (_timer != null)
             {
+               // StopAll also disposes the timer and clears the field.
                this.StopAll();
-               if (_timer != null)
-                  _timer.Dispose();
-               _timer = null;
             }
 
             _meters.Clear();
