@@ -297,7 +297,6 @@ namespace HandlerUtils
 
          if (this._timer == null)
          {
-
             // this is a setup that just rx's the data back from the tunnel, so we don't need to share
             this._timer = new System.Threading.Timer(new System.Threading.TimerCallback(ElapsedCallBack), this, MeterManager.TIMEWAIT, MeterManager.TIMEWAIT);
          }
