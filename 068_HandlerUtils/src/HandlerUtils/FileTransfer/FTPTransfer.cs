@@ -134,7 +134,7 @@ namespace HandlerUtils.FileTransfer
     {
         /// <summary>
         /// FTP transfer through WebClient, one file per call. Put and Get return the recorded
-        /// IFileTransferError, which stays null until a call fails.
+        /// IFileTransferError, which each call clears first, so it is null unless that call fails.
         /// </summary>
         public bool UseWebProxy { get; set; }
         private int _blockSize = 8192; 
