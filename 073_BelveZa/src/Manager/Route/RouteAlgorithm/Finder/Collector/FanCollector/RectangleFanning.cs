@@ -40,16 +40,15 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder.Collector.FanCollector
         Point newPointNearCollector = new Point(nearCollector.X, firstAvailableCollector);
 
         Point propeller;
-        Point crossing;
-        if (ShapeHelper.GetIntersectionWithLineSegments(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, out crossing))
+        linePoints = Fanning(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, collector, out propeller);
+        if (linePoints.Count() > 1)
         {
-          linePoints = Fanning(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, collector, out propeller);
           AddNewPropeller(propeller, fanCollector);
         }
         else
         {
-          // The shifted segment does not cross the right edge, so the line is drawn straight.
-          linePoints.Add(collector);
+          // The shifted segment does not cross the right edge, so Fanning gave only the
+          // collector and the line is drawn straight to nearCollector.
           linePoints.Add(nearCollector);
         }
       }
