@@ -24,6 +24,7 @@ namespace BelveZa.Manager.Tag.ReferenceRouteAdapter
             lastTagId = id;
             return id;
         }
+
         public void UpdateRefRouteWhenAdding(FlowReferentRouteVM refRoute, FlowManager flowManager)
         {
             string tagName = "";
