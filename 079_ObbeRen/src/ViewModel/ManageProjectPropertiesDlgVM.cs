@@ -278,7 +278,7 @@ namespace ObbeRen.ViewModel
 
                 // The rename dialog is modeless, so the new name arrives later through
                 // AddRenameItemReq, not on return from Show.
-                var dlg = new AddRenameItmDlg(AddRenameItmDlg.ItemChangeType.Rename, currentItemName, null, 64, "Type") { Owner = Application.Current.MainWindow };
+                var dlg = new AddRenameItmDlg(AddRenameItmDlg.ItemChangeType.Rename, currentItemName, CompareNameList, 64, "Type") { Owner = Application.Current.MainWindow };
                 dlg.AddRenameItemReq += RenameCommandHandler_Event;
                 dlg.Show();
             }
@@ -288,12 +288,7 @@ namespace ObbeRen.ViewModel
         {
             // Blank names are ignored. The property is found by its old name, so this relies on
             // names being unique.
-            if (newItemName != oldItemName && CompareNameList.Contains(newItemName))
-            {
-                C1MessageBox.Show(Properties.Resource1.NameNotUnique,
-                    Properties.Resource1.NameErrDlgTitle, MessageBoxButton.OK);
-            }
-            else if (!string.IsNullOrWhiteSpace(newItemName))
+            if (!string.IsNullOrWhiteSpace(newItemName))
             {
                 var oldProp = _propertyList.Where(userDefProp => userDefProp.PropertyName == oldItemName).FirstOrDefault();
                 oldProp.PropertyName = newItemName;
