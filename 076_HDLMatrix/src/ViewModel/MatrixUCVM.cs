@@ -538,8 +538,6 @@ namespace HDLMatrix.ViewModel
                 // reference when the binding echoes the same value back.
                 if (_outputRefIndex == value)
                     return;
-                if (value < 0 || value >= OutputList.Count)
-                    return;
                 _outputRefIndex = value;
 
                 var outRefPropObjs = _audioConfig.GetAllOutputRefPropObjs();
