@@ -40,17 +40,16 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Collector.FanCollector
         Point newPointNearCollector = new Point(nearCollector.X, firstAvailableCollector);
 
         Point propeller;
-        Point crossing;
-        if (ShapeHelper.GetIntersectionWithLineSegments(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, out crossing))
+        linePoints = Fanning(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, collector, out propeller);
+        // When the shifted segment does not cross the right edge, Fanning gives only the
+        // collector: the line is drawn straight and takes no slot.
+        if (linePoints.Count() == 1)
         {
-          linePoints = Fanning(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, collector, out propeller);
-          AddNewPropeller(propeller, fanCollector);
+          linePoints.Add(nearCollector);
         }
         else
         {
-          // The shifted segment does not cross the right edge, so the line is drawn straight.
-          linePoints.Add(collector);
-          linePoints.Add(nearCollector);
+          AddNewPropeller(propeller, fanCollector);
         }
       }
       else
