@@ -1926,14 +1926,7 @@ namespace MacroCommand
         /// </summary>
         internal AbstractCmdComponent CreateCmdComponent(Model.Interfaces.IRoomResources roomModel, Common.Interfaces.IRoutable routeableObj)
         {
-            var tuple = GetDeviceSpecificData(this._kernel, roomModel, routeableObj);
-
-            if (tuple == null)
-            {
-                return new ObjectLeaf(routeableObj.Name);
-            }
-
-            return new ObjectLeaf(routeableObj.Name, tuple.Item1, tuple.Item2, tuple.Item3);
+            return new ObjectLeaf(routeableObj.Name, GetDeviceSpecificData(this._kernel, roomModel, routeableObj));
         }
 
         /// <summary>
