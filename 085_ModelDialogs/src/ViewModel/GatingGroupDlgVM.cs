@@ -113,8 +113,7 @@ namespace ModelDialogs.ViewModel
         private bool ContainsGatingGroups()
         {
             // Looks up the current room, partition and preset in the selected kernel. The last
-            // line returns false unless physRoom and subroom both
-            // exist.
+            // line returns false unless physRoom and subroom both exist.
             var physRoom = Kernel.GetPhysicalRoom(RoomID);
             var subroom = physRoom?.GetSubroom(SelectedSubroom.ID);
             var config = subroom?.GetAudioConfiguration(SelectedConfig.ID);
