@@ -158,21 +158,29 @@ namespace PCMatrix.View
 		{
 			if(_matrixUCVM != null)
 			{
-				_matrixUCVM.SelectedCrosspointChangedEvt -= MatrixVM_SelectedCrosspointChangeEvt;
-				_matrixUCVM.RefreshMatrixRequest -= MatrixVM_RefreshMatrixRequest;
-				_matrixUCVM.PropertyChanged -= _matrixUCVM_PropertyChanged;
-
-				MouseUpEvt -= _matrixUCVM.MouseUpHandler;
-				MultiSelectEvt -= _matrixUCVM.MultiselectHandler;
-				MouseDownEvt -= _matrixUCVM.MouseDownHandler;
-				ScrollChangedEvt -= _matrixUCVM.ScrollChangedHandler;
-				KeyUpEvt -= _matrixUCVM.KeyUpEvtHandler;
-				KeyDownEvt -= _matrixUCVM.KeyDownEvtHandler;
-				OutputLabelListEvt -= _matrixUCVM.OutputLabelListEvtHandler;
-				InputLabelListEvt -= _matrixUCVM.InputLabelListEvtHandler;
+				DetachViewModel(_matrixUCVM);
 
 				_matrixUCVM.Dispose();
 			}
+		}
+
+		/// <summary>
+		/// Detaches the handlers that DataContextChanged attached between this control and vm.
+		/// </summary>
+		private void DetachViewModel(PCMatrix.ViewModel.MatrixUCVM vm)
+		{
+			vm.SelectedCrosspointChangedEvt -= MatrixVM_SelectedCrosspointChangeEvt;
+			vm.RefreshMatrixRequest -= MatrixVM_RefreshMatrixRequest;
+			vm.PropertyChanged -= _matrixUCVM_PropertyChanged;
+
+			MouseUpEvt -= vm.MouseUpHandler;
+			MultiSelectEvt -= vm.MultiselectHandler;
+			MouseDownEvt -= vm.MouseDownHandler;
+			ScrollChangedEvt -= vm.ScrollChangedHandler;
+			KeyUpEvt -= vm.KeyUpEvtHandler;
+			KeyDownEvt -= vm.KeyDownEvtHandler;
+			OutputLabelListEvt -= vm.OutputLabelListEvtHandler;
+			InputLabelListEvt -= vm.InputLabelListEvtHandler;
 		}
 
 		public void InitMatrixGrid()
@@ -958,18 +966,7 @@ namespace PCMatrix.View
 			var oldVM = e.OldValue as PCMatrix.ViewModel.MatrixUCVM;
 			if (oldVM != null)
 			{
-				oldVM.SelectedCrosspointChangedEvt -= MatrixVM_SelectedCrosspointChangeEvt;
-				oldVM.RefreshMatrixRequest -= MatrixVM_RefreshMatrixRequest;
-				oldVM.PropertyChanged -= _matrixUCVM_PropertyChanged;
-
-				MouseUpEvt -= oldVM.MouseUpHandler;
-				MultiSelectEvt -= oldVM.MultiselectHandler;
-				MouseDownEvt -= oldVM.MouseDownHandler;
-				ScrollChangedEvt -= oldVM.ScrollChangedHandler;
-				KeyUpEvt -= oldVM.KeyUpEvtHandler;
-				KeyDownEvt -= oldVM.KeyDownEvtHandler;
-				OutputLabelListEvt -= oldVM.OutputLabelListEvtHandler;
-				InputLabelListEvt -= oldVM.InputLabelListEvtHandler;
+				DetachViewModel(oldVM);
 			}
 			_matrixUCVM = DataContext as PCMatrix.ViewModel.MatrixUCVM;
 			if (_matrixUCVM != null)
