@@ -88,7 +88,7 @@ namespace ProductUpdateViewer
 
                 string currentDir = Directory.GetCurrentDirectory();
                 // The current directory is switched so that entries are stored with paths relative
-                // to source; it must be restored on every exit path below.
+                // to source; the finally below restores it on every exit path.
                 Directory.SetCurrentDirectory(source);
                 try
                 {
@@ -117,14 +117,11 @@ namespace ProductUpdateViewer
 
                     outStream.Close();
 
-                    Directory.SetCurrentDirectory(currentDir);
-
                     return true;
                 }
 
                 // An empty source folder leaves an archive file that was created but holds
                 // nothing, and false is returned.
-                Directory.SetCurrentDirectory(currentDir);
                 }
                 finally
                 {
