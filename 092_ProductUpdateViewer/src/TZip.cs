@@ -202,7 +202,8 @@ namespace ProductUpdateViewer
             UnZip(archivePathName, tmpPath);
             csvVersion = ReadFileLineString(0, Path.Combine(tmpPath, "csv", "Box.txt"));
             appVersion = ReadFileLineString(0, Path.Combine(tmpPath, "VERSION_APP.TXT"));
-            // Strips surrounding double quotes, so "1.2.3" becomes 1.2.3.
+            // Strips surrounding double quotes and the line's carriage return, so "1.2.3" becomes
+            // 1.2.3.
             appVersion = appVersion.Trim(new char[] { '\"', '\r' });
             Directory.Delete(tmpPath, true);
 
