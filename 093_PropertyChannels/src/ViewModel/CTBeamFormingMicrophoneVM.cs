@@ -892,13 +892,9 @@ namespace PropertyChannels.ViewModel
                 {
                     SetGroupAutomaticLevelControl(value);
                 }
-                else if (IsAutoApply)
-                {
-                        SetCommonAutomaticLevelControl(value);
-                }
                 else
                 {
-                        SetCommonAutomaticLevelControl(value);
+                    SetCommonAutomaticLevelControl(value);
                 }
             }
         }
