@@ -900,10 +900,6 @@ namespace PropertyChannels.ViewModel
                 {
                     this.SetGroupAutomaticLevelControl(value);
                 }
-                else if (IsAutoApply)
-                {
-                    this.SetCommonAutomaticLevelControl(value);
-                }
                 else
                 {
                     this.SetCommonAutomaticLevelControl(value);
