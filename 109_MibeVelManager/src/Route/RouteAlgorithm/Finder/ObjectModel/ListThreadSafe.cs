@@ -40,13 +40,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.ObjectModel
             {
                 items = value._list.ToArray();
             }
-            lock (_sync)
-            {
-                for (int i = 0; i < items.Length; i++)
-                {
-                    _list.Add(items[i]);
-                }
-            }
+            AddRange(items);
         }
 
         public Boolean Remove(T value)

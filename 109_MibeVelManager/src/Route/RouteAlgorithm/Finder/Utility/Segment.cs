@@ -62,8 +62,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Utility
             this._realEndPoint = endpoint;
             this.Bounds = new Rect(startpoint, endpoint);
             // The box corners are stored directly, so RealStartPoint and RealEndPoint keep the
-            // given points. For (10,5)–(2,5) this gives StartPoint (2,5) and
-            // EndPoint (10,5).
+            // given points. For (10,5)–(2,5) this gives StartPoint (2,5) and EndPoint (10,5).
             this._startPoint = this.Bounds.TopLeft;
             this._endPoint = this.Bounds.BottomRight;
             this.IsAPoint = (startpoint == endpoint);

@@ -227,7 +227,8 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Collector.FanCollector
                 bottomRegionHeight = bottomRegionHeight - yTop;
                 yTop = 0;
             }
-            // Both probe regions start at the left edge of the fan strip and extend FanWidth to the right.
+            // Both probe regions start at the left edge of the fan strip and extend FanWidth to
+            // the right.
             Rect topRegion = new Rect(Math.Min(x, yCornerNextX), yTop, fanWidth, topRegionHeight);
             Rect bottomRegion = new Rect(Math.Min(x, yCornerNextX), rootPoint.Y, fanWidth, bottomRegionHeight);
             List<IFlowItemVM> listChannelTop = channelQuadTree.GetNodesInside(topRegion).ToList();

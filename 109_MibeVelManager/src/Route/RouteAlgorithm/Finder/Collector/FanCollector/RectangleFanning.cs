@@ -41,15 +41,15 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder.Collector.FanCollector
 
         Point propeller;
         linePoints = Fanning(newPoint, newPointNearCollector, fanCollector.FanRegion.TopRight, fanCollector.FanRegion.BottomRight, collector, out propeller);
-        // When the shifted segment does not cross the right edge, Fanning gives only the
-        // collector: the line is drawn straight and takes no slot.
-        if (linePoints.Count() == 1)
+        if (linePoints.Count() > 1)
         {
-          linePoints.Add(nearCollector);
+          AddNewPropeller(propeller, fanCollector);
         }
         else
         {
-          AddNewPropeller(propeller, fanCollector);
+          // The shifted segment does not cross the right edge, so Fanning gave only the
+          // collector and the line is drawn straight to nearCollector.
+          linePoints.Add(nearCollector);
         }
       }
       else
