@@ -492,6 +492,7 @@ namespace IxteLix
                 (_SetValue.PropertyTypeID == ((CSetValue)other)._SetValue.PropertyTypeID) &&
                 (_SetValue.PropertyIndex == ((CSetValue)other)._SetValue.PropertyIndex) &&
                 (_SetValue.ValueArrayLength == ((CSetValue)other)._SetValue.ValueArrayLength) &&
+                System.Linq.Enumerable.SequenceEqual(_SetValue.ValueArray, ((CSetValue)other)._SetValue.ValueArray) &&
                 (_SetValue.Message == ((CSetValue)other)._SetValue.Message) &&
                 (_SetValue.GroupName == ((CSetValue)other)._SetValue.GroupName) &&
                 (_SetValue.GroupID == ((CSetValue)other)._SetValue.GroupID) &&
@@ -500,8 +501,8 @@ namespace IxteLix
         }
 
         /// <summary>
-        /// Equals compares ValueArrayLength but not the contents of ValueArray, so two instances
-        /// whose arrays differ only in content are equal.
+        /// Equals compares ValueArrayLength and the contents of ValueArray, so two instances
+        /// whose arrays differ only in content are not equal.
         /// </summary>
         public override int GetHashCode()
         {
