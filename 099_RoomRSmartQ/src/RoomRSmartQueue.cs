@@ -453,7 +453,7 @@ namespace RoomRSmartQ
                 case "CSetSystemFileCmd":
                     commandID = (byte)EPayloadType.ESetSystemFile;
                     break;
-                case "CVTable":
+                case "CVTableCmd":
                     commandID = (byte)EPayloadType.EVTable;
                     break;
                 case "CSystemShutdown":
@@ -560,6 +560,9 @@ namespace RoomRSmartQ
                     break;
                 case "CRFScanCmd":
                     commandID = (byte)EPayloadType.ETestAudio;
+                    break;
+                case "CGetStackNetworkInfo":
+                    commandID = (byte)EPayloadType.EGetStackNetworkInfo;
                     break;
                 case "CCommitChangesCmd":
                     commandID = (byte)EPayloadType.ECommitChanges;
