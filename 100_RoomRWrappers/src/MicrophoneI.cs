@@ -415,7 +415,7 @@ namespace RoomRWrappers
         public bool ContainsExclusionListID(uint logicalInputComponentID)
         {
             bool bRet = false;
-            if (this.ExclusionList.Count > 0)
+            if (this.ExclusionList != null && this.ExclusionList.Count > 0)
             {
                 bRet = this.GetExclusionIDList().Contains(logicalInputComponentID);
             }
