@@ -223,6 +223,7 @@ namespace RoomRWrappers
                 return -65.000m;
             }
         }
+        [RmrConstantName("Gain")]
         public decimal MaximumGain_Max
         {
             get
