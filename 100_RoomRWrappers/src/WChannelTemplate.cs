@@ -26,6 +26,10 @@ namespace RoomRWrappers
             // setters store into it.
             _channelTemplate = new CChannelTemplate();
             _templatePropObject = CreateTemplatePropObject(propChannel);
+            if (_templatePropObject != null)
+            {
+                ConstructorInitializer();
+            }
 
             Name = name;
             Description = description;
@@ -52,6 +56,10 @@ namespace RoomRWrappers
             // the next line runs.
             _channelTemplate = new CChannelTemplate(cTemp);
             _templatePropObject = CreateTemplatePropObject(_channelTemplate);
+            if (_templatePropObject != null)
+            {
+                ConstructorInitializer();
+            }
         }
 
         /// <summary>
@@ -66,6 +74,10 @@ namespace RoomRWrappers
             // Goes through CreateTemplatePropObject, so the copy gets its own property object with
             // ID, location and name reset.
             _templatePropObject = CreateTemplatePropObject(channelTemplate.TemplatePropObject);
+            if (_templatePropObject != null)
+            {
+                ConstructorInitializer();
+            }
 
             Name = channelTemplate.Name;
             Description = channelTemplate.Description;
@@ -396,7 +408,9 @@ namespace RoomRWrappers
             // A null result means chanTemp held an unlisted channel type.
             if (propChannel != null)
             {
+                _templatePropObject.PropertyChanged -= new PropertyChangedEventHandler(propObject_PropertyChanged);
                 _templatePropObject = propChannel;
+                ConstructorInitializer();
             }
         }
 
