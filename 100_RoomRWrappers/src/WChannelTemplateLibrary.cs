@@ -26,8 +26,7 @@ namespace RoomRWrappers
                 {
                     this._channelTemplates.Add(item.RoutableType, new Dictionary<string, WChannelTemplate>());
                 }
-                // Only templates loaded here are subscribed for renames; templates added later are
-                // not, so renaming them leaves their key stale.
+                // Every template held here is subscribed for renames, so a rename re-keys it.
                 item.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._editTemplate_PropertyChanged);
                 // A duplicate name within one type in the stored library makes Add throw and
                 // aborts construction.
@@ -77,7 +76,9 @@ namespace RoomRWrappers
             {
                 this._channelTemplates.Add(propChannel.RoutableType, new Dictionary<string, WChannelTemplate>());
             }
-            this._channelTemplates[propChannel.RoutableType].Add(templateName, new WChannelTemplate(propChannel, templateName, description));
+            WChannelTemplate item = new WChannelTemplate(propChannel, templateName, description);
+            item.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._editTemplate_PropertyChanged);
+            this._channelTemplates[propChannel.RoutableType].Add(templateName, item);
             return true;
         }
 
@@ -93,6 +94,7 @@ namespace RoomRWrappers
                 // replaced rather than rejected, so this always returns true.
                 this.DeleteChannelTemplate(channelTemplate.RoutableType, channelTemplate.Name);
             }
+            channelTemplate.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(this._editTemplate_PropertyChanged);
             this._channelTemplates[channelTemplate.RoutableType].Add(channelTemplate.Name, channelTemplate);
             return true;
         }
@@ -137,8 +139,7 @@ namespace RoomRWrappers
         public CChannelTemplateLibrary getRoomRObject()
         {
             List<WChannelTemplate> allTemplates = this.GetAllTemplates();
-            // With no templates the stored array is left as it was, so templates deleted down to
-            // zero still appear in the returned object.
+            // With no templates the stored array is replaced by an empty one.
             if (allTemplates.Count > 0)
             {
                 this._channelTemplateLib.ChannelTemplate = new CChannelTemplate[allTemplates.Count];
@@ -147,6 +148,10 @@ namespace RoomRWrappers
                 {
                     this._channelTemplateLib.ChannelTemplate[num++] = template.GetRoomRObject();
                 }
+            }
+            else
+            {
+                this._channelTemplateLib.ChannelTemplate = new CChannelTemplate[0];
             }
             return this._channelTemplateLib;
         }
