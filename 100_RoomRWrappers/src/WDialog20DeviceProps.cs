@@ -593,7 +593,9 @@ namespace RoomRWrappers
             newD20DevProps.Name = this._rmrObj.Name;
             // The transmitter wrappers are rebuilt after the swap so that they wrap the new
             // object's transmitters.
+            this._rmrObj.PropertyChanged -= new PropertyChangedEventHandler(Dialog20DevProps_PropertyChanged);
             this._rmrObj = newD20DevProps;
+            newD20DevProps.PropertyChanged += new PropertyChangedEventHandler(Dialog20DevProps_PropertyChanged);
             InitTransmitters();
         }
 
