@@ -19,6 +19,7 @@ namespace RoomRWrappers
         private ICommandConsumer _commandConsumer;
         private uint _groupID;
         private bool _canEditRuntime;
+        private WeakHandler _weakHandler;
 
         public WNoiseCancellation(CNoiseCancellation dsNoiseCancellation, byte levelMin, byte levelMax)
         {
@@ -28,13 +29,12 @@ namespace RoomRWrappers
 
             // Device commands start only from this subscription, so the wrapped object must raise
             // PropertyChanged for edits to reach the device.
-            _dsNoiseCancellation.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(_dsNoiseCancellation_PropertyChanged);
+            _weakHandler = new WeakHandler(this, _dsNoiseCancellation);
         }
         ~WNoiseCancellation()
         {
-            // This removes a new delegate for the same target and method, which matches the one
-            // added in the constructor.
-            _dsNoiseCancellation.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(_dsNoiseCancellation_PropertyChanged);
+            // This removes the handler that was added in the constructor.
+            _weakHandler.Detach();
         }
 
         /// <summary>
@@ -242,6 +242,37 @@ namespace RoomRWrappers
         {
             if (PropertyChanged != null)
                 PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(name));
+        }
+
+        private sealed class WeakHandler
+        {
+            private readonly WeakReference _target;
+            private readonly CNoiseCancellation _source;
+
+            public WeakHandler(WNoiseCancellation target, CNoiseCancellation source)
+            {
+                _target = new WeakReference(target);
+                _source = source;
+                _source.PropertyChanged += OnChanged;
+            }
+
+            public void Detach()
+            {
+                _source.PropertyChanged -= OnChanged;
+            }
+
+            private void OnChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+            {
+                WNoiseCancellation target = _target.Target as WNoiseCancellation;
+                if (target != null)
+                {
+                    target._dsNoiseCancellation_PropertyChanged(sender, e);
+                }
+                else
+                {
+                    Detach();
+                }
+            }
         }
     }
 }
