@@ -333,6 +333,7 @@ namespace Selection
 
             RaisePropertyChanged("FamilyDeviceName");
             RaisePropertyChanged("FamilyStatus");
+            RaisePropertyChanged("IsAvailable");
             RaisePropertyChanged("IsLocating");
         }
 
