@@ -154,27 +154,29 @@ namespace Selection
 
                 foreach (var table in _discoveryDeviceInfo?.Data?.VTable?.VTableDevice)
                 {
-                    // Each entry overwrites the result, so only the last VTableDevice entry
-                    // decides the value. Within an entry, CPU at or above 62 wins even over a
-                    // hotter supply, e.g. CPU 62 and PSU 70 give 62. CPU 61 and PSU 63 give 63.
-                    criticalTemp = (table.CpuTemperature >= table.PowerSupplyTemperature) ? table.CpuTemperature : table.PowerSupplyTemperature;
+                    // The highest value over all VTableDevice entries is kept. Within an entry,
+                    // CPU at or above 62 wins even over a hotter supply, e.g. CPU 62 and PSU 70
+                    // give 62. CPU 61 and PSU 63 give 63.
+                    decimal entryTemp = (table.CpuTemperature >= table.PowerSupplyTemperature) ? table.CpuTemperature : table.PowerSupplyTemperature;
                
                     if (table.CpuTemperature >= CriticalTemp)
                     {
-                        criticalTemp = table.CpuTemperature;
+                        entryTemp = table.CpuTemperature;
                     }
                     else if (table.PowerSupplyTemperature >= CriticalTemp)
                     {
-                        criticalTemp = table.PowerSupplyTemperature;
+                        entryTemp = table.PowerSupplyTemperature;
                     }
                     else if (table.CpuTemperature >= WarningTemp)
                     {
-                        criticalTemp = table.CpuTemperature;
+                        entryTemp = table.CpuTemperature;
                     }
                     else if (table.PowerSupplyTemperature >= WarningTemp)
                     {
-                        criticalTemp = table.PowerSupplyTemperature;
+                        entryTemp = table.PowerSupplyTemperature;
                     }
+
+                    criticalTemp = Math.Max(criticalTemp, entryTemp);
                 }
 
 
