@@ -104,7 +104,7 @@ namespace Selection
 
         public bool GetDeviceInfoList(out List<DiscoveryDeviceInfo> discoveryList)
             {
-            bool result = false;
+            bool result = true;
             discoveryList = new List<DiscoveryDeviceInfo>();
 
             // With no running WPF application the list stays empty and the call returns false.
