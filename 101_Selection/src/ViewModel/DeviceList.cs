@@ -232,9 +232,13 @@ namespace Selection.ViewModel
         private void RemoveMismatches(DiscoveryDeviceInfo deviceInfo)
         {
             List<DeviceFamily> deadFamilies = new List<DeviceFamily>();
+            RmrProtocol_V10.EDeviceType deviceType = (RmrProtocol_V10.EDeviceType)deviceInfo.DeviceFamily;
+            bool placedInEmptyFamily = (deviceType == RmrProtocol_V10.EDeviceType.DSP || deviceType == RmrProtocol_V10.EDeviceType.Ceiling) &&
+                (deviceInfo.Data.VirtualDID == "0" || string.IsNullOrEmpty(deviceInfo.Data.VirtualDID));
             foreach (DeviceFamily family in Families)
             {
-                if (string.Compare(family.VirutalID, deviceInfo.Data.VTable.VTableDevice[0].VirtualDID) == 0)
+                if (string.Compare(family.VirutalID, deviceInfo.Data.VTable.VTableDevice[0].VirtualDID) == 0 ||
+                    (placedInEmptyFamily && string.IsNullOrEmpty(family.VirutalID)))
                 {
                     continue;
                 }
