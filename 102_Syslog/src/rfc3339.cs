@@ -150,7 +150,7 @@ namespace Syslog
             if (context.timesecfrac() != null)
             {
                 // The fraction is in seconds and becomes milliseconds, so 0.25 seconds adds 250.
-                double seconds = Convert.ToDouble(context.timesecfrac().GetText()) * 1000;
+                double seconds = Convert.ToDouble(context.timesecfrac().GetText(), CultureInfo.InvariantCulture) * 1000;
                 _date = _date.AddMilliseconds(seconds);
             }
 
