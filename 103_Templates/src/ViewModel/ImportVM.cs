@@ -196,6 +196,7 @@ namespace Templates.ViewModel
             if (ImportTemplateLibrary != null)
             {
                 TemplateList.Clear();
+                SelectedTemplateList.Clear();
 
                 var templates = ImportTemplateLibrary.GetAllTemplates();
 
