@@ -243,7 +243,7 @@ namespace ObbeTo.MarriageModel
                 {
                     string[] versions = Version.Split('.');
 
-                    if (versions.Length > 4)
+                    if (versions.Length > 3)
                     {
                         Int32.TryParse(versions[3], out firmwareVersionRevision);
                     }
