@@ -384,7 +384,9 @@ namespace ObbeTo.ViewModel
                     }
                 }
                 var maxVersion = commMgr.GetMaxSupportedFirmwareVersion();
-                if (Convert.ToInt32(appVersion.Substring(0, appVersion.IndexOf('.'))) > maxVersion)
+                var dotIndex = appVersion.IndexOf('.');
+                int majorVersion;
+                if (dotIndex > 0 && Int32.TryParse(appVersion.Substring(0, dotIndex), out majorVersion) && majorVersion > maxVersion)
                 {
                     if (C1MessageBox.Show(Resources.FWVersionTooHigh, Resources.Warning, MessageBoxButton.YesNo, MessageBoxImage.Warning) == MessageBoxResult.No)
                     {
@@ -418,7 +420,7 @@ namespace ObbeTo.ViewModel
                             // A unit with no stored version is not counted as a downgrade.
                             if (string.IsNullOrWhiteSpace(roomR.Version))
                             {
-                                _downGrade = false;
+                                continue;
                             }
                             else
                             {
