@@ -596,6 +596,7 @@ namespace ObbeTo.ViewModel
             if (!CommMgr.PullSDFRequest(ref filename, false))
             {
                 _ = C1MessageBox.Show(Common.Properties.Resources.RetrieveSDFFailureMessage, Common.Properties.Resources.TitleBar_Error);
+                CommMgr.UnSubscribeIncomingFileEvent(_incomingFileSubscriptionID);
             }
         }
 
@@ -706,7 +707,10 @@ namespace ObbeTo.ViewModel
                     _ = ShellAddRecent.AddToList(dlg.FileName);
                 }
 
-                _ = C1MessageBox.Show(Common.Properties.Resources.FileSuccessfullySaved, Common.Properties.Resources.InfoInfo, MessageBoxButton.OK, MessageBoxImage.Information);
+                if (retVal)
+                {
+                    _ = C1MessageBox.Show(Common.Properties.Resources.FileSuccessfullySaved, Common.Properties.Resources.InfoInfo, MessageBoxButton.OK, MessageBoxImage.Information);
+                }
             }
 
             return retVal;
@@ -714,10 +718,12 @@ namespace ObbeTo.ViewModel
 
         public void EnterView()
         {
+            (_marriageScreen?.DataContext as MarriageVM)?.EnterView();
         }
 
         public void ExitView()
         {
+            (_marriageScreen?.DataContext as MarriageVM)?.ExitView();
         }
 
         /// <summary>
@@ -845,7 +851,7 @@ namespace ObbeTo.ViewModel
                                 }),
                                     System.Windows.Threading.DispatcherPriority.Normal, null);
                             // FileMode.Create overwrites a file of the same name.
-                            var fs = new FileStream(sfd.FileName, FileMode.Create);
+                            var fs = ((CGetSystemFileCmd)packetData).SuccessStatus ? new FileStream(sfd.FileName, FileMode.Create) : null;
                             if (fs is not null)
                             {
                                 try
@@ -876,6 +882,10 @@ namespace ObbeTo.ViewModel
                                 {
                                     fs.Close();
                                 }
+                            }
+                            else
+                            {
+                                _ = C1MessageBox.Show(Common.Properties.Resources.RetrieveSDFFailureMessage, Common.Properties.Resources.TitleBar_Error);
                             }
                         }
                     }
