@@ -1345,10 +1345,16 @@ namespace ObbeTo.ViewModel
 
     public void EnterView()
     {
+      _commMgr.StackChangedEvent -= CommMgr_StackChangedEvent;
+      _commMgr.LocateEvent -= CommMgr_LocateEvent;
+      _commMgr.StackChangedEvent += CommMgr_StackChangedEvent;
+      _commMgr.LocateEvent += CommMgr_LocateEvent;
     }
 
     public void ExitView()
     {
+      _commMgr.StackChangedEvent -= CommMgr_StackChangedEvent;
+      _commMgr.LocateEvent -= CommMgr_LocateEvent;
     }
 
     #endregion Private Functions
