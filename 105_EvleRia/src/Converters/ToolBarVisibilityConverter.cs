@@ -48,6 +48,10 @@ namespace EvleRia.Converters
             object greaterThanZero = values[0];
             // The second bound value replaces CommMgr on every call, so anything assigned to the
             // property elsewhere is overwritten here.
+            if (!(values[1] is ICommunicationManager))
+            {
+                return DependencyProperty.UnsetValue;
+            }
             CommMgr = (ICommunicationManager)values[1];
             // Starting from TrueValue means a button missing from a state's case list stays
             // visible.
@@ -61,7 +65,7 @@ namespace EvleRia.Converters
 
             // The state value must be a defined member of its own enum type. An undefined number
             // such as a stray int cast yields UnsetValue before the cast below.
-            if (!Enum.IsDefined(greaterThanZero.GetType(), greaterThanZero))
+            if (!(greaterThanZero is Enum) || !Enum.IsDefined(greaterThanZero.GetType(), greaterThanZero))
             {
                 return DependencyProperty.UnsetValue;
             }
