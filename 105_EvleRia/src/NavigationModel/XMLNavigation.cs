@@ -371,8 +371,9 @@ namespace EvleRia.NavigationModel
                 {
                     if (childNode.Name == NAV_VIEWMODEL_ELMT)
                     {
-                        foreach (XmlNode attributeNode in childNode.ChildNodes)
+                        for (int j = 0; j < childNode.ChildNodes.Count; j++)
                         {
+                            XmlNode attributeNode = childNode.ChildNodes[j];
                             if (attributeNode.Name == NAV_ARGROOMTEMPLATE_ELMT)
                             {
                                 uint argNum = 0;
@@ -537,8 +538,9 @@ namespace EvleRia.NavigationModel
                 switch(childNode.Name)
                 {
                     case NAV_VIEWMODEL_ELMT:
-                        foreach(XmlNode arg in childNode.ChildNodes)
+                        for (int j = 0; j < childNode.ChildNodes.Count; j++)
                         {
+                            XmlNode arg = childNode.ChildNodes[j];
                             // Placeholders are replaced with RoomID arguments in the same way as
                             // in AddViewSelectorFromRef. An ArgNum that cannot be parsed becomes
                             // 0.
