@@ -570,7 +570,7 @@ namespace EvleRia.ViewModel
             {
                 // An audit payload overrides the preset and partition IDs, but the room is still
                 // the currently selected one.
-                curConfig = curSubroom.GetAudioConfiguration(navFileAuditPayload.PresetID);
+                curConfig = curPhysRoom.GetSubroom(navFileAuditPayload.SubroomID).GetAudioConfiguration(navFileAuditPayload.PresetID);
                 dlgVM = new GatingGroupDlgVM(_kernelMgr, CommunicationManager, curPhysRoom, navFileAuditPayload.SubroomID, curConfig, EActiveProduct.TimpNR, EditMode);
             }
             else
