@@ -472,6 +472,8 @@ namespace TNComponentGroupMgr.View
         {
             UIServices.SetBusyState();
             DrawMatrixGrid();      
+            _selectedX = NO_CELL;
+            _selectedY = NO_CELL;
         }
 
         private void PreviewKeyDown(object sender, KeyEventArgs e)
@@ -531,10 +533,20 @@ namespace TNComponentGroupMgr.View
 
         /// <summary>
         /// Hooks the view and the new view model together and redraws the grid for its counts.
-        /// Handlers on a previous view model are not removed here.
+        /// Handlers on a previous view model are removed first.
         /// </summary>
         private void MatrixUserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (_componentGroupEditorVM2 != null)
+            {
+                _componentGroupEditorVM2.SelectedCrosspointChangedEvt -= matrixVM_SelectedCrosspointChangeEvt;
+                _componentGroupEditorVM2.RefreshMatrixRequest -= matrixVM_RefreshMatrixRequest;
+                MouseUpEvt -= _componentGroupEditorVM2.MouseUpHandler;
+                MouseMoveEvt -= _componentGroupEditorVM2.MouseMoveHandler;
+                ScrollChangedEvt -= _componentGroupEditorVM2.ScrollChangedHandler;
+                KeyUpEvt -= _componentGroupEditorVM2.KeyUpEvtHandler;
+                KeyDownEvt -= _componentGroupEditorVM2.KeyDownEvtHandler;
+            }
             _componentGroupEditorVM2 = DataContext as ComponentGroupEditorVM2;
 
             if (_componentGroupEditorVM2 != null)
