@@ -400,7 +400,11 @@ namespace MibeVel.Manager
                 // FlowLazyChannelVM, so a group or annotation also passes the FlowLazyChannelVM
                 // test. That test must stay last, or groups and annotations would be removed from
                 // _selectedChannels instead of their own dictionaries.
-                if (item is FlowRouteVM)
+                if (item is FlowReferentRouteVM)
+                {
+                    _selectedRouteRefs.Remove((FlowReferentRouteVM)item);
+                }
+                else if (item is FlowRouteVM)
                 {
                     _selectedRoutes.Remove((FlowRouteVM)item);
                 }
