@@ -80,11 +80,11 @@ namespace TNGPIOConfig.ViewModels
 
             TrackingPacket firstItem = LockAndGetFirstItem();
 
-            // Sends only when the head packet's timer is not running, i.e. nothing is in flight;
+            // Sends the head packet only when its timer is not running, i.e. nothing is in flight;
             // otherwise the packet waits until the head expires or is answered.
             if (firstItem?.IsValid == false) //do not disturb the ongoing processing. Wait till its resolved before adding next one
             {
-                SendCommandToStack(trackPacket);
+                SendCommandToStack(firstItem);
             }
         }
 
@@ -135,6 +135,11 @@ namespace TNGPIOConfig.ViewModels
                 C1MessageBox.Show(Resources.SendCommandFailedMessage, TNConfigurationView.Properties.Resources.Error);
                 MyDebug.WriteLine("GPIOFlyWeight", "QueryOnlineState",
                     "Failed to send command to stack", LogLevel.Error);
+                TrackingPacket nextPacketInLine = LockAndGetFirstItem();
+                if (nextPacketInLine != null)
+                {
+                    SendCommandToStack(nextPacketInLine);
+                }
                 return;
             }
         }
@@ -146,38 +151,43 @@ namespace TNGPIOConfig.ViewModels
         /// <param name="rCommand"></param>
         internal void CallBackFromStack(IRCommand rCommand)
         {
-            // The buffer is read here without the lock, so it can change while these queries run
-            // on another thread.
+            // The buffer is copied under the lock, and the queries run on that copy.
             if (trackingBuffer.Count > 0)
             {
+                List<TrackingPacket> snapshot;
+                lock (_listLock)
+                {
+                    snapshot = trackingBuffer.ToList();
+                }
+
                 List<TrackingPacket> trackingCommands; //for unsolicited comman
 
                 // A packet is answered when it and the reply share a LocationID, whether each is a
                 // set or a get; all four pairings are checked.
-                trackingCommands = (from com in trackingBuffer
+                trackingCommands = (from com in snapshot
                                     where (com.CCommand is CSetValue && rCommand as CSetValue != null && (com.CCommand as CSetValue).LocationID.Equals((rCommand as CSetValue).LocationID))
                                     select com).ToList();
 
                 List<TrackingPacket> pinHighCommands;
 
-               pinHighCommands = (from com in trackingBuffer
+               pinHighCommands = (from com in snapshot
                                   where (com.CCommand is CGetValue && rCommand as CGetValue != null && (com.CCommand as CGetValue).LocationID.Equals((rCommand as CGetValue).LocationID))
                                    select com).ToList();
 
                 List<TrackingPacket> pinBodyCommands;
 
-                pinBodyCommands = (from com in trackingBuffer
+                pinBodyCommands = (from com in snapshot
                                      where (com.CCommand is CSetValue && rCommand as CGetValue != null && (com.CCommand as CSetValue).LocationID.Equals((rCommand as CGetValue).LocationID))
                                      select com).ToList();
 
                 List<TrackingPacket> pinLowCommands;
 
-                pinLowCommands = (from com in trackingBuffer
+                pinLowCommands = (from com in snapshot
                                    where (com.CCommand is CGetValue && rCommand as CSetValue != null && (com.CCommand as CGetValue).LocationID.Equals((rCommand as CSetValue).LocationID))
                                    select com).ToList();
 
-                // A removed packet's timer is not stopped, and no next packet is sent from here,
-                // so the queue moves on only when a new packet is added.
+                // A removed packet's timer is stopped on removal, and the next idle packet in line
+                // is sent afterwards.
                 foreach (TrackingPacket command in trackingCommands)
                 {
                     command.ExpiryNotifier -= TrackPacket_ExpiryNotifier; // since packet callback recieved, remove event registration
@@ -201,6 +211,12 @@ namespace TNGPIOConfig.ViewModels
                     command.ExpiryNotifier -= TrackPacket_ExpiryNotifier; // since packet callback recieved, remove event registration
                     LockAndRemoveItem(command);
                 }
+
+                TrackingPacket nextPacketInLine = LockAndGetFirstItem();
+                if (nextPacketInLine?.IsValid == false)
+                {
+                    SendCommandToStack(nextPacketInLine);
+                }
             }
         }
 
@@ -223,6 +239,7 @@ namespace TNGPIOConfig.ViewModels
             {
                 trackingBuffer.Remove(trackingPacket);
             }
+            trackingPacket.Dispose();
 
             RaisePropertyChanged(nameof(PinQueryFromStackPending));
         }
