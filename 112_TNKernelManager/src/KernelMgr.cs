@@ -728,7 +728,7 @@ namespace TNKernelManager
 				CFileContainer fc = new CFileContainer();
 				// The saved project is the active kernel, not the running values kernel; the
 				// running values wrapper only gates whether saving happens.
-				fc.Kernel = Serializer.ProduceCKernel(ActiveKernelWrapper.TheKernel);
+				fc.Kernel = new CKernel(Serializer.ProduceCKernel(ActiveKernelWrapper.TheKernel));
 				try
 				{
 					// Runs on the serialized copy, so clearing the DNS fields never alters the
