@@ -950,6 +950,7 @@ namespace TNMatrix.View
         /// </summary>
         private void MatrixUserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            Dispose();
             _matrixUCVM = this.DataContext as MatrixUCVM;
             if (_matrixUCVM != null)
             {
