@@ -421,14 +421,14 @@ namespace TNMatrix.ViewModel
             // Filters are stored in a dictionary based on config id.  Attempt to pull the matching
             // filter object from the table.  If one does not exist, create one and save it into
             // the dictionary.
-            _configFilterVMDictionary.TryGetValue(_audioConfig.ID, out _viewFilter);
+            _configFilterVMDictionary.TryGetValue(_audioConfig?.ID ?? 0, out _viewFilter);
             if (_viewFilter == null)
             {
                 _viewFilter = viewFilter;
 
                 // Adding to the static dictionary allows the filter state to be 
                 // preserved as we enter/leave the matrix.
-                _configFilterVMDictionary.Add(_audioConfig.ID, _viewFilter);
+                _configFilterVMDictionary.Add(_audioConfig?.ID ?? 0, _viewFilter);
             }
 
             // The preset must be loaded before TNConfigVM is built, since it is passed in for the
@@ -540,8 +540,8 @@ namespace TNMatrix.ViewModel
 
                 _kernelWrapper.DanteChannelNamesConsumedEvt -= DanteChannelNamesConsumedEvtHandler;
 
-                // These handlers were attached by Init, which runs again on every reload; each
-                // removal undoes only one attachment.
+                // These handlers were attached by Init, which keeps a single attachment across
+                // reloads.
                 _configVM.SelectedItemChanged -= SelectedItemChanged;
                 _configVM.VisibleCellsAdded -= this.VisibleCellsAddedHandler;
                 _configVM.Dispose();
@@ -1102,8 +1102,8 @@ namespace TNMatrix.ViewModel
 
             if (reloadVM)
             {
-                // Init runs InitConfiguration and attaches both handlers again, so each reload
-                // adds one more subscription on the same TNConfigVM.
+                // Init runs InitConfiguration and reattaches both handlers, keeping one
+                // subscription on the TNConfigVM.
                 Init();
             }
 
@@ -1129,7 +1129,9 @@ namespace TNMatrix.ViewModel
         private void Init()
         {
             _configVM.InitConfiguration();
+            _configVM.SelectedItemChanged -= SelectedItemChanged;
             _configVM.SelectedItemChanged += SelectedItemChanged;
+            _configVM.VisibleCellsAdded -= this.VisibleCellsAddedHandler;
             _configVM.VisibleCellsAdded += this.VisibleCellsAddedHandler;
         }
 
