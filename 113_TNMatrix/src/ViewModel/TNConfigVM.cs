@@ -492,9 +492,9 @@ namespace TNMatrix.ViewModel
             if (_inputLabels.Count < inputStart)
                 return;
 
-            // The category is read at the raw inputStart before it is clamped. An inputStart equal
-            // to _inputLabels.Count indexes one past the end.
-            int inputCategory = GetRoutingCategory(_inputLabels[inputStart].RoutableType);
+            // The category is read at inputStart, pulled back onto the last label when it equals
+            // _inputLabels.Count.
+            int inputCategory = GetRoutingCategory(_inputLabels[Math.Min(inputStart, _inputLabels.Count - 1)].RoutableType);
 
             // Indices one past the end, as a drag can produce, are pulled back onto the last
             // label.
@@ -549,13 +549,13 @@ namespace TNMatrix.ViewModel
                         dlg.SelectedCrosspointType = Properties.Resources.MatrixLegCrosspoint;
                         break;
                     case ViewableCrosspointType.GatedMicCrosspoint:
-                        dlg.SelectedCrosspointType = Properties.Resources.MatrixLegCrosspoint;
+                        dlg.SelectedCrosspointType = Properties.Resources.MatrixLegGated;
                         break;
                     case ViewableCrosspointType.NonGatedMicCrosspoint:
-                        dlg.SelectedCrosspointType = Properties.Resources.MatrixLegCrosspoint;
+                        dlg.SelectedCrosspointType = Properties.Resources.MatrixLegNonGated;
                         break;
                     case ViewableCrosspointType.PreAecCrosspoint:
-                        dlg.SelectedCrosspointType = Properties.Resources.MatrixLegCrosspoint;
+                        dlg.SelectedCrosspointType = Properties.Resources.MatrixLegPreAEC;
                         break;
                 }
 
@@ -572,26 +572,16 @@ namespace TNMatrix.ViewModel
 
 
                 dlg.Close();
-                // The dialog's choice is matched against fixed English strings. Any other text
-                // leaves newVCType at None, which deletes across the selection.
-                switch (dlg.SelectedCrosspointType)
-                {
-                    case "Crosspoint":
-                        newVCType = CrosspointType.Crosspoint;
-                        break;
-                    case "Gated":
-                        newVCType = CrosspointType.Gated;
-                        break;
-                    case "Non-Gated":
-                        newVCType = CrosspointType.NonGated;
-                        break;
-                    case "Pre-AEC":
-                        newVCType = CrosspointType.PreAEC;
-                        break;
-                    case "None":
-                        newVCType = CrosspointType.None;
-                        break;
-                }
+                // The dialog's choice is matched against the strings it offers. None leaves
+                // newVCType at None, which deletes across the selection.
+                if (dlg.SelectedCrosspointType == Properties.Resources.MatrixLegCrosspoint)
+                    newVCType = CrosspointType.Crosspoint;
+                else if (dlg.SelectedCrosspointType == Properties.Resources.MatrixLegGated)
+                    newVCType = CrosspointType.Gated;
+                else if (dlg.SelectedCrosspointType == Properties.Resources.MatrixLegNonGated)
+                    newVCType = CrosspointType.NonGated;
+                else if (dlg.SelectedCrosspointType == Properties.Resources.MatrixLegPreAEC)
+                    newVCType = CrosspointType.PreAEC;
 
                 for (int i = inputStart; i <= inputEnd; ++i)
                 {
