@@ -336,8 +336,7 @@ namespace TNModelWrappers
         {
             if (_activeCrosspointAudioConfig != null)
             {
-                // ReleaseRunningConfig has an empty body, so the handlers of the earlier config
-                // stay attached.
+                // Detaches the handlers of the earlier config before the new one is attached.
                 ReleaseRunningConfig(_activeCrosspointAudioConfig);
             }
 
@@ -352,6 +351,9 @@ namespace TNModelWrappers
 
         public void ReleaseRunningConfig(AudioConfiguration config)
         {
+            if (config == null) return;
+            config.CrosspointChanged -= ActiveCrosspointAudioConfig_CrosspointChanged;
+            config.MultipleCrosspointsChanged -= ActiveCrosspointAudioConfig_MultipleCrosspointsChanged;
         }
 
         public void PrepareToShutdown()
@@ -359,6 +361,7 @@ namespace TNModelWrappers
             // Unsubscribes before the kernel is cleared. Handlers that run after this point check
             // _kernel for null and return early.
             UnsubcribeCommManager();
+            ReleaseRunningConfig(_activeCrosspointAudioConfig);
             _kernel = null;
         }
 
@@ -492,11 +495,11 @@ namespace TNModelWrappers
                             {
                                 // Only slots built in the constructor can be updated. A location
                                 // from a preset that was not loaded at startup throws
-                                // KeyNotFoundException, and that ends the whole update with the
-                                // remaining channels not processed.
+                                // KeyNotFoundException, and that channel is skipped while the
+                                // remaining channels are still processed.
                                 _activeChannelLookupDictionary[propChannel.LocationID.IDNode[0].Type][propChannel.LocationID.IDNode[0].ObjectID][propChannel.LocationID.IDNode[1].Type][propChannel.LocationID.IDNode[1].ObjectID] = propChannel;
                             }
-                            catch (Exception) { return; }
+                            catch (Exception) { continue; }
                         }
                     }
                     else if (propChannel.LocationID.IDNode.Count() == 3) //plink device
