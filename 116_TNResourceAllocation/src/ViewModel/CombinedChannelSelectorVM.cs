@@ -497,7 +497,7 @@ namespace TNResourceAllocation.ViewModel
         }
 
         /// <summary>
-        /// Refreshes the title of the tab at _selectedTabIndex and no other. The count is appended
+        /// Refreshes the title of every tab whose selector has been created. The count is appended
         /// only when it is positive, so 3 selected microphones give the Microphones text plus "
         /// (3)", and 0 gives the bare name.
         /// </summary>
@@ -505,13 +505,15 @@ namespace TNResourceAllocation.ViewModel
         {
             int num = 0;
             string numString = string.Empty;
-            // Enum.Parse accepts a numeric string even when no member has that value. Such an
-            // index reaches the default branch and changes nothing.
-            var whichTab = (ResourceTabs)Enum.Parse(typeof(ResourceTabs), _selectedTabIndex.ToString());
-
+            // Tabs whose selector has not been created yet keep their plain resource name.
+            foreach (ResourceTabs whichTab in Enum.GetValues(typeof(ResourceTabs)))
+            {
+            numString = string.Empty;
             switch (whichTab)
             {
                 case ResourceTabs.mics:
+                    if (null == _micsChannelSelectorVM)
+                        break;
                     if (0 < _micsChannelSelectorVM.NumItemsSelected)
                     {
                         numString = $" ({_micsChannelSelectorVM.NumItemsSelected})";
@@ -519,6 +521,8 @@ namespace TNResourceAllocation.ViewModel
                     MicsTabTitle = $"{TNResourceAllocation.Properties.Resources.Microphones}{numString}";
                     break;
                 case ResourceTabs.bfmics:
+                    if (null == _bfMicsChannelSelectorVM)
+                        break;
                     if (0 < _bfMicsChannelSelectorVM.NumItemsSelected)
                     {
                         numString = $" ({_bfMicsChannelSelectorVM.NumItemsSelected})";
@@ -526,6 +530,8 @@ namespace TNResourceAllocation.ViewModel
                     BFMicsTabTitle = $"{TNResourceAllocation.Properties.Resources.BeamformingMics}{numString}";
                     break;
                 case ResourceTabs.outputs:
+                    if (null == _outputsChannelSelectorVM)
+                        break;
                     if (0 < _outputsChannelSelectorVM.NumItemsSelected)
                     {
                         numString = $" ({_outputsChannelSelectorVM.NumItemsSelected})";
@@ -533,6 +539,8 @@ namespace TNResourceAllocation.ViewModel
                     OutputsTabTitle = $"{TNResourceAllocation.Properties.Resources.Outputs}{numString}";
                     break;
                 case ResourceTabs.telcos:
+                    if (null == _telcosChannelSelectorVM)
+                        break;
                     if (0 < _telcosChannelSelectorVM.NumItemsSelected)
                     {
                         numString = $" ({_telcosChannelSelectorVM.NumItemsSelected})";
@@ -540,6 +548,8 @@ namespace TNResourceAllocation.ViewModel
                     TelcosTabTitle = $"{TNResourceAllocation.Properties.Resources.Telcos}{numString}";
                     break;
                 case ResourceTabs.voip:
+                    if (null == _voipChannelSelectorVM)
+                        break;
                     if (0 < _voipChannelSelectorVM.NumItemsSelected)
                     {
                         numString = $" ({_voipChannelSelectorVM.NumItemsSelected})";
@@ -547,6 +557,8 @@ namespace TNResourceAllocation.ViewModel
                     VoipTabTitle = $"{TNResourceAllocation.Properties.Resources.VoipTabTitle}{numString}";
                     break;
                 case ResourceTabs.procBlocksfaders:
+                    if (null == _proBlockFaderSelectorUC)
+                        break;
                     // This tab shows blocks and faders summed: 2 blocks plus 1 fader give " (3)".
                     if (0 < (num = _proBlockFaderSelectorUC.NumProcBlocksSelected + _proBlockFaderSelectorUC.NumFadersSelected))
                     {
@@ -555,6 +567,8 @@ namespace TNResourceAllocation.ViewModel
                     ProcBlockFadersTabTitle = $"{TNResourceAllocation.Properties.Resources.ProcBlockFaders}{numString}";
                     break;
                 case ResourceTabs.gatinggroups:
+                    if (null == _gatingGroupsUC)
+                        break;
                     if (0 < _gatingGroupsUC.NumGatingGroupsSelected)
                     {
                         numString = $" ({_gatingGroupsUC.NumGatingGroupsSelected})";
@@ -562,7 +576,8 @@ namespace TNResourceAllocation.ViewModel
                     GatingGroupsTabTitle = $"{TNResourceAllocation.Properties.Resources.GatingGroups}{numString}";
                     break;
                 default:
-                    return;
+                    break;
+            }
             }
         }
 
