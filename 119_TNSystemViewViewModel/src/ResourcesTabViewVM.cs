@@ -205,10 +205,9 @@ namespace TNSystemView.ViewModel
                 if (_macroRecorderTabView == null)
                 {
                     _macroRecorderTabView = new MacroRecorderTabView();
-                    // This path takes the configuration ID from the kernel's first physical room,
-                    // while the tab-switch path takes it from this room's base subroom; the two
-                    // agree only when this is the first room.
-                    uint configID = _kernel.GetFirstPhysicalRoom().GetFirstSubroom().GetFirstAudioConfiguration().ID;
+                    // This path takes the configuration ID from this room's base subroom, the same
+                    // as the tab-switch path.
+                    uint configID = _physRoom.GetBaseSubroom().GetFirstAudioConfiguration().ID;
                     _macroRecorderVM = new MacroRecorderVM(_kernelMgr, _commMgr, _physRoom.ID, _physRoom.GetBaseSubroom().ID, configID);
                     _macroRecorderTabView.DataContext = _macroRecorderVM;
                 }
