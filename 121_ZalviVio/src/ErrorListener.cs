@@ -102,14 +102,9 @@ namespace ZalviVio
         void IAntlrErrorListener<IToken>.SyntaxError(IRecognizer recognizer, IToken offendingSymbol, int line,
             int charPositionInLine, string msg, RecognitionException e)
         {
-            // Only syntax errors without an exception are recorded; those carrying a
-            // RecognitionException are ignored here and left to the error strategy, which throws
-            // them.
-            if (e == null)
-            {
-                // The line number is not included, so messages only suit single-line input.
-                ReportError("column {0} at {1}: {2}", charPositionInLine, offendingSymbol.Text, msg);
-            }
+            // Syntax errors are recorded whether or not they carry a RecognitionException. The line
+            // number is not included, so messages only suit single-line input.
+            ReportError("column {0} at {1}: {2}", charPositionInLine, offendingSymbol.Text, msg);
         }
 
     }
