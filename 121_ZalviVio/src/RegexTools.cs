@@ -29,21 +29,21 @@ namespace ZalviVio {
                 return s;
             }
             // Nothing to do here, it already has the line seperator or comment
-            if(Regex.IsMatch(s, @"\;$|^//.*")) {
+            if(Regex.IsMatch(s, @"\;$|^\s*//.*")) {
                 // This skips lines that already end with ';' and lines starting with '//'. An
-                // indented comment such as "  // x" does not start with '//' and so goes on to the
-                // next step.
+                // indented comment such as "  // x" is skipped as well, since leading white space
+                // is allowed before the '//'.
                 return s;
             }
             // Add a line seperator before a trailing comment.
             if(Regex.IsMatch(s, @"(.*)(//.*)")) {
                 // Check for multiple comments on a single line.
-                var matches = Regex.Matches(s, @"(.*)(//.*)");
+                var matches = Regex.Matches(s, @"(.*?)(//.*)");
                 if (matches.Count > 1 || matches[0].Groups.Count != 3) {
                     System.Diagnostics.Debugger.Break();
                 }
-                // The greedy first group runs up to the last '//'. Example: "RUN // a // b"
-                // becomes "RUN // a ;// b". "SET x // note" becomes "SET x ;// note".
+                // The lazy first group stops at the first '//'. Example: "RUN // a // b"
+                // becomes "RUN ;// a // b". "SET x // note" becomes "SET x ;// note".
                 return string.Format("{0};{1}", matches[0].Groups[1], matches[0].Groups[2]);
             }
 
