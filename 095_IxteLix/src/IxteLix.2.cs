@@ -911,9 +911,9 @@ namespace IxteLix
 
         public override bool Equals(object other)
         {
-            // ValueArrayLength is compared but not the ValueArray bytes; LocationID uses its own
+            // ValueArrayLength and the ValueArray bytes are compared; LocationID uses its own
             // Equals.
-            return other is CGetValue && _GetValue.SuccessStatus == (other as CGetValue)._GetValue.SuccessStatus && _GetValue.ID == (other as CGetValue)._GetValue.ID && _GetValue.PropertyID == (other as CGetValue)._GetValue.PropertyID && _GetValue.PropertyTypeID == (other as CGetValue)._GetValue.PropertyTypeID && _GetValue.PropertyIndex == (other as CGetValue)._GetValue.PropertyIndex && _GetValue.ValueArrayLength == (other as CGetValue)._GetValue.ValueArrayLength && _GetValue.Message == (other as CGetValue)._GetValue.Message && _GetValue.GroupID == (other as CGetValue)._GetValue.GroupID && _GetValue.GroupType == (other as CGetValue)._GetValue.GroupType && _LocationID.Equals((other as CGetValue)._LocationID);
+            return other is CGetValue && _GetValue.SuccessStatus == (other as CGetValue)._GetValue.SuccessStatus && _GetValue.ID == (other as CGetValue)._GetValue.ID && _GetValue.PropertyID == (other as CGetValue)._GetValue.PropertyID && _GetValue.PropertyTypeID == (other as CGetValue)._GetValue.PropertyTypeID && _GetValue.PropertyIndex == (other as CGetValue)._GetValue.PropertyIndex && _GetValue.ValueArrayLength == (other as CGetValue)._GetValue.ValueArrayLength && System.Linq.Enumerable.SequenceEqual(_GetValue.ValueArray, (other as CGetValue)._GetValue.ValueArray) && _GetValue.Message == (other as CGetValue)._GetValue.Message && _GetValue.GroupID == (other as CGetValue)._GetValue.GroupID && _GetValue.GroupType == (other as CGetValue)._GetValue.GroupType && _LocationID.Equals((other as CGetValue)._LocationID);
         }
 
         public override int GetHashCode()
