@@ -418,8 +418,8 @@ namespace SellaLin
                     VersionNumber = payload.Payload[index++]; // Version number of the object
 
                     C1Packet.SPayload payloadIDNode = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-                    // The node's own success flag is not checked.
-                    IDNode.SetPayloadData(payloadIDNode, isCopy, sendNotifications);
+                    // The node's own success flag decides the result.
+                    result = IDNode.SetPayloadData(payloadIDNode, isCopy, sendNotifications);
 
                     // Sends one combined "RoomLocationID" notification in place of the per-field
                     // ones suppressed above.
