@@ -133,6 +133,7 @@ namespace Templates
                 C1Packet.ObjectToZippedXml(rmrLib, Path.GetFileName(filePath), Path.GetDirectoryName(filePath));
                 retVal = true;
             }
+            localLib.Dispose();
 
             return retVal;
         }
