@@ -60,6 +60,13 @@ namespace ObbeTo.ViewModel
         }
 
         //-------------------------------------------------------
+        protected override void Dispose(bool disposing)
+        {
+            this.TearDownEvents();
+            base.Dispose(disposing);
+        }
+
+        //-------------------------------------------------------
         private void CommMgr_LocateEvent(List<IdentifyData> locateInfo)
         {
             this.LoadHardware();
@@ -121,11 +128,11 @@ namespace ObbeTo.ViewModel
         //-------------------------------------------------------
         private void TearDownEvents()
         {
-            // The locate and stack-changed handlers are not removed here, so they stay attached
-            // after teardown.
             this._kernelMgr.RunningValuesWrapperStatusEvt -= new RunningValuesKernelWrapperStatusChange(this.KernelMgr_RunningValuesWrapperStatusEvt);
             if(this._kernelMgr.HaveRunningValuesWrapper())
                 this._kernelMgr.RunningValuesWrapper.IpAddressChangedEvt -= new IpAddressChangedDelegate(this.OnlineEquipmentVM_IpAddressChangedEvt);
+            this._commMgr.LocateEvent -= new LocateEventDelegate(this.CommMgr_LocateEvent);
+            this._commMgr.StackChangedEvent -= new TNCommunicationManager.StackChangedDelegate(this.CommMgr_StackChangedEvent);
             this._commMgr.StackProjectFileNameUpdate -= new StackProjectFileNameUpdateDelegate(this.CommMgr_StackProjectFileNameUpdate);
         }
         #endregion
