@@ -61,6 +61,12 @@ namespace ObbeTo.ViewModel
         {
           
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            _commMgr.LocateEvent -= CommMgr_LocateEvent;
+            base.Dispose(disposing);
+        }
         #endregion
 
         #region eventHandlers
