@@ -274,7 +274,11 @@ namespace BelveZa.Manager
                 // Each item is matched by its runtime type. The group check sits before the
                 // channel check because a group is also a FlowLazyChannelVM. Moving it after would
                 // file groups under _selectedChannels.
-                if (item is FlowRouteVM)
+                if (item is FlowReferentRouteVM)
+                {
+                    this._selectedRouteRefs.Remove((FlowReferentRouteVM)item);
+                }
+                else if (item is FlowRouteVM)
                 {
                     this._selectedRoutes.Remove((FlowRouteVM)item);
                 }
