@@ -552,9 +552,11 @@ namespace GRComponentGroupMgr.View
         public void matrixVM_RefreshMatrixRequest()
         {
             UIServices.SetBusyState();
-            // Full redraw discards the current selection highlight lines while _selectedX and
-            // _selectedY keep their old values.
+            // Full redraw discards the current selection highlight lines, so the stored selection
+            // is cleared with them and the next selection draws its outline again.
             DrawMatrixGrid();
+            _selectedX = NO_CELL;
+            _selectedY = NO_CELL;
         }
 
         private void PreviewKeyDown(object sender, KeyEventArgs e)
