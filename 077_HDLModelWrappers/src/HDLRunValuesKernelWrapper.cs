@@ -276,8 +276,6 @@ namespace HDLModelWrappers
             }
             _activeCrosspointAudioConfig = config;
 
-            // Handlers are never removed from the previous configuration, since
-            // ReleaseRunningConfig does nothing.
             _activeCrosspointAudioConfig.CrosspointChanged -= ActiveCrosspointAudioConfig_CrosspointChanged;
             _activeCrosspointAudioConfig.CrosspointChanged += ActiveCrosspointAudioConfig_CrosspointChanged;
 
@@ -288,10 +286,13 @@ namespace HDLModelWrappers
         /// <summary>
         /// needed to support running values SW not being hosted by RoomR editor
         /// </summary>
-        /// <param name="config">no use</param>
+        /// <param name="config">configuration whose crosspoint handlers are removed</param>
 
         public void ReleaseRunningConfig(AudioConfiguration config)
         {
+            if (config == null) return;
+            config.CrosspointChanged -= ActiveCrosspointAudioConfig_CrosspointChanged;
+            config.MultipleCrosspointsChanged -= ActiveCrosspointAudioConfig_MultipleCrosspointsChanged;
         }
 
         /// <summary>
@@ -311,6 +312,7 @@ namespace HDLModelWrappers
                 CommManager.DividerChangedEvent -= DividerChangedEvent;
                 CommManager.RunCommandArrivedEvent -= RunCommandArrivedEvent;
             }
+            ReleaseRunningConfig(_activeCrosspointAudioConfig);
             _kernel = null;
         }
         #endregion
