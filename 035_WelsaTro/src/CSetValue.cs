@@ -366,8 +366,7 @@ namespace RmrProtocol_V10
 
         public override bool Equals(Object other)
         {
-            // Only ValueArrayLength takes part in equality. The value bytes and XValueArray are
-            // not compared.
+            // The value bytes take part in equality; XValueArray is not compared.
             return (other is CSetValue
                 && this._SetValue.SerialNumber == ((CSetValue)other)._SetValue.SerialNumber
                 && this._SetValue.SuccessStatus == ((CSetValue)other)._SetValue.SuccessStatus
@@ -380,6 +379,7 @@ namespace RmrProtocol_V10
                 && this._SetValue.GroupType == ((CSetValue)other)._SetValue.GroupType
                 && this._SetValue.PropertyIndex == ((CSetValue)other)._SetValue.PropertyIndex
                 && this._SetValue.ValueArrayLength == ((CSetValue)other)._SetValue.ValueArrayLength
+                && System.Linq.Enumerable.SequenceEqual(this._SetValue.ValueArray, ((CSetValue)other)._SetValue.ValueArray)
                 && this._LocationID.Equals(((CSetValue)other)._LocationID)
                 );
         }
