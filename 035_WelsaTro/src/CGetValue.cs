@@ -372,8 +372,8 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// Two instances are equal when these fields and LocationID match. The bytes of ValueArray
-        /// and XValueArray are not compared.
+        /// Two instances are equal when these fields, the bytes of ValueArray and LocationID match.
+        /// XValueArray is not compared.
         /// </summary>
         public override bool Equals(object other)
         {
@@ -387,6 +387,7 @@ namespace RmrProtocol_V10
                 this._GetValue.Message == ((CGetValue)other)._GetValue.Message &&
                 this._GetValue.PropertyIndex == ((CGetValue)other)._GetValue.PropertyIndex &&
                 this._GetValue.ValueArrayLength == ((CGetValue)other)._GetValue.ValueArrayLength &&
+                System.Linq.Enumerable.SequenceEqual(this._GetValue.ValueArray, ((CGetValue)other)._GetValue.ValueArray) &&
                 this._GetValue.GroupID == ((CGetValue)other)._GetValue.GroupID &&
                 this._GetValue.GroupType == ((CGetValue)other)._GetValue.GroupType &&
                 this._LocationID.Equals(((CGetValue)other)._LocationID);
