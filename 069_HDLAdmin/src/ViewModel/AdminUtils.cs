@@ -148,7 +148,7 @@ namespace HDLAdmin.ViewModel
             if (versionValues != null)
             {
                 // An empty version string is shown as the localized "None"; the major-version
-                // check below then fails to parse it.
+                // check below then finds no major number and lets it pass.
                 if (versionValues.Item1 == "")
                 {
                     appVersion = Properties.Resources.None;
@@ -252,7 +252,9 @@ namespace HDLAdmin.ViewModel
                     }
                 }
                 // check that firmware is OK with FPGA
-                if (Convert.ToInt32(appVersion.Substring(0, appVersion.IndexOf('.'))) > commMgr.GetMaxSupportedFirmwareVersion())
+                var dotIndex = appVersion.IndexOf('.');
+                int majorVersion;
+                if (dotIndex > 0 && Int32.TryParse(appVersion.Substring(0, dotIndex), out majorVersion) && majorVersion > commMgr.GetMaxSupportedFirmwareVersion())
                 {
                     if (C1MessageBox.Show(Properties.Resources.FWVersionTooHigh, Properties.Resources.Warning, MessageBoxButton.YesNo, MessageBoxImage.Exclamation) ==
                         MessageBoxResult.No)
