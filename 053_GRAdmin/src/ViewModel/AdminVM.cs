@@ -739,6 +739,7 @@ namespace GRAdmin.ViewModel
             if (!_commMgr.PullSDFRequest(ref sdfFileName, false))
             {
                 C1MessageBox.Show(Properties.Resources.RetrieveSDFFailureMessage, Properties.Resources.TitleBar_Error);
+                _commMgr.UnSubscribeIncomingFileEvent(_incomingFileSubscriptionID);
                 return;
             }
         }
