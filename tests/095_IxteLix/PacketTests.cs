@@ -40,6 +40,18 @@ namespace Tests.IxteLixV3
         }
 
         [Fact]
+        public void ValueMessagesWithOtherBytesOfTheSameLengthAreNotEqual()
+        {
+            var set = new CSetValue { ID = 4, PropertyID = 0x00010001, ValueArrayLength = 1, ValueArray = new byte[] { 1 } };
+            var changedSet = new CSetValue { ID = 4, PropertyID = 0x00010001, ValueArrayLength = 1, ValueArray = new byte[] { 0 } };
+            var get = new CGetValue { ID = 4, PropertyID = 0x00010001, ValueArrayLength = 1, ValueArray = new byte[] { 1 } };
+            var changedGet = new CGetValue { ID = 4, PropertyID = 0x00010001, ValueArrayLength = 1, ValueArray = new byte[] { 0 } };
+
+            Assert.NotEqual(set, changedSet);
+            Assert.NotEqual(get, changedGet);
+        }
+
+        [Fact]
         public void CommandOfTheMissingClassesGoesThroughItsPacket()
         {
             var command = new CConnect { Message = "hello", SuccessStatus = false };

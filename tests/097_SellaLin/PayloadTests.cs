@@ -26,6 +26,30 @@ namespace Tests.SellaLin
         }
 
         [Fact]
+        public void ARoomLocationWhoseIDNodeIsCutShortIsRefused()
+        {
+            var location = new CRoomLocationID();
+            location.IDNode = new CIDNode { Type = 5, ObjectID = 7 };
+            C1Packet.SPayload payload;
+            Assert.True(location.GetPayloadData(out payload));
+            Assert.True(new CRoomLocationID().SetPayloadData(payload));
+
+            // The ID node closes the payload, after TotalSize, the future data, its length, Count
+            // and VersionNumber.
+            uint index = 4;
+            C1Packet.ByteArrayToPayload(payload.Payload, ref index);
+            index += 4 + 2 + 1;
+            int nodeStart = (int)index;
+            C1Packet.SPayload node = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
+            node.Payload = node.Payload.Take(4).ToArray();
+            C1Packet.CalculatePayloadLength(ref node);
+            payload.Payload = payload.Payload.Take(nodeStart).Concat(C1Packet.PayloadToByteArray(node)).ToArray();
+            C1Packet.CalculatePayloadLength(ref payload);
+
+            Assert.False(new CRoomLocationID().SetPayloadData(payload));
+        }
+
+        [Fact]
         public void ACopyKeepsItsOwnIDAndLocation()
         {
             var room = new CPhysicalRoom { ID = 2, Name = "Hall" };

@@ -93,5 +93,19 @@ namespace Tests.RoomRSmartQ
             Assert.Equal(-18.5m, ((CMeterCmd)queue.GetNextIRCommand()).Meter[0].Level);
             Assert.Equal(-9.5m, ((CMeterCmd)queue.GetNextIRCommand()).Meter[0].Level);
         }
+
+        /// <summary>
+        /// 022's handler queues what its translator hands back as a plain object.
+        /// </summary>
+        [Fact]
+        public void AViewTableAndANetworkInfoCommandAreQueuedAsObjects()
+        {
+            var queue = new RoomRSmartQueue();
+            Assert.True(queue.AddItem((object)new CVTableCmd()));
+            Assert.True(queue.AddItem((object)new CGetStackNetworkInfo()));
+
+            Assert.IsType<CVTableCmd>(queue.GetNextIRCommand());
+            Assert.IsType<CGetStackNetworkInfo>(queue.GetNextIRCommand());
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using RmrProtocol_V10;
 using RoomRWrappers;
 using Xunit;
@@ -53,6 +54,42 @@ namespace Tests.RoomRWrappers
             read.DeleteChannelTemplate(RoutableType.DialogMicrophone, "Speech");
             Assert.False(read.TemplateExists(RoutableType.DialogMicrophone, "Speech"));
             Assert.Empty(read.GetTemplatesByType(RoutableType.DialogMicrophone));
+        }
+
+        [Fact]
+        public void ALibraryWhoseTemplatesAreAllDeletedSavesNone()
+        {
+            var library = new WChannelTemplateLibrary();
+            Assert.True(library.AddChannelTemplate(Microphone("Lectern", 1, 12), "Speech", "Lectern settings"));
+            var read = new WChannelTemplateLibrary(new CChannelTemplateLibrary(library.getRoomRObject()));
+
+            read.DeleteChannelTemplate(RoutableType.DialogMicrophone, "Speech");
+
+            Assert.Empty(read.getRoomRObject().ChannelTemplate);
+        }
+
+        /// <summary>
+        /// The template editor edits a copy of the stored template, marks it dirty on each change
+        /// and renames the stored one by updating it from the copy.
+        /// </summary>
+        [Fact]
+        public void AnEditedCopyReportsItsChangesAndRenamesTheStoredTemplate()
+        {
+            var library = new WChannelTemplateLibrary();
+            Assert.True(library.AddChannelTemplate(Microphone("Lectern", 1, 12), "Speech", "Lectern settings"));
+            WChannelTemplate stored = library.GetChannelTemplate(RoutableType.DialogMicrophone, "Speech");
+            var copy = new WChannelTemplate(stored);
+            var changed = new List<string>();
+            copy.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            ((WDialogMicrophone)copy.TemplatePropObject).DialogMicrophone().Gain = -6m;
+            copy.Name = "Talk";
+            stored.Update(copy);
+
+            Assert.Equal(new[] { "Gain", "Name" }, changed);
+            Assert.Same(stored, library.GetChannelTemplate(RoutableType.DialogMicrophone, "Talk"));
+            Assert.False(library.TemplateExists(RoutableType.DialogMicrophone, "Speech"));
+            Assert.Equal(-6m, ((WDialogMicrophone)stored.TemplatePropObject).DialogMicrophone().Gain);
         }
     }
 }

@@ -155,6 +155,19 @@ namespace Tests.RoomRWrappers
             Assert.Equal(Device.Location(5, 2), gateCommands[0].GatePresence[0].LocationID);
         }
 
+        /// <summary>
+        /// The file audit's AEC check asks each standard output reference for the mic's exclusion;
+        /// only a custom reference has an exclusion list.
+        /// </summary>
+        [Fact]
+        public void AStandardOutputReferenceExcludesNoInput()
+        {
+            var reference = new WOutputReferenceProps(new COutputRefProps { MicRefOutputRefCpts = new[] { new COutputRefCpt { InputChannelID = 7 } } });
+
+            Assert.True(reference.ContainsMicRefID(7));
+            Assert.False(reference.ContainsExclusionListID(7));
+        }
+
         [Fact]
         public void AnInputSavedAsXmlReadsBack()
         {

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Syslog;
 using Syslog.Utils;
 using Xunit;
@@ -62,6 +64,23 @@ namespace Tests.Syslog
             Assert.Null(msg.MessageID);
             Assert.Empty(msg.StructuredData);
             Assert.Equal("it's time", msg.MessageText);
+        }
+
+        [Fact]
+        public void FractionalSecondsReadTheSameUnderACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var msg = Parse("<165>1 2003-10-11T22:14:15.25Z host app - - - late");
+
+                Assert.Equal(new DateTimeOffset(2003, 10, 11, 22, 14, 15, 250, TimeSpan.Zero), msg.TimeStamp);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

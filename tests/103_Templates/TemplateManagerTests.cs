@@ -118,6 +118,26 @@ namespace Tests.Templates
         }
 
         [Fact]
+        public void OpeningASecondFileTicksOnlyItsTemplates()
+        {
+            string folder = NewFolder();
+            TemplateManager source = NewManager(Path.Combine(folder, "source.lib"));
+            source.AddTemplate(Microphone("Lectern", 1, 12), "Speech", "Lectern settings");
+            source.AddTemplate(Microphone("Choir", 3, 4), "Music", "Choir settings");
+            string first = Path.Combine(folder, "first.PCTMPL");
+            string second = Path.Combine(folder, "second.PCTMPL");
+            Assert.True(source.ExportTemplateFile(first, new List<Tuple<string, ERoutableType>> { new Tuple<string, ERoutableType>("Speech", ERoutableType.DialogMicrophone) }));
+            Assert.True(source.ExportTemplateFile(second, new List<Tuple<string, ERoutableType>> { new Tuple<string, ERoutableType>("Music", ERoutableType.DialogMicrophone) }));
+
+            var import = new ImportVM(EActiveProduct.ConvergeMatrix, NewManager(Path.Combine(folder, "target.lib")));
+            // What the open command sets each time its file dialog (WPF) names a file.
+            import.ImportTemplateLibrary = import.TemplateManager.GetTemplateLibraryFromFile(first);
+            import.ImportTemplateLibrary = import.TemplateManager.GetTemplateLibraryFromFile(second);
+
+            Assert.Equal("Music", Assert.Single(import.SelectedTemplateList).Item.Name);
+        }
+
+        [Fact]
         public void AnImportThatClashesSkipsReplacesOrAddsNumberedCopies()
         {
             string folder = NewFolder();

@@ -84,5 +84,29 @@ namespace Tests.EvleRia
 
             Assert.Equal(new[] { "Room", "Lobby" }, Elements(online.SelectSingleNode("//Rooms"), "Expander").Select(r => r.GetAttribute("Label")));
         }
+
+        [Fact]
+        public void EveryRoomPlaceholderOfARoomsViewModelIsBoundToItsRoom()
+        {
+            _kernelMgr.AddKernelWrapper(_project.Kernel, Common.Utahsystem.EKernelType.Planning, true);
+            const string viewModel = "<ViewModel Source=\"X\"><ArgRoomTemplate ArgNum=\"1\" /><ArgRoomTemplate ArgNum=\"2\" /></ViewModel>";
+            var viewsDoc = new XmlDocument();
+            viewsDoc.LoadXml("<ViewTemplates><ViewItemTemplate ViewID=\"ChannelProperties\" LabelResource=\"Nav_ChannelProperties\" ViewRequiredState=\"Project\">" + viewModel + "</ViewItemTemplate></ViewTemplates>");
+            var navDoc = new XmlDocument();
+            navDoc.LoadXml("<Rooms><ViewSelector ViewID=\"MatrixTabView\" Label=\"Matrix\">" + viewModel + "</ViewSelector><ViewSelectorRef ViewID=\"ChannelProperties\" /></Rooms>");
+
+            XmlNode rooms = XMLNavigation.AddRoomsFromTemplate(navDoc.DocumentElement, _kernelMgr, viewsDoc);
+
+            XmlElement[] expanders = Elements(rooms, "Expander");
+            Assert.Equal(new[] { "Room", "Lobby" }, expanders.Select(r => r.GetAttribute("Label")));
+            foreach (XmlElement expander in expanders)
+            {
+                uint roomID = expander.GetAttribute("Label") == "Lobby" ? _secondRoom.ID : _project.Room.ID;
+                XmlElement[] viewModels = Elements(expander, "ViewModel");
+                Assert.Equal(2, viewModels.Length);
+                Assert.All(viewModels, vm => Assert.Equal(new[] { "1@" + roomID, "2@" + roomID },
+                    Elements(vm, "Arg").Select(arg => arg.GetAttribute("ArgNum") + "@" + arg.GetAttribute("ArgValue"))));
+            }
+        }
     }
 }

@@ -51,5 +51,20 @@ namespace Tests.TNModelWrappers
 
             Assert.Empty(_project.Subroom.GetAudioConfigurationByID(_project.Config.ID).GetAllCrosspoints());
         }
+
+        [Fact]
+        public void AReleasedRunningConfigSendsTheUnitNoMoreCrosspoints()
+        {
+            var running = new TNRunValuesKernelWrapper(_project.Kernel, _project.Kernel, _stack, 2, "Project.sdf", true);
+            running.SetRunningConfig(_project.Config);
+            _project.Config.AddCrosspoint(_project.Mic.ID, _project.Mic.RoutableType, _project.Output.ID, _project.Output.RoutableType, "-6", false, CrosspointType.Crosspoint, true);
+            int sent = _stack.Sent.Count;
+            Assert.True(sent > 0);
+
+            running.ReleaseRunningConfig(_project.Config);
+            _project.Config.DeleteCrosspoint(_project.Mic.ID, _project.Mic.RoutableType, _project.Output.ID, _project.Output.RoutableType, true);
+
+            Assert.Equal(sent, _stack.Sent.Count);
+        }
     }
 }

@@ -64,6 +64,16 @@ namespace Tests.ZalviVio
         }
 
         [Fact]
+        public void AMismatchedTokenIsReportedByTheErrorListener()
+        {
+            var errors = new ErrorListener();
+            Parser("wait later", errors).command_stmt();
+
+            Assert.True(errors.HasErrors);
+            Assert.StartsWith("column 5 at later: mismatched input 'later'", errors.Errors.First());
+        }
+
+        [Fact]
         public void AMismatchedTokenIsThrownByTheExceptionErrorStrategy()
         {
             var errors = new ErrorListener();
@@ -85,6 +95,25 @@ namespace Tests.ZalviVio
             Assert.Equal("wait 5;", RegexTools.AddLineSeperator("wait 5"));
             Assert.Equal("wait 5;", RegexTools.AddLineSeperator("wait 5;"));
             Assert.Equal("// note", RegexTools.AddLineSeperator("// note"));
+        }
+
+        [Fact]
+        public void AnIndentedCommentLineParsesWithoutErrors()
+        {
+            var parser = Parser("    // only a comment", new ErrorListener());
+            parser.command_stmt();
+
+            Assert.Equal(0, parser.NumberOfSyntaxErrors);
+        }
+
+        [Fact]
+        public void ATrailingCommentHoldingASecondMarkerParsesWithoutErrors()
+        {
+            var errors = new ErrorListener();
+            var wait = Parser("wait 5 // pause // then go on", errors).command_stmt().wait_cmd();
+
+            Assert.False(errors.HasErrors, errors.ToString());
+            Assert.NotNull(wait.SEMICOLON());
         }
     }
 
