@@ -290,7 +290,10 @@ namespace HDLModelWrappers
 
         public void ReleaseRunningConfig(AudioConfiguration config)
         {
-            if (config == null) return;
+            if (config == null)
+            {
+                return;
+            }
             config.CrosspointChanged -= ActiveCrosspointAudioConfig_CrosspointChanged;
             config.MultipleCrosspointsChanged -= ActiveCrosspointAudioConfig_MultipleCrosspointsChanged;
         }
