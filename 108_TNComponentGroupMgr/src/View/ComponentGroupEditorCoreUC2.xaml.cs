@@ -46,6 +46,7 @@ namespace TNComponentGroupMgr.View
                 _componentGroupEditorVM2.SelectedCrosspointChangedEvt -= matrixVM_SelectedCrosspointChangeEvt;
                 _componentGroupEditorVM2.RefreshMatrixRequest -= matrixVM_RefreshMatrixRequest;
                 MouseUpEvt -= _componentGroupEditorVM2.MouseUpHandler;
+                MouseMoveEvt -= _componentGroupEditorVM2.MouseMoveHandler;
                 ScrollChangedEvt -= _componentGroupEditorVM2.ScrollChangedHandler;
                 KeyUpEvt -= _componentGroupEditorVM2.KeyUpEvtHandler;
                 KeyDownEvt -= _componentGroupEditorVM2.KeyDownEvtHandler;
@@ -537,16 +538,7 @@ namespace TNComponentGroupMgr.View
         /// </summary>
         private void MatrixUserControl_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            if (_componentGroupEditorVM2 != null)
-            {
-                _componentGroupEditorVM2.SelectedCrosspointChangedEvt -= matrixVM_SelectedCrosspointChangeEvt;
-                _componentGroupEditorVM2.RefreshMatrixRequest -= matrixVM_RefreshMatrixRequest;
-                MouseUpEvt -= _componentGroupEditorVM2.MouseUpHandler;
-                MouseMoveEvt -= _componentGroupEditorVM2.MouseMoveHandler;
-                ScrollChangedEvt -= _componentGroupEditorVM2.ScrollChangedHandler;
-                KeyUpEvt -= _componentGroupEditorVM2.KeyUpEvtHandler;
-                KeyDownEvt -= _componentGroupEditorVM2.KeyDownEvtHandler;
-            }
+            Dispose();
             _componentGroupEditorVM2 = DataContext as ComponentGroupEditorVM2;
 
             if (_componentGroupEditorVM2 != null)
