@@ -226,7 +226,8 @@ namespace Selection.ViewModel
 
         /// <summary>
         /// Removes the device in this packet from every family except the one keyed by its first
-        /// VTable VirtualDID. Families left empty are then dropped. A device matches on the VTable
+        /// VTable VirtualDID, or, for a DSP or Ceiling unit with no VirtualDID, the empty-key family
+        /// it was placed in. Families left empty are then dropped. A device matches on the VTable
         /// serial number plus the packet IP address.
         /// </summary>
         private void RemoveMismatches(DiscoveryDeviceInfo deviceInfo)
