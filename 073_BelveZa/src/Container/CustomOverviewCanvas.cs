@@ -528,6 +528,10 @@ namespace BelveZa.Container
         }
         #endregion
         #region Adding/Removing Items after initialization
+        /// <summary>
+        /// Keeps only the thumbnails of items still in an observed column; every other child is
+        /// removed.
+        /// </summary>
         private void RemoveStaleThumbnails()
         {
             HashSet<UIElement> kept = new HashSet<UIElement>();
