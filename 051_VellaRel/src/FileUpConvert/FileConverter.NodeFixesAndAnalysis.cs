@@ -146,20 +146,20 @@ namespace FileUpConvert
             }
             else
             {
-                var newFile2 = newKernel as RmrProtocol_V10.CFileContainer;
-                if (newFile2 != null)
+                var newFileV10 = newKernel as RmrProtocol_V10.CFileContainer;
+                if (newFileV10 != null)
                 {
-                    if (newFile2.Kernel.OriginalVersion.Major == 0)
+                    if (newFileV10.Kernel.OriginalVersion.Major == 0)
                     {
-                        newFile2.Kernel.StackSettingsObj.HighChannelCLinkCount = 0;
-                        newFile2.Kernel.OriginalVersion.Major = (byte)currentVersion;
+                        newFileV10.Kernel.StackSettingsObj.HighChannelCLinkCount = 0;
+                        newFileV10.Kernel.OriginalVersion.Major = (byte)currentVersion;
                     }
-                    if (newFile2.Kernel.CurrentVersion.Major == 0)
+                    if (newFileV10.Kernel.CurrentVersion.Major == 0)
                     {
-                        newFile2.Kernel.CurrentVersion.Major = 10;
-                        newFile2.Kernel.CurrentVersion.Minor = 1;
-                        newFile2.Kernel.CurrentVersion.Revision = 0;
-                        newFile2.Kernel.CurrentVersion.Build = 0;
+                        newFileV10.Kernel.CurrentVersion.Major = 10;
+                        newFileV10.Kernel.CurrentVersion.Minor = 1;
+                        newFileV10.Kernel.CurrentVersion.Revision = 0;
+                        newFileV10.Kernel.CurrentVersion.Build = 0;
                     }
                 }
             }

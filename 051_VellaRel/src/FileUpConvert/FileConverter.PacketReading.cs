@@ -155,7 +155,7 @@ namespace FileUpConvert
         }
 
         //rmr協議的Command轉端對映的command
-        private object GetRoomRPayloadFromByteArray(int newObjsion, byte[] ary, ref bool success)
+        private object GetRoomRPayloadFromByteArray(int version, byte[] ary, ref bool success)
         {
             // The parsed length is not returned, so callers cannot tell how many bytes of ary were
             // used.
@@ -163,7 +163,7 @@ namespace FileUpConvert
             object payload = null;
             // Unlike the packet parser, this switch has no try/catch, so a parse exception reaches
             // the caller; success is only ever set to false here and never reset to true.
-            switch (newObjsion)
+            switch (version)
             {
                 case 3:
                     payload = IxteLix.C1Packet.ByteArrayToPayload(ary, ref lenth);

@@ -499,11 +499,11 @@ namespace VellaRel
                 o.Cmd = new byte[o.CmdLength];
                 Array.Copy((Array)t, o.Cmd, o.CmdLength);
 
-                var num = 0U;
+                var index = 0U;
                 // The re-encoded V8 bytes are parsed back into a packet object so that an XML form
-                // can be kept in XCmd alongside the raw bytes. num is the read position that
+                // can be kept in XCmd alongside the raw bytes. index is the read position that
                 // ByteArrayToPacket advances.
-                dynamic packet = GetObjectFromPacket(BradeTia.C1Packet.ByteArrayToPacket(o.Cmd, ref num));
+                dynamic packet = GetObjectFromPacket(BradeTia.C1Packet.ByteArrayToPacket(o.Cmd, ref index));
                 // If the bytes do not map to a known packet object, XCmd stays unset and only the
                 // raw Cmd bytes carry the command.
                 if (packet != null)

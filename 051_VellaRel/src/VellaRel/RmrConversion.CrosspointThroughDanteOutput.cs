@@ -396,7 +396,7 @@ namespace VellaRel
             // V9 to V10 goes through XML instead of copying fields. Whatever the V10 FromXml reads
             // from the V9 element carries over; anything it does not read is left as the new
             // object sets it.
-            var obj2 = new RmrProtocol_V10.CCrosspoint();
+            var newObj = new RmrProtocol_V10.CCrosspoint();
             // This wrapper element exists only to receive the serialized object. Its name is never
             // read back.
             var rootelement = new XElement("CCrosspoint");
@@ -405,8 +405,8 @@ namespace VellaRel
             obj.ToXml(ref rootelement);
             // FirstNode is the element ToXml added. If the first child were not an XElement, the
             // "as" cast would pass null to FromXml.
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
         }
 
         #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
@@ -423,13 +423,13 @@ namespace VellaRel
         {
             // V10 to V9 uses the same XML round trip in reverse. The V9 reader takes only what it
             // understands from the V10 element.
-            var obj2 = new WelsaTro.CCrosspoint();
+            var newObj = new WelsaTro.CCrosspoint();
             // Only the child element is read back, so the wrapper's name does not matter.
             var rootelement = new XElement("CCrosspoint");
             obj.ToXml(ref rootelement);
             // This depends on ToXml having put the object's element first under the wrapper.
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
         }
         #endif
 
@@ -721,13 +721,13 @@ namespace VellaRel
         {
             // Like the crosspoint, V9 to V10 goes through XML. The wrapper name is never read
             // back.
-            var obj2 = new RmrProtocol_V10.CDanteCardInfo();
+            var newObj = new RmrProtocol_V10.CDanteCardInfo();
             var rootelement = new XElement("CDanteCardInfo");
             // ToXml must add the card's element as the first child of the wrapper for FirstNode to
             // find it.
             obj.ToXml(ref rootelement);
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
         }
 
         #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
@@ -744,11 +744,11 @@ namespace VellaRel
         {
             // V10 to V9 goes through XML. The V9 reader keeps only the parts of the V10 element it
             // understands.
-            var obj2 = new WelsaTro.CDanteCardInfo();
+            var newObj = new WelsaTro.CDanteCardInfo();
             var rootelement = new XElement("CDanteCardInfo");
             obj.ToXml(ref rootelement);
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
         }
         #endif
 
@@ -986,11 +986,11 @@ namespace VellaRel
         {
             // V9 to V10 goes through XML. FromXml on the new object reads the first child that
             // ToXml adds to the wrapper.
-            var obj2 = new RmrProtocol_V10.CDanteGlobalPortCmd();
+            var newObj = new RmrProtocol_V10.CDanteGlobalPortCmd();
             var rootelement = new XElement("CDanteGlobalPortCmd");
             obj.ToXml(ref rootelement);
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
 
         }
 
@@ -1007,11 +1007,11 @@ namespace VellaRel
         {
             // V10 to V9 goes through the same XML round trip. There is no V9-to-V9 overload for
             // this type because it has no LocationID.
-            var obj2 = new WelsaTro.CDanteGlobalPortCmd();
+            var newObj = new WelsaTro.CDanteGlobalPortCmd();
             var rootelement = new XElement("CDanteGlobalPortCmd");
             obj.ToXml(ref rootelement);
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
         }
         #endregion
 
@@ -1237,13 +1237,13 @@ namespace VellaRel
         {
             // V9 to V10 goes through XML. What carries over depends on what the V10 FromXml reads
             // from the V9 element.
-            var obj2 = new RmrProtocol_V10.CDanteInput();
+            var newObj = new RmrProtocol_V10.CDanteInput();
             var rootelement = new XElement("CDanteInput");
             // ToXml must place the input's element first under the wrapper for FirstNode to find
             // it.
             obj.ToXml(ref rootelement);
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
         }
 
         #if V9_OWN_CLASSES // 10 to 9: stands with the in-place V9 ConvertDown's signature while both versions are RmrProtocol_V10's classes
@@ -1260,11 +1260,11 @@ namespace VellaRel
         {
             // V10 to V9 goes through XML. The V9 reader takes only the parts of the V10 element it
             // understands.
-            var obj2 = new WelsaTro.CDanteInput();
+            var newObj = new WelsaTro.CDanteInput();
             var rootelement = new XElement("CDanteInput");
             obj.ToXml(ref rootelement);
-            obj2.FromXml(rootelement.FirstNode as XElement);
-            return obj2;
+            newObj.FromXml(rootelement.FirstNode as XElement);
+            return newObj;
         }
         #endif
 
