@@ -124,7 +124,7 @@ namespace BraveRex
                 var key = MyConvert.ToUInt16(vals[index++]);
                 var val = vals[index++];
 
-                var val1 = new List<Byte>();
+                var channelList = new List<Byte>();
 
                 // If the lookup or a conversion throws for one pair, that pair is dropped and
                 // parsing continues with the next pair. A repeated key makes Add throw, so the
@@ -142,16 +142,16 @@ namespace BraveRex
                             var v = MyConvert.ToString(val[i]);
                             if (!reverselist)
                             {
-                                val1.Add(MyConvert.ToByte(v));
+                                channelList.Add(MyConvert.ToByte(v));
                             }
                             else
                             {
                                 // Inserting at the front builds the list in reverse character
                                 // order.
-                                val1.Insert(0, MyConvert.ToByte(v));
+                                channelList.Insert(0, MyConvert.ToByte(v));
                             }
                         }
-                        res.Add(key, val1);
+                        res.Add(key, channelList);
                     }
                 }
 
