@@ -338,10 +338,10 @@ namespace RenroNor
           string configName,
           COutputRefProps[] outputRefProps)
         {
-            bool flag1 = true;
+            bool ret = true;
             foreach (COutputRefProps outputRefProp in outputRefProps)
             {
-                ushort num1 = 0;
+                ushort ept = 0;
                 // Maps the last location node's type to a channel kind code used below, for
                 // example 1005 gives 7 and 1163 gives 47. Any other type leaves the code at 0, so
                 // no output or speaker is updated for this entry, but the microphone loop further
@@ -349,58 +349,58 @@ namespace RenroNor
                 switch (outputRefProp.OutputChannelLocationID.IDNode[outputRefProp.OutputChannelLocationID.IDNode.Length - 1].Type)
                 {
                     case 1005:
-                        num1 = (ushort)7;
+                        ept = (ushort)7;
                         break;
                     case 1027:
-                        num1 = (ushort)8;
+                        ept = (ushort)8;
                         break;
                     case 1152:
-                        num1 = (ushort)40;
+                        ept = (ushort)40;
                         break;
                     case 1154:
-                        num1 = (ushort)41;
+                        ept = (ushort)41;
                         break;
                     case 1163:
-                        num1 = (ushort)47;
+                        ept = (ushort)47;
                         break;
                     case 1181:
-                        num1 = (ushort)51;
+                        ept = (ushort)51;
                         break;
                     case 1185:
-                        num1 = (ushort)49;
+                        ept = (ushort)49;
                         break;
                 }
                 uint fwDidFromModelId = EPPT2RoomRCommon.GetFwDidFromModelID(outputRefProp.OutputChannelLocationID.IDNode[0].ObjectID, this.Kernel);
-                decimal num3;
+                decimal outputSepn;
                 // Kinds 47, 49 and 51 are identified by the number looked up in VTable from the
                 // parent serial number. All other kinds use the system numbering built from the
                 // firmware id and the zero-based last node ObjectID plus one, so ObjectID 3 is
                 // numbered as channel 4.
-                switch (num1)
+                switch (ept)
                 {
                     case 47:
                     case 49:
                     case 51:
                         string serialNumberFromParent = this.E2RCommon.GetSerialNumberFromParent(outputRefProp.OutputChannelLocationID, this.Kernel);
-                        num3 = this.E2RCommon.GetSepnFromVTable(outputRefProp.OutputChannelLocationID, serialNumberFromParent, this.Kernel, this.VTable);
+                        outputSepn = this.E2RCommon.GetSepnFromVTable(outputRefProp.OutputChannelLocationID, serialNumberFromParent, this.Kernel, this.VTable);
                         break;
                     default:
-                        num3 = EPPT2RoomRCommon.GetSystemNumbering(fwDidFromModelId, outputRefProp.OutputChannelLocationID.IDNode[outputRefProp.OutputChannelLocationID.IDNode.Length - 1].ObjectID + 1U);
+                        outputSepn = EPPT2RoomRCommon.GetSystemNumbering(fwDidFromModelId, outputRefProp.OutputChannelLocationID.IDNode[outputRefProp.OutputChannelLocationID.IDNode.Length - 1].ObjectID + 1U);
                         break;
                 }
                 // The reference channel is worked out once per entry and shared by the output side
                 // and all linked microphones.
-                uint gLinkForReference = this.GetGLinkForReference(num1, num3, outputRefProp.Name);
-                switch (num1)
+                uint gLinkForReference = this.GetGLinkForReference(ept, outputSepn, outputRefProp.Name);
+                switch (ept)
                 {
                     case 7:
                         if (this.E2RCommon._Outputs.ContainsKey(configName))
                         {
                             foreach (IXDEZO.CTIMP013Output_Line output in this.E2RCommon._Outputs[configName])
                             {
-                                // ID is cast to decimal so it can be compared with num3, which may
+                                // ID is cast to decimal so it can be compared with outputSepn, which may
                                 // come from either numbering path.
-                                if ((Decimal)output.ID == num3)
+                                if ((Decimal)output.ID == outputSepn)
                                 {
                                     output.TIMP013Output_LineEBUSS.EBUSS_REF_CHAN = MyConvert.ToUInt16(gLinkForReference);
                                     break;
@@ -413,7 +413,7 @@ namespace RenroNor
                         {
                             foreach (IXDEZO.CTIMP017Speaker speaker in this.E2RCommon._Speakers[configName])
                             {
-                                if ((Decimal)speaker.ID == num3)
+                                if ((Decimal)speaker.ID == outputSepn)
                                 {
                                     speaker.TIMP017SpeakerEBUSS.TIMP017SpeakerEBUSS_EBUSS_REF_CHAN = MyConvert.ToUInt16(gLinkForReference);
                                     break;
@@ -426,7 +426,7 @@ namespace RenroNor
                         {
                             foreach (IXDEZO.CHUD001HOutput_Line huD001Hout in this.E2RCommon._HuddleOuts[configName])
                             {
-                                if ((Decimal)huD001Hout.ID == num3)
+                                if ((Decimal)huD001Hout.ID == outputSepn)
                                 {
                                     huD001Hout.HUD001HOutput_LineEBUSS.HUD001HOutput_LineEBUSS_EBUSS_REF_CHAN = MyConvert.ToUInt16(gLinkForReference);
                                     break;
@@ -439,7 +439,7 @@ namespace RenroNor
                         {
                             foreach (IXDEZO.CHUD001HSpeaker huD001Hspeaker in this.E2RCommon._HuddleSpeakers[configName])
                             {
-                                if ((Decimal)huD001Hspeaker.ID == num3)
+                                if ((Decimal)huD001Hspeaker.ID == outputSepn)
                                 {
                                     huD001Hspeaker.HUD001HSpeakerEBUSS.HUD001HSpeakerEBUSS_EBUSS_REF_CHAN = MyConvert.ToUInt16(gLinkForReference);
                                     break;
@@ -452,12 +452,12 @@ namespace RenroNor
                         {
                             foreach (IXDEZO.CTIMP013CT_Beamforming_Speaker timP013CtBeamformingSpeaker in this.E2RCommon._CTSpeakers[configName])
                             {
-                                if ((Decimal)timP013CtBeamformingSpeaker.ID == num3)
+                                if ((Decimal)timP013CtBeamformingSpeaker.ID == outputSepn)
                                 {
                                     // The key is firmware id, kind and channel number. Repeated
                                     // references to the same channel therefore reuse one input
                                     // channel number instead of taking a new index.
-                                    Tuple<uint, ushort, ushort> key = new Tuple<uint, ushort, ushort>(fwDidFromModelId, (ushort)47, (ushort)num3);
+                                    Tuple<uint, ushort, ushort> key = new Tuple<uint, ushort, ushort>(fwDidFromModelId, (ushort)47, (ushort)outputSepn);
                                     if (!this._PLinkUpMapping.ContainsKey(key))
                                     {
                                         // This call goes through ThrowNotImplementedException but
@@ -489,9 +489,9 @@ namespace RenroNor
                         {
                             foreach (IXDEZO.CTIMP013Bma360_Speaker timP013Bma360Speaker in this.E2RCommon._CT2Speakers[configName])
                             {
-                                if ((Decimal)timP013Bma360Speaker.ID == num3)
+                                if ((Decimal)timP013Bma360Speaker.ID == outputSepn)
                                 {
-                                    Tuple<uint, ushort, ushort> key = new Tuple<uint, ushort, ushort>(fwDidFromModelId, (ushort)49, (ushort)num3);
+                                    Tuple<uint, ushort, ushort> key = new Tuple<uint, ushort, ushort>(fwDidFromModelId, (ushort)49, (ushort)outputSepn);
                                     if (!this._PLinkUpMapping.ContainsKey(key))
                                     {
                                         this.E2RCommon.ThrowNotImplementedException(MethodBase.GetCurrentMethod().Name, string.Format("adding plink up {0} with value {1} for {2}", (object)key, (object)(int)this._PlinkUpIndex[(int)fwDidFromModelId], (object)outputRefProp.Name), LogLevel.Debug);
@@ -509,9 +509,9 @@ namespace RenroNor
                         {
                             foreach (IXDEZO.CHUD001CTH_Beamforming_Speaker thud001CthBeamformingSpeaker in this.E2RCommon._CTHSpeakers[configName])
                             {
-                                if ((Decimal)thud001CthBeamformingSpeaker.ID == num3)
+                                if ((Decimal)thud001CthBeamformingSpeaker.ID == outputSepn)
                                 {
-                                    Tuple<uint, ushort, ushort> key = new Tuple<uint, ushort, ushort>(fwDidFromModelId, (ushort)51, (ushort)num3);
+                                    Tuple<uint, ushort, ushort> key = new Tuple<uint, ushort, ushort>(fwDidFromModelId, (ushort)51, (ushort)outputSepn);
                                     if (!this._PLinkUpMapping.ContainsKey(key))
                                     {
                                         this.E2RCommon.ThrowNotImplementedException("ParseOutputRefProps", string.Format("adding plink up {0} with value {1} for {2}", (object)key, (object)(int)this._PlinkUpIndex[(int)fwDidFromModelId], (object)outputRefProp.Name), LogLevel.Debug);
@@ -613,7 +613,7 @@ namespace RenroNor
                     }
                 }
             }
-            return flag1;
+            return ret;
         }
     }
 }

@@ -208,11 +208,11 @@ namespace RenroNor
                 Status = 1,
                 PayloadData = cmdToConvert
             };
-            var str1 = commPkt.GetDataStream();
+            var epaPacket = commPkt.GetDataStream();
 
             IRCommand irCmd;
             bool sendPass;
-            converted = CommandConverter.ConvertFromEpa(VTable, str1, out irCmd, out sendPass);
+            converted = CommandConverter.ConvertFromEpa(VTable, epaPacket, out irCmd, out sendPass);
             if (converted == true)
             {
                 commands.Add(irCmd);
@@ -866,11 +866,11 @@ namespace RenroNor
                         Status = 1,
                         PayloadData = cmdToConvert
                     };
-                    var str1 = commPkt.GetDataStream();
+                    var epaPacket = commPkt.GetDataStream();
 
                     IRCommand irCmd;
                     bool sendPass;
-                    retval = CommandConverter.ConvertFromEpa(VTable, str1, out irCmd, out sendPass);
+                    retval = CommandConverter.ConvertFromEpa(VTable, epaPacket, out irCmd, out sendPass);
                     if (retval == true)
                     {
                         commands.Add(irCmd);
