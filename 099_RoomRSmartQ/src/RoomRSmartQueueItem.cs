@@ -98,13 +98,13 @@ namespace RoomRSmartQ
         /// <param name="obj">Object to make the comparison with.</param>
         public override bool Equals(object obj)
         {
-            var cmp2 = obj as RoomRSmartQueueItem;
+            var other = obj as RoomRSmartQueueItem;
             var equal = false;
 
             // Items with different command ids are never equal, so every case below can assume
             // both commands share the same payload type. The id is compared before any cast; a
             // null or non-item argument returns false.
-            if (cmp2 != null && this.CommandID == cmp2.CommandID)
+            if (other != null && this.CommandID == other.CommandID)
             {
                 switch ((EPayloadType)this.CommandID)
                 {                    
@@ -129,11 +129,11 @@ namespace RoomRSmartQ
                         // For these types only the command's own Equals decides. An identical
                         // request is merged into the one already queued, while differing requests
                         // stay separate.
-                        equal = this.Command.Equals(cmp2.Command);
+                        equal = this.Command.Equals(other.Command);
                         break;
                     case EPayloadType.GetLevelCmd:
                         var getValueCmd = this.Command as CGetValue;
-                        var rhsGetValueCmd = cmp2.Command as CGetValue;
+                        var rhsGetValueCmd = other.Command as CGetValue;
                         if (getValueCmd != null && rhsGetValueCmd != null)
                         {
                             equal = getValueCmd.Equals(rhsGetValueCmd);
@@ -156,7 +156,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.GetMatrixCrosspointCmd:
                         var matCmd = this.Command as CMatrixCmd;
-                        var rhsMatCmd = cmp2.Command as CMatrixCmd;
+                        var rhsMatCmd = other.Command as CMatrixCmd;
                         if (matCmd != null && rhsMatCmd != null)
                         {
                             equal = matCmd.Equals(rhsMatCmd);
@@ -178,7 +178,7 @@ namespace RoomRSmartQ
                     case EPayloadType.ConfigGetLocationCmd:
                     case EPayloadType.SetLevelCmd:
                         var setValueCmd = this.Command as CSetValue;
-                        var rhsSetValueCmd = cmp2.Command as CSetValue;
+                        var rhsSetValueCmd = other.Command as CSetValue;
                         if (setValueCmd != null && rhsSetValueCmd != null)
                         {
                             equal = setValueCmd.Equals(rhsSetValueCmd);
@@ -198,7 +198,7 @@ namespace RoomRSmartQ
                     case EPayloadType.SetSourceLabelCmd:
                     case EPayloadType.SetGainCmd:
                         var resCmd = this.Command as IRCommand;
-                        var rhsResCommand = cmp2.Command as IRCommand;
+                        var rhsResCommand = other.Command as IRCommand;
                         if (resCmd != null && rhsResCommand != null)
                         {
                             equal = resCmd.Equals(rhsResCommand);
@@ -214,7 +214,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.SetCrossoverFilterCmd:
                         var cmdCFCmd = this.Command as CCrossoverFilterCmd;
-                        var cmd2CFCmd = cmp2.Command as CCrossoverFilterCmd;
+                        var cmd2CFCmd = other.Command as CCrossoverFilterCmd;
                         if (cmdCFCmd != null && cmd2CFCmd != null)
                         {
                             equal = cmdCFCmd.Equals(cmd2CFCmd);
@@ -223,7 +223,7 @@ namespace RoomRSmartQ
                                 // Crossover filter commands for the same location and group still
                                 // count as different when their filter types differ. Each type
                                 // therefore keeps its own queue entry.
-                                equal = this.CompareLocationIDAndGroup(this.Command as IRCommand, cmp2.Command as IRCommand) 
+                                equal = this.CompareLocationIDAndGroup(this.Command as IRCommand, other.Command as IRCommand) 
                                     && cmdCFCmd.Type == cmd2CFCmd.Type;
                             }
                         }
@@ -231,7 +231,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.SetPassFilterCmd:
                         var cmdPFCmd = this.Command as CPassFilterCmd;
-                        var cmd2PFCmd = cmp2.Command as CPassFilterCmd;
+                        var cmd2PFCmd = other.Command as CPassFilterCmd;
                         if (cmdPFCmd != null && cmd2PFCmd != null)
                         {
                             // Pass and shelving filter commands match on target alone: location,
@@ -245,7 +245,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.SetShelvingFilterCmd:
                         var cmdSFCmd = this.Command as CShelvingFilterCmd;
-                        var cmd2SFCmd = cmp2.Command as CShelvingFilterCmd;
+                        var cmd2SFCmd = other.Command as CShelvingFilterCmd;
                         if (cmdSFCmd != null && cmd2SFCmd != null)
                         {
                             equal = cmdSFCmd.LocationID.Equals(cmd2SFCmd.LocationID)
@@ -256,7 +256,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.FeedbackCmd:
                         var cmdFB = this.Command as CFeedbackControl;
-                        var cmdRHSFB = cmp2.Command as CFeedbackControl;
+                        var cmdRHSFB = other.Command as CFeedbackControl;
                         if (cmdFB != null && cmdRHSFB != null)
                         {
                             // Here the full command equality must already hold. The location and
@@ -270,7 +270,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.SetRelativeLevelCmd:
                         var cmdProp = this.Command as CSetRelativeValue;
-                        var cmdRHSProp = cmp2.Command as CSetRelativeValue;
+                        var cmdRHSProp = other.Command as CSetRelativeValue;
                         if (cmdProp != null && cmdRHSProp != null)
                         {
                             equal = cmdProp.Equals(cmdRHSProp) && 
@@ -281,7 +281,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.RampCmd:
                         var cmdRampCmd = this.Command as CRamp;
-                        var cmdRampRHSCmd = cmp2.Command as CRamp;
+                        var cmdRampRHSCmd = other.Command as CRamp;
 
                         if (cmdRampCmd != null && cmdRampRHSCmd != null)
                         {
@@ -292,7 +292,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.RFScanCmd:
                         var cmdRFScanCmd = this.Command as CRFScanCmd;
-                        var cmdRFScanRHS = cmp2.Command as CRFScanCmd;
+                        var cmdRFScanRHS = other.Command as CRFScanCmd;
                         if (cmdRFScanCmd != null && cmdRFScanRHS != null)
                         {
                             equal = cmdRFScanCmd.Equals(cmdRFScanRHS) &&
@@ -302,7 +302,7 @@ namespace RoomRSmartQ
                         break;
                     case EPayloadType.CommitChangesCmd:
                         var cmdCommitChangeCmd = this.Command as CCommitChangesCmd;
-                        var cmdCommitChangeRHS = cmp2.Command as CCommitChangesCmd;
+                        var cmdCommitChangeRHS = other.Command as CCommitChangesCmd;
                         if (cmdCommitChangeCmd != null && cmdCommitChangeRHS != null)
                         {
                             equal = cmdCommitChangeCmd.Equals(cmdCommitChangeRHS);
