@@ -395,9 +395,9 @@ namespace EPATimp2RoomR_V3
             }
             else if (locationID.IDNode[locationID.Count - 1].Type == (uint)mef.T_DUMMY_MATRIX_OUTPUT_CFG)
             {
-                foreach (RmrProtocol_V10.CPhysicalRoom c1 in Kernel.PhysicalRooms)
+                foreach (RmrProtocol_V10.CPhysicalRoom c in Kernel.PhysicalRooms)
                 {
-                    E2RCommon.GetLogicalChannel(locationID.IDNode[0].ObjectID, node.ObjectID + 1, RmrProtocol_V10.Constants.EDataType.DMATRIX_IN, ref systemNumberOfAECRemoteChan, c1);
+                    E2RCommon.GetLogicalChannel(locationID.IDNode[0].ObjectID, node.ObjectID + 1, RmrProtocol_V10.Constants.EDataType.DMATRIX_IN, ref systemNumberOfAECRemoteChan, c);
                 }
             }
             // Returns 0 when the node type is neither a Dante config type nor a dummy matrix

@@ -460,9 +460,9 @@ namespace EPATimp2RoomR_V3
 			foreach (CTimpDeviceProps ctimpDeviceProps in robj.NewTimpDeviceProps)
 			{
 				bool flag = true;
-				foreach (CTimpDeviceProps ctimpDeviceProps3 in robj.OldTimpDeviceProps)
+				foreach (CTimpDeviceProps oldTimpDeviceProps in robj.OldTimpDeviceProps)
 				{
-					if (ctimpDeviceProps3.SerialNumber == ctimpDeviceProps.SerialNumber && ctimpDeviceProps3.EthernetValues[0].DHCPEnable == ctimpDeviceProps.EthernetValues[0].DHCPEnable && ((!ctimpDeviceProps3.EthernetValues[0].DHCPEnable && ctimpDeviceProps.EthernetValues[0].DHCPEnable) || !(ctimpDeviceProps3.EthernetValues[0].IPAddress != ctimpDeviceProps.EthernetValues[0].IPAddress)))
+					if (oldTimpDeviceProps.SerialNumber == ctimpDeviceProps.SerialNumber && oldTimpDeviceProps.EthernetValues[0].DHCPEnable == ctimpDeviceProps.EthernetValues[0].DHCPEnable && ((!oldTimpDeviceProps.EthernetValues[0].DHCPEnable && ctimpDeviceProps.EthernetValues[0].DHCPEnable) || !(oldTimpDeviceProps.EthernetValues[0].IPAddress != ctimpDeviceProps.EthernetValues[0].IPAddress)))
 					{
 						flag = false;
 					}
