@@ -907,11 +907,11 @@ namespace RenroNor
         {
             int index = 0;
             StringBuilder sb = new StringBuilder();
-            int length1 = 0;
+            int length = 0;
             EEPT eept = EEPT.Box;
 
-            string s = GetLengthAndStringFromPayload(ref index, ref length1, 4);
-            sb.AppendFormat("                      Box Name Length        = {0}{1}", length1, _NL);
+            string s = GetLengthAndStringFromPayload(ref index, ref length, 4);
+            sb.AppendFormat("                      Box Name Length        = {0}{1}", length, _NL);
             sb.AppendFormat("                      Box Name               = {0}{1}", s, _NL);
 
             s = GetParameterFromPayload(ref index, 4);
@@ -922,12 +922,12 @@ namespace RenroNor
             string pn = GetParameterNumber(EEPT.Box, bn, s);
             sb.AppendFormat("                      Parameter Number       = {0}{1}", pn, _NL);
 
-            s = GetLengthAndStringFromPayload(ref index, ref length1, 4);
-            sb.AppendFormat("                      Parameter Value Length = {0}{1}", length1, _NL);
+            s = GetLengthAndStringFromPayload(ref index, ref length, 4);
+            sb.AppendFormat("                      Parameter Value Length = {0}{1}", length, _NL);
             sb.AppendFormat("                      Parameter Value        = {0}{1}", s, _NL);
 
-            s = GetLengthAndStringFromPayload(ref index, ref length1, 4);
-            sb.AppendFormat("                      Message Length         = {0}{1}", length1, _NL);
+            s = GetLengthAndStringFromPayload(ref index, ref length, 4);
+            sb.AppendFormat("                      Message Length         = {0}{1}", length, _NL);
             sb.AppendFormat("                      Message                = {0}{1}", s, _NL);
 
             return sb.ToString();

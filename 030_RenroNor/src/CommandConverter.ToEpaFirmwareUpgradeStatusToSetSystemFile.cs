@@ -563,24 +563,24 @@ namespace RenroNor
                 if (_robj.NetworkType == (byte)CNetworkUpdate.ENetworkType.WIRELESS ||
                     _robj.NetworkType == (byte)CNetworkUpdate.ENetworkType.LTE)
                 {
-                    DaldaVan.CBOXCmd _eptObj1 = new DaldaVan.CBOXCmd();
-                    _eptObj1.BOX.BOX_BXN = boxName;
+                    DaldaVan.CBOXCmd _eptObj = new DaldaVan.CBOXCmd();
+                    _eptObj.BOX.BOX_BXN = boxName;
                     // The length fields follow their strings. With PV fixed at "1", PVL is always
                     // 1, and BXNL is the number of characters in the box name, for example 6 for a
                     // six-character name.
-                    _eptObj1.BOX.BOX_BXNL = _eptObj1.BOX.BOX_BXN.Length;
-                    _eptObj1.BOX.BOX_BN = 6;
-                    _eptObj1.BOX.BOX_PN = 8;
-                    _eptObj1.BOX.BOX_PV = "1";
-                    _eptObj1.BOX.BOX_PVL = _eptObj1.BOX.BOX_PV.Length;
-                    _eptObj1.GetEPACommandPayload(ref _epaPayloadData);
+                    _eptObj.BOX.BOX_BXNL = _eptObj.BOX.BOX_BXN.Length;
+                    _eptObj.BOX.BOX_BN = 6;
+                    _eptObj.BOX.BOX_PN = 8;
+                    _eptObj.BOX.BOX_PV = "1";
+                    _eptObj.BOX.BOX_PVL = _eptObj.BOX.BOX_PV.Length;
+                    _eptObj.GetEPACommandPayload(ref _epaPayloadData);
 
-                    CommPacketStructure _comPkt1 = new CommPacketStructure(this.E2RCommon, Kernel);
-                    _comPkt1.CommandType = (uint)DaldaVan.Constants.ECommandType.CBOX;
-                    _comPkt1.PacketType = (uint)DaldaVan.Constants.EPacketType.Command;
-                    _comPkt1.PayloadData = _epaPayloadData;
-                    _comPkt1.Status = 1;
-                    epaPacket.Add(_comPkt1.GetDataStream());
+                    CommPacketStructure _comPkt = new CommPacketStructure(this.E2RCommon, Kernel);
+                    _comPkt.CommandType = (uint)DaldaVan.Constants.ECommandType.CBOX;
+                    _comPkt.PacketType = (uint)DaldaVan.Constants.EPacketType.Command;
+                    _comPkt.PayloadData = _epaPayloadData;
+                    _comPkt.Status = 1;
+                    epaPacket.Add(_comPkt.GetDataStream());
                 }
 
                 // This is a separate if, not an else, so an LTE update adds two packets to

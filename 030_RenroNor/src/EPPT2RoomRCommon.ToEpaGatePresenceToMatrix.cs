@@ -806,12 +806,12 @@ namespace RenroNor
                 {
                     var vr = (COutputRefCustomProps)refObject;
 
-                    decimal t2 = GetSystemNumbering(GetFwDidFromModelID(vr.LocationID.IDNode[0].ObjectID, kernel),
+                    decimal sepn = GetSystemNumbering(GetFwDidFromModelID(vr.LocationID.IDNode[0].ObjectID, kernel),
                             vr.LocationID.IDNode[1].ObjectID + 1);
 
                     foreach (var i in _VirtualRefs["live"])
                     {
-                        if (i.ID == t2)
+                        if (i.ID == sepn)
                         {
                             eobj.MTX.MTX_EPNO = i.ID;
                             eobj.MTX.MTX_OG = vr.Name;
@@ -834,7 +834,7 @@ namespace RenroNor
                             // number of 2 plus 8.
                             testValue2 = testValue2 + 4 * vr.LocationID.IDNode[vr.LocationID.IDNode.Length - 2].ObjectID;
 
-                            t2 = GetSepnFromPlink(49, vr.OutputChannelLocationID.IDNode, vtable, GetSerialNumberFromParent(vr.OutputChannelLocationID, kernel));
+                            sepn = GetSepnFromPlink(49, vr.OutputChannelLocationID.IDNode, vtable, GetSerialNumberFromParent(vr.OutputChannelLocationID, kernel));
                      
                             if (i.ID == testValue2)
                             {

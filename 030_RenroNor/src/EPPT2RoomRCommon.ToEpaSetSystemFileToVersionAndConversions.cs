@@ -643,8 +643,8 @@ namespace RenroNor
             {
                if(cg.Name == grpName)
                {
-                  var eobj2 = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
-                  eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)eobj2);
+                  var roomrTableType = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
+                  eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)roomrTableType);
                   foundIt = true;
                   break;
                }
@@ -661,8 +661,8 @@ namespace RenroNor
             {
                if(cg.Name == grpName)
                {
-                  var eobj2 = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
-                  eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)eobj2);
+                  var roomrTableType = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
+                  eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)roomrTableType);
                   // This is the same bump to 1 as in the other overload, but applied to the
                   // filter's own EPN field.
                   if(eobj.FILTER.FILTER_EPN == 0) eobj.FILTER.FILTER_EPN = eobj.FILTER.FILTER_EPN + 1;

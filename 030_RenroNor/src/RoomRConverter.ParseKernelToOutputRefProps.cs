@@ -50,28 +50,28 @@ namespace RenroNor
                 }
 
                 string serialNumberFromParent = this.E2RCommon.GetSerialNumberFromParent(cBeamForm2DeviceProps.LocationID, this.Kernel);
-                CLocationID locationID1 = new CLocationID(cBeamForm2DeviceProps.LocationID);
+                CLocationID micLocationID = new CLocationID(cBeamForm2DeviceProps.LocationID);
                 // This works on a copy of the location with the last node's type replaced, so the
                 // VTable lookup matches the microphone entry while the stored LocationID stays
                 // unchanged.
-                locationID1.IDNode[locationID1.IDNode.Length - 1].Type = 1029U;
-                IXDEZO.CTIMP013Beamforming_Mic beamformingMic = new IXDEZO.CTIMP013Beamforming_Mic() { ID = this.E2RCommon.GetSepnFromVTable(locationID1, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = cBeamForm2DeviceProps.Name };
+                micLocationID.IDNode[micLocationID.IDNode.Length - 1].Type = 1029U;
+                IXDEZO.CTIMP013Beamforming_Mic beamformingMic = new IXDEZO.CTIMP013Beamforming_Mic() { ID = this.E2RCommon.GetSepnFromVTable(micLocationID, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = cBeamForm2DeviceProps.Name };
                 beamformingMic.TIMP013Beamforming_MicLEVEL.TIMP013Beamforming_MicLEVEL_LEVEL_LABEL = cBeamForm2DeviceProps.Name;
                 List<object> objectList = new List<object>(1) { beamformingMic };
                 this._Groups.Add(cBeamForm2DeviceProps.Name, objectList);
             }
-            foreach (CBluetoothDeviceProps bluetoothDeviceProps1 in this.Kernel.BluetoothDeviceProps)
+            foreach (CBluetoothDeviceProps bluetoothDeviceProps in this.Kernel.BluetoothDeviceProps)
             {
-                if (this._Groups.ContainsKey(bluetoothDeviceProps1.Name))
+                if (this._Groups.ContainsKey(bluetoothDeviceProps.Name))
                 {
                     continue;
                 }
 
-                string serialNumberFromParent = this.E2RCommon.GetSerialNumberFromParent(bluetoothDeviceProps1.LocationID, this.Kernel);
-                IXDEZO.CHUD001Bluetooth_Exp bluetoothExp = new IXDEZO.CHUD001Bluetooth_Exp() { ID = this.E2RCommon.GetSepnFromVTable(bluetoothDeviceProps1.LocationID, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = bluetoothDeviceProps1.Name };
-                bluetoothExp.HUD001Bluetooth_ExpLEVEL.HUD001Bluetooth_ExpLEVEL_LEVEL_LABEL = bluetoothDeviceProps1.Name;
+                string serialNumberFromParent = this.E2RCommon.GetSerialNumberFromParent(bluetoothDeviceProps.LocationID, this.Kernel);
+                IXDEZO.CHUD001Bluetooth_Exp bluetoothExp = new IXDEZO.CHUD001Bluetooth_Exp() { ID = this.E2RCommon.GetSepnFromVTable(bluetoothDeviceProps.LocationID, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = bluetoothDeviceProps.Name };
+                bluetoothExp.HUD001Bluetooth_ExpLEVEL.HUD001Bluetooth_ExpLEVEL_LEVEL_LABEL = bluetoothDeviceProps.Name;
                 List<object> objectList = new List<object>(1) { bluetoothExp };
-                this._Groups.Add(bluetoothDeviceProps1.Name, objectList);
+                this._Groups.Add(bluetoothDeviceProps.Name, objectList);
             }
             foreach (CCP2GPIOExpanderDeviceProps gpioExpanderDeviceProps in this.Kernel.CP2GPIOExpanderDevicePropsArray)
             {
@@ -107,11 +107,11 @@ namespace RenroNor
                 }
 
                 string serialNumberFromParent = this.E2RCommon.GetSerialNumberFromParent(cBeamForm2DeviceProps.LocationID, this.Kernel);
-                CLocationID locationID1 = new CLocationID(cBeamForm2DeviceProps.LocationID);
+                CLocationID micLocationID = new CLocationID(cBeamForm2DeviceProps.LocationID);
                 // Same copy-and-retype step as for the beamforming mic, but with this device's own
                 // type value.
-                locationID1.IDNode[locationID1.IDNode.Length - 1].Type = 1161U;
-                IXDEZO.CTIMP013CT_Beamforming_Mic ctBeamformingMic = new IXDEZO.CTIMP013CT_Beamforming_Mic() { ID = this.E2RCommon.GetSepnFromVTable(locationID1, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = cBeamForm2DeviceProps.Name };
+                micLocationID.IDNode[micLocationID.IDNode.Length - 1].Type = 1161U;
+                IXDEZO.CTIMP013CT_Beamforming_Mic ctBeamformingMic = new IXDEZO.CTIMP013CT_Beamforming_Mic() { ID = this.E2RCommon.GetSepnFromVTable(micLocationID, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = cBeamForm2DeviceProps.Name };
                 ctBeamformingMic.TIMP013CT_Beamforming_MicLEVEL.TIMP013CT_Beamforming_MicLEVEL_LEVEL_LABEL = cBeamForm2DeviceProps.Name;
                 List<object> objectList = new List<object>(1) { ctBeamformingMic };
                 this._Groups.Add(cBeamForm2DeviceProps.Name, objectList);
@@ -151,33 +151,33 @@ namespace RenroNor
                 List<object> objectList = new List<object>(1) { thud001CthBeamformingMic };
                 this._Groups.Add(cthBeamForm2DeviceProps.Name, objectList);
             }
-            foreach (CDialog20DeviceProps dialog20DeviceProps1 in this.Kernel.Dialog20DevicePropsArray)
+            foreach (CDialog20DeviceProps dialog20DeviceProps in this.Kernel.Dialog20DevicePropsArray)
             {
-                if (this._Groups.ContainsKey(dialog20DeviceProps1.Name))
+                if (this._Groups.ContainsKey(dialog20DeviceProps.Name))
                 {
                     continue;
                 }
 
-                string serialNumberFromParent = this.E2RCommon.GetSerialNumberFromParent(dialog20DeviceProps1.LocationID, this.Kernel);
-                IXDEZO.CTIMP013D20Microphone_Exp d20MicrophoneExp = new IXDEZO.CTIMP013D20Microphone_Exp() { ID = this.E2RCommon.GetSepnFromVTable(dialog20DeviceProps1.LocationID, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = dialog20DeviceProps1.Name };
-                d20MicrophoneExp.TIMP013D20Microphone_ExpLEVEL.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL = dialog20DeviceProps1.Name;
+                string serialNumberFromParent = this.E2RCommon.GetSerialNumberFromParent(dialog20DeviceProps.LocationID, this.Kernel);
+                IXDEZO.CTIMP013D20Microphone_Exp d20MicrophoneExp = new IXDEZO.CTIMP013D20Microphone_Exp() { ID = this.E2RCommon.GetSepnFromVTable(dialog20DeviceProps.LocationID, serialNumberFromParent, this.Kernel, this.VTable), RmrLabel = dialog20DeviceProps.Name };
+                d20MicrophoneExp.TIMP013D20Microphone_ExpLEVEL.TIMP013D20Microphone_ExpLEVEL_LEVEL_LABEL = dialog20DeviceProps.Name;
                 List<object> objectList = new List<object>(1) { d20MicrophoneExp };
-                this._Groups.Add(dialog20DeviceProps1.Name, objectList);
+                this._Groups.Add(dialog20DeviceProps.Name, objectList);
             }
             foreach (var dialog360MicDevicePropse in Kernel.Dialog360MicDeviceProps)
             {
                 if(this._Groups.ContainsKey(dialog360MicDevicePropse.Name))
                     continue;
 
-                IXDEZO.CHUD002Dialog360_Bma hud2 = new IXDEZO.CHUD002Dialog360_Bma()
+                IXDEZO.CHUD002Dialog360_Bma bma = new IXDEZO.CHUD002Dialog360_Bma()
                 {
                     ID = EPPT2RoomRCommon.GetEpaId(dialog360MicDevicePropse.LocationID, true, Kernel),
                     RmrLabel = dialog360MicDevicePropse.Name
                 };
-                hud2.HUD002Dialog360_BmaLEVEL.HUD002Dialog360_BmaLEVEL_LEVEL_LABEL = dialog360MicDevicePropse.Name;
+                bma.HUD002Dialog360_BmaLEVEL.HUD002Dialog360_BmaLEVEL_LEVEL_LABEL = dialog360MicDevicePropse.Name;
                 List<object> objectList = new List<object>
                 {
-                    hud2
+                    bma
                 };
                 _Groups.Add(dialog360MicDevicePropse.Name, objectList);
             }

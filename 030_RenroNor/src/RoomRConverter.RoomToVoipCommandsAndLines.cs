@@ -47,7 +47,7 @@ namespace RenroNor
             return found;
         }
 
-        private bool GetCustomOutputRef(COutputRefCpt cpt, Tuple<byte, ushort, ushort> t2, bool found)
+        private bool GetCustomOutputRef(COutputRefCpt cpt, Tuple<byte, ushort, ushort> output, bool found)
         {
 
             foreach (var pr in Kernel.PhysicalRooms)
@@ -56,13 +56,13 @@ namespace RenroNor
                 {
                     foreach (var props in sr.AudioConfigurations[0].OutputRefCustomPropsArray)
                     {
-                        // This depends only on t2, so the same lookup is repeated for every props
+                        // This depends only on output, so the same lookup is repeated for every props
                         // entry.
-                        uint modelID = E2RCommon.GetModelIDFromFwDid(t2.Item1, Kernel);
+                        uint modelID = E2RCommon.GetModelIDFromFwDid(output.Item1, Kernel);
 
-                        // Export IDs are 1-based and props IDs 0-based, so t2.Item3 - 1 is
+                        // Export IDs are 1-based and props IDs 0-based, so output.Item3 - 1 is
                         // compared. The model must also match the first node's object ID.
-                        if (props.ID == t2.Item3 - 1 && modelID == props.LocationID.IDNode[0].ObjectID)
+                        if (props.ID == output.Item3 - 1 && modelID == props.LocationID.IDNode[0].ObjectID)
                         {
                             cpt.OutputRefPropsLocID = new CLocationID(props.LocationID);
                             found = true;
@@ -556,7 +556,7 @@ namespace RenroNor
             // skipped as successful.
             if (VTable == null) return false;
             var cols = header.Split(new[] { ',' });
-            var c2 = row.Split(new[] { ',' });
+            var cells = row.Split(new[] { ',' });
             if (row.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Length < 5) return true;
 
             // A row for a device name the table lacks is skipped as successful.
@@ -564,7 +564,7 @@ namespace RenroNor
             if (vTableDevice == null) return true;
             CEthernetValues ethernetValues = null;
             // Unknown interface types leave ethernetValues null and the row is ignored.
-            switch (c2[0])
+            switch (cells[0])
             {
                 case "ETHERNET":
                     ethernetValues = vTableDevice.LanEthernetValues;
@@ -585,33 +585,33 @@ namespace RenroNor
                 // Column 0 is the interface type. Each value column is matched to the header by
                 // index, and empty values keep what is already there. The header needs at least as
                 // many columns as the row, or cols[i] throws.
-                for (int i = 1; i < c2.Length; i++)
+                for (int i = 1; i < cells.Length; i++)
                 {
-                    if (c2[i].Length == 0)
+                    if (cells[i].Length == 0)
                         continue;
                     switch (cols[i])
                     {
 
                         case "LINK_STATUS":
-                            ethernetValues.LinkStatus = MyConvert.ToUInt16(c2[i]);
+                            ethernetValues.LinkStatus = MyConvert.ToUInt16(cells[i]);
                             break;
                         case "MAC":
-                            ethernetValues.MacAddress = c2[i];
+                            ethernetValues.MacAddress = cells[i];
                             break;
                         case "IP":
-                            ethernetValues.IPAddress = c2[i];
+                            ethernetValues.IPAddress = cells[i];
                             break;
                         case "SUBNET_MASK":
-                            ethernetValues.SubnetMask = c2[i];
+                            ethernetValues.SubnetMask = cells[i];
                             break;
                         case "GATEWAY_IP":
-                            ethernetValues.Gateway = c2[i];
+                            ethernetValues.Gateway = cells[i];
                             break;
                         case "DNS_IP":
-                            ethernetValues.DNSAddress1 = c2[i];
+                            ethernetValues.DNSAddress1 = cells[i];
                             break;
                         case "ALT_DNS_IP":
-                            ethernetValues.DNSAddress2 = c2[i];
+                            ethernetValues.DNSAddress2 = cells[i];
                             break;
 
 

@@ -512,23 +512,23 @@ namespace RenroNor
                         {
                             routable.InputChannelID = tmp;
                             var reference = GetOutputRefType(mic.TIMP013MicrophoneEBUSS.EBUSS_CHAN);
-                            bool retval1 = false;
+                            bool found = false;
                             // When Item2 is 16 the location ID is resolved first and the custom
                             // lookup is used. Every other reference type uses GetOutputRef.
                             if (reference.Item2 == 16)
                             {
                                 //custom sourceID so find and move on...
                                 routable.OutputRefPropsLocID = this.E2RCommon.GetRoomrLocationIdFromEPA(VTable, Kernel, false, reference.Item1, reference.Item2, reference.Item3, 0, 0, 0);
-                                retval1 = GetCustomOutputRef(routable, reference, retval1);
+                                found = GetCustomOutputRef(routable, reference, found);
                             }
                             else
                             {
-                                retval1 = GetOutputRef(routable, reference, retval1);
+                                found = GetOutputRef(routable, reference, found);
                             }
 
                             // A command is added only if the output lookup succeeded. Otherwise
                             // the mic is skipped without notice.
-                            if (retval1)
+                            if (found)
                             {
                                 var cmd = new CMatrixCmd
                                 {
@@ -572,19 +572,19 @@ namespace RenroNor
                         {
                             routable.InputChannelID = tmp;
                             var reference = GetOutputRefType(mic.TIMP013Beamforming_MicEBUSS.TIMP013Beamforming_MicEBUSS_EBUSS_CHAN);
-                            bool retval1 = false;
+                            bool found = false;
                             if (reference.Item2 == 16)
                             {
                                 //custom sourceID so find and move on...
                                 routable.OutputRefPropsLocID = this.E2RCommon.GetRoomrLocationIdFromEPA(VTable, Kernel, false, reference.Item1, reference.Item2, reference.Item3, 0, 0, 0);
-                                retval1 = GetCustomOutputRef(routable, reference, retval1);
+                                found = GetCustomOutputRef(routable, reference, found);
                             }
                             else
                             {
-                                retval1 = GetOutputRef(routable, reference, retval1);
+                                found = GetOutputRef(routable, reference, found);
                             }
 
-                            if (retval1)
+                            if (found)
                             {
                                 var cmd = new CMatrixCmd
                                 {
@@ -623,19 +623,19 @@ namespace RenroNor
                         {
                             routable.InputChannelID = tmp;
                             var reference = GetOutputRefType(mic.TIMP013CT_Beamforming_MicEBUSS.TIMP013CT_Beamforming_MicEBUSS_EBUSS_CHAN);
-                            bool retval1 = false;
+                            bool found = false;
                             if (reference.Item2 == 16)
                             {
                                 //custom sourceID so find and move on...
                                 routable.OutputRefPropsLocID = this.E2RCommon.GetRoomrLocationIdFromEPA(VTable, Kernel, false, reference.Item1, reference.Item2, reference.Item3, 0, 0, 0);
-                                retval1 = GetCustomOutputRef(routable, reference, retval1);
+                                found = GetCustomOutputRef(routable, reference, found);
                             }
                             else
                             {
-                                retval1 = GetOutputRef(routable, reference, retval1);
+                                found = GetOutputRef(routable, reference, found);
                             }
 
-                            if (retval1)
+                            if (found)
                             {
                                 var cmd = new CMatrixCmd
                                 {
@@ -675,18 +675,18 @@ namespace RenroNor
                         {
                             routable.InputChannelID = tmp;
                             var reference = GetOutputRefType(mic.TIMP013Bma360_MicEBUSS.TIMP013Bma360_MicEBUSS_EBUSS_CHAN);
-                            bool retval1 = false;
+                            bool found = false;
                             if (reference.Item2 == 16)
                             {
                                 routable.OutputRefPropsLocID = this.E2RCommon.GetRoomrLocationIdFromEPA(VTable, Kernel, false, reference.Item1, reference.Item2, reference.Item3, 0, 0, 0);
-                                retval1 = GetCustomOutputRef(routable, reference, retval1);
+                                found = GetCustomOutputRef(routable, reference, found);
                             }
                             else
                             {
-                                retval1 = GetOutputRef(routable, reference, retval1);
+                                found = GetOutputRef(routable, reference, found);
                             }
 
-                            if (retval1)
+                            if (found)
                             {
                                 var cmd = new CMatrixCmd
                                 {
@@ -726,19 +726,19 @@ namespace RenroNor
                         {
                             routable.InputChannelID = tmp;
                             var reference = GetOutputRefType(mic.HUD001CTH_Beamforming_MicEBUSS.HUD001CTH_Beamforming_MicEBUSS_EBUSS_CHAN);
-                            bool retval1 = false;
+                            bool found = false;
                             if (reference.Item2 == 16)
                             {
                                 //custom sourceID so find and move on...
                                 routable.OutputRefPropsLocID = this.E2RCommon.GetRoomrLocationIdFromEPA(VTable, Kernel, false, reference.Item1, reference.Item2, reference.Item3, 0, 0, 0);
-                                retval1 = GetCustomOutputRef(routable, reference, retval1);
+                                found = GetCustomOutputRef(routable, reference, found);
                             }
                             else
                             {
-                                retval1 = GetOutputRef(routable, reference, retval1);
+                                found = GetOutputRef(routable, reference, found);
                             }
 
-                            if (retval1)
+                            if (found)
                             {
                                 var cmd = new CMatrixCmd
                                 {
@@ -775,18 +775,18 @@ namespace RenroNor
                         {
                             routable.InputChannelID = tmp;
                             var reference = GetOutputRefType(mic.TIMP018SRMicrophoneEBUSS.TIMP018SRMicrophoneEBUSS_EBUSS_CHAN);
-                            bool retval1 = false;
+                            bool found = false;
                             if (reference.Item2 == 16)
                             {
                                 routable.OutputRefPropsLocID = this.E2RCommon.GetRoomrLocationIdFromEPA(VTable, Kernel, false, reference.Item1, reference.Item2, reference.Item3);
-                                retval1 = GetCustomOutputRef(routable, reference, retval1);
+                                found = GetCustomOutputRef(routable, reference, found);
                             }
                             else
                             {
-                                retval1 = GetOutputRef(routable, reference, retval1);
+                                found = GetOutputRef(routable, reference, found);
                             }
 
-                            if (retval1)
+                            if (found)
                             {
                                 var cmd = new CMatrixCmd
                                 {

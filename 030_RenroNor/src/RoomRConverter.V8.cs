@@ -375,8 +375,8 @@ namespace RenroNor
             foreach (var obj in Kernel.GPIOPins)
             {
                 var robj = new CTIMP013GPIO();
-                var robj2 = new CTIMP013GPIO_Exp_Input();
-                var robj3 = new CTIMP013GPIO_Exp_Output();
+                var expanderInput = new CTIMP013GPIO_Exp_Input();
+                var expanderOutput = new CTIMP013GPIO_Exp_Output();
 
                 // Expander pins take their ID from the VTable instance and record the parent's
                 // serial number. Pin types other than the two handled here produce nothing.
@@ -393,14 +393,14 @@ namespace RenroNor
                             if (!this._GpioOpenCollectorOutput.ContainsKey(obj.ModelID))
                                 this._GpioOpenCollectorOutput.Add(obj.ModelID, obj);
 
-                            robj3.ID = Convert.ToUInt32(instance);
-                            robj3.RmrLabel = obj.Name;
-                            robj3.TIMP013GPIO_Exp_OutputLEVEL.TIMP013GPIO_Exp_OutputLEVEL_LEVEL_LABEL = obj.Name;
-                            robj3.TIMP013GPIO_Exp_OutputPIN.TIMP013GPIO_Exp_OutputPIN_PIN_STATE = 0;
-                            robj3.TIMP013GPIO_Exp_OutputEXP.TIMP013GPIO_Exp_OutputEXP_EXP_SN = serialNumber;
-                            this._GPIOExpOutputs.Add(robj3);
+                            expanderOutput.ID = Convert.ToUInt32(instance);
+                            expanderOutput.RmrLabel = obj.Name;
+                            expanderOutput.TIMP013GPIO_Exp_OutputLEVEL.TIMP013GPIO_Exp_OutputLEVEL_LEVEL_LABEL = obj.Name;
+                            expanderOutput.TIMP013GPIO_Exp_OutputPIN.TIMP013GPIO_Exp_OutputPIN_PIN_STATE = 0;
+                            expanderOutput.TIMP013GPIO_Exp_OutputEXP.TIMP013GPIO_Exp_OutputEXP_EXP_SN = serialNumber;
+                            this._GPIOExpOutputs.Add(expanderOutput);
 
-                            var l = new List<object>(1) { robj3 };
+                            var l = new List<object>(1) { expanderOutput };
                             if (!this._Groups.ContainsKey(obj.Name))
                                 this._Groups.Add(obj.Name, l);
                             break;
@@ -408,14 +408,14 @@ namespace RenroNor
                         case EGPIOPinType.LogicInput:
                             this._GpioLogicInput.Add(obj.ModelID, obj);
 
-                            robj2.ID = Convert.ToUInt32(instance);
-                            robj2.RmrLabel = obj.Name;
-                            robj2.TIMP013GPIO_Exp_InputLEVEL.TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL = obj.Name;
-                            robj2.TIMP013GPIO_Exp_InputPIN.TIMP013GPIO_Exp_InputPIN_PIN_STATE = 0;
-                            robj2.TIMP013GPIO_Exp_InputEXP.TIMP013GPIO_Exp_InputEXP_EXP_SN = serialNumber;
-                            this._GPIOExpInputs.Add(robj2);
+                            expanderInput.ID = Convert.ToUInt32(instance);
+                            expanderInput.RmrLabel = obj.Name;
+                            expanderInput.TIMP013GPIO_Exp_InputLEVEL.TIMP013GPIO_Exp_InputLEVEL_LEVEL_LABEL = obj.Name;
+                            expanderInput.TIMP013GPIO_Exp_InputPIN.TIMP013GPIO_Exp_InputPIN_PIN_STATE = 0;
+                            expanderInput.TIMP013GPIO_Exp_InputEXP.TIMP013GPIO_Exp_InputEXP_EXP_SN = serialNumber;
+                            this._GPIOExpInputs.Add(expanderInput);
 
-                            var li = new List<object>(1) { robj2 };
+                            var li = new List<object>(1) { expanderInput };
                             if (!this._Groups.ContainsKey(obj.Name))
                                 this._Groups.Add(obj.Name, li);
                             break;
@@ -567,9 +567,9 @@ namespace RenroNor
                     var robj = GetBoxDev(objectID);
                     CopyRoomRToEPA(obj, ref robj);
                     SetBoxDev(objectID, robj);
-                    var robj2 = GetVBoxDev(objectID);
-                    CopyDevToVBox(obj, ref robj2);
-                    SetVBoxDev(objectID, robj2);
+                    var vbox = GetVBoxDev(objectID);
+                    CopyDevToVBox(obj, ref vbox);
+                    SetVBoxDev(objectID, vbox);
                 }
                 catch
                 {
@@ -596,9 +596,9 @@ namespace RenroNor
                     var robj = GetBoxDev(objectID);
                     CopyRoomRToEPA(obj, ref robj);
                     SetBoxDev(objectID, robj);
-                    var robj2 = GetVBoxDev(objectID);
-                    CopyDevToVBox(obj, ref robj2);
-                    SetVBoxDev(objectID, robj2);
+                    var vbox = GetVBoxDev(objectID);
+                    CopyDevToVBox(obj, ref vbox);
+                    SetVBoxDev(objectID, vbox);
                 }
                 catch
                 {

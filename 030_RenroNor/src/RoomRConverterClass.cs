@@ -488,25 +488,25 @@ namespace RenroNor
 		/// </summary>
 		private void FixLocationIDs(ref CLocationID locId)
 		{
-			int lastIndex5 = -1;
+			int lastIndex = -1;
 			for (int i = 0; i < locId.IDNode.Length; i++)
 			{
 				if (locId.IDNode[i] != null)
 				{
-					lastIndex5 = i;
+					lastIndex = i;
 				}
 			}
-			if (lastIndex5 > -1)
+			if (lastIndex > -1)
 			{
-				if (lastIndex5 != locId.IDNode.Length - 1)
+				if (lastIndex != locId.IDNode.Length - 1)
 				{
 					CIDNode[] tempLocIds = locId.IDNode;
-					Array.Resize<CIDNode>(ref tempLocIds, lastIndex5 + 1);
+					Array.Resize<CIDNode>(ref tempLocIds, lastIndex + 1);
 					locId.IDNode = tempLocIds;
 				}
 			}
 			// Guarantees at least one node, so callers never receive an empty path.
-			if (lastIndex5 == -1)
+			if (lastIndex == -1)
 			{
 				locId.IDNode = new CIDNode[1];
 				locId.IDNode[0] = new CIDNode();
