@@ -647,7 +647,7 @@ namespace NorvaVex
         public static byte Index_Default { get { return (byte)0; } }
         public static byte Index_Increment { get { return (byte)1; } }
         public static byte Index_Precision { get { return (byte)1; } }
-        public static bool Index_ReadOnly { get { return (bool)false; } }
+        public static bool Index_ReadOnly { get { return false; } }
         public static uint Index_ArrayCount { get { return (uint)0; } }
         public static string Index_Description { get { return "Index is the value used to order a set of objects."; } }
         public static uint Index_PropertyID { get { return (uint)153; } }
@@ -658,7 +658,7 @@ namespace NorvaVex
         public static uint ID_Default { get { return (uint)0; } }
         public static uint ID_Increment { get { return (uint)1; } }
         public static byte ID_Precision { get { return (byte)1; } }
-        public static bool ID_ReadOnly { get { return (bool)false; } }
+        public static bool ID_ReadOnly { get { return false; } }
         public static uint ID_ArrayCount { get { return (uint)0; } }
         public static string ID_Description { get { return "ID is a value that will uniquely identify an object."; } }
         public static uint ID_PropertyID { get { return (uint)154; } }
@@ -673,7 +673,7 @@ namespace NorvaVex
         public static uint FutureData_Default { get { return (uint)0; } }
         public static uint FutureData_Increment { get { return (uint)1; } }
         public static byte FutureData_Precision { get { return (byte)1; } }
-        public static bool FutureData_ReadOnly { get { return (bool)false; } }
+        public static bool FutureData_ReadOnly { get { return false; } }
         public static uint FutureData_ArrayCount { get { return (uint)0; } }
         public static string FutureData_Description { get { return "FutureData will hold envelopes of a version newer than the current version of object that contains this data so there is no data loss"; } }
         public static uint FutureData_PropertyID { get { return (uint)203; } }
@@ -684,7 +684,7 @@ namespace NorvaVex
         public static uint FutureDataLength_Default { get { return (uint)0; } }
         public static uint FutureDataLength_Increment { get { return (uint)1; } }
         public static byte FutureDataLength_Precision { get { return (byte)1; } }
-        public static bool FutureDataLength_ReadOnly { get { return (bool)false; } }
+        public static bool FutureDataLength_ReadOnly { get { return false; } }
         public static uint FutureDataLength_ArrayCount { get { return (uint)0; } }
         public static string FutureDataLength_Description { get { return "FutureDataLength is the length of the data that is contained within FutureData."; } }
         public static uint FutureDataLength_PropertyID { get { return (uint)204; } }
@@ -695,7 +695,7 @@ namespace NorvaVex
         public static uint IDofDevice_Default { get { return (uint)0; } }
         public static uint IDofDevice_Increment { get { return (uint)1; } }
         public static byte IDofDevice_Precision { get { return (byte)1; } }
-        public static bool IDofDevice_ReadOnly { get { return (bool)false; } }
+        public static bool IDofDevice_ReadOnly { get { return false; } }
         public static uint IDofDevice_ArrayCount { get { return (uint)0; } }
         public static string IDofDevice_Description { get { return "ID is a value that will uniquely identify an object."; } }
         public static uint IDofDevice_PropertyID { get { return (uint)65780; } }
@@ -706,7 +706,7 @@ namespace NorvaVex
         public static uint PhysRoomID_Default { get { return (uint)0; } }
         public static uint PhysRoomID_Increment { get { return (uint)1; } }
         public static byte PhysRoomID_Precision { get { return (byte)1; } }
-        public static bool PhysRoomID_ReadOnly { get { return (bool)false; } }
+        public static bool PhysRoomID_ReadOnly { get { return false; } }
         public static uint PhysRoomID_ArrayCount { get { return (uint)0; } }
         public static string PhysRoomID_Description { get { return "ID is a value that will uniquely identify an object."; } }
         public static uint PhysRoomID_PropertyID { get { return (uint)65781; } }
@@ -717,7 +717,7 @@ namespace NorvaVex
         public static ushort DevicePoolResourceType_Default { get { return (ushort)0; } }
         public static ushort DevicePoolResourceType_Increment { get { return (ushort)1; } }
         public static byte DevicePoolResourceType_Precision { get { return (byte)1; } }
-        public static bool DevicePoolResourceType_ReadOnly { get { return (bool)false; } }
+        public static bool DevicePoolResourceType_ReadOnly { get { return false; } }
         public static uint DevicePoolResourceType_ArrayCount { get { return (uint)0; } }
         public static string DevicePoolResourceType_Description { get { return "This represents an enumeration"; } }
         public static uint DevicePoolResourceType_PropertyID { get { return (uint)65782; } }
