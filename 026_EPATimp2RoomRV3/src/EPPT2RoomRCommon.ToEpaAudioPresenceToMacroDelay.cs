@@ -301,16 +301,16 @@ namespace EPATimp2RoomR_V3
 			CIDNode cidnode = robj.LocationID.IDNode[robj.LocationID.Count - 1];
 			// By default the leaf node also serves as the block node for the parameter lookup.
 			CIDNode cidnode2 = robj.LocationID.IDNode[robj.LocationID.Count - 1];
-			int num = robj.LocationID.Count - 2;
+			int parentIndex = robj.LocationID.Count - 2;
 			// When a type 1014 leaf sits under a type 1104 node that is not the first node, that
 			// parent is used as the block node.
-			if (cidnode.Type == 1014U && num > 0 && robj.LocationID.IDNode[num].Type == 1104U)
+			if (cidnode.Type == 1014U && parentIndex > 0 && robj.LocationID.IDNode[parentIndex].Type == 1104U)
 			{
 				cidnode2 = robj.LocationID.IDNode[robj.LocationID.Count - 2];
 			}
 			// This index of Count - 2 is unguarded, so LocationID must hold at least two nodes
 			// here.
-			if (robj.LocationID.IDNode[num].Type >= 60005U && (cidnode.Type == 1113U || cidnode.Type == 1104U))
+			if (robj.LocationID.IDNode[parentIndex].Type >= 60005U && (cidnode.Type == 1113U || cidnode.Type == 1104U))
 			{
 				cidnode2 = robj.LocationID.IDNode[robj.LocationID.Count - 2];
 				// The lookup then treats this parent as type 1104, whatever its own type number
@@ -353,8 +353,8 @@ namespace EPATimp2RoomR_V3
 		{
 			CIDNode cidnode = robj.LocationID.IDNode[robj.LocationID.Count - 1];
 			CIDNode cidnode2 = robj.LocationID.IDNode[robj.LocationID.Count - 1];
-			int num = robj.LocationID.Count - 2;
-			if (cidnode.Type == 1014U && num > 0 && robj.LocationID.IDNode[num].Type == 1095U)
+			int parentIndex = robj.LocationID.Count - 2;
+			if (cidnode.Type == 1014U && parentIndex > 0 && robj.LocationID.IDNode[parentIndex].Type == 1095U)
 			{
 				cidnode2 = robj.LocationID.IDNode[robj.LocationID.Count - 2];
 			}
@@ -459,15 +459,15 @@ namespace EPATimp2RoomR_V3
 			cboxcmd.BOX.BOX_PN = 8;
 			foreach (CTimpDeviceProps ctimpDeviceProps in robj.NewTimpDeviceProps)
 			{
-				bool flag = true;
+				bool addressChanged = true;
 				foreach (CTimpDeviceProps oldTimpDeviceProps in robj.OldTimpDeviceProps)
 				{
 					if (oldTimpDeviceProps.SerialNumber == ctimpDeviceProps.SerialNumber && oldTimpDeviceProps.EthernetValues[0].DHCPEnable == ctimpDeviceProps.EthernetValues[0].DHCPEnable && ((!oldTimpDeviceProps.EthernetValues[0].DHCPEnable && ctimpDeviceProps.EthernetValues[0].DHCPEnable) || !(oldTimpDeviceProps.EthernetValues[0].IPAddress != ctimpDeviceProps.EthernetValues[0].IPAddress)))
 					{
-						flag = false;
+						addressChanged = false;
 					}
 				}
-				if (flag)
+				if (addressChanged)
 				{
 					cboxcmd.BOX.BOX_BXN = ctimpDeviceProps.Name;
 					cboxcmd.BOX.BOX_BXNL = AdjustStringLength(cboxcmd.BOX.BOX_BXN.Length);
