@@ -23,15 +23,15 @@ namespace RenroNor
 
             // The explicit decimal to ushort casts drop any fraction and throw OverflowException
             // for values outside 0..65535.
-            Tuple<ushort, ushort, ushort> t1 = new Tuple<ushort, ushort, ushort>((ushort)ept, (ushort)bn, (ushort)pn);
-            if (_PropertyMappingE2R.ContainsKey(t1))
+            Tuple<ushort, ushort, ushort> epaParameter = new Tuple<ushort, ushort, ushort>((ushort)ept, (ushort)bn, (ushort)pn);
+            if (_PropertyMappingE2R.ContainsKey(epaParameter))
             {
-                roomrObjectIndex = _PropertyMappingE2R[t1].Item4;
-                Tuple<EDataType, EDataType, uint, uint> t = _PropertyMappingE2R[t1];
+                roomrObjectIndex = _PropertyMappingE2R[epaParameter].Item4;
+                Tuple<EDataType, EDataType, uint, uint> t = _PropertyMappingE2R[epaParameter];
                 if (_PropertyMappingR2E.ContainsKey(t))
                 {
-                    Tuple<ushort, ushort, ushort> t2 = _PropertyMappingR2E[t];
-                    if (t1.Item1 != t2.Item1 || t1.Item2 != t2.Item2 || t1.Item3 != t2.Item3)
+                    Tuple<ushort, ushort, ushort> reverseParameter = _PropertyMappingR2E[t];
+                    if (epaParameter.Item1 != reverseParameter.Item1 || epaParameter.Item2 != reverseParameter.Item2 || epaParameter.Item3 != reverseParameter.Item3)
                     {
                         supported = false;
                     }
@@ -56,14 +56,14 @@ namespace RenroNor
         /// Returns null when the triple has no forward mapping, so callers must check for null
         /// before reading the items.
         /// </summary>
-        internal Tuple<EDataType, EDataType, uint, uint> GetE2rFromR2E(Tuple<ushort, ushort, ushort> t1)
+        internal Tuple<EDataType, EDataType, uint, uint> GetE2rFromR2E(Tuple<ushort, ushort, ushort> epaParameter)
         {
-            if (!_PropertyMappingE2R.ContainsKey(t1))
+            if (!_PropertyMappingE2R.ContainsKey(epaParameter))
             {
                 return null;
             }
 
-            return _PropertyMappingE2R[t1];
+            return _PropertyMappingE2R[epaParameter];
         }
         /// <summary>
         /// Works on a copy of the location id, so the caller's id is left as it was. With getParent

@@ -357,12 +357,12 @@ namespace RenroNor
             eobj.EP.EP_MSGL = eobj.EP.EP_MSG.Length;
         }
 
-        internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CSetValue robj, ref DaldaVan.CVOIPCFGCmd eobj, Tuple<ushort, ushort, ushort> t1)
+        internal void CopyRoomRCmdToEPACmd(RmrProtocol_V10.CSetValue robj, ref DaldaVan.CVOIPCFGCmd eobj, Tuple<ushort, ushort, ushort> epaParameter)
         {
             // "*" is written as the box name for every VoIP setting.
             eobj.VOIPCFG.VOIPCFG_BXN = "*";
             eobj.VOIPCFG.VOIPCFG_BXNL = eobj.VOIPCFG.VOIPCFG_BXN.Length;
-            eobj.VOIPCFG.VOIPCFG_PN = string.Format("{0}", t1.Item3);
+            eobj.VOIPCFG.VOIPCFG_PN = string.Format("{0}", epaParameter.Item3);
             eobj.VOIPCFG.VOIPCFG_PNL = eobj.VOIPCFG.VOIPCFG_PN.Length;
 
             // These property IDs are always decoded as BOOL, whatever PropertyTypeID says.
