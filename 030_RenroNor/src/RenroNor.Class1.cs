@@ -236,8 +236,7 @@ namespace RenroNor
             commandNotSupported = true;
             E2RCommon.ThrowNotImplementedException("GetSPacketForMFGCmd", "Translation not implemented on purpose", LogLevel.Info);
             irobj = null;
-            bool retval = false;
-            return retval;
+            return false;
         }
 
         /// <summary>

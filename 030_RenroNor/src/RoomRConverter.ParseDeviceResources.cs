@@ -7,8 +7,7 @@ namespace RenroNor
         /// </summary>
         private bool ParseDeviceResources()
         {
-            bool ret = true;
-            return ret;
+            return true;
         }
     }
 }

@@ -357,8 +357,7 @@ namespace RenroNor
 
         private bool ParseOutputRefs()
         {
-            bool rc = true;
-            return rc;
+            return true;
         }
         /// <summary>
         /// A failure on one output sets PartialConversionFailed and moves on to the rest. The
@@ -596,8 +595,7 @@ namespace RenroNor
         }
         private bool ParseRoomChannels()
         {
-            bool rc = true;
-            return rc;
+            return true;
         }
         /// <summary>
         /// Each physical room is parsed in full before its commands are built. rc keeps only the

@@ -355,14 +355,12 @@ namespace RenroNor
 
         private bool ParseGatingGroups()
         {
-            var isValid = true;
-            return isValid;
+            return true;
         }
 
         private bool ParseGPIOControlPins()
         {
-            var isValid = true;
-            return isValid;
+            return true;
         }
 
         /// <summary>
@@ -472,8 +470,7 @@ namespace RenroNor
 
         private bool ParseGPIOStatusPins()
         {
-            var isValid = true;
-            return isValid;
+            return true;
         }
 
         private bool ParseHuddleAuxReceives(string configName, CHuddleAuxReceive[] robjs, ref EPAT2RoomR.EErrorCodes error)
@@ -784,8 +781,7 @@ namespace RenroNor
 
         private bool ParseInputs()
         {
-            var isValid = true;
-            return isValid;
+            return true;
         }
 
         #endregion
