@@ -217,53 +217,53 @@ namespace ObroNia
                     retVal = new CAudioPresenceCmd(pkt);
                     break;
                 case Constants.EPayloadType.BLUETOOTH_UNPAIR:
-                    var obj1 = new CBluetoothUnpair(pkt);
+                    var bluetoothUnpair = new CBluetoothUnpair(pkt);
 
                     // The location ID is copied, trimmed, and then assigned back to the command.
-                    locationId = new CLocationID(obj1.LocationID);
+                    locationId = new CLocationID(bluetoothUnpair.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj1.LocationID = locationId;
+                    bluetoothUnpair.LocationID = locationId;
 
-                    retVal = obj1;
+                    retVal = bluetoothUnpair;
                     break;
                 case Constants.EPayloadType.CLEAR_FILTER:
-                    var obj2 = new CClearFilter(pkt);
+                    var clearFilter = new CClearFilter(pkt);
                     
-                    locationId = new CLocationID(obj2.LocationID);
+                    locationId = new CLocationID(clearFilter.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj2.LocationID = locationId;
+                    clearFilter.LocationID = locationId;
 
-                    retVal = obj2;
+                    retVal = clearFilter;
                     break;
                 case Constants.EPayloadType.CLEAR_MATRIX:
-                    var obj3 = new CClearMatrix(pkt);
+                    var clearMatrix = new CClearMatrix(pkt);
                     
-                    locationId = new CLocationID(obj3.LocationID);
+                    locationId = new CLocationID(clearMatrix.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj3.LocationID = locationId;
+                    clearMatrix.LocationID = locationId;
 
-                    retVal = obj3;
+                    retVal = clearMatrix;
                     break;
                 case Constants.EPayloadType.COMMIT_CHANGES_CMD:
-                    var obj4 = new CCommitChangesCmd(pkt);
+                    var commitChangesCmd = new CCommitChangesCmd(pkt);
                     
-                    locationId = new CLocationID(obj4.LocationID);
+                    locationId = new CLocationID(commitChangesCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj4.LocationID = locationId;
+                    commitChangesCmd.LocationID = locationId;
 
-                    retVal = obj4;
+                    retVal = commitChangesCmd;
                     break;
                 case Constants.EPayloadType.CONNECT:
                     retVal = new CConnect(pkt);
                     break;
                 case Constants.EPayloadType.CROSSOVER_FILTER:
-                    var obj5 = new CCrossoverFilterCmd(pkt);
+                    var crossoverFilterCmd = new CCrossoverFilterCmd(pkt);
                     
-                    locationId = new CLocationID(obj5.LocationID);
+                    locationId = new CLocationID(crossoverFilterCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj5.LocationID = locationId;
+                    crossoverFilterCmd.LocationID = locationId;
 
-                    retVal = obj5;
+                    retVal = crossoverFilterCmd;
                     break;
                 case Constants.EPayloadType.DANTE_GLOBAL_PORT_CMD:
                     retVal = new CDanteGlobalPortCmd(pkt);
@@ -281,13 +281,13 @@ namespace ObroNia
                     retVal = new CDividerStateChange(pkt);
                     break;
                 case Constants.EPayloadType.FEEDBACK_CONTROL:
-                    var obj6 = new CFeedbackControl(pkt);
+                    var feedbackControl = new CFeedbackControl(pkt);
                     
-                    locationId = new CLocationID(obj6.LocationID);
+                    locationId = new CLocationID(feedbackControl.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj6.LocationID = locationId;
+                    feedbackControl.LocationID = locationId;
 
-                    retVal = obj6;
+                    retVal = feedbackControl;
                     break;
                 case Constants.EPayloadType.FILE_CONTAINER:
                     retVal = new CFileContainer(pkt);
@@ -302,13 +302,13 @@ namespace ObroNia
                     retVal = new CGatePresenceCmd(pkt);
                     break;
                 case Constants.EPayloadType.GATING_GROUP_MEMBERSHIP:
-                    var obj7 = new CGatingGroupMembership(pkt);
+                    var gatingGroupMembership = new CGatingGroupMembership(pkt);
                     
-                    locationId = new CLocationID(obj7.LocationID);
+                    locationId = new CLocationID(gatingGroupMembership.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj7.LocationID = locationId;
+                    gatingGroupMembership.LocationID = locationId;
 
-                    retVal = obj7;
+                    retVal = gatingGroupMembership;
                     break;
                 case Constants.EPayloadType.GET_LIVE_VALUES:
                     retVal = new CGetLiveValues(pkt);
@@ -323,13 +323,13 @@ namespace ObroNia
                     retVal = new CGetSystemFileCmd(pkt);
                     break;
                 case Constants.EPayloadType.GET_VALUE:
-                    var obj8 = new CGetValue(pkt);
+                    var getValue = new CGetValue(pkt);
                     
-                    locationId = new CLocationID(obj8.LocationID);
+                    locationId = new CLocationID(getValue.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj8.LocationID = locationId;
+                    getValue.LocationID = locationId;
 
-                    retVal = obj8;
+                    retVal = getValue;
                     break;
                 case Constants.EPayloadType.GPIO_OUTPUT_PIN_UPDATE:
                     retVal = new CGpioOutputPinUpdate(pkt);
@@ -338,22 +338,22 @@ namespace ObroNia
                     retVal = new CHeartBeat(pkt);
                     break;
                 case Constants.EPayloadType.HORN_FILTER_CMD:
-                    var obj9 = new CHornFilterCmd(pkt);
+                    var hornFilterCmd = new CHornFilterCmd(pkt);
                     
-                    locationId = new CLocationID(obj9.LocationID);
+                    locationId = new CLocationID(hornFilterCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj9.LocationID = locationId;
+                    hornFilterCmd.LocationID = locationId;
 
-                    retVal = obj9;
+                    retVal = hornFilterCmd;
                     break;
                 case Constants.EPayloadType.IDENTIFY:
-                    var obj10 = new CIdentify(pkt);
+                    var identify = new CIdentify(pkt);
                     
-                    locationId = new CLocationID(obj10.LocationID);
+                    locationId = new CLocationID(identify.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj10.LocationID = locationId;
+                    identify.LocationID = locationId;
 
-                    retVal = obj10;
+                    retVal = identify;
                     break;
                 case Constants.EPayloadType.IP_ADDRESS_CHANGED:
                     retVal = new CIPAddressChanged(pkt);
@@ -369,19 +369,19 @@ namespace ObroNia
                     // retVal stays null. The caller then receives null for this packet.
                     try
                     {
-                        var obj11 = new CMatrixCmd(pkt);
+                        var matrixCmd = new CMatrixCmd(pkt);
 
-                        locationId = new CLocationID(obj11.LocationID);
+                        locationId = new CLocationID(matrixCmd.LocationID);
                         FixLocationIDs(ref locationId);
-                        obj11.LocationID = locationId;
+                        matrixCmd.LocationID = locationId;
 
                         // A matrix command holds a second location ID in its crosspoint, which is
                         // normalised the same way.
-                        locationId = new CLocationID(obj11.Crosspoint.LocationID);
+                        locationId = new CLocationID(matrixCmd.Crosspoint.LocationID);
                         FixLocationIDs(ref locationId);
-                        obj11.Crosspoint.LocationID = locationId;
+                        matrixCmd.Crosspoint.LocationID = locationId;
 
-                        retVal = obj11;
+                        retVal = matrixCmd;
                     }
                     catch
                     {
@@ -392,103 +392,103 @@ namespace ObroNia
                     retVal = new CMeterCmd(pkt);
                     break;
                 case Constants.EPayloadType.NOTCH_FILTER_CMD:
-                    var obj12 = new CNotchFilterCmd(pkt);
+                    var notchFilterCmd = new CNotchFilterCmd(pkt);
                     
-                    locationId = new CLocationID(obj12.LocationID);
+                    locationId = new CLocationID(notchFilterCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj12.LocationID = locationId;
+                    notchFilterCmd.LocationID = locationId;
 
-                    retVal = obj12;
+                    retVal = notchFilterCmd;
                     break;
                 case Constants.EPayloadType.PARTITION_PRESET_CHANGE:
                     retVal = new CPartitionPresetChange(pkt);
                     break;
                 case Constants.EPayloadType.PASS_FILTER_CMD:
-                    var obj13 = new CPassFilterCmd(pkt);
+                    var passFilterCmd = new CPassFilterCmd(pkt);
                     
-                    locationId = new CLocationID(obj13.LocationID);
+                    locationId = new CLocationID(passFilterCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj13.LocationID = locationId;
+                    passFilterCmd.LocationID = locationId;
 
-                    retVal = obj13;
+                    retVal = passFilterCmd;
                     break;
                 case Constants.EPayloadType.PEQ_FILTER_CMD:
-                    var obj14 = new CPeqFilterCmd(pkt);
+                    var peqFilterCmd = new CPeqFilterCmd(pkt);
                     
-                    locationId = new CLocationID(obj14.LocationID);
+                    locationId = new CLocationID(peqFilterCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj14.LocationID = locationId;
+                    peqFilterCmd.LocationID = locationId;
 
-                    retVal = obj14;
+                    retVal = peqFilterCmd;
                     break;
                 case Constants.EPayloadType.RAMP:
-                    var obj15 = new CRamp(pkt);
+                    var ramp = new CRamp(pkt);
                     
-                    locationId = new CLocationID(obj15.LocationID);
+                    locationId = new CLocationID(ramp.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj15.LocationID = locationId;
+                    ramp.LocationID = locationId;
 
-                    retVal = obj15;
+                    retVal = ramp;
                     break;
                 case Constants.EPayloadType.RF_SCAN_CMD:
-                    var obj16 = new CRFScanCmd(pkt);
+                    var rfScanCmd = new CRFScanCmd(pkt);
                     
-                    locationId = new CLocationID(obj16.LocationID);
+                    locationId = new CLocationID(rfScanCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj16.LocationID = locationId;
+                    rfScanCmd.LocationID = locationId;
 
-                    retVal = obj16;
+                    retVal = rfScanCmd;
                     break;
                 case Constants.EPayloadType.RUN_COMMAND:
                     retVal = new CRunCommand(pkt);
                     break;
                 case Constants.EPayloadType.SET_RELATIVE_VALUE:
-                    var obj17 = new CSetRelativeValue(pkt);
+                    var setRelativeValue = new CSetRelativeValue(pkt);
                     
-                    locationId = new CLocationID(obj17.LocationID);
+                    locationId = new CLocationID(setRelativeValue.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj17.LocationID = locationId;
+                    setRelativeValue.LocationID = locationId;
 
-                    retVal = obj17;
+                    retVal = setRelativeValue;
                     break;
                 case Constants.EPayloadType.SET_SYSTEM_FILE_CMD:
                     retVal = new CSetSystemFileCmd(pkt);
                     break;
                 case Constants.EPayloadType.SET_VALUE:
-                    var obj18 = new CSetValue(pkt);
+                    var setValue = new CSetValue(pkt);
 
-                    locationId = new CLocationID(obj18.LocationID);
+                    locationId = new CLocationID(setValue.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj18.LocationID = locationId;
+                    setValue.LocationID = locationId;
 
-                    retVal = obj18;
+                    retVal = setValue;
                     break;
                 case Constants.EPayloadType.SHELVING_FILTER_CMD:
-                    var obj19 = new CShelvingFilterCmd(pkt);
+                    var shelvingFilterCmd = new CShelvingFilterCmd(pkt);
                     
-                    locationId = new CLocationID(obj19.LocationID);
+                    locationId = new CLocationID(shelvingFilterCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj19.LocationID = locationId;
+                    shelvingFilterCmd.LocationID = locationId;
 
-                    retVal = obj19;
+                    retVal = shelvingFilterCmd;
                     break;
                 case Constants.EPayloadType.SIGNAL_GENERATOR_CMD:
-                    var obj20 = new CSignalGeneratorCmd(pkt);
+                    var signalGeneratorCmd = new CSignalGeneratorCmd(pkt);
                     
-                    locationId = new CLocationID(obj20.LocationID);
+                    locationId = new CLocationID(signalGeneratorCmd.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj20.LocationID = locationId;
+                    signalGeneratorCmd.LocationID = locationId;
 
-                    retVal = obj20;
+                    retVal = signalGeneratorCmd;
                     break;
                 case Constants.EPayloadType.STACK_CHANGED:
-                    var obj21 = new CStackChanged(pkt);
+                    var stackChanged = new CStackChanged(pkt);
 
-                    locationId = new CLocationID(obj21.LocationID);
+                    locationId = new CLocationID(stackChanged.LocationID);
                     FixLocationIDs(ref locationId);
-                    obj21.LocationID = locationId;
+                    stackChanged.LocationID = locationId;
 
-                    retVal = obj21;
+                    retVal = stackChanged;
                     break;
                 case Constants.EPayloadType.STACK_DATE_TIME_CMD:
                     retVal = new CStackDateTimeCmd(pkt);
