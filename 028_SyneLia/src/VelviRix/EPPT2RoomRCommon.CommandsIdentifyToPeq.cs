@@ -315,11 +315,11 @@ namespace VelviRix
 			if (o is COutputRefProps)
 			{
 				COutput obj = (io as COutput);
-				CSpeakerOutput obj2 = (io as CSpeakerOutput);
-				CCTSpeakerOutput obj3 = (io as CCTSpeakerOutput);
-				CCTHSpeakerOutput obj4 = (io as CCTHSpeakerOutput);
-				CHuddleOutput obj5 = (io as CHuddleOutput);
-				CHuddleSpeakerOutput obj6 = (io as CHuddleSpeakerOutput);
+				CSpeakerOutput speakerOutput = (io as CSpeakerOutput);
+				CCTSpeakerOutput ctSpeakerOutput = (io as CCTSpeakerOutput);
+				CCTHSpeakerOutput cthSpeakerOutput = (io as CCTHSpeakerOutput);
+				CHuddleOutput huddleOutput = (io as CHuddleOutput);
+				CHuddleSpeakerOutput huddleSpeakerOutput = (io as CHuddleSpeakerOutput);
 
 				if (obj != null)
 				{
@@ -337,10 +337,10 @@ namespace VelviRix
 						}
 					}
 				}
-				else if (obj2 != null)
+				else if (speakerOutput != null)
 				{
-					icName = obj2.ChannelName;
-					decimal id = GetSystemNumbering(GetFwDidFromModelID(obj2.LocationID.IDNode[0].ObjectID, kernel), obj2.LocationID.IDNode[1].ObjectID + 1);
+					icName = speakerOutput.ChannelName;
+					decimal id = GetSystemNumbering(GetFwDidFromModelID(speakerOutput.LocationID.IDNode[0].ObjectID, kernel), speakerOutput.LocationID.IDNode[1].ObjectID + 1);
 					if (_Speakers.ContainsKey("live"))
 					{
 						foreach (CTIMP017Speaker timpline in _Speakers["live"])
@@ -353,13 +353,13 @@ namespace VelviRix
 						}
 					}
 				}
-				else if (obj3 != null)
+				else if (ctSpeakerOutput != null)
 				{
-					icName = obj3.ChannelName;
-					string serialNumber = GetSerialNumberFromParent(obj3.LocationID, kernel);
+					icName = ctSpeakerOutput.ChannelName;
+					string serialNumber = GetSerialNumberFromParent(ctSpeakerOutput.LocationID, kernel);
 					// These speaker kinds are numbered through the virtual table by the parent's
 					// serial number, not through system numbering.
-					ushort id = GetSepnFromVTable(obj3.LocationID, serialNumber, kernel, vtable);
+					ushort id = GetSepnFromVTable(ctSpeakerOutput.LocationID, serialNumber, kernel, vtable);
 					if (_CTSpeakers.ContainsKey("live"))
 					{
 						foreach (CTIMP013CT_Beamforming_Speaker timpline in _CTSpeakers["live"])
@@ -372,11 +372,11 @@ namespace VelviRix
 						}
 					}
 				}
-				else if (obj4 != null)
+				else if (cthSpeakerOutput != null)
 				{
-					icName = obj4.ChannelName;
-					string serialNumber = GetSerialNumberFromParent(obj4.LocationID, kernel);
-					ushort id = GetSepnFromVTable(obj4.LocationID, serialNumber, kernel, vtable);
+					icName = cthSpeakerOutput.ChannelName;
+					string serialNumber = GetSerialNumberFromParent(cthSpeakerOutput.LocationID, kernel);
+					ushort id = GetSepnFromVTable(cthSpeakerOutput.LocationID, serialNumber, kernel, vtable);
 					if (_CTHSpeakers.ContainsKey("live"))
 					{
 						foreach (CHUD001CTH_Beamforming_Speaker timpline in _CTHSpeakers["live"])
@@ -389,10 +389,10 @@ namespace VelviRix
 						}
 					}
 				}
-				else if (obj5 != null)
+				else if (huddleOutput != null)
 				{
-					icName = obj5.ChannelName;
-					decimal id = GetSystemNumbering(GetFwDidFromModelID(obj5.LocationID.IDNode[0].ObjectID, kernel), obj5.LocationID.IDNode[1].ObjectID + 1);
+					icName = huddleOutput.ChannelName;
+					decimal id = GetSystemNumbering(GetFwDidFromModelID(huddleOutput.LocationID.IDNode[0].ObjectID, kernel), huddleOutput.LocationID.IDNode[1].ObjectID + 1);
 					if (_HuddleOuts.ContainsKey("live"))
 					{
 						foreach (CHUD001HOutput_Line timpline in _HuddleOuts["live"])
@@ -405,10 +405,10 @@ namespace VelviRix
 						}
 					}
 				}
-				else if (obj6 != null)
+				else if (huddleSpeakerOutput != null)
 				{
-					icName = obj6.ChannelName;
-					decimal id = GetSystemNumbering(GetFwDidFromModelID(obj6.LocationID.IDNode[0].ObjectID, kernel), obj6.LocationID.IDNode[1].ObjectID + 1);
+					icName = huddleSpeakerOutput.ChannelName;
+					decimal id = GetSystemNumbering(GetFwDidFromModelID(huddleSpeakerOutput.LocationID.IDNode[0].ObjectID, kernel), huddleSpeakerOutput.LocationID.IDNode[1].ObjectID + 1);
 					if (_HuddleSpeakers.ContainsKey("live"))
 					{
 						foreach (CHUD001HSpeaker timpline in _HuddleSpeakers["live"])
