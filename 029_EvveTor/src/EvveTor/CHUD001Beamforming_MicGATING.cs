@@ -104,16 +104,16 @@ namespace EvveTor
             }
             set
             {
-                byte value2 = value;
+                byte storedValue = value;
                 // Clamping comes before validation, so out-of-range input is stored as the nearest
                 // end: 12 becomes 8. Byte values are whole numbers, so the clamped value always
                 // passes the check.
-                if (value2 > 8) {value2 = (byte) 8;}
-                if (value2 < 0) {value2 = (byte) 0;}
+                if (storedValue > 8) {storedValue = (byte) 8;}
+                if (storedValue < 0) {storedValue = (byte) 0;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_GROUP(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_GROUP(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GROUP = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GROUP = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_GROUP");
                 }
             }
@@ -126,13 +126,13 @@ namespace EvveTor
             }
             set
             {
-                byte value2 = value;
-                if (value2 > 2) {value2 = (byte) 2;}
-                if (value2 < 0) {value2 = (byte) 0;}
+                byte storedValue = value;
+                if (storedValue > 2) {storedValue = (byte) 2;}
+                if (storedValue < 0) {storedValue = (byte) 0;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_NONE(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_NONE(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_NONE = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_NONE = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_NONE");
                 }
             }
@@ -145,15 +145,15 @@ namespace EvveTor
             }
             set
             {
-                byte value2 = value;
-                if (value2 > 3) {value2 = (byte) 3;}
+                byte storedValue = value;
+                if (storedValue > 3) {storedValue = (byte) 3;}
                 // 0 is raised to 1, the lowest allowed mode. The same rule applies to
                 // GATING_DECAY_RATE.
-                if (value2 < 1) {value2 = (byte) 1;}
+                if (storedValue < 1) {storedValue = (byte) 1;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_MODE(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_MODE(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_MODE = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_MODE = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_MODE");
                 }
             }
@@ -166,13 +166,13 @@ namespace EvveTor
             }
             set
             {
-                byte value2 = value;
-                if (value2 > 2) {value2 = (byte) 2;}
-                if (value2 < 0) {value2 = (byte) 0;}
+                byte storedValue = value;
+                if (storedValue > 2) {storedValue = (byte) 2;}
+                if (storedValue < 0) {storedValue = (byte) 0;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_CHAIRMAN(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_CHAIRMAN(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_CHAIRMAN = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_CHAIRMAN = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_CHAIRMAN");
                 }
             }
@@ -185,13 +185,13 @@ namespace EvveTor
             }
             set
             {
-                byte value2 = value;
-                if (value2 > 2) {value2 = (byte) 2;}
-                if (value2 < 0) {value2 = (byte) 0;}
+                byte storedValue = value;
+                if (storedValue > 2) {storedValue = (byte) 2;}
+                if (storedValue < 0) {storedValue = (byte) 0;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_PA_ADAPT(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_PA_ADAPT(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_PA_ADAPT = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_PA_ADAPT = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_PA_ADAPT");
                 }
             }
@@ -204,13 +204,13 @@ namespace EvveTor
             }
             set
             {
-                byte value2 = value;
-                if (value2 > 2) {value2 = (byte) 2;}
-                if (value2 < 0) {value2 = (byte) 0;}
+                byte storedValue = value;
+                if (storedValue > 2) {storedValue = (byte) 2;}
+                if (storedValue < 0) {storedValue = (byte) 0;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_ADAPT_AMB(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_ADAPT_AMB(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_ADAPT_AMB = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_ADAPT_AMB = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_ADAPT_AMB");
                 }
             }
@@ -223,16 +223,16 @@ namespace EvveTor
             }
             set
             {
-                decimal value2 = value;
+                decimal storedValue = value;
                 // Out-of-range input is clamped to the nearest end before validation, so -95
                 // becomes -80 and is stored. An in-range value off the 0.5 step fails validation
                 // instead, and the setter silently keeps the old value without a notification.
-                if (value2 > (decimal)0.000) {value2 = (decimal)0.000;}
-                if (value2 < (decimal)-80.000) {value2 = (decimal)-80.000;}
+                if (storedValue > (decimal)0.000) {storedValue = (decimal)0.000;}
+                if (storedValue < (decimal)-80.000) {storedValue = (decimal)-80.000;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_AMB_LEVEL(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_AMB_LEVEL(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_AMB_LEVEL = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_AMB_LEVEL = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_AMB_LEVEL");
                 }
             }
@@ -245,13 +245,13 @@ namespace EvveTor
             }
             set
             {
-                decimal value2 = value;
-                if (value2 > (decimal)60.000) {value2 = (decimal)60.000;}
-                if (value2 < (decimal)0.000) {value2 = (decimal)0.000;}
+                decimal storedValue = value;
+                if (storedValue > (decimal)60.000) {storedValue = (decimal)60.000;}
+                if (storedValue < (decimal)0.000) {storedValue = (decimal)0.000;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_OFF_ATTEN(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_OFF_ATTEN(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_OFF_ATTEN = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_OFF_ATTEN = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_OFF_ATTEN");
                 }
             }
@@ -264,13 +264,13 @@ namespace EvveTor
             }
             set
             {
-                decimal value2 = value;
-                if (value2 > (decimal)50.000) {value2 = (decimal)50.000;}
-                if (value2 < (decimal)0.000) {value2 = (decimal)0.000;}
+                decimal storedValue = value;
+                if (storedValue > (decimal)50.000) {storedValue = (decimal)50.000;}
+                if (storedValue < (decimal)0.000) {storedValue = (decimal)0.000;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_GATE_RATIO(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_GATE_RATIO(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GATE_RATIO = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_GATE_RATIO = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_GATE_RATIO");
                 }
             }
@@ -283,15 +283,15 @@ namespace EvveTor
             }
             set
             {
-                decimal value2 = value;
-                if (value2 > (decimal)8.000) {value2 = (decimal)8.000;}
+                decimal storedValue = value;
+                if (storedValue > (decimal)8.000) {storedValue = (decimal)8.000;}
                 // 0.05 is raised to 0.1 here and stored. 0.35 is in range but gives 350 % 100 = 50
                 // in the validator, so it is dropped and the old hold time remains.
-                if (value2 < (decimal)0.100) {value2 = (decimal)0.100;}
+                if (storedValue < (decimal)0.100) {storedValue = (decimal)0.100;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_HOLD_TIME(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_HOLD_TIME(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_HOLD_TIME = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_HOLD_TIME = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_HOLD_TIME");
                 }
             }
@@ -304,13 +304,13 @@ namespace EvveTor
             }
             set
             {
-                byte value2 = value;
-                if (value2 > 3) {value2 = (byte) 3;}
-                if (value2 < 1) {value2 = (byte) 1;}
+                byte storedValue = value;
+                if (storedValue > 3) {storedValue = (byte) 3;}
+                if (storedValue < 1) {storedValue = (byte) 1;}
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_DECAY_RATE(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_DECAY_RATE(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_DECAY_RATE = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_DECAY_RATE = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_DECAY_RATE");
                 }
             }
@@ -323,11 +323,11 @@ namespace EvveTor
             }
             set
             {
-                string value2 = value;
+                string storedValue = value;
 
-                if (IsValidHUD001Beamforming_MicGATING_GATING_STATUS(value2))
+                if (IsValidHUD001Beamforming_MicGATING_GATING_STATUS(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_STATUS = value2;
+                    _HUD001Beamforming_MicGATING.HUD001Beamforming_MicGATING_GATING_STATUS = storedValue;
                     OnPropertyChanged("HUD001Beamforming_MicGATING_GATING_STATUS");
                 }
             }
@@ -340,15 +340,15 @@ namespace EvveTor
             }
             set
             {
-                uint value2 = value;
+                uint storedValue = value;
                 // Values above 4294967040 are lowered to it rather than rejected. Worked:
                 // 4294967295 becomes 4294967040.
-                if (value2 > 4294967040) {value2 = (uint) 4294967040;}
-                if (value2 < 0) {value2 = (uint) 0;}
+                if (storedValue > 4294967040) {storedValue = (uint) 4294967040;}
+                if (storedValue < 0) {storedValue = (uint) 0;}
 
-                if (IsValidID(value2))
+                if (IsValidID(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.ID = value2;
+                    _HUD001Beamforming_MicGATING.ID = storedValue;
                     OnPropertyChanged("ID");
                 }
             }
@@ -361,11 +361,11 @@ namespace EvveTor
             }
             set
             {
-                string value2 = value;
+                string storedValue = value;
 
-                if (IsValidRmrLabel(value2))
+                if (IsValidRmrLabel(storedValue))
                 {
-                    _HUD001Beamforming_MicGATING.RmrLabel = value2;
+                    _HUD001Beamforming_MicGATING.RmrLabel = storedValue;
                     OnPropertyChanged("RmrLabel");
                 }
             }

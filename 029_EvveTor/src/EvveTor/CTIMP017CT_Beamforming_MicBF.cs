@@ -86,18 +86,18 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                byte value1 = value;
+                byte storedValue = value;
                 // Any byte is clamped into 2..3 before validation, so 0 is stored as 2 and 9 as 3.
                 // The setter therefore never rejects a mode, and it raises PropertyChanged even
                 // when the stored value does not change.
-                if (value1 > 3)
-                    value1 = 3;
-                if (value1 < 2)
-                    value1 = 2;
+                if (storedValue > 3)
+                    storedValue = 3;
+                if (storedValue < 2)
+                    storedValue = 2;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_BF_MODE(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_BF_MODE(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_BF_MODE");
                 }
             }
@@ -108,17 +108,17 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                byte value1 = value;
+                byte storedValue = value;
                 // Zone values above 2 are stored as 2, so 5 becomes 2. Every byte ends up stored
                 // and raises PropertyChanged.
-                if (value1 > 2)
-                    value1 = 2;
-                if (value1 < 0)
-                    value1 = 0;
+                if (storedValue > 2)
+                    storedValue = 2;
+                if (storedValue < 0)
+                    storedValue = 0;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_1(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_1(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1 = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1 = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_ZONE_1");
                 }
             }
@@ -129,15 +129,15 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                byte value1 = value;
-                if (value1 > 2)
-                    value1 = 2;
-                if (value1 < 0)
-                    value1 = 0;
+                byte storedValue = value;
+                if (storedValue > 2)
+                    storedValue = 2;
+                if (storedValue < 0)
+                    storedValue = 0;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_2(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_2(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2 = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2 = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_ZONE_2");
                 }
             }
@@ -148,15 +148,15 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                byte value1 = value;
-                if (value1 > 2)
-                    value1 = 2;
-                if (value1 < 0)
-                    value1 = 0;
+                byte storedValue = value;
+                if (storedValue > 2)
+                    storedValue = 2;
+                if (storedValue < 0)
+                    storedValue = 0;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_3(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_3(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3 = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3 = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_ZONE_3");
                 }
             }
@@ -167,15 +167,15 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                byte value1 = value;
-                if (value1 > 2)
-                    value1 = 2;
-                if (value1 < 0)
-                    value1 = 0;
+                byte storedValue = value;
+                if (storedValue > 2)
+                    storedValue = 2;
+                if (storedValue < 0)
+                    storedValue = 0;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_4(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_4(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4 = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4 = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_ZONE_4");
                 }
             }
@@ -186,15 +186,15 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                byte value1 = value;
-                if (value1 > 2)
-                    value1 = 2;
-                if (value1 < 0)
-                    value1 = 0;
+                byte storedValue = value;
+                if (storedValue > 2)
+                    storedValue = 2;
+                if (storedValue < 0)
+                    storedValue = 0;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_5(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_5(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5 = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5 = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_ZONE_5");
                 }
             }
@@ -205,15 +205,15 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                byte value1 = value;
-                if (value1 > 2)
-                    value1 = 2;
-                if (value1 < 0)
-                    value1 = 0;
+                byte storedValue = value;
+                if (storedValue > 2)
+                    storedValue = 2;
+                if (storedValue < 0)
+                    storedValue = 0;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_6(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_ZONE_6(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6 = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6 = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_ZONE_6");
                 }
             }
@@ -223,14 +223,14 @@ namespace EvveTor
             get { return _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON; }
             set
             {
-                string value1 = value;
+                string storedValue = value;
 
                 // Text setters don't clamp. Null or text longer than 200 characters is ignored,
                 // the previous value stays and no PropertyChanged is raised. Empty text is
                 // accepted.
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_ON(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_ON(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_MUTE_ON");
                 }
             }
@@ -240,11 +240,11 @@ namespace EvveTor
             get { return _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF; }
             set
             {
-                string value1 = value;
+                string storedValue = value;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_OFF(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_MUTE_OFF(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF");
                 }
             }
@@ -254,13 +254,13 @@ namespace EvveTor
             get { return _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER; }
             set
             {
-                string value1 = value;
+                string storedValue = value;
 
                 // Same rule as the mute texts but with a 13-character limit, the width of this
                 // field in the command payload.
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_SER_NUMBER(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_SER_NUMBER(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER");
                 }
             }
@@ -270,11 +270,11 @@ namespace EvveTor
             get { return _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER; }
             set
             {
-                string value1 = value;
+                string storedValue = value;
 
-                if (IsValidTIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER(value1))
+                if (IsValidTIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER = value1;
+                    _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER = storedValue;
                     OnPropertyChanged("TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER");
                 }
             }
@@ -286,16 +286,16 @@ namespace EvveTor
             set
             {
                 //Apply range and step size limits as required
-                uint value1 = value;
+                uint storedValue = value;
                 // IDs above 4294967040 are stored as 4294967040, so every uint is accepted.
-                if (value1 > 4294967040)
-                    value1 = 4294967040;
-                if (value1 < 0)
-                    value1 = 0;
+                if (storedValue > 4294967040)
+                    storedValue = 4294967040;
+                if (storedValue < 0)
+                    storedValue = 0;
 
-                if (IsValidID(value1))
+                if (IsValidID(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.ID = value1;
+                    _TIMP017CT_Beamforming_MicBF.ID = storedValue;
                     OnPropertyChanged("ID");
                 }
             }
@@ -306,12 +306,12 @@ namespace EvveTor
             get { return _TIMP017CT_Beamforming_MicBF.RmrLabel; }
             set
             {
-                string value1 = value;
+                string storedValue = value;
 
                 // Null, or text longer than 255 characters, is ignored and the old label is kept.
-                if (IsValidRmrLabel(value1))
+                if (IsValidRmrLabel(storedValue))
                 {
-                    _TIMP017CT_Beamforming_MicBF.RmrLabel = value1;
+                    _TIMP017CT_Beamforming_MicBF.RmrLabel = storedValue;
                     OnPropertyChanged("RmrLabel");
                 }
             }
@@ -576,25 +576,25 @@ namespace EvveTor
         {
             if (other is CTIMP017CT_Beamforming_MicBF)
             {
-                CTIMP017CT_Beamforming_MicBF other1 =
+                CTIMP017CT_Beamforming_MicBF otherMicBF =
                     (CTIMP017CT_Beamforming_MicBF)other;
                 {
                     return
                     (
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1 == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1 &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2 == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2 &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3 == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3 &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4 == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4 &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5 == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5 &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6 == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6 &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER &&
-                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER == other1._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_BF_MODE &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1 == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_1 &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2 == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_2 &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3 == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_3 &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4 == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_4 &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5 == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_5 &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6 == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_ZONE_6 &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_ON &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_MUTE_OFF &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_SER_NUMBER &&
+                        _TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER == otherMicBF._TIMP017CT_Beamforming_MicBF.TIMP017CT_Beamforming_MicBF_BF_PCB_NUMBER &&
 
-                        _TIMP017CT_Beamforming_MicBF.ID == other1._TIMP017CT_Beamforming_MicBF.ID &&
-                        _TIMP017CT_Beamforming_MicBF.RmrLabel == other1._TIMP017CT_Beamforming_MicBF.RmrLabel
+                        _TIMP017CT_Beamforming_MicBF.ID == otherMicBF._TIMP017CT_Beamforming_MicBF.ID &&
+                        _TIMP017CT_Beamforming_MicBF.RmrLabel == otherMicBF._TIMP017CT_Beamforming_MicBF.RmrLabel
                     );
                 }
             }

@@ -675,9 +675,9 @@ namespace ObroNia
                         command = 39;
                         break;
                     case (byte)CRoomRSet1Constants.Commit_Changes_Unlatch_Save:
-                        var eobj2 = new E.CSFBUPDATECmd();
-                        E2RCommon.CopyRoomRCmdToEPACmd(robj, ref eobj2, Kernel);
-                        eobj2.GetEPACommandPayload(ref message);
+                        var sfbUpdateCmd = new E.CSFBUPDATECmd();
+                        E2RCommon.CopyRoomRCmdToEPACmd(robj, ref sfbUpdateCmd, Kernel);
+                        sfbUpdateCmd.GetEPACommandPayload(ref message);
                         command = 62;
                         break;
                     default:

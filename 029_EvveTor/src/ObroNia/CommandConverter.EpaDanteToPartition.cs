@@ -456,12 +456,12 @@ namespace ObroNia
 
                     epaGetPowerStatus.GetEPACommandPayload(ref payload);
 
-                    CommPacketStructure cps2 = new CommPacketStructure(E2RCommon, Kernel);
-                    cps2.CommandType = 14;
-                    cps2.PacketType = 2;
-                    cps2.PayloadData = payload;
-                    cps2.Status = 1;
-                    epaPacket.Add(cps2.GetDataStream());
+                    CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel);
+                    cps.CommandType = 14;
+                    cps.PacketType = 2;
+                    cps.PayloadData = payload;
+                    cps.Status = 1;
+                    epaPacket.Add(cps.GetDataStream());
                 }
                 else
                 {
@@ -470,12 +470,12 @@ namespace ObroNia
 
                     epaGetPowerStatus.GetEPACommandPayload(ref payload);
 
-                    CommPacketStructure cps2 = new CommPacketStructure(E2RCommon, Kernel);
-                    cps2.CommandType = 14;
-                    cps2.PacketType = 2;
-                    cps2.PayloadData = payload;
-                    cps2.Status = 1;
-                    epaPacket.Add(cps2.GetDataStream());
+                    CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel);
+                    cps.CommandType = 14;
+                    cps.PacketType = 2;
+                    cps.PayloadData = payload;
+                    cps.Status = 1;
+                    epaPacket.Add(cps.GetDataStream());
                 }
             }
             catch (Exception e)
@@ -506,12 +506,12 @@ namespace ObroNia
 
                     epaGetPowerStatus.GetEPACommandPayload(ref payload);
 
-                    CommPacketStructure cps2 = new CommPacketStructure(E2RCommon, Kernel);
-                    cps2.CommandType = 14;
-                    cps2.PacketType = 2;
-                    cps2.PayloadData = payload;
-                    cps2.Status = 1;
-                    epaPacket.Add(cps2.GetDataStream());
+                    CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel);
+                    cps.CommandType = 14;
+                    cps.PacketType = 2;
+                    cps.PayloadData = payload;
+                    cps.Status = 1;
+                    epaPacket.Add(cps.GetDataStream());
                 }
                 else
                 {
@@ -520,12 +520,12 @@ namespace ObroNia
 
                     epaGetPowerStatus.GetEPACommandPayload(ref payload);
 
-                    CommPacketStructure cps2 = new CommPacketStructure(E2RCommon, Kernel);
-                    cps2.CommandType = 14;
-                    cps2.PacketType = 2;
-                    cps2.PayloadData = payload;
-                    cps2.Status = 1;
-                    epaPacket.Add(cps2.GetDataStream());
+                    CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel);
+                    cps.CommandType = 14;
+                    cps.PacketType = 2;
+                    cps.PayloadData = payload;
+                    cps.Status = 1;
+                    epaPacket.Add(cps.GetDataStream());
                 }
             }
             catch (Exception e)
@@ -551,12 +551,12 @@ namespace ObroNia
                 CGetValue gvCmd = irobj as CGetValue;
                 byte CommandType = 0;
                 payload = GetGetValuePayloadFomPacket(gvCmd, ref CommandType);
-                CommPacketStructure cps2 = new CommPacketStructure(E2RCommon, Kernel);
-                cps2.CommandType = CommandType;
-                cps2.PacketType = 2;
-                cps2.PayloadData = payload;
-                cps2.Status = 1;
-                epaPacket.Add(cps2.GetDataStream());
+                CommPacketStructure cps = new CommPacketStructure(E2RCommon, Kernel);
+                cps.CommandType = CommandType;
+                cps.PacketType = 2;
+                cps.PayloadData = payload;
+                cps.Status = 1;
+                epaPacket.Add(cps.GetDataStream());
 
             }
             catch (Exception e)

@@ -158,46 +158,46 @@ namespace ObroNia
 
                         break;
                     case 1:
-                        CommPacketStructure packet2 = new CommPacketStructure(E2RCommon, this.Kernel);
-                        EvveTor.CROOMCmd epaCmd2 = new EvveTor.CROOMCmd();
-                        E2RCommon.CopyRoomRCmdToEPACmd(iCmd, ref epaCmd2);
+                        CommPacketStructure roomPacket = new CommPacketStructure(E2RCommon, this.Kernel);
+                        EvveTor.CROOMCmd roomCmd = new EvveTor.CROOMCmd();
+                        E2RCommon.CopyRoomRCmdToEPACmd(iCmd, ref roomCmd);
 
-                        epaCmd2.GetEPACommandPayload(ref data);
+                        roomCmd.GetEPACommandPayload(ref data);
 
-                        packet2.CommandType = (uint)EvveTor.Constants.EPayloadType.ROOM;
-                        packet2.PayloadData = data;
-                        packet2.Status = 1;
-                        epaPacket.Add(packet2.GetDataStream());
+                        roomPacket.CommandType = (uint)EvveTor.Constants.EPayloadType.ROOM;
+                        roomPacket.PayloadData = data;
+                        roomPacket.Status = 1;
+                        epaPacket.Add(roomPacket.GetDataStream());
 
                         break;
                     case 4:
-                        CommPacketStructure packet3 = new CommPacketStructure(E2RCommon, this.Kernel);
-                        EvveTor.CEBUSSATUCmd epaCmd3 = new EvveTor.CEBUSSATUCmd();
-                        E2RCommon.CopyRoomRCmdToEPACmd(iCmd, ref epaCmd3);
+                        CommPacketStructure ebusPacket = new CommPacketStructure(E2RCommon, this.Kernel);
+                        EvveTor.CEBUSSATUCmd ebusCmd = new EvveTor.CEBUSSATUCmd();
+                        E2RCommon.CopyRoomRCmdToEPACmd(iCmd, ref ebusCmd);
 
-                        epaCmd3.GetEPACommandPayload(ref data);
+                        ebusCmd.GetEPACommandPayload(ref data);
 
-                        packet3.CommandType = (uint)EvveTor.Constants.EPayloadType.EBUS;
-                        packet3.PayloadData = data;
-                        packet3.Status = 1;
-                        epaPacket.Add(packet3.GetDataStream());
+                        ebusPacket.CommandType = (uint)EvveTor.Constants.EPayloadType.EBUS;
+                        ebusPacket.PayloadData = data;
+                        ebusPacket.Status = 1;
+                        epaPacket.Add(ebusPacket.GetDataStream());
                         break;
                     case 2:
-                        CommPacketStructure packet4 = new CommPacketStructure(E2RCommon, this.Kernel);
-                        EvveTor.CMCCFCmd epaCmd4 = new EvveTor.CMCCFCmd();
-                        E2RCommon.CopyRoomRCmdToEPACmd(iCmd, ref epaCmd4);
+                        CommPacketStructure mccfPacket = new CommPacketStructure(E2RCommon, this.Kernel);
+                        EvveTor.CMCCFCmd mccfCmd = new EvveTor.CMCCFCmd();
+                        E2RCommon.CopyRoomRCmdToEPACmd(iCmd, ref mccfCmd);
                         // The message length field is derived from the message itself before the
                         // payload is built, so the length carried in the packet matches the text
                         // actually sent; reordering these two steps would send the previous
                         // length.
-                        epaCmd4.MCCF.MCCF_MSGL = E2RCommon.AdjustStringLength(epaCmd4.MCCF.MCCF_MSG.Length);
+                        mccfCmd.MCCF.MCCF_MSGL = E2RCommon.AdjustStringLength(mccfCmd.MCCF.MCCF_MSG.Length);
 
-                        epaCmd4.GetEPACommandPayload(ref data);
+                        mccfCmd.GetEPACommandPayload(ref data);
 
-                        packet4.CommandType = (uint)EvveTor.Constants.EPayloadType.MCCF;
-                        packet4.PayloadData = data;
-                        packet4.Status = 1;
-                        epaPacket.Add(packet4.GetDataStream());
+                        mccfPacket.CommandType = (uint)EvveTor.Constants.EPayloadType.MCCF;
+                        mccfPacket.PayloadData = data;
+                        mccfPacket.Status = 1;
+                        epaPacket.Add(mccfPacket.GetDataStream());
                         break;
                     default:
                         E2RCommon.ThrowNotImplementedException(

@@ -528,11 +528,11 @@ namespace ObroNia
                 // still tell what happened.
                 if (epacmd.STACK.STACK_BN == 2)
                 {
-                    var rrcmd1 = new CStackChanged();
-                    rrcmd1.StackChangedEvent = (byte)ERmrStackChanged.UNKNOWN;
-                    rrcmd1.Message = epacmd.STACK.STACK_MSG;
-                    rrcmd1.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
-                    irobj = rrcmd1;
+                    var rrcmd = new CStackChanged();
+                    rrcmd.StackChangedEvent = (byte)ERmrStackChanged.UNKNOWN;
+                    rrcmd.Message = epacmd.STACK.STACK_MSG;
+                    rrcmd.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
+                    irobj = rrcmd;
                 }
                 else if (epacmd.STACK.STACK_BN == 1 && epacmd.STACK.STACK_PN == 8)
                 {
@@ -672,10 +672,10 @@ namespace ObroNia
                     case EUploadDownloadFileTypes.CTDBFMFirmwareBundle:
                     case EUploadDownloadFileTypes.BTFirmwareBundle:
                     case EUploadDownloadFileTypes.CTHBFMFirmwareBundle:
-                        var rrcmd1 = new CFirmwareUpdate();
-                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref rrcmd1, out commandNotSupported);
-                        rrcmd1.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
-                        irobj = rrcmd1;
+                        var firmwareUpdate = new CFirmwareUpdate();
+                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref firmwareUpdate, out commandNotSupported);
+                        firmwareUpdate.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
+                        irobj = firmwareUpdate;
                         break;
                     // Config uploads are deliberately not translated. Setting commandNotSupported
                     // marks the skip as intended rather than as an error.
@@ -684,22 +684,22 @@ namespace ObroNia
                         commandNotSupported = true;
                         break;
                     case EUploadDownloadFileTypes.Syslog:
-                        CGetLog rrcmd3 = new CGetLog();
-                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref rrcmd3, out commandNotSupported);
-                        rrcmd3.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
-                        irobj = rrcmd3;
+                        CGetLog getLog = new CGetLog();
+                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref getLog, out commandNotSupported);
+                        getLog.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
+                        irobj = getLog;
                         break;
                     case EUploadDownloadFileTypes.Live:
-                        CGetLiveValues rrcmd4 = new CGetLiveValues();
-                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref rrcmd4, out commandNotSupported);
-                        rrcmd4.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
-                        irobj = rrcmd4;
+                        CGetLiveValues getLiveValues = new CGetLiveValues();
+                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref getLiveValues, out commandNotSupported);
+                        getLiveValues.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
+                        irobj = getLiveValues;
                         break;
                     case EUploadDownloadFileTypes.Software:
-                        CGetSystemFileCmd rrcmd5 = new CGetSystemFileCmd();
-                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref rrcmd5, out commandNotSupported);
-                        rrcmd5.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
-                        irobj = rrcmd5;
+                        CGetSystemFileCmd getSystemFile = new CGetSystemFileCmd();
+                        retVal = CopyEPACmdToRoomRCmd(epacmd, ref getSystemFile, out commandNotSupported);
+                        getSystemFile.SuccessStatus = packet.Status == (uint)EPACommandStatus.ALL_OK;
+                        irobj = getSystemFile;
                         break;
                     case EUploadDownloadFileTypes.VBOX:
                     case EUploadDownloadFileTypes.LABELS:

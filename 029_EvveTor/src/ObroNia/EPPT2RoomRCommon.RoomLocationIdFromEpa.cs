@@ -64,14 +64,14 @@ namespace ObroNia
                                     // searched.
                                     foreach (CMicrophone listedItem in subroom.AudioConfigurations[0].Microphones)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
                                         // epn counts channels from 1, while the last node of a
                                         // location counts from 0. So epn 3 matches the item whose
                                         // last ObjectID is 2, and epn 0 matches the first item in
                                         // the list. The first node must also match the device,
                                         // which needs dev or hdev to be non-null whenever epn is
                                         // not 0.
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -123,8 +123,8 @@ namespace ObroNia
                                 {
                                     foreach (COutput listedItem in subroom.AudioConfigurations[0].Outputs)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -179,8 +179,8 @@ namespace ObroNia
                                 {
                                     foreach (CSpeakerOutput listedItem in subroom.AudioConfigurations[0].SpeakerOutput)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -232,8 +232,8 @@ namespace ObroNia
                                 {
                                     foreach (CTelcoReceive listedItem in subroom.AudioConfigurations[0].TelcoReceives)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             // Both noise cancellation types resolve to the same
@@ -257,8 +257,8 @@ namespace ObroNia
                                 {
                                     foreach (CTelcoTransmit listedItem in subroom.AudioConfigurations[0].TelcoTransmits)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -272,8 +272,8 @@ namespace ObroNia
                                 {
                                     foreach (CVoipTransmit listedItem in subroom.AudioConfigurations[0].VoipTransmits)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -284,8 +284,8 @@ namespace ObroNia
                                     // A later match there replaces the earlier one.
                                     foreach (CVoipTransmit listedItem in subroom.AudioConfigurations[0].SkypeTransmits)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -299,10 +299,10 @@ namespace ObroNia
                                 {
                                     foreach (CUsbTransmit listedItem in subroom.AudioConfigurations[0].UsbTransmits)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
                                         // USB items are matched against the device object ID, not
                                         // against the first node of its location.
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (timpID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (timpID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -316,8 +316,8 @@ namespace ObroNia
                                 {
                                     foreach (CProcBlock listedItem in subroom.AudioConfigurations[0].ProcBlocks)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -350,8 +350,8 @@ namespace ObroNia
                                 {
                                     foreach (CFader listedItem in subroom.AudioConfigurations[0].Faders)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -365,8 +365,8 @@ namespace ObroNia
                                 {
                                     foreach (CUsbReceive listedItem in subroom.AudioConfigurations[0].UsbReceives)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (timpID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (timpID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -380,8 +380,8 @@ namespace ObroNia
                                 {
                                     foreach (CVoipReceive listedItem in subroom.AudioConfigurations[0].VoipReceives)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -390,8 +390,8 @@ namespace ObroNia
                                     } // foreach VoipReceive
                                     foreach (CVoipReceive listedItem in subroom.AudioConfigurations[0].SkypeReceives)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -411,16 +411,16 @@ namespace ObroNia
                                         if ((epn == 0) || (listedItem.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID))
                                         {
                                             // Find matching object in temporaty BeamForm2DeviceProps
-                                            foreach (CBeamForm2DeviceProps listedItem2 in kernel.BeamForm2DeviceProps)
+                                            foreach (CBeamForm2DeviceProps deviceProps in kernel.BeamForm2DeviceProps)
                                             {
                                                 // The props are paired with the item by their first
                                                 // two location nodes, which gives the serial number
                                                 // used for the PLink lookup.
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         uint systemNumberDefault = Functions.ToUInt32(GetSystemNumbering(deviceID, epn));
 
@@ -503,8 +503,8 @@ namespace ObroNia
                                 {
                                     foreach (CStandardMicrophone listedItem in subroom.AudioConfigurations[0].StandardMicrophone)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -547,23 +547,23 @@ namespace ObroNia
                                         if ((listedItem.LocationID.IDNode[0].ObjectID == timpID) || isAGroup)
                                         {
                                             // Find matching object in temporaty DialogAudioConfigProps
-                                            foreach (CDialog20DeviceProps listedItem2 in kernel.Dialog20DevicePropsArray)
+                                            foreach (CDialog20DeviceProps deviceProps in kernel.Dialog20DevicePropsArray)
                                             {
-                                                if ((listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0]) 
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1]))) || isAGroup)
+                                                if ((deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0]) 
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1]))) || isAGroup)
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         ushort systemNumberDefault = Functions.ToUInt16(GetSystemNumbering(deviceID, epn));
 
                                                         if (((vtablePlink.Type == (ushort)obj.Item1) && (vtablePlink.ID == systemNumberDefault)) || isAGroup)
                                                         {
-                                                            uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                                            uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
                                                             // The parity of epn chooses the item: an odd epn
                                                             // picks item 0 and an even epn picks item 1. For
                                                             // example, epn 3 picks 0 and epn 4 picks 1.
-                                                            if (((epn % 2 == 1 ? 0 : 1)) == part2 || isAGroup)
+                                                            if (((epn % 2 == 1 ? 0 : 1)) == deviceChanNum || isAGroup)
                                                             {
                                                                 if ((uint)obj.Item2 == (uint)EDataType.EtGate)
                                                                 {
@@ -591,22 +591,22 @@ namespace ObroNia
                                     {
                                         if ((listedItem.LocationID.IDNode[0].ObjectID == timpID) || isAGroup)
                                         {
-                                            foreach (CCP2USBExpanderDeviceProps listedItem2 in kernel.CP2USBExpanderDevicePropsArray)
+                                            foreach (CCP2USBExpanderDeviceProps deviceProps in kernel.CP2USBExpanderDevicePropsArray)
                                             {
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         ushort systemNumberDefault = Functions.ToUInt16(GetSystemNumbering(deviceID, epn));
 
                                                         if (((vtablePlink.Type == (ushort)obj.Item1) && (vtablePlink.ID == systemNumberDefault)) || isAGroup)
                                                         {
-                                                            uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                                            uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
                                                             // Unlike the dialog case, isAGroup does not skip the
                                                             // parity check here.
-                                                            if (((epn % 2 == 1 ? 0 : 1)) == part2)
+                                                            if (((epn % 2 == 1 ? 0 : 1)) == deviceChanNum)
                                                             {
                                                                 retObj = new CLocationID(listedItem.LocationID);
                                                                 isFound = true;
@@ -627,20 +627,20 @@ namespace ObroNia
                                     {
                                         if ((listedItem.LocationID.IDNode[0].ObjectID == timpID) || isAGroup)
                                         {
-                                            foreach (CCP2USBExpanderDeviceProps listedItem2 in kernel.CP2USBExpanderDevicePropsArray)
+                                            foreach (CCP2USBExpanderDeviceProps deviceProps in kernel.CP2USBExpanderDevicePropsArray)
                                             {
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         ushort systemNumberDefault = Functions.ToUInt16(GetSystemNumbering(deviceID, epn));
 
                                                         if (((vtablePlink.Type == (ushort)obj.Item1) && (vtablePlink.ID == systemNumberDefault)) || isAGroup)
                                                         {
-                                                            uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                                            if (((epn % 2 == 1 ? 0 : 1)) == part2)
+                                                            uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                                            if (((epn % 2 == 1 ? 0 : 1)) == deviceChanNum)
                                                             {
                                                                 retObj = new CLocationID(listedItem.LocationID);
                                                                 isFound = true;
@@ -663,13 +663,13 @@ namespace ObroNia
                                         if ((epn == 0) || (listedItem.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID))
                                         {
                                             // Find matching object in temporaty CTBeamFormingAudioConfigProps
-                                            foreach (CCTBeamForm2DeviceProps listedItem2 in kernel.CTBeamForm2DeviceProps)
+                                            foreach (CCTBeamForm2DeviceProps deviceProps in kernel.CTBeamForm2DeviceProps)
                                             {
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         uint systemNumberDefault = Functions.ToUInt32(GetSystemNumbering(deviceID, epn));
 
@@ -732,13 +732,13 @@ namespace ObroNia
                                         if ((epn == 0) || (listedItem.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID))
                                         {
                                             // Find matching object in temporaty CTHBeamFormingAudioConfigProps
-                                            foreach (CCTHBeamForm2DeviceProps listedItem2 in kernel.CTHBeamForm2DeviceProps)
+                                            foreach (CCTHBeamForm2DeviceProps deviceProps in kernel.CTHBeamForm2DeviceProps)
                                             {
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         uint systemNumberDefault = Functions.ToUInt32(GetSystemNumbering(deviceID, epn));
 
@@ -801,13 +801,13 @@ namespace ObroNia
                                         if ((epn == 0) || (listedItem.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID))
                                         {
                                             // Find matching object in temporaty CTDBeamFormingAudioConfigProps
-                                            foreach (CCTDanteBeamForm2DeviceProps listedItem2 in kernel.CTDanteBeamForm2DeviceProps)
+                                            foreach (CCTDanteBeamForm2DeviceProps deviceProps in kernel.CTDanteBeamForm2DeviceProps)
                                             {
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         uint systemNumberDefault = Functions.ToUInt32(GetSystemNumbering(deviceID, epn));
 
@@ -870,13 +870,13 @@ namespace ObroNia
                                         if ((epn == 0) || (listedItem.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID))
                                         {
                                             // Find matching object in temporaty CTBeamFormingAudioConfigProps
-                                            foreach (CCTBeamForm2DeviceProps listedItem2 in kernel.CTBeamForm2DeviceProps)
+                                            foreach (CCTBeamForm2DeviceProps deviceProps in kernel.CTBeamForm2DeviceProps)
                                             {
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         uint systemNumberDefault = Functions.ToUInt32(GetSystemNumbering(deviceID, epn));
 
@@ -919,13 +919,13 @@ namespace ObroNia
                                         if ((epn == 0) || (listedItem.LocationID.IDNode[0].ObjectID == locationID.IDNode[0].ObjectID))
                                         {
                                             // Find matching object in temporaty CTHBeamFormingAudioConfigProps
-                                            foreach (CCTHBeamForm2DeviceProps listedItem2 in kernel.CTHBeamForm2DeviceProps)
+                                            foreach (CCTHBeamForm2DeviceProps deviceProps in kernel.CTHBeamForm2DeviceProps)
                                             {
-                                                if (listedItem2.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
-                                                    && (listedItem2.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
+                                                if (deviceProps.LocationID.IDNode[0].Equals(listedItem.LocationID.IDNode[0])
+                                                    && (deviceProps.LocationID.IDNode[1].Equals(listedItem.LocationID.IDNode[1])))
                                                 {
                                                     // Find matching object in PLink object
-                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, listedItem2.SerialNumber))
+                                                    foreach (CVTablePlink vtablePlink in GetPLinkDevicesMatchingSerialNumber(vtable, deviceProps.SerialNumber))
                                                     {
                                                         uint systemNumberDefault = Functions.ToUInt32(GetSystemNumbering(deviceID, epn));
 
@@ -960,8 +960,8 @@ namespace ObroNia
                                 {
                                     foreach (CGatingGroupProps listedItem in subroom.AudioConfigurations[0].GatingGroupPropsObjs)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -976,8 +976,8 @@ namespace ObroNia
                                 {
                                     foreach (CDanteInput listedItem in subroom.AudioConfigurations[0].DanteInput)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -991,8 +991,8 @@ namespace ObroNia
                                 {
                                     foreach (CDanteOutput listedItem in subroom.AudioConfigurations[0].DanteOutput)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -1006,8 +1006,8 @@ namespace ObroNia
                                 {
                                     foreach (COutputRefCustomProps listedItem in subroom.AudioConfigurations[0].OutputRefCustomPropsArray)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -1135,8 +1135,8 @@ namespace ObroNia
                                 {
                                     foreach (CHuddleAuxReceive listedItem in subroom.AudioConfigurations[0].HuddleAuxReceives)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -1150,8 +1150,8 @@ namespace ObroNia
                                 {
                                     foreach (CHuddleAuxTransmit listedItem in subroom.AudioConfigurations[0].HuddleAuxTransmits)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -1165,8 +1165,8 @@ namespace ObroNia
                                 {
                                     foreach (CBluetoothReceive listedItem in subroom.AudioConfigurations[0].BluetoothReceives)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -1180,8 +1180,8 @@ namespace ObroNia
                                 {
                                     foreach (CBluetoothTransmit listedItem in subroom.AudioConfigurations[0].BluetoothTransmits)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             retObj = new CLocationID(listedItem.LocationID);
                                             isFound = true;
@@ -1195,8 +1195,8 @@ namespace ObroNia
                                 {
                                     foreach (CHuddleLineInput listedItem in subroom.AudioConfigurations[0].HuddleLineInputs)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             if ((uint)obj.Item2 == (uint)EDataType.EtSignalGenerator)
                                             {
@@ -1217,8 +1217,8 @@ namespace ObroNia
                                 {
                                     foreach (CHuddleMicrophone listedItem in subroom.AudioConfigurations[0].HuddleMicrophones)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -1261,8 +1261,8 @@ namespace ObroNia
                                 {
                                     foreach (CHuddleOutput listedItem in subroom.AudioConfigurations[0].HuddleOutputs)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -1303,8 +1303,8 @@ namespace ObroNia
                                 {
                                     foreach (CHuddleProcBlock listedItem in subroom.AudioConfigurations[0].HuddleProcBlocks)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
@@ -1334,8 +1334,8 @@ namespace ObroNia
                                 {
                                     foreach (CHuddleSpeakerOutput listedItem in subroom.AudioConfigurations[0].HuddleSpeakerOutputs)
                                     {
-                                        uint part2 = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
-                                        if ((epn == 0) || ((((long)part2 == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
+                                        uint deviceChanNum = listedItem.LocationID.IDNode[listedItem.LocationID.IDNode.Length - 1].ObjectID;
+                                        if ((epn == 0) || ((((long)deviceChanNum == (epn - 1)) && (locationID.IDNode[0].ObjectID == listedItem.LocationID.IDNode[0].ObjectID))))
                                         {
                                             var etemp = obj.Item2;
                                             switch (etemp)
