@@ -28,8 +28,7 @@ namespace ObroNia
                 case "CMicrophone":
                     // Only Item2 of the lookup result, the data type, is used to pick the
                     // sub-object.
-                    var edt1 = E2RCommon.GetObjectFromEPA(1, bn, pn, false);
-                    switch (edt1.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(1, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_GATE:
                             // Parameter 5 of a gate block is not mapped. The break leaves subLocID
@@ -70,8 +69,7 @@ namespace ObroNia
                     }
                     break;
                 case "CStandardMicrophone":
-                    var edt2 = E2RCommon.GetObjectFromEPA(1, bn, pn, false);
-                    switch (edt2.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(1, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_AGC:
                             subLocID = new CLocationID(((CStandardMicrophone)locObj).AGC.LocationID);
@@ -98,8 +96,7 @@ namespace ObroNia
                     }
                     break;
                 case "CDialogMicrophone":
-                    var edt3 = E2RCommon.GetObjectFromEPA(28, bn, pn, false);
-                    switch (edt3.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(28, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_GATE:
                             if (pn == 5) { break; }
@@ -112,8 +109,7 @@ namespace ObroNia
                     break;
                     
                 case "COutput":
-                    var edt4 = E2RCommon.GetObjectFromEPA(7, bn, pn, false);
-                    switch (edt4.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(7, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_DELAY:
                             subLocID = new CLocationID(((COutput)locObj).Delay.LocationID);
@@ -184,8 +180,7 @@ namespace ObroNia
                     }
                     break;
                 case "CSpeakerOutput":
-                    var edt5 = E2RCommon.GetObjectFromEPA(8, bn, pn, false);
-                    switch (edt5.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(8, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_DELAY:
                             subLocID = new CLocationID(((CSpeakerOutput)locObj).Delay.LocationID);
@@ -251,8 +246,7 @@ namespace ObroNia
                     }
                     break;
                 case "CCTSpeakerOutput":
-                    var edt6 = E2RCommon.GetObjectFromEPA(47, bn, pn, false);
-                    switch (edt6.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(47, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -266,8 +260,7 @@ namespace ObroNia
                     }
                     break;
                 case "CCTHSpeakerOutput":
-                    var edt7 = E2RCommon.GetObjectFromEPA(51, bn, pn, false);
-                    switch (edt7.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(51, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -281,8 +274,7 @@ namespace ObroNia
                     }
                     break;
                 case "CTelcoReceive":
-                    var edt8 = E2RCommon.GetObjectFromEPA(3, bn, pn, false);
-                    switch (edt8.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(3, bn, pn, false).Item2)
                     {
                         // Both noise-cancellation data types resolve to the same NoiseCancellation
                         // member.
@@ -323,8 +315,7 @@ namespace ObroNia
                     }
                     break;
                 case "CTelcoTransmit":
-                    var edt9 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt9.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         // Every data type for this object resolves to the object itself. The
                         // lookup result never changes the returned ID, and the same holds for the
@@ -335,8 +326,7 @@ namespace ObroNia
                     }
                     break;
                 case "CVoipReceive":
-                    var edt10 = E2RCommon.GetObjectFromEPA(5, bn, pn, false);
-                    switch (edt10.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(5, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CVoipReceive)locObj).LocationID);
@@ -344,8 +334,7 @@ namespace ObroNia
                     }
                     break;
                 case "CVoipTransmit":
-                    var edt11 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt11.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CVoipTransmit)locObj).LocationID);
@@ -353,8 +342,7 @@ namespace ObroNia
                     }
                     break;
                 case "CUsbReceive":
-                    var edt12 = E2RCommon.GetObjectFromEPA(5, bn, pn, false);
-                    switch (edt12.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(5, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbReceive)locObj).LocationID);
@@ -362,8 +350,7 @@ namespace ObroNia
                     }
                     break;
                 case "CUsbTransmit":
-                    var edt13 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt13.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbTransmit)locObj).LocationID);
@@ -371,8 +358,7 @@ namespace ObroNia
                     }
                     break;
                 case "CUsbReceiveExp":
-                    var edt14 = E2RCommon.GetObjectFromEPA(5, bn, pn, false);
-                    switch (edt14.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(5, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbReceiveExp)locObj).LocationID);
@@ -380,8 +366,7 @@ namespace ObroNia
                     }
                     break;
                 case "CUsbTransmitExp":
-                    var edt15 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt15.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbTransmitExp)locObj).LocationID);
@@ -389,8 +374,7 @@ namespace ObroNia
                     }
                     break;
                 case "CProcBlock":
-                    var edt16 = E2RCommon.GetObjectFromEPA(9, bn, pn, false);
-                    switch (edt16.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(9, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -415,8 +399,7 @@ namespace ObroNia
                     }
                     break;
                 case "CFader":
-                    var edt17 = E2RCommon.GetObjectFromEPA(10, bn, pn, false);
-                    switch (edt17.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(10, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CFader)locObj).LocationID);
@@ -424,8 +407,7 @@ namespace ObroNia
                     }
                     break;
                 case "CBeamFormingMicrophone":
-                    var edt18 = E2RCommon.GetObjectFromEPA(13, bn, pn, false);
-                    switch (edt18.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(13, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -474,8 +456,7 @@ namespace ObroNia
                     }
                     break;
                 case "CCTBeamFormingMicrophone":
-                    var edt19 = E2RCommon.GetObjectFromEPA(45, bn, pn, false);
-                    switch (edt19.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(45, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -527,8 +508,7 @@ namespace ObroNia
                     }
                     break;
                 case "CCTHBeamFormingMicrophone":
-                    var edt20 = E2RCommon.GetObjectFromEPA(50, bn, pn, false);
-                    switch (edt20.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(50, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -586,8 +566,7 @@ namespace ObroNia
                 case "CHuddleMicrophone":
                     // From this case on, the lookup is called with true as its last argument,
                     // while the cases above pass false. Keep the flag per type when adding cases.
-                    var edt21 = E2RCommon.GetObjectFromEPA(38, bn, pn, true);
-                    switch (edt21.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(38, bn, pn, true).Item2)
                     {
 
                         case EDataType.EDT_GATE:
@@ -615,8 +594,7 @@ namespace ObroNia
                     }
                     break;
                 case "CHuddleLineInput":
-                    var edt22 = E2RCommon.GetObjectFromEPA(2, bn, pn, true);
-                    switch (edt22.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(2, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_SIGNAL_GENERATOR:
                             subLocID = new CLocationID(((CHuddleLineInput)locObj).SignalGenerator.LocationID);
@@ -628,8 +606,7 @@ namespace ObroNia
                     break;
 
                 case "CHuddleProcBlock":
-                    var edt23 = E2RCommon.GetObjectFromEPA(39, bn, pn, true);
-                    switch (edt23.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(39, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_DELAY:
                             subLocID = new CLocationID(((CHuddleProcBlock)locObj).DelayObject.LocationID);
@@ -651,8 +628,7 @@ namespace ObroNia
                     break;
 
                 case "CHuddleOutput":
-                    var edt24 = E2RCommon.GetObjectFromEPA(40, bn, pn, true);
-                    switch (edt24.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(40, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_EQUALIZER:
                             // Same equaliser numbering as for COutput: band = pn - 2 for pn 2 to
@@ -706,8 +682,7 @@ namespace ObroNia
                     break;
 
                 case "CHuddleSpeakerOutput":
-                    var edt25 = E2RCommon.GetObjectFromEPA(41, bn, pn, true);
-                    switch (edt25.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(41, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_EQUALIZER:
                             // Same equaliser numbering as for COutput: band = pn - 2 for pn 2 to
@@ -760,8 +735,7 @@ namespace ObroNia
                     break;
 
                 case "CDialog20DeviceProps":
-                    var edt26 = E2RCommon.GetObjectFromEPA(33, bn, pn, true);
-                    switch (edt26.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(33, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CDialog20DeviceProps)locObj).LocationID);
@@ -770,8 +744,7 @@ namespace ObroNia
                     break;
 
                 case "CCP2GPIOExpanderDeviceProps":
-                    var edt27 = E2RCommon.GetObjectFromEPA(35, bn, pn, true);
-                    switch (edt27.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(35, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CCP2GPIOExpanderDeviceProps)locObj).LocationID);
@@ -779,8 +752,7 @@ namespace ObroNia
                     }
                     break;
                 case "CCP2USBxpanderDeviceProps":
-                    var edt28 = E2RCommon.GetObjectFromEPA(34, bn, pn, true);
-                    switch (edt28.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(34, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CCP2USBExpanderDeviceProps)locObj).LocationID);
@@ -794,8 +766,7 @@ namespace ObroNia
                     break;
 
                 case "CHuddleAuxReceive":
-                    var edt29 = E2RCommon.GetObjectFromEPA(36, bn, pn, true);
-                    switch (edt29.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(36, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CHuddleAuxReceive)locObj).LocationID);
@@ -804,8 +775,7 @@ namespace ObroNia
                     break;
 
                 case "CHuddleAuxTransmit":
-                    var edt30 = E2RCommon.GetObjectFromEPA(37, bn, pn, true);
-                    switch (edt30.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(37, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CHuddleAuxTransmit)locObj).LocationID);
@@ -816,8 +786,7 @@ namespace ObroNia
                          
 
                 case "CBluetoothDeviceProps":
-                    var edt31 = E2RCommon.GetObjectFromEPA(44, bn, pn, true);
-                    switch (edt31.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(44, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CBluetoothDeviceProps)locObj).LocationID);
@@ -826,8 +795,7 @@ namespace ObroNia
                     break;
 
                 case "CBluetoothReceive":
-                    var edt32 = E2RCommon.GetObjectFromEPA(42, bn, pn, true);
-                    switch (edt32.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(42, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CBluetoothReceive)locObj).LocationID);
@@ -836,8 +804,7 @@ namespace ObroNia
                     break;
 
                 case "CBluetoothTransmit":
-                    var edt33 = E2RCommon.GetObjectFromEPA(43, bn, pn, true);
-                    switch (edt33.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(43, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CBluetoothTransmit)locObj).LocationID);

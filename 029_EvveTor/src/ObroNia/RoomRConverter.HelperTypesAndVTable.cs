@@ -275,8 +275,8 @@ namespace ObroNia
                         // Speaker instances come from the position in the device list, not from
                         // IDNode[1]. Each speaker entry is built from the previous entry held in
                         // d, then has its name, type and ID replaced.
-                        uint instance1 = MyConvert.ToUInt32((uint)(count * 2 + i + 1));
-                        d = new CVTablePlink(d) { Name = string.Format("{0}_CTSpeaker_{1}", prop.Name, instance1), Type = MyConvert.ToUInt16(Constants.EDataType.eCTMonoSpeakerPlink), ID = MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(meta, instance1)) };
+                        uint speakerInstance = MyConvert.ToUInt32((uint)(count * 2 + i + 1));
+                        d = new CVTablePlink(d) { Name = string.Format("{0}_CTSpeaker_{1}", prop.Name, speakerInstance), Type = MyConvert.ToUInt16(Constants.EDataType.eCTMonoSpeakerPlink), ID = MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(meta, speakerInstance)) };
                         lstDevices.Add(d);
                     }
                 }
@@ -308,8 +308,8 @@ namespace ObroNia
 
                     for (int i = 0; i < 2; ++i)
                     {
-                        uint instance1 = MyConvert.ToUInt32((uint)(count * 2 + i + 1));
-                        d = new CVTablePlink(d) { Name = string.Format("{0}_CTHSpeaker_{1}", prop.Name, instance1), Type = MyConvert.ToUInt16(Constants.EDataType.eCTHMonoSpeakerPlink), ID = MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(meta, instance1)) };
+                        uint speakerInstance = MyConvert.ToUInt32((uint)(count * 2 + i + 1));
+                        d = new CVTablePlink(d) { Name = string.Format("{0}_CTHSpeaker_{1}", prop.Name, speakerInstance), Type = MyConvert.ToUInt16(Constants.EDataType.eCTHMonoSpeakerPlink), ID = MyConvert.ToUInt32(EPPT2RoomRCommon.GetSystemNumbering(meta, speakerInstance)) };
                         lstDevices.Add(d);
                     }
                 }

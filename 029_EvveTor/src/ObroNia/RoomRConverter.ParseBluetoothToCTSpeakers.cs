@@ -350,11 +350,11 @@ namespace ObroNia
                         {
                             foreach (CAudioConfiguration config in subroom.AudioConfigurations)
                             {
-                                foreach (CTIMP013GPIO_Exp gpio2 in xmlObjs)
+                                foreach (CTIMP013GPIO_Exp gpioExp in xmlObjs)
                                 {
                                     // The check on RmrLabel assumes that CopyRoomRToEPA has set
                                     // the label from the device name.
-                                    if (gpio2.RmrLabel == gpio.Name)
+                                    if (gpioExp.RmrLabel == gpio.Name)
                                     {
                                         // Expanders are not tied to a configuration by location,
                                         // so each matched expander appears in every
@@ -364,9 +364,9 @@ namespace ObroNia
                                             E2RCommon._GPIODevices.Add(config.Name, new List<CTIMP013GPIO_Exp>());
                                         }
 
-                                        if (!E2RCommon._GPIODevices[config.Name].Contains(gpio2))
+                                        if (!E2RCommon._GPIODevices[config.Name].Contains(gpioExp))
                                         {
-                                            E2RCommon._GPIODevices[config.Name].Add(gpio2);
+                                            E2RCommon._GPIODevices[config.Name].Add(gpioExp);
                                         }
 
                                     }
@@ -422,18 +422,18 @@ namespace ObroNia
                         {
                             foreach (CAudioConfiguration config in subroom.AudioConfigurations)
                             {
-                                foreach (CTIMP013USB_Exp gpio2 in xmlObjs)
+                                foreach (CTIMP013USB_Exp usbExp in xmlObjs)
                                 {
-                                    if (gpio2.RmrLabel == gpio.Name)
+                                    if (usbExp.RmrLabel == gpio.Name)
                                     {
                                         if (!E2RCommon._USBDevices.ContainsKey(config.Name))
                                         {
                                             E2RCommon._USBDevices.Add(config.Name, new List<CTIMP013USB_Exp>());
                                         }
 
-                                        if (!E2RCommon._USBDevices[config.Name].Contains(gpio2))
+                                        if (!E2RCommon._USBDevices[config.Name].Contains(usbExp))
                                         {
-                                            E2RCommon._USBDevices[config.Name].Add(gpio2);
+                                            E2RCommon._USBDevices[config.Name].Add(usbExp);
                                         }
 
                                     }
