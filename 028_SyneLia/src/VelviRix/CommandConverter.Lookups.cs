@@ -419,8 +419,7 @@ namespace VelviRix
             switch (objType)
             {
                 case "CMicrophone":
-                    var edt1 = E2RCommon.GetObjectFromEPA(1, bn, pn, false);
-                    switch (edt1.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(1, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_GATE:
                             if (pn == 5) { break; }
@@ -450,8 +449,7 @@ namespace VelviRix
                     }
                     break;
                 case "CStandardMicrophone":
-                    var edt2 = E2RCommon.GetObjectFromEPA(1, bn, pn, false);
-                    switch (edt2.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(1, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_AGC:
                             subLocID = new CLocationID(((CStandardMicrophone)locObj).AGC.LocationID);
@@ -478,8 +476,7 @@ namespace VelviRix
                     }
                     break;
                 case "CDialogMicrophone":
-                    var edt3 = E2RCommon.GetObjectFromEPA(28, bn, pn, false);
-                    switch (edt3.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(28, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_GATE:
                             if (pn == 5) { break; }
@@ -492,8 +489,7 @@ namespace VelviRix
                     break;
 
                 case "COutput":
-                    var edt4 = E2RCommon.GetObjectFromEPA(7, bn, pn, false);
-                    switch (edt4.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(7, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_DELAY:
                             subLocID = new CLocationID(((COutput)locObj).Delay.LocationID);
@@ -555,8 +551,7 @@ namespace VelviRix
                     }
                     break;
                 case "CSpeakerOutput":
-                    var edt5 = E2RCommon.GetObjectFromEPA(8, bn, pn, false);
-                    switch (edt5.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(8, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_DELAY:
                             subLocID = new CLocationID(((CSpeakerOutput)locObj).Delay.LocationID);
@@ -618,8 +613,7 @@ namespace VelviRix
                     }
                     break;
                 case "CCTSpeakerOutput":
-                    var edt6 = E2RCommon.GetObjectFromEPA(47, bn, pn, false);
-                    switch (edt6.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(47, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -633,8 +627,7 @@ namespace VelviRix
                     }
                     break;
                 case "CCTHSpeakerOutput":
-                    var edt7 = E2RCommon.GetObjectFromEPA(51, bn, pn, false);
-                    switch (edt7.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(51, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -648,8 +641,7 @@ namespace VelviRix
                     }
                     break;
                 case "CTelcoReceive":
-                    var edt8 = E2RCommon.GetObjectFromEPA(3, bn, pn, false);
-                    switch (edt8.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(3, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_NOISE_CANCELLATION:
                         case EDataType.EDT_TELCONOSECANCEL:
@@ -680,8 +672,7 @@ namespace VelviRix
                     }
                     break;
                 case "CTelcoTransmit":
-                    var edt9 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt9.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CTelcoTransmit)locObj).LocationID);
@@ -689,8 +680,7 @@ namespace VelviRix
                     }
                     break;
                 case "CVoipReceive":
-                    var edt10 = E2RCommon.GetObjectFromEPA(5, bn, pn, false);
-                    switch (edt10.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(5, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CVoipReceive)locObj).LocationID);
@@ -698,8 +688,7 @@ namespace VelviRix
                     }
                     break;
                 case "CVoipTransmit":
-                    var edt11 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt11.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CVoipTransmit)locObj).LocationID);
@@ -707,8 +696,7 @@ namespace VelviRix
                     }
                     break;
                 case "CUsbReceive":
-                    var edt12 = E2RCommon.GetObjectFromEPA(5, bn, pn, false);
-                    switch (edt12.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(5, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbReceive)locObj).LocationID);
@@ -716,8 +704,7 @@ namespace VelviRix
                     }
                     break;
                 case "CUsbTransmit":
-                    var edt13 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt13.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbTransmit)locObj).LocationID);
@@ -725,8 +712,7 @@ namespace VelviRix
                     }
                     break;
                 case "CUsbReceiveExp":
-                    var edt14 = E2RCommon.GetObjectFromEPA(5, bn, pn, false);
-                    switch (edt14.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(5, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbReceiveExp)locObj).LocationID);
@@ -734,8 +720,7 @@ namespace VelviRix
                     }
                     break;
                 case "CUsbTransmitExp":
-                    var edt15 = E2RCommon.GetObjectFromEPA(4, bn, pn, false);
-                    switch (edt15.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(4, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CUsbTransmitExp)locObj).LocationID);
@@ -743,8 +728,7 @@ namespace VelviRix
                     }
                     break;
                 case "CProcBlock":
-                    var edt16 = E2RCommon.GetObjectFromEPA(9, bn, pn, false);
-                    switch (edt16.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(9, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -767,8 +751,7 @@ namespace VelviRix
                     }
                     break;
                 case "CFader":
-                    var edt17 = E2RCommon.GetObjectFromEPA(10, bn, pn, false);
-                    switch (edt17.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(10, bn, pn, false).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CFader)locObj).LocationID);
@@ -776,8 +759,7 @@ namespace VelviRix
                     }
                     break;
                 case "CBeamFormingMicrophone":
-                    var edt18 = E2RCommon.GetObjectFromEPA(13, bn, pn, false);
-                    switch (edt18.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(13, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -822,8 +804,7 @@ namespace VelviRix
                     }
                     break;
                 case "CCTBeamFormingMicrophone":
-                    var edt19 = E2RCommon.GetObjectFromEPA(45, bn, pn, false);
-                    switch (edt19.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(45, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -871,8 +852,7 @@ namespace VelviRix
                     }
                     break;
                 case "CCTHBeamFormingMicrophone":
-                    var edt20 = E2RCommon.GetObjectFromEPA(50, bn, pn, false);
-                    switch (edt20.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(50, bn, pn, false).Item2)
                     {
                         case EDataType.EDT_FILTER1:
                             {
@@ -923,8 +903,7 @@ namespace VelviRix
                     subLocID = new CLocationID(((CCP2USBExpanderDeviceProps)locObj).LocationID);
                     break;
                 case "CHuddleMicrophone":
-                    var edt21 = E2RCommon.GetObjectFromEPA(38, bn, pn, true);
-                    switch (edt21.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(38, bn, pn, true).Item2)
                     {
 
                         case EDataType.EDT_GATE:
@@ -952,8 +931,7 @@ namespace VelviRix
                     }
                     break;
                 case "CHuddleLineInput":
-                    var edt22 = E2RCommon.GetObjectFromEPA(2, bn, pn, true);
-                    switch (edt22.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(2, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_SIGNAL_GENERATOR:
                             subLocID = new CLocationID(((CHuddleLineInput)locObj).SignalGenerator.LocationID);
@@ -965,8 +943,7 @@ namespace VelviRix
                     break;
 
                 case "CHuddleProcBlock":
-                    var edt23 = E2RCommon.GetObjectFromEPA(39, bn, pn, true);
-                    switch (edt23.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(39, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_DELAY:
                             subLocID = new CLocationID(((CHuddleProcBlock)locObj).DelayObject.LocationID);
@@ -988,8 +965,7 @@ namespace VelviRix
                     break;
 
                 case "CHuddleOutput":
-                    var edt24 = E2RCommon.GetObjectFromEPA(40, bn, pn, true);
-                    switch (edt24.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(40, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_EQUALIZER:
                             switch (pn)
@@ -1040,8 +1016,7 @@ namespace VelviRix
                     break;
 
                 case "CHuddleSpeakerOutput":
-                    var edt25 = E2RCommon.GetObjectFromEPA(41, bn, pn, true);
-                    switch (edt25.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(41, bn, pn, true).Item2)
                     {
                         case EDataType.EDT_EQUALIZER:
                             switch (pn)
@@ -1092,8 +1067,7 @@ namespace VelviRix
                     break;
 
                 case "CDialog20DeviceProps":
-                    var edt26 = E2RCommon.GetObjectFromEPA(33, bn, pn, true);
-                    switch (edt26.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(33, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CDialog20DeviceProps)locObj).LocationID);
@@ -1102,8 +1076,7 @@ namespace VelviRix
                     break;
 
                 case "CCP2GPIOExpanderDeviceProps":
-                    var edt27 = E2RCommon.GetObjectFromEPA(35, bn, pn, true);
-                    switch (edt27.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(35, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CCP2GPIOExpanderDeviceProps)locObj).LocationID);
@@ -1111,8 +1084,7 @@ namespace VelviRix
                     }
                     break;
                 case "CCP2USBxpanderDeviceProps":
-                    var edt28 = E2RCommon.GetObjectFromEPA(34, bn, pn, true);
-                    switch (edt28.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(34, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CCP2USBExpanderDeviceProps)locObj).LocationID);
@@ -1125,8 +1097,7 @@ namespace VelviRix
                     break;
 
                 case "CHuddleAuxReceive":
-                    var edt29 = E2RCommon.GetObjectFromEPA(36, bn, pn, true);
-                    switch (edt29.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(36, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CHuddleAuxReceive)locObj).LocationID);
@@ -1135,8 +1106,7 @@ namespace VelviRix
                     break;
 
                 case "CHuddleAuxTransmit":
-                    var edt30 = E2RCommon.GetObjectFromEPA(37, bn, pn, true);
-                    switch (edt30.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(37, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CHuddleAuxTransmit)locObj).LocationID);
@@ -1147,8 +1117,7 @@ namespace VelviRix
 
 
                 case "CBluetoothDeviceProps":
-                    var edt31 = E2RCommon.GetObjectFromEPA(44, bn, pn, true);
-                    switch (edt31.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(44, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CBluetoothDeviceProps)locObj).LocationID);
@@ -1157,8 +1126,7 @@ namespace VelviRix
                     break;
 
                 case "CBluetoothReceive":
-                    var edt32 = E2RCommon.GetObjectFromEPA(42, bn, pn, true);
-                    switch (edt32.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(42, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CBluetoothReceive)locObj).LocationID);
@@ -1167,8 +1135,7 @@ namespace VelviRix
                     break;
 
                 case "CBluetoothTransmit":
-                    var edt33 = E2RCommon.GetObjectFromEPA(43, bn, pn, true);
-                    switch (edt33.Item2)
+                    switch (E2RCommon.GetObjectFromEPA(43, bn, pn, true).Item2)
                     {
                         default:
                             subLocID = new CLocationID(((CBluetoothTransmit)locObj).LocationID);

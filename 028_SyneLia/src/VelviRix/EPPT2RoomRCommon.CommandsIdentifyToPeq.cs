@@ -90,19 +90,19 @@ namespace VelviRix
 
 			// A device with no old entry that has the same serial number keeps changed = true and
 			// is always reported.
-			foreach (CTimpDeviceProps tdp1 in robj.NewTimpDeviceProps)
+			foreach (CTimpDeviceProps newProps in robj.NewTimpDeviceProps)
 			{
 				bool changed = true;
-				foreach (CTimpDeviceProps tdp2 in robj.OldTimpDeviceProps)
+				foreach (CTimpDeviceProps oldProps in robj.OldTimpDeviceProps)
 				{
-					if (tdp2.SerialNumber == tdp1.SerialNumber && tdp2.EthernetValues[0].DHCPEnable == tdp1.EthernetValues[0].DHCPEnable)
+					if (oldProps.SerialNumber == newProps.SerialNumber && oldProps.EthernetValues[0].DHCPEnable == newProps.EthernetValues[0].DHCPEnable)
 					{
 						// Don't report IpAddress change if autoip was enabled.
-						if (!tdp2.EthernetValues[0].DHCPEnable && tdp1.EthernetValues[0].DHCPEnable)
+						if (!oldProps.EthernetValues[0].DHCPEnable && newProps.EthernetValues[0].DHCPEnable)
 						{
 							changed = false;
 						}
-						else if(tdp2.EthernetValues[0].IPAddress == tdp1.EthernetValues[0].IPAddress)
+						else if(oldProps.EthernetValues[0].IPAddress == newProps.EthernetValues[0].IPAddress)
 						{
 							changed = false;
 						}
@@ -111,11 +111,11 @@ namespace VelviRix
 
 				if (changed)
 				{
-					cobj.BOX.BOX_BXN = tdp1.Name;
+					cobj.BOX.BOX_BXN = newProps.Name;
 					cobj.BOX.BOX_BXNL = AdjustStringLength(cobj.BOX.BOX_BXN.Length);
 					// "0" means DHCP is on and "1" means a static address, so the flag is sent
 					// inverted.
-					cobj.BOX.BOX_PV = tdp1.EthernetValues[0].DHCPEnable ? "0" : "1";
+					cobj.BOX.BOX_PV = newProps.EthernetValues[0].DHCPEnable ? "0" : "1";
 					cobj.BOX.BOX_PVL = AdjustStringLength(cobj.BOX.BOX_PV.Length);
 					
 					// cobj is shared across the loop. A new CBOXCmd is built from it for each

@@ -118,16 +118,16 @@ namespace VelviRix
 
                     // Only the first matching pin is taken. The handled flag stops the outer loop
                     // once the inner break has left the pin loop.
-                    foreach (CCP2GPIOExpanderDeviceProps cp2 in kernel.CP2GPIOExpanderDevicePropsArray)
+                    foreach (CCP2GPIOExpanderDeviceProps gpioExpander in kernel.CP2GPIOExpanderDevicePropsArray)
                     {
                         if (handled)
                         {
                             break;
                         }
 
-                        var expanderSn = this.GetSerialNumberFromParent(cp2.LocationID, kernel);
+                        var expanderSn = this.GetSerialNumberFromParent(gpioExpander.LocationID, kernel);
 
-                        foreach (var pin in cp2.GPIOPin)
+                        foreach (var pin in gpioExpander.GPIOPin)
                         {
                             // A pin is only considered when its system endpoint number equals
                             // endPtNo. This lookup can log through ThrowNotImplementedException
@@ -203,20 +203,20 @@ namespace VelviRix
             ushort result = 0;
 
             int lastNum = locationID.IDNode.Length - 1;
-            var t = this.GetTimpDevFromIdNode(locationID.IDNode[0], kernel);
-            var t2 = this.GetHuddleDevFromIdNode(locationID.IDNode[0], kernel);
+            var timpDev = this.GetTimpDevFromIdNode(locationID.IDNode[0], kernel);
+            var huddleDev = this.GetHuddleDevFromIdNode(locationID.IDNode[0], kernel);
             CVTableDevice vdev = null;
             uint billNo = 0;
 
-            if (t != null)
+            if (timpDev != null)
             {
-                vdev = this.GetVTableDevFromTimpDev(t, vtable);
-                billNo = (uint)t.DID;
+                vdev = this.GetVTableDevFromTimpDev(timpDev, vtable);
+                billNo = (uint)timpDev.DID;
             }
-            else if (t2 != null)
+            else if (huddleDev != null)
             {
-                vdev = this.GetVTableDevFromHuddleDev(t2, vtable);
-                billNo = t2.DID;
+                vdev = this.GetVTableDevFromHuddleDev(huddleDev, vtable);
+                billNo = huddleDev.DID;
             }
             else
             {
@@ -292,7 +292,7 @@ namespace VelviRix
             // node's ObjectID directly, while a timp device only logs the miss and returns 0.
             if (result == 0)
             {
-                if (t2 != null)
+                if (huddleDev != null)
                 {
                     result = MyConvert.ToUInt16(GetSystemNumbering(billNo, locationID.IDNode[lastNum].ObjectID));
                 }

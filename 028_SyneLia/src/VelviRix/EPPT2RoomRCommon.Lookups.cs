@@ -278,29 +278,29 @@ namespace VelviRix
            }
            if(!foundIt)
            {
-              foreach(var db2 in kernel.Dialog20DevicePropsArray)
+              foreach(var dialog20Props in kernel.Dialog20DevicePropsArray)
               {
-                 if(db2.Name == groupname)
+                 if(dialog20Props.Name == groupname)
                  {
                     epType = 33;
-                    locId = new RmrProtocol_V10.CLocationID(db2.LocationID);
+                    locId = new RmrProtocol_V10.CLocationID(dialog20Props.LocationID);
                     gotLocId = true;
                     // The device ID falls back to the first node of the location. A vtable device
                     // whose plink serial matches replaces it, and if several match the last one
                     // wins.
-                    uint did = db2.LocationID.IDNode[0].ObjectID;
+                    uint did = dialog20Props.LocationID.IDNode[0].ObjectID;
                     if(vtable != null)
                     {
                        foreach(var vt in vtable.VTableDevice)
                        {
                           foreach(var p in vt.VTablePlink)
-                             if(p.SerialNumber == db2.SerialNumber)
+                             if(p.SerialNumber == dialog20Props.SerialNumber)
                                 did = vt.IDNode.ObjectID;
                        }
                     }
                     // The number is the device ID followed by the last location node's object ID
                     // plus one, padded to two digits. ID 12 with node 0 gives 1201.
-                    epn = (decimal)MyConvert.ToUInt16(string.Format("{0}{1,2:D2}", did, db2.LocationID.IDNode[db2.LocationID.IDNode.Length-1].ObjectID + 1));
+                    epn = (decimal)MyConvert.ToUInt16(string.Format("{0}{1,2:D2}", did, dialog20Props.LocationID.IDNode[dialog20Props.LocationID.IDNode.Length-1].ObjectID + 1));
                     foundIt = true;
                     break;
                  }
@@ -308,24 +308,24 @@ namespace VelviRix
            }
            if(!foundIt)
            {
-              foreach(var cp2 in kernel.CP2GPIOExpanderDevicePropsArray)
+              foreach(var gpioExpander in kernel.CP2GPIOExpanderDevicePropsArray)
               {
-                 foreach(var gp2 in cp2.GPIOPin)
+                 foreach(var gpioPin in gpioExpander.GPIOPin)
                  {
                     // Pin names are checked before the expander's own name, so a pin and an expander
                     // with the same name resolve to the pin.
-                    if(gp2.Name == groupname)
+                    if(gpioPin.Name == groupname)
                     {
                        epType = 35;
                        // Block 2 takes its location from the expander's serial port. Any other block
                        // uses the pin location, or the expander location in the USB case.
                        if(blockNumber == 2)
                        {
-                          locId = new RmrProtocol_V10.CLocationID(cp2.SerialPort.LocationID);
+                          locId = new RmrProtocol_V10.CLocationID(gpioExpander.SerialPort.LocationID);
                        }
                        else
                        {
-                          locId = new RmrProtocol_V10.CLocationID(gp2.LocationID);
+                          locId = new RmrProtocol_V10.CLocationID(gpioPin.LocationID);
                        }
                        gotLocId = true;
                        uint did = 0;
@@ -333,18 +333,18 @@ namespace VelviRix
                        foreach(var vt in vtable.VTableDevice)
                        {
                           foreach(var p in vt.VTablePlink)
-                             if(p.SerialNumber == cp2.SerialNumber)
+                             if(p.SerialNumber == gpioExpander.SerialNumber)
                                 did = vt.IDNode.ObjectID;
                        }
-                       epn = (decimal)MyConvert.ToUInt16(string.Format("{0}{1,2:D2}", did, gp2.LocationID.IDNode[gp2.LocationID.IDNode.Length - 1].ObjectID + 1));
+                       epn = (decimal)MyConvert.ToUInt16(string.Format("{0}{1,2:D2}", did, gpioPin.LocationID.IDNode[gpioPin.LocationID.IDNode.Length - 1].ObjectID + 1));
                        foundIt = true;
                        break;
                     }
                  }
-                 if(cp2.Name == groupname)
+                 if(gpioExpander.Name == groupname)
                  {
                     epType = 35;
-                    locId = new RmrProtocol_V10.CLocationID(cp2.LocationID);
+                    locId = new RmrProtocol_V10.CLocationID(gpioExpander.LocationID);
                     gotLocId = true;
                     foundIt = true;
                     break;
@@ -353,18 +353,18 @@ namespace VelviRix
            }
            if(!foundIt)
            {
-              foreach(var cp3 in kernel.CP2USBExpanderDevicePropsArray)
+              foreach(var usbExpander in kernel.CP2USBExpanderDevicePropsArray)
               {
-                 if(cp3.Name == groupname)
+                 if(usbExpander.Name == groupname)
                  {
                     epType = 34;
                     if(blockNumber == 2)
                     {
-                       locId = new RmrProtocol_V10.CLocationID(cp3.SerialPort.LocationID);
+                       locId = new RmrProtocol_V10.CLocationID(usbExpander.SerialPort.LocationID);
                     }
                     else
                     {
-                       locId = new RmrProtocol_V10.CLocationID(cp3.LocationID);
+                       locId = new RmrProtocol_V10.CLocationID(usbExpander.LocationID);
                     }
                     gotLocId = true;
                     uint did = 0;
@@ -372,10 +372,10 @@ namespace VelviRix
                     foreach(var vt in vtable.VTableDevice)
                     {
                        foreach(var p in vt.VTablePlink)
-                          if(p.SerialNumber == cp3.SerialNumber)
+                          if(p.SerialNumber == usbExpander.SerialNumber)
                              did = vt.IDNode.ObjectID;
                     }
-                    epn = (decimal)MyConvert.ToUInt16(string.Format("{0}{1,2:D2}", did, cp3.LocationID.IDNode[cp3.LocationID.IDNode.Length-1].ObjectID + 1));
+                    epn = (decimal)MyConvert.ToUInt16(string.Format("{0}{1,2:D2}", did, usbExpander.LocationID.IDNode[usbExpander.LocationID.IDNode.Length-1].ObjectID + 1));
                     foundIt = true;
                     break;
                  }
@@ -477,8 +477,8 @@ namespace VelviRix
               {
                  if(cg.Name == grpName)
                  {
-                    var eobj2 = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
-                    eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)eobj2);
+                    var groupObjectType = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
+                    eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)groupObjectType);
                     foundIt = true;
                     break;
                  }
@@ -495,8 +495,8 @@ namespace VelviRix
               {
                  if(cg.Name == grpName)
                  {
-                    var eobj2 = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
-                    eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)eobj2);
+                    var groupObjectType = ConvertRoutableTypeToEObject(cg.RoutableComponentGrpType);
+                    eobj.FILTER.FILTER_EPT = GetEPAEndPointTypeFromRoomr((uint)groupObjectType);
                     // This is the same bump to 1 as in the other overload, but applied to the
                     // filter's own EPN field.
                     if(eobj.FILTER.FILTER_EPN == 0) eobj.FILTER.FILTER_EPN = eobj.FILTER.FILTER_EPN + 1;

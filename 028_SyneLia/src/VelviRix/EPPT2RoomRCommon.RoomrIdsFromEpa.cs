@@ -758,19 +758,19 @@ namespace VelviRix
                 }
                 else
                 {
-                    var key1 = new Tuple<EDataType, EDataType, UInt32, UInt32>(t.Item1, t.Item2, t.Item3, t.Item4);
-                    if (_PropertyMappingR2E.ContainsKey(key1))
+                    var roomrKey = new Tuple<EDataType, EDataType, UInt32, UInt32>(t.Item1, t.Item2, t.Item3, t.Item4);
+                    if (_PropertyMappingR2E.ContainsKey(roomrKey))
                     {
                         // An id of UInt32.MaxValue is the value returned for unknown keys, so it
                         // counts as unsupported here too.
                         if (rval != UInt32.MaxValue)
                         {
-                            var key2 = _PropertyMappingR2E[key1];
+                            var mappedEpaKey = _PropertyMappingR2E[roomrKey];
                             // A mismatch means several EPA keys share this room-model entry, and
                             // the reverse direction names another one.
-                            if (key.Item1 != key2.Item1 ||
-                                key.Item2 != key2.Item2 ||
-                                key.Item3 != key2.Item3)
+                            if (key.Item1 != mappedEpaKey.Item1 ||
+                                key.Item2 != mappedEpaKey.Item2 ||
+                                key.Item3 != mappedEpaKey.Item3)
                             {
                                 supported = false;
                             }
@@ -809,13 +809,13 @@ namespace VelviRix
             {
                 rval = _PropertyMappingE2R[key].Item4;
                 var t = _PropertyMappingE2R[key];
-                var key1 = new Tuple<EDataType, EDataType, UInt32, UInt32>(t.Item1, t.Item2, t.Item3, t.Item4);
-                if (_PropertyMappingR2E.ContainsKey(key1))
+                var roomrKey = new Tuple<EDataType, EDataType, UInt32, UInt32>(t.Item1, t.Item2, t.Item3, t.Item4);
+                if (_PropertyMappingR2E.ContainsKey(roomrKey))
                 {
-                    var key2 = _PropertyMappingR2E[key1];
-                    if (key.Item1 != key2.Item1 ||
-                        key.Item2 != key2.Item2 ||
-                        key.Item3 != key2.Item3)
+                    var mappedEpaKey = _PropertyMappingR2E[roomrKey];
+                    if (key.Item1 != mappedEpaKey.Item1 ||
+                        key.Item2 != mappedEpaKey.Item2 ||
+                        key.Item3 != mappedEpaKey.Item3)
                     {
                         supported = false;
                     }
