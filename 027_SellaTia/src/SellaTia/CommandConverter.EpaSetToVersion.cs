@@ -902,42 +902,42 @@ namespace SellaTia
                     case EUploadDownloadFileTypes.DIALOG20EXPFirmwareBundle:
                     case EUploadDownloadFileTypes.USBEXPFirmwareBundle:
                     case EUploadDownloadFileTypes.GPIOEXPFirmwareBundle:
-                        CFirmwareUpdate roomrCmd1 = new CFirmwareUpdate();
-                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref roomrCmd1, out commandNotSupported);
-                        roomrCmd1.SuccessStatus = packet.Status ==
+                        CFirmwareUpdate firmwareUpdate = new CFirmwareUpdate();
+                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref firmwareUpdate, out commandNotSupported);
+                        firmwareUpdate.SuccessStatus = packet.Status ==
                             (byte)CommPacketStructure.StatusTypes.Success ? true : false;
                         if (retVal)
-                            irobj = roomrCmd1;
+                            irobj = firmwareUpdate;
                         break;
                     case EUploadDownloadFileTypes.Config:
-                        CTransferFile roomrCmd2 = new CTransferFile();
-                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref roomrCmd2, out commandNotSupported);
-                        roomrCmd2.SuccessStatus = packet.Status ==
+                        CTransferFile transferFile = new CTransferFile();
+                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref transferFile, out commandNotSupported);
+                        transferFile.SuccessStatus = packet.Status ==
                             (byte)CommPacketStructure.StatusTypes.Success ? true : false;
                         if (retVal)
-                            irobj = roomrCmd2;
+                            irobj = transferFile;
                         break;
                     case EUploadDownloadFileTypes.Software:
-                        CSetSystemFileCmd roomrCmd3 = new CSetSystemFileCmd();
-                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref roomrCmd3, out commandNotSupported);
-                        roomrCmd3.SuccessStatus = packet.Status ==
+                        CSetSystemFileCmd setSystemFile = new CSetSystemFileCmd();
+                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref setSystemFile, out commandNotSupported);
+                        setSystemFile.SuccessStatus = packet.Status ==
                             (byte)CommPacketStructure.StatusTypes.Success ? true : false;
                         if (retVal)
-                            irobj = roomrCmd3;
+                            irobj = setSystemFile;
                         break;
                     case EUploadDownloadFileTypes.Live:
-                        CGetLiveValues roomrCmd4 = new CGetLiveValues();
-                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref roomrCmd4, out commandNotSupported);
-                        roomrCmd4.SuccessStatus = packet.Status == (byte)CommPacketStructure.StatusTypes.Success ? true : false;
+                        CGetLiveValues getLiveValues = new CGetLiveValues();
+                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref getLiveValues, out commandNotSupported);
+                        getLiveValues.SuccessStatus = packet.Status == (byte)CommPacketStructure.StatusTypes.Success ? true : false;
                         if (retVal)
-                            irobj = roomrCmd4;
+                            irobj = getLiveValues;
                         break;
                     case EUploadDownloadFileTypes.Syslog:
-                        CGetLog roomrCmd5 = new CGetLog();
-                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref roomrCmd5, out commandNotSupported);
-                        roomrCmd5.SuccessStatus = packet.Status == (byte)CommPacketStructure.StatusTypes.Success ? true : false;
+                        CGetLog getLog = new CGetLog();
+                        retVal = CopyEPACmdToRoomRCmd(epaCmd, ref getLog, out commandNotSupported);
+                        getLog.SuccessStatus = packet.Status == (byte)CommPacketStructure.StatusTypes.Success ? true : false;
                         if (retVal)
-                            irobj = roomrCmd5;
+                            irobj = getLog;
                         break;
                     // An unknown file type is logged and fails; irobj stays null.
                     default:

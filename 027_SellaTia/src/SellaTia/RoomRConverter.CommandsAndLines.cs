@@ -18,7 +18,7 @@ namespace SellaTia
         /// match is found, or if found was already true on entry. If found was true on entry, the
         /// search stops after the first entry checked.
         /// </summary>
-        bool GetCustomOutputRef(COutputRefCpt cpt, Tuple<byte, ushort, ushort> t2, bool found)
+        bool GetCustomOutputRef(COutputRefCpt cpt, Tuple<byte, ushort, ushort> outputRef, bool found)
         {
             #region Find Kernel Locations for Helix Stuffs
             foreach (var pr in Kernel.PhysicalRooms)
@@ -28,13 +28,13 @@ namespace SellaTia
                     // Only the first audio configuration of each subroom is searched.
                     foreach (var crt in sr.AudioConfigurations[0].OutputRefCustomPropsArray)
                     {
-                        // This lookup only depends on t2.Item1, so its result is the same on every
+                        // This lookup only depends on outputRef.Item1, so its result is the same on every
                         // pass of the loop.
-                        var modelID = E2RCommon.GetModelIDFromFwDid(t2.Item1, Kernel);
+                        var modelID = E2RCommon.GetModelIDFromFwDid(outputRef.Item1, Kernel);
                         // The table ID is zero-based and the incoming channel is one-based, so one
                         // is subtracted before comparing. For example, channel 3 matches entry ID
                         // 2. The model ID must also equal the first node of the entry's location.
-                        if (crt.ID == t2.Item3 - 1 && modelID == crt.LocationID.IDNode[0].ObjectID)
+                        if (crt.ID == outputRef.Item3 - 1 && modelID == crt.LocationID.IDNode[0].ObjectID)
                         {
                             cpt.OutputRefPropsLocID = crt.LocationID;
                             found = true;
@@ -328,17 +328,17 @@ namespace SellaTia
             // The device is looked up by name. The location kind and data type depend on
             // direction: inputs use 25 with booleans, outputs use 26 with integers.
             CTimpDeviceProps dev = E2RCommon.GetDeviceFromEPA(VTable, Kernel, devName);
-            Tuple<EDataType, EDataType> t2;
+            Tuple<EDataType, EDataType> dataTypes;
             bool found;
             if (input)
             {
-                t2 = new Tuple<EDataType, EDataType>(EDataType.HL_BOOL, EDataType.HL_BOOL);
-                setValue.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, VTable, false, 25, MyConvert.ToUInt16(column[0]), 0, 0, dev, t2, out found);
+                dataTypes = new Tuple<EDataType, EDataType>(EDataType.HL_BOOL, EDataType.HL_BOOL);
+                setValue.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, VTable, false, 25, MyConvert.ToUInt16(column[0]), 0, 0, dev, dataTypes, out found);
             }
             else
             {
-                t2 = new Tuple<EDataType, EDataType>(EDataType.HL_INT, EDataType.HL_INT);
-                setValue.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, VTable, false, 26, MyConvert.ToUInt16(column[0]), 0, 0, dev, t2, out found);
+                dataTypes = new Tuple<EDataType, EDataType>(EDataType.HL_INT, EDataType.HL_INT);
+                setValue.LocationID = E2RCommon.GetRoomrLocationIdFromEPA(Kernel, VTable, false, 26, MyConvert.ToUInt16(column[0]), 0, 0, dev, dataTypes, out found);
             }
             // When no location is found, the row is silently skipped and the method still returns
             // true.

@@ -228,12 +228,12 @@ namespace SellaTia
                     case "DID":
                         // IDs of 1000 and above are shifted down by 1000, so 1005 and 5 both
                         // become object ID 5. Lower values are kept as they are.
-                        uint tempValue2 = MyConvert.ToUInt32(fields[i]);
-                        if (tempValue2 >= 1000)
+                        uint objectId = MyConvert.ToUInt32(fields[i]);
+                        if (objectId >= 1000)
                         {
-                            tempValue2 -= 1000;
+                            objectId -= 1000;
                         }
-                        device.IDNode.ObjectID = tempValue2;
+                        device.IDNode.ObjectID = objectId;
                         break;
                     case "BOX LABEL":
                     case "LABEL":
@@ -305,12 +305,12 @@ namespace SellaTia
                         device.Type = (uint)tempTypes.Item1;
                         break;
                     case "EPN":
-                        uint tempValue2;
-                        if (!uint.TryParse(fields[i], out tempValue2))
+                        uint endpointNumber;
+                        if (!uint.TryParse(fields[i], out endpointNumber))
                         {
                             continue;
                         }
-                        device.ID = tempValue2;
+                        device.ID = endpointNumber;
                         break;
                     case "BoxName":
                         device.Name = fields[i];

@@ -687,8 +687,7 @@ namespace SellaTia
         var text = string.Empty;
         foreach (var mtx in list)
         {
-          var text2 = GetEPAMatrixString(mtx);
-          text += text2;
+          text += GetEPAMatrixString(mtx);
           if (text.Length > 1024)
           {
             WriteToFile(fileStream, text, false);
@@ -715,9 +714,9 @@ namespace SellaTia
     /// </summary>
     private string GetEPAMatrixString(ZalviVio.CMTX eobj)
     {
-      var text = E2RCommon.MyFormat("{0},{1},", new object[] {eobj.MTX_EPTI, eobj.MTX_EPNI});
-      var text2 = E2RCommon.MyFormat("{0},{1},", new object[] {eobj.MTX_EPTO, eobj.MTX_EPNO});
-      return E2RCommon.MyFormat("{0}{1}{2},{3},{4}\r\n", new object[] {text, text2, eobj.MTX_CPE, eobj.MTX_CPAT, eobj.MTX_CPAV});
+      var inputFields = E2RCommon.MyFormat("{0},{1},", new object[] {eobj.MTX_EPTI, eobj.MTX_EPNI});
+      var outputFields = E2RCommon.MyFormat("{0},{1},", new object[] {eobj.MTX_EPTO, eobj.MTX_EPNO});
+      return E2RCommon.MyFormat("{0}{1}{2},{3},{4}\r\n", new object[] {inputFields, outputFields, eobj.MTX_CPE, eobj.MTX_CPAT, eobj.MTX_CPAV});
     }
 
     /// <summary>
