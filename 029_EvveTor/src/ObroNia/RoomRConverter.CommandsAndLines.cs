@@ -413,7 +413,7 @@ namespace ObroNia
         /// their location into the crosspoint. The search stops at the first match in room, then
         /// subroom, order. The return value is the incoming found flag, set to true on a match.
         /// </summary>
-        private bool GetCustomOutputRef(COutputRefCpt cpt, Tuple<byte, ushort, ushort> t2, bool found)
+        private bool GetCustomOutputRef(COutputRefCpt cpt, Tuple<byte, ushort, ushort> outputRef, bool found)
         {
             foreach (CPhysicalRoom physRoom in Kernel.PhysicalRooms)
             {
@@ -425,9 +425,9 @@ namespace ObroNia
                     {
                         // This value does not depend on the loop variable, yet it is looked up
                         // again for every props entry.
-                        uint modelID = E2RCommon.GetModelIDFromFwDid(t2.Item1, Kernel);
+                        uint modelID = E2RCommon.GetModelIDFromFwDid(outputRef.Item1, Kernel);
                         //if location matches
-                        if (outputProps.ID == (t2.Item3 - 1) && modelID == outputProps.LocationID.IDNode[0].ObjectID)
+                        if (outputProps.ID == (outputRef.Item3 - 1) && modelID == outputProps.LocationID.IDNode[0].ObjectID)
                         {
                             cpt.OutputRefPropsLocID = new CLocationID(outputProps.LocationID);
                             found = true;
