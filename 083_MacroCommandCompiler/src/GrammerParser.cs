@@ -844,28 +844,28 @@ namespace MacroCommandCompiler
             
             if (!IsErrorNode(destination))
             {
-                string name2 = destination.Name;
+                string destinationName = destination.Name;
 
                 // A route from an endpoint to itself, or to a member of the source's group, is
                 // refused.
-                if (name == name2)
+                if (name == destinationName)
                 {
-                    this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, name2);
+                    this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
                 }
-                else if (IsInSourceGroup(name, name2))
+                else if (IsInSourceGroup(name, destinationName))
                 {
-                    this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, name2);
+                    this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
                 }
-                else if (ModelWalker.FindSymbol(RoomModel, name2, null))
+                else if (ModelWalker.FindSymbol(RoomModel, destinationName, null))
                 {
-                    if (this.SetCrossPointProperties(name2, matrixCmd, crossPoint, groupsInDestLocation, false) != null)
+                    if (this.SetCrossPointProperties(destinationName, matrixCmd, crossPoint, groupsInDestLocation, false) != null)
                     {
                         hasOutput = true;
                     }
                 }
-                else if (!string.IsNullOrWhiteSpace(name2))
+                else if (!string.IsNullOrWhiteSpace(destinationName))
                 {
-                    this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, name2);
+                    this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
                     this.IRCmd = null;
                     return;
                 }
@@ -1478,18 +1478,18 @@ namespace MacroCommandCompiler
 
                 if (!IsErrorNode(destination))
                 {
-                    var name2 = destination.Name;
+                    var destinationName = destination.Name;
                     
-                    if (ModelWalker.FindSymbol(RoomModel, name2, null))
+                    if (ModelWalker.FindSymbol(RoomModel, destinationName, null))
                     {
-                        if (this.SetCrossPointProperties(name2, matrixCmd, crossPoint, groupsInDestLocation, false) != null)
+                        if (this.SetCrossPointProperties(destinationName, matrixCmd, crossPoint, groupsInDestLocation, false) != null)
                         {
                             hasOutput = true;
                         }
                     }
-                    else if (!string.IsNullOrWhiteSpace(name2))
+                    else if (!string.IsNullOrWhiteSpace(destinationName))
                     {
-                        this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, name2);
+                        this.ErrorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
                         this.IRCmd = null;
                         return;
                     }

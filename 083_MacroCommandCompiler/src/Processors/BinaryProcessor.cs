@@ -258,9 +258,9 @@ namespace MacroCommandCompiler.Processors
             // period. Parsing the text back depends on this, whatever the machine locale is.
             sb.AppendFormat("{0} {1}", FREQUENCY, freq.ToString($"F{propertyConstants.Precision}", new CultureInfo("En-us")));
             sb.Append(", ");
-            var propertyConstants2 = ModelWalker.GetPropertyConstantsFromParent<decimal>(shelveType, FILTERGAIN);
-            var gain = propertyConstants2.SnapValueInRange(shelveCmd.FilterGain);
-            sb.AppendFormat("{0} {1}", FILTERGAIN, gain.ToString($"F{propertyConstants2.Precision}", new CultureInfo("En-us")));
+            var gainConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(shelveType, FILTERGAIN);
+            var gain = gainConstants.SnapValueInRange(shelveCmd.FilterGain);
+            sb.AppendFormat("{0} {1}", FILTERGAIN, gain.ToString($"F{gainConstants.Precision}", new CultureInfo("En-us")));
             sb.Append(", ");
             // Enable is snapped as a byte and then converted, so any non-zero snapped value prints
             // as True.
@@ -394,9 +394,9 @@ namespace MacroCommandCompiler.Processors
             var freq = propertyConstants.SnapValueInRange(notchCmd.Frequency);
             sb.AppendFormat("{0} {1}", FREQUENCY, freq.ToString($"F{propertyConstants.Precision}", new CultureInfo("En-us")));
             sb.Append(", ");
-            var propertyConstants2 = ModelWalker.GetPropertyConstantsFromParent<decimal>(notchType, BANDWIDTH);
-            var bandwidth = propertyConstants2.SnapValueInRange(notchCmd.Bandwidth);
-            sb.AppendFormat("{0} {1}", BANDWIDTH, bandwidth.ToString($"F{propertyConstants2.Precision}", new CultureInfo("En-us")));
+            var bandwidthConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(notchType, BANDWIDTH);
+            var bandwidth = bandwidthConstants.SnapValueInRange(notchCmd.Bandwidth);
+            sb.AppendFormat("{0} {1}", BANDWIDTH, bandwidth.ToString($"F{bandwidthConstants.Precision}", new CultureInfo("En-us")));
             sb.Append(", ");
             var enabled = Convert.ToBoolean(ModelWalker.GetPropertyConstantsFromParent<byte>(notchType, ENABLE).SnapValueInRange(notchCmd.Enable));
             sb.AppendFormat("{0} {1}", ENABLE, enabled.ToString());
@@ -422,14 +422,14 @@ namespace MacroCommandCompiler.Processors
                 sb.AppendFormat("{0} {1}", FREQUENCY, freq.ToString($"F{propertyConstants.Precision}", new CultureInfo("En-us")));
                 sb.Append(", ");
 
-                var propertyConstants2 = ModelWalker.GetPropertyConstantsFromParent<decimal>(peqType, FILTERGAIN);
-                var gain = propertyConstants2.SnapValueInRange(peqCmd.FilterGain);
-                sb.AppendFormat("{0} {1}", FILTERGAIN, gain.ToString($"F{propertyConstants2.Precision}", new CultureInfo("En-us")));
+                var gainConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(peqType, FILTERGAIN);
+                var gain = gainConstants.SnapValueInRange(peqCmd.FilterGain);
+                sb.AppendFormat("{0} {1}", FILTERGAIN, gain.ToString($"F{gainConstants.Precision}", new CultureInfo("En-us")));
                 sb.AppendFormat(", ");
 
-                var propertyConstants3 = ModelWalker.GetPropertyConstantsFromParent<decimal>(peqType, BANDWIDTH);
-                var bandwidth = propertyConstants3.SnapValueInRange(peqCmd.Bandwidth);
-                sb.AppendFormat("{0} {1}", BANDWIDTH, bandwidth.ToString($"F{propertyConstants3.Precision}", new CultureInfo("En-us")));
+                var bandwidthConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(peqType, BANDWIDTH);
+                var bandwidth = bandwidthConstants.SnapValueInRange(peqCmd.Bandwidth);
+                sb.AppendFormat("{0} {1}", BANDWIDTH, bandwidth.ToString($"F{bandwidthConstants.Precision}", new CultureInfo("En-us")));
                 sb.Append(", ");
 
                 var enabled = Convert.ToBoolean(ModelWalker.GetPropertyConstantsFromParent<byte>(peqType, ENABLE).SnapValueInRange(peqCmd.Enable));

@@ -836,10 +836,10 @@ namespace MacroCommandCompiler.Utils
                         // Precision 2 gives "1.50". Any other value falls back to three places,
                         // for example "1.500". en-US formatting keeps "." as the decimal mark
                         // whatever the machine's locale.
-                        GenericIntergalTypeLeaf<decimal> tmp1 = cmd as GenericIntergalTypeLeaf<decimal>;
-                        if (tmp1 != null)
+                        GenericIntergalTypeLeaf<decimal> floatLeaf = cmd as GenericIntergalTypeLeaf<decimal>;
+                        if (floatLeaf != null)
                         {
-                            stringBuild.AppendFormat(" {0}", tmp1.Value.ToString(string.Format("F{0}", tmp1.Precision), cinfo));
+                            stringBuild.AppendFormat(" {0}", floatLeaf.Value.ToString(string.Format("F{0}", floatLeaf.Precision), cinfo));
                         }
                         else
                         {
@@ -848,10 +848,10 @@ namespace MacroCommandCompiler.Utils
 
                         break;
                     case CommandTokenType.DECIMALVALUE:
-                        GenericIntergalTypeLeaf<decimal> tmp2 = cmd as GenericIntergalTypeLeaf<decimal>;
-                        if (tmp2 != null)
+                        GenericIntergalTypeLeaf<decimal> decimalLeaf = cmd as GenericIntergalTypeLeaf<decimal>;
+                        if (decimalLeaf != null)
                         {
-                            stringBuild.AppendFormat(" {0}", tmp2.Value.ToString(string.Format("F{0}", tmp2.Precision), cinfo));
+                            stringBuild.AppendFormat(" {0}", decimalLeaf.Value.ToString(string.Format("F{0}", decimalLeaf.Precision), cinfo));
                         }
                         else
                         {
@@ -866,10 +866,10 @@ namespace MacroCommandCompiler.Utils
                         // model.
                         if (enumLeaf != null && enumLeaf.SelectedEnum == null)
                         {
-                            foreach (EnumerationValueLeaf.NameValuePair tmp3 in enumLeaf.EnumValues)
+                            foreach (EnumerationValueLeaf.NameValuePair nameValuePair in enumLeaf.EnumValues)
                             {
-                                enumLeaf.SelectedEnum = (Enum)tmp3.Value;
-                                enumLeaf.DisplayName = tmp3.Name;
+                                enumLeaf.SelectedEnum = (Enum)nameValuePair.Value;
+                                enumLeaf.DisplayName = nameValuePair.Name;
                                 break;
                             }
                         }
@@ -926,28 +926,28 @@ namespace MacroCommandCompiler.Utils
             {
                 // A non-multi-select yields either its single current value or, for an enum, every
                 // enum name. A type not matched here gives an empty list.
-                var intType = data as GenericIntergalTypeLeaf<decimal>;
-                if (intType != null) { returnList.Add(intType.ToString()); }
+                var decimalLeaf = data as GenericIntergalTypeLeaf<decimal>;
+                if (decimalLeaf != null) { returnList.Add(decimalLeaf.ToString()); }
 
-                var intType2 = data as GenericIntergalTypeLeaf<ushort>;
-                if (intType2 != null) { returnList.Add(intType2.ToString()); }
+                var ushortLeaf = data as GenericIntergalTypeLeaf<ushort>;
+                if (ushortLeaf != null) { returnList.Add(ushortLeaf.ToString()); }
 
 
-                var intType3 = data as EnumerationValueLeaf;
-                if (intType3 != null)
+                var enumLeaf = data as EnumerationValueLeaf;
+                if (enumLeaf != null)
                 {
-                    foreach (var item in intType3.EnumValues)
+                    foreach (var item in enumLeaf.EnumValues)
                     {
                         var nameValuePair = item as EnumerationValueLeaf.NameValuePair;
                         returnList.Add(nameValuePair.Name);
                     }
                 }
 
-                var intType4 = data as GenericIntergalTypeLeaf<int>;
-                if (intType4 != null) { returnList.Add(intType4.ToString()); }
+                var intLeaf = data as GenericIntergalTypeLeaf<int>;
+                if (intLeaf != null) { returnList.Add(intLeaf.ToString()); }
 
-                var intType5 = data as GenericIntergalTypeLeaf<byte>;
-                if (intType5 != null) { returnList.Add(intType5.ToString()); }
+                var byteLeaf = data as GenericIntergalTypeLeaf<byte>;
+                if (byteLeaf != null) { returnList.Add(byteLeaf.ToString()); }
             }
 
 
