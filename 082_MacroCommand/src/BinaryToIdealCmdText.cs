@@ -224,9 +224,9 @@ namespace MacroCommand
 			// machine locale, so the grammar can read the number back.
 			stringBuilder.AppendFormat("{0} {1}", FREQUENCY, num.ToString(string.Format("F{0}", (object)propertyConstantsFromParent.Precision), (IFormatProvider)new CultureInfo("En-us")));
 			stringBuilder.Append(", ");
-			RoomrPropertyConst<decimal> propertyConstantsFromParent2 = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, FILTERGAIN);
-			decimal num2 = propertyConstantsFromParent2.SnapValueInRange(cShelvingFilterCmd.FilterGain);
-			stringBuilder.AppendFormat("{0} {1}", FILTERGAIN, num2.ToString(string.Format("F{0}", (object)propertyConstantsFromParent2.Precision), (IFormatProvider)new CultureInfo("En-us")));
+			RoomrPropertyConst<decimal> gainConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, FILTERGAIN);
+			decimal gain = gainConstants.SnapValueInRange(cShelvingFilterCmd.FilterGain);
+			stringBuilder.AppendFormat("{0} {1}", FILTERGAIN, gain.ToString(string.Format("F{0}", (object)gainConstants.Precision), (IFormatProvider)new CultureInfo("En-us")));
 			stringBuilder.Append(", ");
 			// The enable byte is snapped into its range before conversion. Any nonzero result
 			// prints True and zero prints False.
@@ -265,14 +265,14 @@ namespace MacroCommand
 				decimal num = propertyConstantsFromParent.SnapValueInRange(cCrossoverFilterCmd.Frequency);
 				stringBuilder.AppendFormat("{0} {1}", FREQUENCY, num.ToString(string.Format("F{0}", (object)propertyConstantsFromParent.Precision), (IFormatProvider)new CultureInfo("En-us")));
 				stringBuilder.Append(", ");
-				decimal num2 = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, SLOPE).SnapValueInRange(cCrossoverFilterCmd.Slope);
+				decimal slope = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, SLOPE).SnapValueInRange(cCrossoverFilterCmd.Slope);
 				int value = 0;
 				try
 				{
 					// Convert.ToInt32 on a decimal rounds to nearest with ties to even, so 12.5
 					// gives 12. A value outside the int range throws OverflowException, which is
 					// logged here, and the slope is then written as 0.
-					value = Convert.ToInt32(num2);
+					value = Convert.ToInt32(slope);
 				}
 				catch (Exception ex)
 				{
@@ -280,13 +280,13 @@ namespace MacroCommand
 				}
 				stringBuilder.AppendFormat("{0} {1}", SLOPE, value.ToString(new CultureInfo("En-us")));
 				stringBuilder.Append(", ");
-				ushort num3 = ModelWalker.GetPropertyConstantsFromParent<ushort>(reflectedType, "FilterSubType").SnapValueInRange(cCrossoverFilterCmd.FilterSubType);
+				ushort subType = ModelWalker.GetPropertyConstantsFromParent<ushort>(reflectedType, "FilterSubType").SnapValueInRange(cCrossoverFilterCmd.FilterSubType);
 				// The snapped numeric subtype is printed as the matching EHighOrLowPassType member
 				// name rather than as a number.
-				stringBuilder.AppendFormat("FilterSubType {0}", num3.ToString().ValueOf<EHighOrLowPassType>());
+				stringBuilder.AppendFormat("FilterSubType {0}", subType.ToString().ValueOf<EHighOrLowPassType>());
 				stringBuilder.Append(", ");
-				bool value2 = Convert.ToBoolean(ModelWalker.GetPropertyConstantsFromParent<byte>(reflectedType, ENABLE).SnapValueInRange((byte)cCrossoverFilterCmd.Enable));
-				stringBuilder.AppendFormat("{0} {1}", ENABLE, value2.ToString());
+				bool enable = Convert.ToBoolean(ModelWalker.GetPropertyConstantsFromParent<byte>(reflectedType, ENABLE).SnapValueInRange((byte)cCrossoverFilterCmd.Enable));
+				stringBuilder.AppendFormat("{0} {1}", ENABLE, enable.ToString());
 			}
 			return stringBuilder.ToString();
 		}
@@ -356,9 +356,9 @@ namespace MacroCommand
 				stringBuilder.AppendFormat("{0} {1}", FREQUENCY, num.ToString(string.Format("F{0}", (object)propertyConstantsFromParent.Precision), (IFormatProvider)new CultureInfo("En-us")));
 				stringBuilder.Append(", ");
 				
-				RoomrPropertyConst<decimal> propertyConstantsFromParent2 = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, BANDWIDTH);
-				decimal num2 = propertyConstantsFromParent2.SnapValueInRange(cNotchFilterCmd.Bandwidth);
-				stringBuilder.AppendFormat("{0} {1}", BANDWIDTH, num2.ToString(string.Format("F{0}", (object)propertyConstantsFromParent2.Precision), (IFormatProvider)new CultureInfo("En-us")));
+				RoomrPropertyConst<decimal> bandwidthConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, BANDWIDTH);
+				decimal bandwidth = bandwidthConstants.SnapValueInRange(cNotchFilterCmd.Bandwidth);
+				stringBuilder.AppendFormat("{0} {1}", BANDWIDTH, bandwidth.ToString(string.Format("F{0}", (object)bandwidthConstants.Precision), (IFormatProvider)new CultureInfo("En-us")));
 				stringBuilder.Append(", ");
 				bool value = Convert.ToBoolean(ModelWalker.GetPropertyConstantsFromParent<byte>(reflectedType, ENABLE).SnapValueInRange((byte)cNotchFilterCmd.Enable));
 				stringBuilder.AppendFormat("{0} {1}", ENABLE, value.ToString());
@@ -378,13 +378,13 @@ namespace MacroCommand
 				decimal num = propertyConstantsFromParent.SnapValueInRange(cPeqFilterCmd.Frequency);
 				stringBuilder.AppendFormat("{0} {1}", FREQUENCY, num.ToString(string.Format("F{0}", (object)propertyConstantsFromParent.Precision), (IFormatProvider)new CultureInfo("En-us")));
 				stringBuilder.Append(", ");
-				RoomrPropertyConst<decimal> propertyConstantsFromParent2 = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, FILTERGAIN);
-				decimal num2 = propertyConstantsFromParent2.SnapValueInRange(cPeqFilterCmd.FilterGain);
-				stringBuilder.AppendFormat("{0} {1}", FILTERGAIN, num2.ToString(string.Format("F{0}", (object)propertyConstantsFromParent2.Precision), (IFormatProvider)new CultureInfo("En-us")));
+				RoomrPropertyConst<decimal> gainConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, FILTERGAIN);
+				decimal gain = gainConstants.SnapValueInRange(cPeqFilterCmd.FilterGain);
+				stringBuilder.AppendFormat("{0} {1}", FILTERGAIN, gain.ToString(string.Format("F{0}", (object)gainConstants.Precision), (IFormatProvider)new CultureInfo("En-us")));
 				stringBuilder.AppendFormat(", ");
-				RoomrPropertyConst<decimal> propertyConstantsFromParent3 = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, BANDWIDTH);
-				decimal num3 = propertyConstantsFromParent3.SnapValueInRange(cPeqFilterCmd.Bandwidth);
-				stringBuilder.AppendFormat("{0} {1}", BANDWIDTH, num3.ToString(string.Format("F{0}", (object)propertyConstantsFromParent3.Precision), (IFormatProvider)new CultureInfo("En-us")));
+				RoomrPropertyConst<decimal> bandwidthConstants = ModelWalker.GetPropertyConstantsFromParent<decimal>(reflectedType, BANDWIDTH);
+				decimal bandwidth = bandwidthConstants.SnapValueInRange(cPeqFilterCmd.Bandwidth);
+				stringBuilder.AppendFormat("{0} {1}", BANDWIDTH, bandwidth.ToString(string.Format("F{0}", (object)bandwidthConstants.Precision), (IFormatProvider)new CultureInfo("En-us")));
 				stringBuilder.Append(", ");
 				bool value = Convert.ToBoolean(ModelWalker.GetPropertyConstantsFromParent<byte>(reflectedType, ENABLE).SnapValueInRange((byte)cPeqFilterCmd.Enable));
 				stringBuilder.AppendFormat("{0} {1}", ENABLE, value.ToString());
@@ -488,16 +488,16 @@ namespace MacroCommand
 						}
 						else if (text == "LastMic")
 						{
-							uint num = Convert.ToUInt32(RoomRWrappers.Enumerations.LastPriorityMicValue.LastMicOff);
-							uint num2 = Convert.ToUInt32(RoomRWrappers.Enumerations.LastPriorityMicValue.LastMicOn);
+							uint lastMicOff = Convert.ToUInt32(RoomRWrappers.Enumerations.LastPriorityMicValue.LastMicOff);
+							uint lastMicOn = Convert.ToUInt32(RoomRWrappers.Enumerations.LastPriorityMicValue.LastMicOn);
 							// Equals on a uint matches only a boxed uint of the same value. A
 							// value decoded as another integer type falls through to the name
 							// lookup.
-							if (num.Equals(obj))
+							if (lastMicOff.Equals(obj))
 							{
 								sb.AppendFormat(" Off");
 							}
-							else if (num2.Equals(obj))
+							else if (lastMicOn.Equals(obj))
 							{
 								sb.AppendFormat(" LastOn");
 							}
@@ -662,37 +662,37 @@ namespace MacroCommand
 			StringBuilder stringBuilder = new StringBuilder();
 			if (Common.Helpers.Decoder.FromCCommand(cmd) is CMatrixCmd cMatrixCmd)
 			{
-				string text = string.Empty;
-				string text2 = string.Empty;
+				string inputName = string.Empty;
+				string outputName = string.Empty;
 				if (string.IsNullOrWhiteSpace(cMatrixCmd.InputGroupName))
 				{
-					text = GetChannelName(roomModel, cMatrixCmd.Crosspoint.InputChannelID, cMatrixCmd.Crosspoint.InputRoutableType);
+					inputName = GetChannelName(roomModel, cMatrixCmd.Crosspoint.InputChannelID, cMatrixCmd.Crosspoint.InputRoutableType);
 				}
 				else
 				{
 					ComponentGroup componentGroupByID = roomModel.GetComponentGroupByID(cMatrixCmd.InputGroupID);
 					// The group's current name from the model is used only when that group still
 					// exists and has members. Otherwise the name stored in the packet is shown.
-					text = ((componentGroupByID != null && componentGroupByID.HasMembers()) ? componentGroupByID.Name : cMatrixCmd.InputGroupName);
+					inputName = ((componentGroupByID != null && componentGroupByID.HasMembers()) ? componentGroupByID.Name : cMatrixCmd.InputGroupName);
 				}
 				if (string.IsNullOrWhiteSpace(cMatrixCmd.OutputGroupName))
 				{
-					text2 = GetChannelName(roomModel, cMatrixCmd.Crosspoint.OutputChannelID, cMatrixCmd.Crosspoint.OutputRoutableType);
+					outputName = GetChannelName(roomModel, cMatrixCmd.Crosspoint.OutputChannelID, cMatrixCmd.Crosspoint.OutputRoutableType);
 				}
 				else
 				{
 					ComponentGroup componentGroupByID2 = roomModel.GetComponentGroupByID(cMatrixCmd.OutputGroupID);
-					text2 = ((componentGroupByID2 != null && componentGroupByID2.HasMembers()) ? componentGroupByID2.Name : cMatrixCmd.OutputGroupName);
+					outputName = ((componentGroupByID2 != null && componentGroupByID2.HasMembers()) ? componentGroupByID2.Name : cMatrixCmd.OutputGroupName);
 				}
 				// Only the listed platforms produce crosspoint text. Any other platform returns an
 				// empty string for a matrix command.
 				if (platform == UtahPlatforms.Telvevan || platform == UtahPlatforms.RoomR6)
 				{
-					stringBuilder = TelvevanMatrixDecode(stringBuilder, cMatrixCmd, text, text2);
+					stringBuilder = TelvevanMatrixDecode(stringBuilder, cMatrixCmd, inputName, outputName);
 				}
 				else if (platform == UtahPlatforms.GreenRiver)
 				{
-					stringBuilder = GreenRiverMatrixDecode(stringBuilder, cMatrixCmd, text, text2);
+					stringBuilder = GreenRiverMatrixDecode(stringBuilder, cMatrixCmd, inputName, outputName);
 				}
 			}
 			return stringBuilder.ToString();
@@ -994,8 +994,8 @@ namespace MacroCommand
 		{
 			// The input goes through RegexTools.AddLineSeperator before lexing. The text is fed to
 			// the lexer as UTF-8 bytes through a memory stream.
-			string text2 = RegexTools.AddLineSeperator(text);
-			IdealCmdGrammarLexer source = new IdealCmdGrammarLexer(new AntlrInputStream(new MemoryStream(Encoding.UTF8.GetBytes(text2))));
+			string separatedText = RegexTools.AddLineSeperator(text);
+			IdealCmdGrammarLexer source = new IdealCmdGrammarLexer(new AntlrInputStream(new MemoryStream(Encoding.UTF8.GetBytes(separatedText))));
 			CommonTokenStream tokenStream = new CommonTokenStream(source);
 			return new IdealCmdGrammarParser(tokenStream);
 		}

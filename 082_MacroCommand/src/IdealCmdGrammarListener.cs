@@ -707,33 +707,33 @@ namespace MacroCommand
 					}
 				}
 
-				ITerminalNode node2 = context.routeid_stmt().IDENTIFIER(1);
+				ITerminalNode destinationNode = context.routeid_stmt().IDENTIFIER(1);
 
-				if(!IsErrorNode(node2))
+				if(!IsErrorNode(destinationNode))
 				{
-					var target1 = node2.GetText();
+					var destinationName = destinationNode.GetText();
 
 					// A route from a point to itself, or into the source's own group, is rejected.
-					if(target == target1)
+					if(target == destinationName)
 					{
-						_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, target1);
+						_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
 					}
-					else if(IsInSourceGroup(target,target1))
+					else if(IsInSourceGroup(target,destinationName))
 					{
-						_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, target1);	
+						_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);	
 					}
-					else if(ModelWalker.FindSymbol(_roomModel, target1))
+					else if(ModelWalker.FindSymbol(_roomModel, destinationName))
 					{
-						if(SetCrossPointProperties(target1, inputCmd, crossPoint, validOutputLocationDestination, false) != null)
+						if(SetCrossPointProperties(destinationName, inputCmd, crossPoint, validOutputLocationDestination, false) != null)
 						{
 							haveOutput = true;
 						}
 					}
 					else
 					{
-						if(!string.IsNullOrWhiteSpace(target1))
+						if(!string.IsNullOrWhiteSpace(destinationName))
 						{
-							_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, target1);
+							_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
 							IRCmd = null;
 							return;
 						}
@@ -1077,15 +1077,15 @@ namespace MacroCommand
 					}
 				}
 
-				ITerminalNode node2 = context.routeid_stmt().IDENTIFIER(1);
+				ITerminalNode destinationNode = context.routeid_stmt().IDENTIFIER(1);
 
-				if(!IsErrorNode(node2))
+				if(!IsErrorNode(destinationNode))
 				{
-					var target1 = node2.GetText();
+					var destinationName = destinationNode.GetText();
 
-					if(ModelWalker.FindSymbol(_roomModel, target1))
+					if(ModelWalker.FindSymbol(_roomModel, destinationName))
 					{
-						if(SetCrossPointProperties(target1, route, crossPoint, validOutputLocationDestination, false) != null)
+						if(SetCrossPointProperties(destinationName, route, crossPoint, validOutputLocationDestination, false) != null)
 						{
 							haveOutput = true;
 						}
@@ -1093,9 +1093,9 @@ namespace MacroCommand
 					}
 					else
 					{
-						if(!string.IsNullOrWhiteSpace(target1))
+						if(!string.IsNullOrWhiteSpace(destinationName))
 						{
-							_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, target1);
+							_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
 							IRCmd = null;
 							return;
 						}
@@ -1178,24 +1178,24 @@ namespace MacroCommand
         						}
         					}
 
-        					ITerminalNode node2 = context.routeid_stmt().IDENTIFIER(1);
+        					ITerminalNode destinationNode = context.routeid_stmt().IDENTIFIER(1);
 
-        					if(!IsErrorNode(node2))
+        					if(!IsErrorNode(destinationNode))
         					{
-        						var target1 = node2.GetText();
+        						var destinationName = destinationNode.GetText();
 						
-        						if(ModelWalker.FindSymbol(_roomModel, target1))
+        						if(ModelWalker.FindSymbol(_roomModel, destinationName))
         						{
-        							if(SetCrossPointProperties(target1, route, crossPoint, validOutputLocationDestination, false) != null)
+        							if(SetCrossPointProperties(destinationName, route, crossPoint, validOutputLocationDestination, false) != null)
         							{
         								haveOutput = true;
         							}
         						}
         						else
         						{
-        							if(!string.IsNullOrWhiteSpace(target1))
+        							if(!string.IsNullOrWhiteSpace(destinationName))
         							{
-        								_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, target1);
+        								_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
         								IRCmd = null;
         								return;
         							}
@@ -1275,24 +1275,24 @@ namespace MacroCommand
 								}
 					        }
 
-							ITerminalNode node2 = context.routeid_stmt().IDENTIFIER(1);
+							ITerminalNode destinationNode = context.routeid_stmt().IDENTIFIER(1);
 
-							if(!IsErrorNode(node2))
+							if(!IsErrorNode(destinationNode))
 							{
-								var target1 = node2.GetText();
+								var destinationName = destinationNode.GetText();
 								
-								if(ModelWalker.FindSymbol(_roomModel, target1))
+								if(ModelWalker.FindSymbol(_roomModel, destinationName))
 								{
-									if(SetCrossPointProperties(target1, route, crossPoint, validOutputLocationDestination, false) != null)
+									if(SetCrossPointProperties(destinationName, route, crossPoint, validOutputLocationDestination, false) != null)
 									{
 										haveOutput = true;
 									}
 								}
 								else
 								{
-									if(!string.IsNullOrWhiteSpace(target1))
+									if(!string.IsNullOrWhiteSpace(destinationName))
 									{
-										_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, target1);
+										_errorReporter.ReportError(Resources.InvalidSourceTargetForCommand, destinationName);
 										IRCmd = null;
 										return;
 									}

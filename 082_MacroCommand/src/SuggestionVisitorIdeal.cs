@@ -2495,9 +2495,9 @@ namespace MacroCommand
                     return null;
 
                 case "ChannelDeliveryID":
-                    List<AbstractCmdComponent> returnVal1 = new List<AbstractCmdComponent>();
+                    List<AbstractCmdComponent> danteOutputChannels = new List<AbstractCmdComponent>();
 
-                    returnVal1.Add(new ObjectLeaf("Connector"));
+                    danteOutputChannels.Add(new ObjectLeaf("Connector"));
 
                     var out0 = parent.Item2 as WOutput;
 
@@ -2505,13 +2505,13 @@ namespace MacroCommand
                     {
                         component = roomModel.GetLogicalComponent(out0.Name);
 
-                        returnVal1.AddRange(this.GetDanteChannelsForAudioChannel(roomModel, component, LogicalComponentType.DanteOutput));
+                        danteOutputChannels.AddRange(this.GetDanteChannelsForAudioChannel(roomModel, component, LogicalComponentType.DanteOutput));
                     }
 
-                    if (returnVal1.Count > 0)
+                    if (danteOutputChannels.Count > 0)
                     {
                         var danteChannels = new CmdMultiSelectData();
-                        danteChannels.AddPossibilities(returnVal1);
+                        danteChannels.AddPossibilities(danteOutputChannels);
                         danteChannels.SetSelected(initialValue);
                         return danteChannels;
                     }
@@ -2519,12 +2519,12 @@ namespace MacroCommand
                     return null;
 
                 case "LastMic":
-                    List<AbstractCmdComponent> returnVal2 = new List<AbstractCmdComponent>(this.GenereateLastMicValues(roomModel, parent.Item2 as WGatingGroupProps));
+                    List<AbstractCmdComponent> lastMicValues = new List<AbstractCmdComponent>(this.GenereateLastMicValues(roomModel, parent.Item2 as WGatingGroupProps));
 
-                    if (returnVal2.Count > 0)
+                    if (lastMicValues.Count > 0)
                     {
                         var props = new CmdMultiSelectData();
-                        props.AddPossibilities(returnVal2);
+                        props.AddPossibilities(lastMicValues);
                         props.SetSelected(initialValue);
                         return props;
                     }
@@ -2532,12 +2532,12 @@ namespace MacroCommand
                     return null;
 
                 case "MaxMics":
-                    List<AbstractCmdComponent> returnVal3 = new List<AbstractCmdComponent>(this.GenerateMaxMicsValues());
+                    List<AbstractCmdComponent> maxMicsValues = new List<AbstractCmdComponent>(this.GenerateMaxMicsValues());
 
-                    if (returnVal3.Count > 0)
+                    if (maxMicsValues.Count > 0)
                     {
                         var props = new CmdMultiSelectData();
-                        props.AddPossibilities(returnVal3);
+                        props.AddPossibilities(maxMicsValues);
                         props.SetSelected(initialValue);
                         return props;
                     }
