@@ -680,11 +680,11 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                     resultConnectorDic.Add(item2.Key, connector);
                 }
                 var sourceConnector = item.Key.GetConnector(true);
-                Dictionary<RouteValues, Point> dic1 = new Dictionary<RouteValues, Point>();
-                Dictionary<RouteValues, Point> dic2 = new Dictionary<RouteValues, Point>();
-                Dictionary<RouteValues, Point> dic3 = new Dictionary<RouteValues, Point>();
-                Dictionary<RouteValues, Point> dic4 = new Dictionary<RouteValues, Point>();
-                // add dic1,2,3,4 condition seperated based on target needed
+                Dictionary<RouteValues, Point> upperLeft = new Dictionary<RouteValues, Point>();
+                Dictionary<RouteValues, Point> upperRight = new Dictionary<RouteValues, Point>();
+                Dictionary<RouteValues, Point> lowerLeft = new Dictionary<RouteValues, Point>();
+                Dictionary<RouteValues, Point> lowerRight = new Dictionary<RouteValues, Point>();
+                // add upperLeft, upperRight, lowerLeft, lowerRight condition seperated based on target needed
                 foreach (var item4 in resultConnectorDic)
                 {
                     var target = item4.Value;
@@ -692,40 +692,40 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                     {
                         if (IsOnLeft(sourceConnector, target))
                         {
-                            dic1.Add(item4.Key, item4.Value);
+                            upperLeft.Add(item4.Key, item4.Value);
                         }
                         else
                         {
-                            dic2.Add(item4.Key, item4.Value);
+                            upperRight.Add(item4.Key, item4.Value);
                         }
                     }
                     else
                     {
                         if (IsOnLeft(sourceConnector, target))
                         {
-                            dic3.Add(item4.Key, item4.Value);
+                            lowerLeft.Add(item4.Key, item4.Value);
                         }
                         else
                         {
-                            dic4.Add(item4.Key, item4.Value);
+                            lowerRight.Add(item4.Key, item4.Value);
                         }
                     }
                 }
 
 
                 // sort and make them as a priority oriented map
-                var dictionary11 = dic1.OrderByDescending(item5 => item5.Value.Y).ThenBy(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
-                var dictionary12 = dic2.OrderByDescending(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
-                var dictionary13 = dic3.OrderBy(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
-                var dictionary14 = dic4.OrderByDescending(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
+                var sortedUpperLeft = upperLeft.OrderByDescending(item5 => item5.Value.Y).ThenBy(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
+                var sortedUpperRight = upperRight.OrderByDescending(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
+                var sortedLowerLeft = lowerLeft.OrderBy(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
+                var sortedLowerRight = lowerRight.OrderByDescending(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
                 List<RouteValues> resultKeys = new List<RouteValues>();
                 // The groups are ordered lower-left, lower-right, upper-right, upper-left. The
                 // result dictionary keeps the order in which groups are added, which FindRoute
                 // then follows.
-                resultKeys.AddRange(dictionary13.Keys);
-                resultKeys.AddRange(dictionary14.Keys);
-                resultKeys.AddRange(dictionary12.Keys);
-                resultKeys.AddRange(dictionary11.Keys);
+                resultKeys.AddRange(sortedLowerLeft.Keys);
+                resultKeys.AddRange(sortedLowerRight.Keys);
+                resultKeys.AddRange(sortedUpperRight.Keys);
+                resultKeys.AddRange(sortedUpperLeft.Keys);
 
 
                 result.Add(item.Key, new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>());
@@ -792,10 +792,10 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
             Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, FlowAbstractRouteVM>> resultSource = new Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>();
             foreach (var item in result)
             {
-                Dictionary<IFlowItemVM, FlowAbstractRouteVM> dic1 = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
-                Dictionary<IFlowItemVM, FlowAbstractRouteVM> dic2 = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
-                Dictionary<IFlowItemVM, FlowAbstractRouteVM> dic3 = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
-                Dictionary<IFlowItemVM, FlowAbstractRouteVM> dic4 = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
+                Dictionary<IFlowItemVM, FlowAbstractRouteVM> upperLeft = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
+                Dictionary<IFlowItemVM, FlowAbstractRouteVM> upperRight = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
+                Dictionary<IFlowItemVM, FlowAbstractRouteVM> lowerLeft = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
+                Dictionary<IFlowItemVM, FlowAbstractRouteVM> lowerRight = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
                 var source2 = item.Key.GetConnector(false);
 
                 foreach (var item2 in item.Value)
@@ -805,34 +805,34 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                     {
                         if (IsOnLeft(source2, target))
                         {
-                            dic1.Add(item2.Key, item2.Value);
+                            upperLeft.Add(item2.Key, item2.Value);
                         }
                         else
                         {
-                            dic2.Add(item2.Key, item2.Value);
+                            upperRight.Add(item2.Key, item2.Value);
                         }
                     }
                     else
                     {
                         if (IsOnLeft(source2, target))
                         {
-                            dic3.Add(item2.Key, item2.Value);
+                            lowerLeft.Add(item2.Key, item2.Value);
                         }
                         else
                         {
-                            dic4.Add(item2.Key, item2.Value);
+                            lowerRight.Add(item2.Key, item2.Value);
                         }
                     }
                 }
 
-                var dictionary11 = dic1.OrderByDescending(pair => pair.Key.Bounds.Y).ThenBy(pair => pair.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
-                var dictionary12 = dic2.OrderByDescending(pair => pair.Key.Bounds.X).ThenByDescending(pair => pair.Key.Bounds.Y).ToDictionary(pair => pair.Key, pair => pair.Value);
-                var dictionary13 = dic3.OrderByDescending(pair => pair.Key.Bounds.Y).ThenBy(pair => pair.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
-                var dictionary14 = dic4.OrderBy(pair => pair.Key.Bounds.Y).ThenByDescending(pair => pair.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
+                var sortedUpperLeft = upperLeft.OrderByDescending(pair => pair.Key.Bounds.Y).ThenBy(pair => pair.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
+                var sortedUpperRight = upperRight.OrderByDescending(pair => pair.Key.Bounds.X).ThenByDescending(pair => pair.Key.Bounds.Y).ToDictionary(pair => pair.Key, pair => pair.Value);
+                var sortedLowerLeft = lowerLeft.OrderByDescending(pair => pair.Key.Bounds.Y).ThenBy(pair => pair.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
+                var sortedLowerRight = lowerRight.OrderBy(pair => pair.Key.Bounds.Y).ThenByDescending(pair => pair.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
                 // The sources are added in quadrant order, upper-right, lower-right, lower-left,
                 // upper-left, but a source already added for an earlier destination keeps its
                 // first place in resultSource.
-                foreach (var item2 in dictionary12)
+                foreach (var item2 in sortedUpperRight)
                 {
                     if (!resultSource.ContainsKey(item2.Key))
                     {
@@ -843,7 +843,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                     // inversion above rules out.
                     resultSource[item2.Key].Add(item.Key, item2.Value);
                 }
-                foreach (var item2 in dictionary14)
+                foreach (var item2 in sortedLowerRight)
                 {
                     if (!resultSource.ContainsKey(item2.Key))
                     {
@@ -852,7 +852,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
 
                     resultSource[item2.Key].Add(item.Key, item2.Value);
                 }
-                foreach (var item2 in dictionary13)
+                foreach (var item2 in sortedLowerLeft)
                 {
                     if (!resultSource.ContainsKey(item2.Key))
                     {
@@ -861,7 +861,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
 
                     resultSource[item2.Key].Add(item.Key, item2.Value);
                 }
-                foreach (var item2 in dictionary11)
+                foreach (var item2 in sortedUpperLeft)
                 {
                     if (!resultSource.ContainsKey(item2.Key))
                     {
