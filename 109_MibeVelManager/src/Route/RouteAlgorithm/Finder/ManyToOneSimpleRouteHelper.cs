@@ -2169,8 +2169,7 @@ namespace MibeVel.Manager.Route.RouteAlgorithm.Finder
                     return null;
                 }
             }
-            var result = new Point(x, y);
-            return result;
+            return new Point(x, y);
         }
 
         #region Get Items
