@@ -307,11 +307,11 @@ namespace FlowView.Manager
                 //Find duplicate node in violation collection
                 if (needToCoverDuplicateNode)
                 {
-                    foreach (var node2 in _compositeNodeViolation.GetAllNodes(node.RootFlowID))
+                    foreach (var duplicateNode in _compositeNodeViolation.GetAllNodes(node.RootFlowID))
                     {
-                        if (!node2.FlowID.Equals(node.FlowID))
+                        if (!duplicateNode.FlowID.Equals(node.FlowID))
                         {
-                            node2.UpdateHardwareAddress(newHardwareAddress);
+                            duplicateNode.UpdateHardwareAddress(newHardwareAddress);
                         }
                     }
                 }

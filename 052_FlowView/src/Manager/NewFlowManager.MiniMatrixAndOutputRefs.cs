@@ -489,10 +489,10 @@ namespace FlowView.Manager
 				// objs is expected to be [SizeChangedEventArgs, old Size, new Size, ...]. A list
 				// with fewer than three entries throws here, while wrong types make the method do
 				// nothing.
-				object obj2 = objs[0];
+				object sizeChangedArgs = objs[0];
 				object oldSize = objs[1];
 				object newSize = objs[2];
-				SizeChangedEventArgs e = obj2 as SizeChangedEventArgs;
+				SizeChangedEventArgs e = sizeChangedArgs as SizeChangedEventArgs;
 
 				if (e != null && oldSize is Size)
 				{

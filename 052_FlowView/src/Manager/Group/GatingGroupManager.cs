@@ -371,10 +371,10 @@ namespace FlowView.Manager.Group
                 var routingGroup = item as FlowLazyRoutingGroup;
                 if (routingGroup != null)
                 {
-                    foreach (var item2 in baseList)
+                    foreach (var otherItem in baseList)
                     {
-                        var node2 = item2 as FlowLazyNode;
-                        if (node2 != null && routingGroup.Members.Contains(node2))
+                        var otherNode = otherItem as FlowLazyNode;
+                        if (otherNode != null && routingGroup.Members.Contains(otherNode))
                         {
                             doNotFlat = true;
                         }
