@@ -298,8 +298,7 @@ namespace FlowView.InternalModel
         {
             if (_controlGroupResources == null)
             {
-                IEnumerable<FlowLazyControlGroup> result = new List<FlowLazyControlGroup>();
-                return result;
+                return new List<FlowLazyControlGroup>();
             }
             return _controlGroupResources.Values.Cast<FlowLazyControlGroup>();
         }

@@ -374,7 +374,7 @@ namespace FlowView.Manager.MgrResources
 						// its values are re-read before it is shown again.
 						if (cacheVM.IsGroup)
 						{
-							((ObjectProperty)cacheVM as GroupProperty).PropertyNode.RefreshAllProperties();
+							(cacheVM as GroupProperty).PropertyNode.RefreshAllProperties();
 						}
 						AddToVisibleCollection(cacheVM);
 					}
