@@ -606,8 +606,8 @@ namespace DanteControllerFlow.Manager
                 {
                     // Any route whose type is not one of the four listed is treated as a group
                     // member. The "as" cast gives null for other types, and that null is added.
-                    var item1 = item as FlowRouteGroupMemberVM;
-                    this._selectedRouteGroupMembers.Add(item1);
+                    var routeGroupMember = item as FlowRouteGroupMemberVM;
+                    this._selectedRouteGroupMembers.Add(routeGroupMember);
                 }
             }
         }
