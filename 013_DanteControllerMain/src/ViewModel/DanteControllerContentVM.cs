@@ -1384,19 +1384,19 @@ namespace DanteControllerMain.ViewModel
                         {
                             foreach (var item in this._visibleItems)
                             {
-                                foreach (var item1 in item.Value)
+                                foreach (var channelsOfType in item.Value)
                                 {
                                     // The inner map is copied before the loop because the moves
                                     // below remove entries from it. Changing a Dictionary while
                                     // enumerating it throws InvalidOperationException.
-                                    var copyList = new Dictionary<int, DanteTreeModel>(item1.Value);
-                                    foreach (var item2 in copyList)
+                                    var copyList = new Dictionary<int, DanteTreeModel>(channelsOfType.Value);
+                                    foreach (var channelEntry in copyList)
                                     {
-                                        if (item2.Value.NameShowOnTree.IndexOf(name, StringComparison.OrdinalIgnoreCase) == -1)
+                                        if (channelEntry.Value.NameShowOnTree.IndexOf(name, StringComparison.OrdinalIgnoreCase) == -1)
                                         {
-                                            item2.Value.TreeVisible = false;
-                                            this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                                            this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                                            channelEntry.Value.TreeVisible = false;
+                                            this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                                            this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                                         }
                                     }
                                 }
@@ -1406,16 +1406,16 @@ namespace DanteControllerMain.ViewModel
                             // 1 -> n
                             foreach (var item in this._hiddenItems)
                             {
-                                foreach (var item1 in item.Value)
+                                foreach (var channelsOfType in item.Value)
                                 {
-                                    var copyList = new Dictionary<int, DanteTreeModel>(item1.Value);
-                                    foreach (var item2 in copyList)
+                                    var copyList = new Dictionary<int, DanteTreeModel>(channelsOfType.Value);
+                                    foreach (var channelEntry in copyList)
                                     {
-                                        if (item2.Value.NameShowOnTree.IndexOf(name, StringComparison.OrdinalIgnoreCase) != -1)
+                                        if (channelEntry.Value.NameShowOnTree.IndexOf(name, StringComparison.OrdinalIgnoreCase) != -1)
                                         {
-                                            item2.Value.TreeVisible = true;
-                                            this.AddNewChannelToItems(item2.Value, ref _visibleItems);
-                                            this.RemoveAChannelFromItems(item2.Value, ref _hiddenItems);
+                                            channelEntry.Value.TreeVisible = true;
+                                            this.AddNewChannelToItems(channelEntry.Value, ref _visibleItems);
+                                            this.RemoveAChannelFromItems(channelEntry.Value, ref _hiddenItems);
                                         }
                                     }
                                 }
@@ -1439,13 +1439,13 @@ namespace DanteControllerMain.ViewModel
                             // 1 -> 0
                             foreach (var item in this._hiddenItems)
                             {
-                                foreach (var item1 in item.Value)
+                                foreach (var channelsOfType in item.Value)
                                 {
-                                    var copyList = new Dictionary<int, DanteTreeModel>(item1.Value);
-                                    foreach (var item2 in copyList)
+                                    var copyList = new Dictionary<int, DanteTreeModel>(channelsOfType.Value);
+                                    foreach (var channelEntry in copyList)
                                     {
-                                        item2.Value.TreeVisible = true;
-                                        this.AddNewChannelToItems(item2.Value, ref _visibleItems);
+                                        channelEntry.Value.TreeVisible = true;
+                                        this.AddNewChannelToItems(channelEntry.Value, ref _visibleItems);
                                     }
                                 }
                             }
@@ -1456,16 +1456,16 @@ namespace DanteControllerMain.ViewModel
                             // n -> n - 1
                             foreach (var item in this._visibleItems)
                             {
-                                foreach (var item1 in item.Value)
+                                foreach (var channelsOfType in item.Value)
                                 {
-                                    var copyList = new Dictionary<int, DanteTreeModel>(item1.Value);
-                                    foreach (var item2 in copyList)
+                                    var copyList = new Dictionary<int, DanteTreeModel>(channelsOfType.Value);
+                                    foreach (var channelEntry in copyList)
                                     {
-                                        if (!this.OverlapConditions(item2.Value.NameShowOnTree, listSearchNames))
+                                        if (!this.OverlapConditions(channelEntry.Value.NameShowOnTree, listSearchNames))
                                         {
-                                            item2.Value.TreeVisible = false;
-                                            this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                                            this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                                            channelEntry.Value.TreeVisible = false;
+                                            this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                                            this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                                         }
                                     }
                                 }
@@ -1646,13 +1646,13 @@ namespace DanteControllerMain.ViewModel
                     if (listSearchNames.Count() == 0)
                     {
                         // Don't set any conditions, so get all channels in the hidden dict and add it into the visible dict
-                        foreach (var item1 in this._hiddenItems[root.DeviceName])
+                        foreach (var channelsOfType in this._hiddenItems[root.DeviceName])
                         {
-                            foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                            foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                             {
-                                item2.Value.TreeVisible = true;
-                                this.AddNewChannelToItems(item2.Value, ref _visibleItems);
-                                this.RemoveAChannelFromItems(item2.Value, ref _hiddenItems);
+                                channelEntry.Value.TreeVisible = true;
+                                this.AddNewChannelToItems(channelEntry.Value, ref _visibleItems);
+                                this.RemoveAChannelFromItems(channelEntry.Value, ref _hiddenItems);
                             }
                         }
                     } 
@@ -1661,15 +1661,15 @@ namespace DanteControllerMain.ViewModel
                         // Two sweeps are needed: visible channels matching no term are hidden,
                         // then hidden channels matching any term are shown. Both sweeps iterate a
                         // copy because each move edits the map being read.
-                        foreach (var item1 in this._visibleItems[root.DeviceName])
+                        foreach (var channelsOfType in this._visibleItems[root.DeviceName])
                         {
-                            foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                            foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                             {
                                 bool match = false;
                                 foreach (string condition in listSearchNames)
                                 {
                                     // To check condition in items
-                                    if (item2.Value.NameShowOnTree.IndexOf(condition, StringComparison.OrdinalIgnoreCase) > -1)
+                                    if (channelEntry.Value.NameShowOnTree.IndexOf(condition, StringComparison.OrdinalIgnoreCase) > -1)
                                     {
                                         match = true;
                                         break;
@@ -1678,21 +1678,21 @@ namespace DanteControllerMain.ViewModel
                                 // If all conditions were not match so hide it
                                 if (!match)
                                 {
-                                    item2.Value.TreeVisible = false;
-                                    this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                                    this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                                    channelEntry.Value.TreeVisible = false;
+                                    this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                                    this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                                 }
                             }
                         }
-                        foreach (var item1 in this._hiddenItems[root.DeviceName])
+                        foreach (var channelsOfType in this._hiddenItems[root.DeviceName])
                         {
-                            foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                            foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                             {
                                 bool match = false;
                                 foreach (string condition in listSearchNames)
                                 {
                                     // To check condition in items
-                                    if (item2.Value.NameShowOnTree.IndexOf(condition, StringComparison.OrdinalIgnoreCase) > -1)
+                                    if (channelEntry.Value.NameShowOnTree.IndexOf(condition, StringComparison.OrdinalIgnoreCase) > -1)
                                     {
                                         match = true;
                                         break;
@@ -1701,9 +1701,9 @@ namespace DanteControllerMain.ViewModel
                                 // If a condition matches so show it
                                 if (match)
                                 {
-                                    item2.Value.TreeVisible = true;
-                                    this.AddNewChannelToItems(item2.Value, ref _visibleItems);
-                                    this.RemoveAChannelFromItems(item2.Value, ref _hiddenItems);
+                                    channelEntry.Value.TreeVisible = true;
+                                    this.AddNewChannelToItems(channelEntry.Value, ref _visibleItems);
+                                    this.RemoveAChannelFromItems(channelEntry.Value, ref _hiddenItems);
                                 }
                             }
                         }
@@ -1712,13 +1712,13 @@ namespace DanteControllerMain.ViewModel
                 {
                     // A hidden device pushes all of its channels into the hidden map, whatever the
                     // search terms are.
-                    foreach (var item1 in this._visibleItems[root.DeviceName])
+                    foreach (var channelsOfType in this._visibleItems[root.DeviceName])
                     {
-                        foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                        foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                         {
-                            item2.Value.TreeVisible = false;
-                            this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                            this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                            channelEntry.Value.TreeVisible = false;
+                            this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                            this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                         }
                     }
                 }
@@ -1806,13 +1806,13 @@ namespace DanteControllerMain.ViewModel
                 }
                 else
                 {
-                    foreach (var item1 in this._visibleItems[root.DeviceName])
+                    foreach (var channelsOfType in this._visibleItems[root.DeviceName])
                     {
-                        foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                        foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                         {
-                            item2.Value.TreeVisible = false;
-                            this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                            this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                            channelEntry.Value.TreeVisible = false;
+                            this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                            this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                         }
                     }
                 }
@@ -2007,15 +2007,15 @@ namespace DanteControllerMain.ViewModel
                         var listSearchNames = ListSearchItems.ToList();
                         if (listSearchNames.Count() > 0)
                         {
-                            foreach (var item1 in this._visibleItems[root.DeviceName])
+                            foreach (var channelsOfType in this._visibleItems[root.DeviceName])
                             {
-                                foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                                foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                                 {
                                     bool match = false;
                                     foreach (string condition in listSearchNames)
                                     {
                                         // To check condition in items
-                                        if (item2.Value.NameShowOnTree.IndexOf(condition, StringComparison.OrdinalIgnoreCase) > -1)
+                                        if (channelEntry.Value.NameShowOnTree.IndexOf(condition, StringComparison.OrdinalIgnoreCase) > -1)
                                         {
                                             match = true;
                                             break;
@@ -2024,18 +2024,18 @@ namespace DanteControllerMain.ViewModel
                                     // If all conditions were not match so hide it
                                     if (!match)
                                     {
-                                        item2.Value.TreeVisible = false;
-                                        this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                                        this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                                        channelEntry.Value.TreeVisible = false;
+                                        this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                                        this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                                     }
                                 }
                             }
                             // After the search sweep, the device stays visible only if at least
                             // one of its channels is still in the visible map.
                             var treeVisible = false;
-                            foreach (var item1 in this._visibleItems[root.DeviceName])
+                            foreach (var channelsOfType in this._visibleItems[root.DeviceName])
                             {
-                                foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                                foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                                 {
                                     treeVisible = true;
                                     break;
@@ -2046,26 +2046,26 @@ namespace DanteControllerMain.ViewModel
                     }
                     else
                     {
-                        foreach (var item1 in this._visibleItems[root.DeviceName])
+                        foreach (var channelsOfType in this._visibleItems[root.DeviceName])
                         {
-                            foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                            foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                             {
-                                item2.Value.TreeVisible = false;
-                                this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                                this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                                channelEntry.Value.TreeVisible = false;
+                                this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                                this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                             }
                         }
                     }
                 } else 
                 {
                     root.TreeVisible = false;
-                    foreach (var item1 in this._visibleItems[root.DeviceName])
+                    foreach (var channelsOfType in this._visibleItems[root.DeviceName])
                     {
-                        foreach (var item2 in new Dictionary<int, DanteTreeModel>(item1.Value))
+                        foreach (var channelEntry in new Dictionary<int, DanteTreeModel>(channelsOfType.Value))
                         {
-                            item2.Value.TreeVisible = false;
-                            this.AddNewChannelToItems(item2.Value, ref _hiddenItems);
-                            this.RemoveAChannelFromItems(item2.Value, ref _visibleItems);
+                            channelEntry.Value.TreeVisible = false;
+                            this.AddNewChannelToItems(channelEntry.Value, ref _hiddenItems);
+                            this.RemoveAChannelFromItems(channelEntry.Value, ref _visibleItems);
                         }
                     }
                 }
