@@ -758,15 +758,15 @@ namespace DanteControllerMatrix.ViewModel
 
             if (_treeCollection != null)
             {
-                foreach (var item1 in _treeCollection)
+                foreach (var deviceEntry in _treeCollection)
                 {
-                    foreach (var item2 in item1.Value)
+                    foreach (var channelsOfType in deviceEntry.Value)
                     {
                         // Channels are taken in key order within each device, so Index reflects
                         // that order. SortByLabels relies on it as the tiebreaker.
-                        foreach (var item3 in item2.Value.OrderBy(x => x.Key).ToDictionary(x => x.Key, x => x.Value))
+                        foreach (var channelEntry in channelsOfType.Value.OrderBy(x => x.Key).ToDictionary(x => x.Key, x => x.Value))
                         {
-                            var danteTreeModel = item3.Value;
+                            var danteTreeModel = channelEntry.Value;
                             if (danteTreeModel.Type != DanteTreeItemType.Device)
                             {
                                 if (danteTreeModel.Type == DanteTreeItemType.Receiver)
