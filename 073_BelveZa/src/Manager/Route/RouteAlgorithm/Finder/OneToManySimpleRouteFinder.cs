@@ -134,7 +134,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                         // collection-modified exception here.
                         foreach (var item in new Dictionary<IFlowItemVM, Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>>(sorted))
                         {
-                            foreach (var item2 in new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>> (item.Value))
+                            foreach (var settingsGroup in new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>> (item.Value))
                             {
                                 Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, Dictionary<List<Point>, Point>>> lie = new Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, Dictionary<List<Point>, Point>>>();
                                 Dictionary<Point, Point> backTrackToPointInfo = new Dictionary<Point, Point>();
@@ -150,7 +150,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                                 // Solves every destination in one settings group together from the
                                 // source's output connector; the result is keyed source, then
                                 // destination, then point list mapped to a point.
-                                lie = new Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, Dictionary<List<Point>, Point>>>(_helper.FindRoutes(item2.Value.Keys, item.Key, item.Key.GetConnector(true), graphChannel, routeGraph, algorithmType, rightAngleTrackToPointInfo, backTrackToPointInfo, backAngleTrackToPointInfo));
+                                lie = new Dictionary<IFlowItemVM, Dictionary<IFlowItemVM, Dictionary<List<Point>, Point>>>(_helper.FindRoutes(settingsGroup.Value.Keys, item.Key, item.Key.GetConnector(true), graphChannel, routeGraph, algorithmType, rightAngleTrackToPointInfo, backTrackToPointInfo, backAngleTrackToPointInfo));
                                 // Checkt the condition if requet force stop is application, then to stop
                                 if (IsForcedStop())
                                 {
@@ -162,13 +162,13 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                                 // crosspoint type, attenuation or mute never share a branch point.
                                 var mergingPoints = FindMergePoint(lie);
                                 #region Update with Merging Points
-                                foreach (var item3 in item2.Value)
+                                foreach (var destinationEntry in settingsGroup.Value)
                                 {
                                     // Only routes the helper actually solved are updated; the
                                     // others keep the default collection that ParseSources set.
-                                    if (lie.ContainsKey(item.Key) && lie[item.Key].ContainsKey(item3.Key))
+                                    if (lie.ContainsKey(item.Key) && lie[item.Key].ContainsKey(destinationEntry.Key))
                                     {
-                                        PointCollection pointList = new PointCollection(lie[item.Key][item3.Key].First().Key);
+                                        PointCollection pointList = new PointCollection(lie[item.Key][destinationEntry.Key].First().Key);
                                         // The helper's point list is reversed here before it is
                                         // normalized and stored on the route.
                                         pointList = new PointCollection(pointList.Reverse());
@@ -182,9 +182,9 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                                             if (mergingPoints.ContainsKey(item.Key))
                                             {
                                                 var mergingItem = mergingPoints[item.Key];
-                                                if (mergingItem.ContainsKey(item3.Key))
+                                                if (mergingItem.ContainsKey(destinationEntry.Key))
                                                 {
-                                                    mergingPointsInner = mergingItem[item3.Key];
+                                                    mergingPointsInner = mergingItem[destinationEntry.Key];
                                                 }
                                             }
                                         }
@@ -192,9 +192,9 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                                         // Every solved route gets its merge points set, with an
                                         // empty list when none of its group's branch points lies
                                         // on it, so old values from an earlier run are never kept.
-                                        item3.Value.MergingPoints = mergingPointsInner;
-                                        item3.Value.UpdateNonVisual(pointList);
-                                        item3.Value.IsUsingDefaultCollection = false;
+                                        destinationEntry.Value.MergingPoints = mergingPointsInner;
+                                        destinationEntry.Value.UpdateNonVisual(pointList);
+                                        destinationEntry.Value.IsUsingDefaultCollection = false;
                                     }
                                 }
                                 #endregion
@@ -213,7 +213,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                     isDone = true;
                 }, _token);
                 // update UI
-                var task2 = new Task(() =>
+                var uiTask = new Task(() =>
                 {
                     while (true)
                     {
@@ -273,12 +273,12 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                         {
                             foreach (var item in routesPoint)
                             {
-                                foreach (var item2 in item)
+                                foreach (var sourceEntry in item)
                                 {
-                                    foreach (var item3 in item2.Value)
+                                    foreach (var destinationEntry in sourceEntry.Value)
                                     {
-                                        var source = item2.Key;
-                                        var destination = item3.Key;
+                                        var source = sourceEntry.Key;
+                                        var destination = destinationEntry.Key;
                                         // Routes are looked up again in _routeGrahp, so a route
                                         // removed by a later ParseSource call is skipped instead
                                         // of throwing.
@@ -297,7 +297,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                                     // count holds the running total of routes drawn and is passed
                                     // to finishAction with false as progress; EndUpdateGUI passes
                                     // it with true at the end.
-                                    count += item2.Value.Count();
+                                    count += sourceEntry.Value.Count();
                                     UpdateGUI(finishAction, count);
                                 }
                             }
@@ -315,7 +315,7 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                     }
                 }, _token);
                 task.Start();
-                task2.Start();
+                uiTask.Start();
                 return;
             }, _token);
 
@@ -610,27 +610,27 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
             foreach (var item in routeSource)
             {
                 var source = item.Key;
-                foreach (var item2 in item.Value)
+                foreach (var destinationEntry in item.Value)
                 {
-                    var destination = item2.Key;
-                    item2.Value.BridgePoints = new List<Point>();
-                    item2.Value.MergingPoints = new List<Point>();
-                    item2.Value.UpdateNonVisual(new System.Windows.Media.PointCollection());
+                    var destination = destinationEntry.Key;
+                    destinationEntry.Value.BridgePoints = new List<Point>();
+                    destinationEntry.Value.MergingPoints = new List<Point>();
+                    destinationEntry.Value.UpdateNonVisual(new System.Windows.Media.PointCollection());
                     // Every route is reset to an empty default path before solving, so a stopped
                     // run leaves no half-updated paths.
-                    item2.Value.IsUsingDefaultCollection = true;
-                    AddToDic(resultDictionary, source, destination, item2.Value);
+                    destinationEntry.Value.IsUsingDefaultCollection = true;
+                    AddToDic(resultDictionary, source, destination, destinationEntry.Value);
                 }
             }
             resultDictionary = SortAccordingToTarget(resultDictionary);
 
             foreach (var item in new Dictionary<IFlowItemVM, Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>>(resultDictionary))
             {
-                foreach (var item2 in new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>(item.Value))
+                foreach (var settingsGroup in new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>(item.Value))
                 {
                     // The return value is ignored, so every group is solved, including groups with
                     // a single destination.
-                    IsOneToManySimpleRouteFinder(item.Key, item2.Value.Keys);
+                    IsOneToManySimpleRouteFinder(item.Key, settingsGroup.Value.Keys);
                 }
             }
 
@@ -661,23 +661,23 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
             foreach (var item in sourceDic)
             {
                 Dictionary<RouteValues, Point> resultConnectorDic = new Dictionary<RouteValues, Point>();
-                foreach (var item2 in item.Value)
+                foreach (var settingsGroup in item.Value)
                 {
                     // Each step takes the left X of the two points and the midpoint of their Y
                     // values. For example, (10,0) with (20,40) gives (10,20); the whole group is
                     // summed up by this one point.
-                    Point connector = item2.Value.First().Key.GetConnector(false);
-                    foreach (var item3 in item2.Value)
+                    Point connector = settingsGroup.Value.First().Key.GetConnector(false);
+                    foreach (var destinationEntry in settingsGroup.Value)
                     {
-                        var point = item3.Key.GetConnector(false);
+                        var point = destinationEntry.Key.GetConnector(false);
                         var rect = new Rect(connector, point);
-                        // The result depends on the order of item2.Value, and it is weighted
+                        // The result depends on the order of settingsGroup.Value, and it is weighted
                         // toward later destinations.
                         var x = rect.X;
                         var y = rect.Y + rect.Height / 2;
                         connector = new Point(x, y);
                     }
-                    resultConnectorDic.Add(item2.Key, connector);
+                    resultConnectorDic.Add(settingsGroup.Key, connector);
                 }
                 var sourceConnector = item.Key.GetConnector(true);
                 Dictionary<RouteValues, Point> upperLeft = new Dictionary<RouteValues, Point>();
@@ -685,39 +685,39 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                 Dictionary<RouteValues, Point> lowerLeft = new Dictionary<RouteValues, Point>();
                 Dictionary<RouteValues, Point> lowerRight = new Dictionary<RouteValues, Point>();
                 // add upperLeft, upperRight, lowerLeft, lowerRight condition seperated based on target needed
-                foreach (var item4 in resultConnectorDic)
+                foreach (var groupConnector in resultConnectorDic)
                 {
-                    var target = item4.Value;
+                    var target = groupConnector.Value;
                     if (IsOnTop(sourceConnector, target))
                     {
                         if (IsOnLeft(sourceConnector, target))
                         {
-                            upperLeft.Add(item4.Key, item4.Value);
+                            upperLeft.Add(groupConnector.Key, groupConnector.Value);
                         }
                         else
                         {
-                            upperRight.Add(item4.Key, item4.Value);
+                            upperRight.Add(groupConnector.Key, groupConnector.Value);
                         }
                     }
                     else
                     {
                         if (IsOnLeft(sourceConnector, target))
                         {
-                            lowerLeft.Add(item4.Key, item4.Value);
+                            lowerLeft.Add(groupConnector.Key, groupConnector.Value);
                         }
                         else
                         {
-                            lowerRight.Add(item4.Key, item4.Value);
+                            lowerRight.Add(groupConnector.Key, groupConnector.Value);
                         }
                     }
                 }
 
 
                 // sort and make them as a priority oriented map
-                var sortedUpperLeft = upperLeft.OrderByDescending(item5 => item5.Value.Y).ThenBy(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
-                var sortedUpperRight = upperRight.OrderByDescending(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
-                var sortedLowerLeft = lowerLeft.OrderBy(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
-                var sortedLowerRight = lowerRight.OrderByDescending(item5 => item5.Value.Y).ThenByDescending(item5 => item5.Value.X).ToDictionary(item6 => item6.Key, item6 => item6.Value);
+                var sortedUpperLeft = upperLeft.OrderByDescending(pair => pair.Value.Y).ThenBy(pair => pair.Value.X).ToDictionary(pair => pair.Key, pair => pair.Value);
+                var sortedUpperRight = upperRight.OrderByDescending(pair => pair.Value.Y).ThenByDescending(pair => pair.Value.X).ToDictionary(pair => pair.Key, pair => pair.Value);
+                var sortedLowerLeft = lowerLeft.OrderBy(pair => pair.Value.Y).ThenByDescending(pair => pair.Value.X).ToDictionary(pair => pair.Key, pair => pair.Value);
+                var sortedLowerRight = lowerRight.OrderByDescending(pair => pair.Value.Y).ThenByDescending(pair => pair.Value.X).ToDictionary(pair => pair.Key, pair => pair.Value);
                 List<RouteValues> resultKeys = new List<RouteValues>();
                 // The groups are ordered lower-left, lower-right, upper-right, upper-left. The
                 // result dictionary keeps the order in which groups are added, which FindRoute
@@ -729,11 +729,11 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
 
 
                 result.Add(item.Key, new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>());
-                foreach (var item4 in resultKeys)
+                foreach (var groupKey in resultKeys)
                 {
                     // Each settings group appears exactly once, since every group key falls into
                     // exactly one quadrant.
-                    result[item.Key].Add(item4, sourceDic[item.Key][item4]);
+                    result[item.Key].Add(groupKey, sourceDic[item.Key][groupKey]);
                 }
             }
             return result;
@@ -775,17 +775,17 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
             // ordered around that destination's input connector.
             foreach (var item in source)
             {
-                foreach (var item2 in item.Value)
+                foreach (var destinationEntry in item.Value)
                 {
                     // If a source-destination pair appears more than once, only the first route is
                     // kept.
-                    if (!result.ContainsKey(item2.Key))
+                    if (!result.ContainsKey(destinationEntry.Key))
                     {
-                        result.Add(item2.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
+                        result.Add(destinationEntry.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
                     }
-                    if (!result[item2.Key].ContainsKey(item.Key))
+                    if (!result[destinationEntry.Key].ContainsKey(item.Key))
                     {
-                        result[item2.Key].Add(item.Key, item2.Value);
+                        result[destinationEntry.Key].Add(item.Key, destinationEntry.Value);
                     }
                 }
             }
@@ -798,29 +798,29 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                 Dictionary<IFlowItemVM, FlowAbstractRouteVM> lowerRight = new Dictionary<IFlowItemVM, FlowAbstractRouteVM>();
                 var source2 = item.Key.GetConnector(false);
 
-                foreach (var item2 in item.Value)
+                foreach (var sourceEntry in item.Value)
                 {
-                    var target = item2.Key.GetConnector(true);
+                    var target = sourceEntry.Key.GetConnector(true);
                     if (IsOnTop(source2, target))
                     {
                         if (IsOnLeft(source2, target))
                         {
-                            upperLeft.Add(item2.Key, item2.Value);
+                            upperLeft.Add(sourceEntry.Key, sourceEntry.Value);
                         }
                         else
                         {
-                            upperRight.Add(item2.Key, item2.Value);
+                            upperRight.Add(sourceEntry.Key, sourceEntry.Value);
                         }
                     }
                     else
                     {
                         if (IsOnLeft(source2, target))
                         {
-                            lowerLeft.Add(item2.Key, item2.Value);
+                            lowerLeft.Add(sourceEntry.Key, sourceEntry.Value);
                         }
                         else
                         {
-                            lowerRight.Add(item2.Key, item2.Value);
+                            lowerRight.Add(sourceEntry.Key, sourceEntry.Value);
                         }
                     }
                 }
@@ -832,43 +832,43 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
                 // The sources are added in quadrant order, upper-right, lower-right, lower-left,
                 // upper-left, but a source already added for an earlier destination keeps its
                 // first place in resultSource.
-                foreach (var item2 in sortedUpperRight)
+                foreach (var sourceEntry in sortedUpperRight)
                 {
-                    if (!resultSource.ContainsKey(item2.Key))
+                    if (!resultSource.ContainsKey(sourceEntry.Key))
                     {
-                        resultSource.Add(item2.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
+                        resultSource.Add(sourceEntry.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
                     }
 
                     // Add throws if the same destination comes back under one source, which the
                     // inversion above rules out.
-                    resultSource[item2.Key].Add(item.Key, item2.Value);
+                    resultSource[sourceEntry.Key].Add(item.Key, sourceEntry.Value);
                 }
-                foreach (var item2 in sortedLowerRight)
+                foreach (var sourceEntry in sortedLowerRight)
                 {
-                    if (!resultSource.ContainsKey(item2.Key))
+                    if (!resultSource.ContainsKey(sourceEntry.Key))
                     {
-                        resultSource.Add(item2.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
+                        resultSource.Add(sourceEntry.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
                     }
 
-                    resultSource[item2.Key].Add(item.Key, item2.Value);
+                    resultSource[sourceEntry.Key].Add(item.Key, sourceEntry.Value);
                 }
-                foreach (var item2 in sortedLowerLeft)
+                foreach (var sourceEntry in sortedLowerLeft)
                 {
-                    if (!resultSource.ContainsKey(item2.Key))
+                    if (!resultSource.ContainsKey(sourceEntry.Key))
                     {
-                        resultSource.Add(item2.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
+                        resultSource.Add(sourceEntry.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
                     }
 
-                    resultSource[item2.Key].Add(item.Key, item2.Value);
+                    resultSource[sourceEntry.Key].Add(item.Key, sourceEntry.Value);
                 }
-                foreach (var item2 in sortedUpperLeft)
+                foreach (var sourceEntry in sortedUpperLeft)
                 {
-                    if (!resultSource.ContainsKey(item2.Key))
+                    if (!resultSource.ContainsKey(sourceEntry.Key))
                     {
-                        resultSource.Add(item2.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
+                        resultSource.Add(sourceEntry.Key, new Dictionary<IFlowItemVM, FlowAbstractRouteVM>());
                     }
 
-                    resultSource[item2.Key].Add(item.Key, item2.Value);
+                    resultSource[sourceEntry.Key].Add(item.Key, sourceEntry.Value);
                 }
             }
             return resultSource;
@@ -964,9 +964,9 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
             var result = sourceDic.OrderBy(pair => pair.Key.Bounds.Y).ThenByDescending(y => y.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
             foreach (var item in sourceDic)
             {
-                foreach (var item2 in new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>(item.Value))
+                foreach (var settingsGroup in new Dictionary<RouteValues, Dictionary<IFlowItemVM, FlowAbstractRouteVM>>(item.Value))
                 {
-                    result[item.Key][item2.Key] = item2.Value.OrderBy(pair => pair.Key.Bounds.Y).ThenByDescending(y => y.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
+                    result[item.Key][settingsGroup.Key] = settingsGroup.Value.OrderBy(pair => pair.Key.Bounds.Y).ThenByDescending(y => y.Key.Bounds.X).ToDictionary(pair => pair.Key, pair => pair.Value);
                 }
             }
             return result;
