@@ -415,19 +415,19 @@ namespace BelveZa.Manager.Route.RouteAlgorithm.Finder
 
                 List<Point> mergePointList = FindMergePointFromTreeNode(rootNode);
                 Dictionary<IFlowItemVM, List<Point>> spectDestinationsPointList = new Dictionary<IFlowItemVM, List<Point>>();
-                foreach (var item2 in spectDestinations)
+                foreach (var routeDestination in spectDestinations)
                 {
                     for (int i = mergePointList.Count - 1; i >= 0; i--)
                     {
-                        if (IsBelongToRoute(item2.Key, mergePointList[i]))
+                        if (IsBelongToRoute(routeDestination.Key, mergePointList[i]))
                         {
-                            if (!spectDestinationsPointList.ContainsKey(item2.Value))
+                            if (!spectDestinationsPointList.ContainsKey(routeDestination.Value))
                             {
-                                spectDestinationsPointList.Add(item2.Value, new List<Point>() { mergePointList[i] });
+                                spectDestinationsPointList.Add(routeDestination.Value, new List<Point>() { mergePointList[i] });
                             }
                             else
                             {
-                                spectDestinationsPointList[item2.Value].Add(mergePointList[i]);
+                                spectDestinationsPointList[routeDestination.Value].Add(mergePointList[i]);
                             }
                         }
                     }
