@@ -78,7 +78,7 @@ namespace FileAudit.Rules
                         {
                             PhysicalRoom physicalRoom = kernel.GetPhysicalRoom(item.PhysicalRoomID);
                             PhysicalComponent pc = physicalRoom.GetPhysicalComponent(item.PhysicalComponentID);
-                            var flag = false;
+                            var isInQualifyingSubroom = false;
                             List<Subroom> allSubRooms = physicalRoom.GetAllSubrooms().ToList();
                             foreach (var sr in allSubRooms)
                             {
@@ -94,14 +94,14 @@ namespace FileAudit.Rules
                                         break;
 
                                     // Only subrooms that appear in an active partition count. The
-                                    // break on null or empty partitions leaves the flag false, so
+                                    // break on null or empty partitions leaves isInQualifyingSubroom false, so
                                     // no later subroom is checked by availability.
                                     if (!activePartitions.Any(t => t.Item1.ID == sr.ID))
                                         continue;
                                     if (!physicalRoom.GetAllSubroomPhysicalComponents(sr.ID).Any(p => p.ID == pc.ID))
                                         continue;
 
-                                    flag = true;
+                                    isInQualifyingSubroom = true;
                                     break;
                                 }
                                 if (!sr.IsAvailable)
@@ -109,13 +109,13 @@ namespace FileAudit.Rules
                                 if (!physicalRoom.GetAllSubroomPhysicalComponents(sr.ID).Any(p => p.ID == pc.ID))
                                     continue;
 
-                                flag = true;
+                                isInQualifyingSubroom = true;
                                 break;
                             }
                             // A phone is checked only if its component belongs to at least one
                             // qualifying subroom; phones outside every qualifying subroom are not
                             // reported.
-                            if (flag)
+                            if (isInQualifyingSubroom)
                                 ValidateForVOIPAllocated(pc, physicalRoom, device, dProps);
                         }
                     }
@@ -150,55 +150,55 @@ namespace FileAudit.Rules
 
         private void ValidateForVOIPAllocated(PhysicalComponent physicalComponent, PhysicalRoom physicalRoom, Device device, CTimpDeviceProps props)
         {
-            bool flag = false;
-            string str1 = string.Empty;
-            string str2 = string.Empty;
+            bool isNotConfigured = false;
+            string displayName = string.Empty;
+            string phoneName = string.Empty;
 
             // The display name comes from the phone whose Name matches the component name, checked
             // in order 1 to 5. The first match wins; if none match, the display name stays empty
             // and an issue follows.
             if (physicalComponent.Name.Equals(props.Phone1.Name))
-                str1 = props.Phone1.DisplayName;
+                displayName = props.Phone1.DisplayName;
             else if (physicalComponent.Name.Equals(props.Phone2.Name))
-                str1 = props.Phone2.DisplayName;
+                displayName = props.Phone2.DisplayName;
             else if (physicalComponent.Name.Equals(props.Phone3.Name))
-                str1 = props.Phone3.DisplayName;
+                displayName = props.Phone3.DisplayName;
             else if (physicalComponent.Name.Equals(props.Phone4.Name))
-                str1 = props.Phone4.DisplayName;
+                displayName = props.Phone4.DisplayName;
             else if (physicalComponent.Name.Equals(props.Phone5.Name))
-                str1 = props.Phone5.DisplayName;
+                displayName = props.Phone5.DisplayName;
 
             // Connector indexes 0 to 4 map to phones 1 to 5. Any other index leaves the name
             // empty, which is reported as not configured.
             switch (physicalComponent.DeviceConnectorIndex)
             {
                 case 0:
-                    str2 = props.Phone1.Name;
+                    phoneName = props.Phone1.Name;
                     break;
                 case 1:
-                    str2 = props.Phone2.Name;
+                    phoneName = props.Phone2.Name;
                     break;
                 case 2:
-                    str2 = props.Phone3.Name;
+                    phoneName = props.Phone3.Name;
                     break;
                 case 3:
-                    str2 = props.Phone4.Name;
+                    phoneName = props.Phone4.Name;
                     break;
                 case 4:
-                    str2 = props.Phone5.Name;
+                    phoneName = props.Phone5.Name;
                     break;
             }
-            if (string.IsNullOrEmpty(str1))
-                flag = true;
-            if (string.IsNullOrEmpty(str2) || string.IsNullOrEmpty(physicalComponent.Name))
-                flag = true;
+            if (string.IsNullOrEmpty(displayName))
+                isNotConfigured = true;
+            if (string.IsNullOrEmpty(phoneName) || string.IsNullOrEmpty(physicalComponent.Name))
+                isNotConfigured = true;
             // Both proxy addresses are device-wide, so when either is missing, every active phone
             // on the device gets its own issue.
             if (string.IsNullOrEmpty(props.Proxy1RegistarAddress) || string.IsNullOrEmpty(props.Proxy1OutboundProxyAddress))
-                flag = true;
+                isNotConfigured = true;
             // All failures are folded into one issue per component, so the issue shows that
             // something is missing but not which field.
-            if (!flag)
+            if (!isNotConfigured)
                 return;
             CreateNewIssue(device, physicalRoom.ID, 0, 0, string.Empty, string.Empty, physicalComponent.Name, string.Empty, physicalComponent.ID, EIssueType.FileAudit, EFileAuditErrorCode.VoipPhoneNotConfigured, ViewType.BPTeam, EFileAuditNavigationView.VoIP);
         }
