@@ -71,9 +71,9 @@ namespace Common
         {
             var recentStrings = RecentConnectedStrings;
             var result = new List<RecentManualConnectedDevice>(recentStrings.Count);
-            int num = 0;
+            int index = 0;
             foreach (var tuple in recentStrings)
-                result.Add(new RecentManualConnectedDevice(num++, tuple.Item1, tuple.Item2));
+                result.Add(new RecentManualConnectedDevice(index++, tuple.Item1, tuple.Item2));
             return result;
         }
 
