@@ -146,9 +146,9 @@ namespace WindowsDialer
                     xtw.WriteEndDocument();
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex1.Message);
+                Console.WriteLine(ex.Message);
             }
         }
         
@@ -375,9 +375,9 @@ namespace WindowsDialer
                     lstConnections.Add(current);
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Console.Write(ex1.Message);
+                Console.Write(ex.Message);
                 // A partially built list is cleared, so a caller never sees a mix of parsed and
                 // missing connections.
                 lstConnections.Clear();
@@ -780,9 +780,9 @@ namespace WindowsDialer
                     xtw.WriteEndDocument();
                 }
             }
-            catch (Exception ex0)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex0.Message);
+                Console.WriteLine(ex.Message);
             }
         }
         
@@ -878,9 +878,9 @@ namespace WindowsDialer
                     lstCallLogs.Add(history);
                 }
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Console.Write(ex1.Message);
+                Console.Write(ex.Message);
                 lstCallLogs.Clear();
             }
             finally

@@ -38,9 +38,9 @@ namespace WindowsDialer
                 // that reference it.
                 log4net.GlobalContext.Properties["host"] = System.Environment.MachineName;
             }
-            catch (Exception ex1)
+            catch (Exception ex)
             {
-                Console.WriteLine(ex1.Message);
+                Console.WriteLine(ex.Message);
             }
         }
 
