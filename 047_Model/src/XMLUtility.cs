@@ -77,10 +77,10 @@ namespace Model
             CheckListItem item = new CheckListItem(name, descriptionId, id, state, isToggleAllowed, navTag, parent, stage);
             // Recursion keeps the template's nesting and order, and every item links back to its
             // parent.
-            foreach (XmlNode node1 in node.ChildNodes)
+            foreach (XmlNode childNode in node.ChildNodes)
             {
-                CheckListItem item1 = NodeToCheckListObject(node1, item);
-                item.AddChild(item1);
+                CheckListItem child = NodeToCheckListObject(childNode, item);
+                item.AddChild(child);
             }
             return item;
         }
