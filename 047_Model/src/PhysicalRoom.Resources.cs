@@ -205,8 +205,7 @@ namespace Model
 			// Membership here follows the sub-area tree returned by
 			// GetIDsOfInternalAtomicSubrooms, not the geometry test used by the list methods. An
 			// unknown devResID gives false.
-			var x = (myDeviceResource != null) ? GetIDsOfInternalAtomicSubrooms(subroomID).Contains(_deviceResources[myDeviceResource.ID].SubroomID) : false;
-			return x;
+			return (myDeviceResource != null) ? GetIDsOfInternalAtomicSubrooms(subroomID).Contains(_deviceResources[myDeviceResource.ID].SubroomID) : false;
 		}
 
 
@@ -219,8 +218,7 @@ namespace Model
 			{
 				if (Subrooms.ContainsKey(subroomID))
 				{
-					var z = GetIDsOfInternalAtomicSubrooms(subroomID).Contains(_deviceResources[myDeviceResource.ID].SubroomID);
-					return z;
+					return GetIDsOfInternalAtomicSubrooms(subroomID).Contains(_deviceResources[myDeviceResource.ID].SubroomID);
 				}
 				else
 				{
