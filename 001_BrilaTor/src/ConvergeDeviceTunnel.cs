@@ -235,24 +235,24 @@ namespace BrilaTor
         void BindSocket(IPEndPoint epServer)
         {
             List<IPAddress> ipAddrList = DataTunnelCommon.GetNetworkCards();
-            int n = -1;
+            int cardIndex = -1;
             string ipAddr = epServer.Address.ToString();
             ipAddr = ipAddr.Substring(0, ipAddr.IndexOf('.', 4));
             for (int i = 0; i < ipAddrList.Count; i++)
             {
-                string a = ipAddrList[i].ToString();
-                a = a.Substring(0, a.IndexOf('.', 4));
-                if (ipAddr == a)
+                string cardAddr = ipAddrList[i].ToString();
+                cardAddr = cardAddr.Substring(0, cardAddr.IndexOf('.', 4));
+                if (ipAddr == cardAddr)
                 {
-                    n = i;
+                    cardIndex = i;
                     break;
                 }
             }
-            if (n != -1)
+            if (cardIndex != -1)
             {
                 try
                 {
-                    _Socket.Bind(new IPEndPoint(ipAddrList[n], _Port));
+                    _Socket.Bind(new IPEndPoint(ipAddrList[cardIndex], _Port));
                 }
                 catch (Exception ex)
                 {

@@ -848,19 +848,19 @@ namespace BrilaTor
                             _recvLogger.Debug("[CDT][RecQueueThread] we have a partial msg grab the next buffer prepend to buffer then process");
                         }
 
-                        EPAMsgBuffer tpBuf2 = null;
+                        EPAMsgBuffer nextBuf = null;
 
                         lock (_recvlocker)
                         {
                             if (_recvQueue.Count > 0)
                             {
-                                tpBuf2 = _recvQueue.Dequeue() as EPAMsgBuffer;
+                                nextBuf = _recvQueue.Dequeue() as EPAMsgBuffer;
                             }
                         }
 
-                        if (tpBuf2 != null)
+                        if (nextBuf != null)
                         {
-                            tpBuf.AppendBuffer(tpBuf2.Data, (uint)tpBuf2.Data.Length);
+                            tpBuf.AppendBuffer(nextBuf.Data, (uint)nextBuf.Data.Length);
                         }
                     }
                     else if (tpBuf.StillHasData() && _recvQueue.Count < 1)//no more messages and we have stuff in buffer wait for data
