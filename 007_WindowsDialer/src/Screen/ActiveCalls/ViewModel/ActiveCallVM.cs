@@ -1343,17 +1343,17 @@ namespace WindowsDialer.Screen.ActiveCalls.ViewModel
                                 // not by an ID. Example: CONFERENCE_HOLD third in the list sends
                                 // party 3. This only matches a line number while positions and IDs
                                 // stay aligned.
-                                String s1 = CmdProvider.getKeyPartyCmd(1, DialerPhoneType.enVoIP) + " " + idConference.ToString();
+                                String cmd = CmdProvider.getKeyPartyCmd(1, DialerPhoneType.enVoIP) + " " + idConference.ToString();
 
-                                _boxManager._Socket_SendMessage(s1, true);
+                                _boxManager._Socket_SendMessage(cmd, true);
 
-                                s1 = CmdProvider.getKeyConferenceCmd(1, DialerPhoneType.enVoIP) + " " + _selectingActiveCall.ID.ToString();
+                                cmd = CmdProvider.getKeyConferenceCmd(1, DialerPhoneType.enVoIP) + " " + _selectingActiveCall.ID.ToString();
 
-                                _boxManager._Socket_SendMessage(s1, true);
+                                _boxManager._Socket_SendMessage(cmd, true);
 
-                                s1 = CmdProvider.getKeyConferenceCmd(1, DialerPhoneType.enVoIP);
+                                cmd = CmdProvider.getKeyConferenceCmd(1, DialerPhoneType.enVoIP);
 
-                                _boxManager._Socket_SendMessage(s1, true);
+                                _boxManager._Socket_SendMessage(cmd, true);
 
                                 foreach (ActiveCall ac in CurrentActiveCalls)
                                 {

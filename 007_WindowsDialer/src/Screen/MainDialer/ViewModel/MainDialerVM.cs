@@ -2004,7 +2004,7 @@ namespace WindowsDialer.Screen.MainDialer.ViewModel {
                                                  (i.EnLinePartyState == LinePartyState.enBLIND_TRANSFERRING_DIAL_TONE));
                     }
 
-                    int i1 = 0;
+                    int phoneIndex = 0;
 
                     if (GetPhoneBookContacts().FindIndex(x => x.Id == iContactID) >= 0) {
                         cont = GetPhoneBookContacts().Single(x => x.Id == iContactID);
@@ -2012,7 +2012,7 @@ namespace WindowsDialer.Screen.MainDialer.ViewModel {
                         int i = 0;
                         foreach (var entry in cont.LstPhoneEntries) {
                             if (string.Compare(entry.PhoneNumber, sPhoneNumber) == 0) {
-                                i1 = i;
+                                phoneIndex = i;
                                 break;
                             }
                             i++;
@@ -2021,8 +2021,8 @@ namespace WindowsDialer.Screen.MainDialer.ViewModel {
 
                     if (item != null && cont != null) {
                         item.CallName = cont.Name;
-                        item.CallPhone = cont.LstPhoneEntries[i1].PhoneNumber;
-                        item.CallPhoneType = cont.LstPhoneEntries[i1].EnPhoneType.GetDescription();
+                        item.CallPhone = cont.LstPhoneEntries[phoneIndex].PhoneNumber;
+                        item.CallPhoneType = cont.LstPhoneEntries[phoneIndex].EnPhoneType.GetDescription();
                         item.ContactId = cont.Id;
                         item.IsCallerIdentified = true;
                         item.CompanyName = cont.Company;
