@@ -662,8 +662,8 @@ namespace EPADeviceHandler
                             // When several project files are listed, only the first is requested.
                             string fileToRetrieve = fileNames.FirstOrDefault();
                             _logger.Info("[EPADeviceHandler][HandleGetSystemFile] Requesting " + fileToRetrieve + " project from the stack.");
-                            CGetSystemFileCmd getSysFileCmd1 = new CGetSystemFileCmd();
-                            getSysFileCmd1.BinaryFilename = fileToRetrieve;
+                            CGetSystemFileCmd requestCmd = new CGetSystemFileCmd();
+                            requestCmd.BinaryFilename = fileToRetrieve;
                             SendEPAUpload(_handlerContext.StackAddress, StackContextUtils.GetProxyDeviceName(VTable, _handlerContext.DiscoveryData), VelviRix.EPAT2RoomR.EUploadDownloadFileTypes.SDFOfflineImmediateMode,
                                     fileToRetrieve);
                             // Nothing is forwarded yet; the project arrives later through the
@@ -674,8 +674,8 @@ namespace EPADeviceHandler
                     else
                     {
                         _logger.Info("[EPADeviceHandler][HandleGetSystemFile] There is NOT a SDF to retrieve from the stack.");
-                        CGetSystemFileCmd getSysFileCmd1 = new CGetSystemFileCmd { SuccessStatus = false, Message = "NO SDF" };
-                        packet = getSysFileCmd1;
+                        CGetSystemFileCmd replyCmd = new CGetSystemFileCmd { SuccessStatus = false, Message = "NO SDF" };
+                        packet = replyCmd;
                         CleanupOperationalTimeout(GetProjectCmdTimeoutElapsed);
                         ReportProgress(ProgressEvents.ConnectingDeviceFailure);
                         _handlerContext.ChangeState();
