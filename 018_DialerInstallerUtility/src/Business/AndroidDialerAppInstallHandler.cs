@@ -787,8 +787,8 @@ namespace DialerInstallerUtility.Business
                 // controller-dialer version above 0 selects the controller package name, otherwise
                 // the plain dialer package is used.
                 currentVersion = GetCurrentVersionOfPackage(_cp2DialerCCNewVersion > 0 ? "com.lornedex.telvevan.ccontrollerdialer" : "com.lornedex.telvevan.dialer");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/cp2dialer\nls /system/priv-app/cp2dialer").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/cp2dialer\nls /system/priv-app/cp2dialer").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     RemoveAnyVersionOfCP2Dialer();
                     NotifyMess($"The application {"cp2dialer"} at version {currentVersion} will be replaced by version {(_cp2DialerCCNewVersion > 0 ? _cp2DialerCCNewVersion : _cp2DialerNewVersion)}");
@@ -805,11 +805,11 @@ namespace DialerInstallerUtility.Business
             if (dict.TryGetValue("cp2SFBdialer", out apkFile) && !string.IsNullOrEmpty(apkFile))
             {
                 currentVersion = GetCurrentVersionOfPackage("com.lornedex.convergepro2.sfbdialer");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/cp2SFBdialer\nls /system/priv-app/cp2SFBdialer").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/cp2SFBdialer\nls /system/priv-app/cp2SFBdialer").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     NotifyMess("Try to remove the current CP2 SFB Dialer");
-                    NotifyMess($"Existing CP2 SFB Dialer: \n{output2}");
+                    NotifyMess($"Existing CP2 SFB Dialer: \n{installedFiles}");
                     ExecCommand(_adb, "shell rm -rf /system/app/cp2SFBdialer*");
                     ExecCommand(_adb, "shell rm -rf /system/priv-app/cp2SFBdialer*");
                     NotifyMess($"The application {"cp2SFBdialer"} at version {currentVersion} will be replaced by version {_sfbDialerNewVersion}");
@@ -824,11 +824,11 @@ namespace DialerInstallerUtility.Business
 
             if (dict.TryGetValue("ghostLauncher", out apkFile) && !string.IsNullOrEmpty(apkFile))
             {
-                var output2 = ExecCommand(_adb, "shell ls /system/app/ghostLauncher\nls /system/priv-app/ghostLauncher").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/ghostLauncher\nls /system/priv-app/ghostLauncher").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     NotifyMess("Try to remove the current Ghost Launcher");
-                    NotifyMess($"Existing Ghost Launcher: \n{output2}");
+                    NotifyMess($"Existing Ghost Launcher: \n{installedFiles}");
                     ExecCommand(_adb, "shell rm -rf /system/app/ghostLauncher*");
                     ExecCommand(_adb, "shell rm -rf /system/priv-app/ghostLauncher*");
                     ExecCommand(_adb, "shell rm -rf /data/data/com.lornedex.cp2.launcher.cp2launcher*");
@@ -839,11 +839,11 @@ namespace DialerInstallerUtility.Business
             if (dict.TryGetValue("lornedexLauncher", out apkFile) && !string.IsNullOrEmpty(apkFile))
             {
                 currentVersion = GetCurrentVersionOfPackage("com.lornedex.convergepro2.c1launcher");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/lornedexLauncher\nls /system/priv-app/lornedexLauncher").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/lornedexLauncher\nls /system/priv-app/lornedexLauncher").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     NotifyMess("Try to remove the current LorneDex Launcher App");
-                    NotifyMess($"Existing LorneDex Launcher App: \n{output2}");
+                    NotifyMess($"Existing LorneDex Launcher App: \n{installedFiles}");
                     ExecCommand(_adb, "shell rm -rf /system/app/lornedexLauncher*");
                     ExecCommand(_adb, "shell rm -rf /system/priv-app/lornedexLauncher*");
                     NotifyMess($"The application {"lornedexLauncher"} at version {currentVersion} will be replaced by version {_appLoaderNewVersion}");
@@ -862,11 +862,11 @@ namespace DialerInstallerUtility.Business
                 // data, before checking the unified one's own version.
                 RemoveOlderLauncher();
                 currentVersion = GetCurrentVersionOfPackage("com.lornedex.ccontroller.launcher");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/lornedexUnifiedLauncher\nls /system/priv-app/lornedexUnifiedLauncher").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/lornedexUnifiedLauncher\nls /system/priv-app/lornedexUnifiedLauncher").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     NotifyMess("Try to remove the current LorneDex Unified Launcher App");
-                    NotifyMess($"Existing LorneDex Unified Launcher App: \n{output2}");
+                    NotifyMess($"Existing LorneDex Unified Launcher App: \n{installedFiles}");
                     ExecCommand(_adb, "shell rm -rf /system/app/lornedexUnifiedLauncher*");
                     ExecCommand(_adb, "shell rm -rf /system/priv-app/lornedexUnifiedLauncher*");
                     NotifyMess($"The application {"lornedexUnifiedLauncher"} at version {currentVersion} will be replaced by version {_clroLauncherNewVersion}");
@@ -887,11 +887,11 @@ namespace DialerInstallerUtility.Business
                     // heberDialer are deleted, with heberDialer's data, before installing.
                     RemoveIndividualDialers();
                     currentVersion = GetCurrentVersionOfPackage("com.lornedex.ccontroller.unified.dialer");
-                    var output2 = ExecCommand(_adb, "shell ls /system/app/lornedexUnifiedDialer\nls /system/priv-app/lornedexUnifiedDialer").Trim();
-                    if (!string.IsNullOrEmpty(output2))
+                    var installedFiles = ExecCommand(_adb, "shell ls /system/app/lornedexUnifiedDialer\nls /system/priv-app/lornedexUnifiedDialer").Trim();
+                    if (!string.IsNullOrEmpty(installedFiles))
                     {
                         NotifyMess("Try to remove the current LorneDex Unified Dialer App");
-                        NotifyMess($"Existing LorneDex Unified Dialer App: \n{output2}");
+                        NotifyMess($"Existing LorneDex Unified Dialer App: \n{installedFiles}");
                         ExecCommand(_adb, "shell rm -rf /system/app/lornedexUnifiedDialer*");
                         ExecCommand(_adb, "shell rm -rf /system/priv-app/lornedexUnifiedDialer*");
                         NotifyMess($"The application {"lornedexUnifiedDialer"} at version {currentVersion} will be replaced by version {_unifiedDialerNewVersion}");
@@ -922,11 +922,11 @@ namespace DialerInstallerUtility.Business
             if (dict.TryGetValue("heberDialer", out apkFile) && !string.IsNullOrEmpty(apkFile))
             {
                 currentVersion = GetCurrentVersionOfPackage("com.lornedex.heber_conference_controller");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/heberDialer\nls /system/priv-app/heberDialer").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/heberDialer\nls /system/priv-app/heberDialer").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     NotifyMess("Try to remove the current BMA 360 VDX Dialer");
-                    NotifyMess($"Existing BMA 360 VDX Dialer: \n{output2}");
+                    NotifyMess($"Existing BMA 360 VDX Dialer: \n{installedFiles}");
                     ExecCommand(_adb, "shell rm -rf /system/app/heberDialer*");
                     ExecCommand(_adb, "shell rm -rf /system/priv-app/heberDialer*");
                     NotifyMess($"The application {"heberDialer"} at version {currentVersion} will be replaced by version {_heberDialerNewVersion}");
@@ -942,11 +942,11 @@ namespace DialerInstallerUtility.Business
             if (dict.TryGetValue("lornedexVDXMobileApp", out apkFile) && !string.IsNullOrEmpty(apkFile))
             {
                 currentVersion = GetCurrentVersionOfPackage("com.lornedex.bma360vdxmobile");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/lornedexVDXMobileApp\nls /system/priv-app/lornedexVDXMobileApp").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/lornedexVDXMobileApp\nls /system/priv-app/lornedexVDXMobileApp").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     NotifyMess("Try to remove the current  VDX Mobile app");
-                    NotifyMess($"Existing VDX Mobile App: \n{output2}");
+                    NotifyMess($"Existing VDX Mobile App: \n{installedFiles}");
                     ExecCommand(_adb, "shell rm -rf /system/app/lornedexVDXMobileApp*");
                     ExecCommand(_adb, "shell rm -rf /system/priv-app/lornedexVDXMobileApp*");
                     NotifyMess($"The application {"lornedexVDXMobileApp"} at version {currentVersion} will be replaced by version {_vdxMobileAppNewVersion}");
@@ -962,11 +962,11 @@ namespace DialerInstallerUtility.Business
             if (ConnectingDeviceModel == DeviceModel.CONFERENCE_CONTROLLER && dict.TryGetValue("clController", out apkFile) && !string.IsNullOrEmpty(apkFile))
             {
                 currentVersion = GetCurrentVersionOfPackage("clController");
-                var output2 = ExecCommand(_adb, "shell ls /system/app/clController\nls /system/priv-app/clController").Trim();
-                if (!string.IsNullOrEmpty(output2))
+                var installedFiles = ExecCommand(_adb, "shell ls /system/app/clController\nls /system/priv-app/clController").Trim();
+                if (!string.IsNullOrEmpty(installedFiles))
                 {
                     NotifyMess("Try to remove the current Collaborate Live app");
-                    NotifyMess($"Existing Collaborate Live: \n{output2}");
+                    NotifyMess($"Existing Collaborate Live: \n{installedFiles}");
                     ExecCommand(_adb, "shell rm -rf /system/app/clController*");
                     ExecCommand(_adb, "shell rm -rf /system/priv-app/clController*");
                     NotifyMess($"The application {"clController"} at version {currentVersion} will be replaced by version {_collaborateLiveNewVersion}");
