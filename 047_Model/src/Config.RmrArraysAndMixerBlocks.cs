@@ -500,10 +500,10 @@ namespace Model
         {
             var props = GetMixerBlockProps(mxbID);
             List<uint> members = GetMemberList(props, rightSide);
-            var members2 = GetMemberList(props, !rightSide);
+            var otherSideMembers = GetMemberList(props, !rightSide);
 
             //whether exist on the same side & reversed side
-            if (members.Contains(memberID) || members2.Contains(memberID))
+            if (members.Contains(memberID) || otherSideMembers.Contains(memberID))
                 return false;
             members.Add(memberID);
 
