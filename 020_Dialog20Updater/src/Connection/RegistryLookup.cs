@@ -30,13 +30,13 @@ namespace Dialog20Updater.Connection
             try
             {
                 List<string> comList = new List<string>(SerialPort.GetPortNames());
-                RegistryKey rk1 = Registry.LocalMachine.OpenSubKey(regedit, false);
-                if (rk1 != null)
+                RegistryKey devicesKey = Registry.LocalMachine.OpenSubKey(regedit, false);
+                if (devicesKey != null)
                 {
-                    foreach (string device in rk1.GetSubKeyNames())
+                    foreach (string device in devicesKey.GetSubKeyNames())
                     {
-                        RegistryKey rk2 = Registry.LocalMachine.OpenSubKey(regedit + @"\" + device + @"\Device Parameters", false);
-                        string portName = rk2?.GetValue(PORT_NAME)?.ToString();
+                        RegistryKey parametersKey = Registry.LocalMachine.OpenSubKey(regedit + @"\" + device + @"\Device Parameters", false);
+                        string portName = parametersKey?.GetValue(PORT_NAME)?.ToString();
                         // A missing Device Parameters key or value gives null, which never matches
                         // the port list.
                         if (comList.Contains(portName))
