@@ -1888,18 +1888,18 @@ namespace WindowsDialer.Screen.MainDialer.ViewModel {
                 confirmDlg.ShowDialog();
                 if (confirmDlg.DialogResult != null && confirmDlg.DialogResult.Value) {
                     if (_generalDialerSettings.DNDMode == DNDMode.Reject) {
-                        string str_1 = CmdProvider.getKeyDNDCmd(1, DialerPhoneType.enVoIP) + " 2";
-                        _boxManager._Socket_SendMessage(str_1);
+                        string cmd = CmdProvider.getKeyDNDCmd(1, DialerPhoneType.enVoIP) + " 2";
+                        _boxManager._Socket_SendMessage(cmd);
                     }
                     else {
-                        string str_1 = CmdProvider.getKeyDNDCmd(1, DialerPhoneType.enVoIP) + " 1";
-                        _boxManager._Socket_SendMessage(str_1);
+                        string cmd = CmdProvider.getKeyDNDCmd(1, DialerPhoneType.enVoIP) + " 1";
+                        _boxManager._Socket_SendMessage(cmd);
                     }
                 }
             }
             else {
-                string str_1 = CmdProvider.getKeyDNDCmd(1, DialerPhoneType.enVoIP) + " 0";
-                _boxManager._Socket_SendMessage(str_1);
+                string cmd = CmdProvider.getKeyDNDCmd(1, DialerPhoneType.enVoIP) + " 0";
+                _boxManager._Socket_SendMessage(cmd);
             }
             _boxManager._Socket_SendMessage(CmdProvider.getInquireDNDStatusCmd(1, DialerPhoneType.enVoIP));
         }
