@@ -567,14 +567,14 @@ namespace Dialog20Updater.Service
             dfuPack.Add(0x00);
             dfuPack.Add(0x00);
             dfuPack.Add(0x00);
-            var crcTarget2 = new List<byte>(dfuPack);
-            var data2 = GetDataToSend(fwInfo.ByteDatos, index, lastImgLen);
-            crcTarget2.AddRange(data2);
-            var packageCRC2 = Crc16Ccitt.ComputeChecksumBytes(crcTarget2.ToArray(), Crc16Ccitt.InitialCrcValue.NonZero1, 1, lastImgLen + 8);
+            var lastCrcTarget = new List<byte>(dfuPack);
+            var lastData = GetDataToSend(fwInfo.ByteDatos, index, lastImgLen);
+            lastCrcTarget.AddRange(lastData);
+            var lastPackageCRC = Crc16Ccitt.ComputeChecksumBytes(lastCrcTarget.ToArray(), Crc16Ccitt.InitialCrcValue.NonZero1, 1, lastImgLen + 8);
 
-            AddBytesToList(ref dfuPack, data2);
+            AddBytesToList(ref dfuPack, lastData);
 
-            AddBytesToList(ref dfuPack, packageCRC2);
+            AddBytesToList(ref dfuPack, lastPackageCRC);
             dfuPack.Add(0xc0); //frame end
 
             WaitResponse(conn, dfuPack.ToArray());
