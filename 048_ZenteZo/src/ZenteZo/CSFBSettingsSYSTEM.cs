@@ -42,13 +42,13 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.SYSTEM_AUTO_DETECT_SERVER; }
             set
             {
-                byte value2 = value;
+                byte newValue = value;
                 // Any non-zero input is stored as 1. For example 5 becomes 1.
-                if (value2 > 1) value2 = 1;
-                if (value2 < 0) value2 = 0;
-                if (IsValidSYSTEM_AUTO_DETECT_SERVER(value2) == true)
+                if (newValue > 1) newValue = 1;
+                if (newValue < 0) newValue = 0;
+                if (IsValidSYSTEM_AUTO_DETECT_SERVER(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.SYSTEM_AUTO_DETECT_SERVER = value2;
+                    _SFBSettingsSYSTEM.SYSTEM_AUTO_DETECT_SERVER = newValue;
                     OnPropertyChanged("SYSTEM_AUTO_DETECT_SERVER");
                 }
             }
@@ -58,12 +58,12 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.SYSTEM_INTERNAL_ADDRESS; }
             set
             {
-                string value2 = value;
+                string newValue = value;
                 // A null address or one longer than 256 characters is ignored, and the previous
                 // address stays.
-                if (IsValidSYSTEM_INTERNAL_ADDRESS(value2) == true)
+                if (IsValidSYSTEM_INTERNAL_ADDRESS(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.SYSTEM_INTERNAL_ADDRESS = value2;
+                    _SFBSettingsSYSTEM.SYSTEM_INTERNAL_ADDRESS = newValue;
                     OnPropertyChanged("SYSTEM_INTERNAL_ADDRESS");
                 }
             }
@@ -73,12 +73,12 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.SYSTEM_INTERNAL_PORT; }
             set
             {
-                ushort value2 = value;
-                if (value2 > 65535) value2 = 65535;
-                if (value2 < 0) value2 = 0;
-                if (IsValidSYSTEM_INTERNAL_PORT(value2) == true)
+                ushort newValue = value;
+                if (newValue > 65535) newValue = 65535;
+                if (newValue < 0) newValue = 0;
+                if (IsValidSYSTEM_INTERNAL_PORT(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.SYSTEM_INTERNAL_PORT = value2;
+                    _SFBSettingsSYSTEM.SYSTEM_INTERNAL_PORT = newValue;
                     OnPropertyChanged("SYSTEM_INTERNAL_PORT");
                 }
             }
@@ -88,10 +88,10 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.SYSTEM_EXTERNAL_ADDRESS; }
             set
             {
-                string value2 = value;
-                if (IsValidSYSTEM_EXTERNAL_ADDRESS(value2) == true)
+                string newValue = value;
+                if (IsValidSYSTEM_EXTERNAL_ADDRESS(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.SYSTEM_EXTERNAL_ADDRESS = value2;
+                    _SFBSettingsSYSTEM.SYSTEM_EXTERNAL_ADDRESS = newValue;
                     OnPropertyChanged("SYSTEM_EXTERNAL_ADDRESS");
                 }
             }
@@ -101,12 +101,12 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.SYSTEM_EXTERNAL_PORT; }
             set
             {
-                ushort value2 = value;
-                if (value2 > 65535) value2 = 65535;
-                if (value2 < 0) value2 = 0;
-                if (IsValidSYSTEM_EXTERNAL_PORT(value2) == true)
+                ushort newValue = value;
+                if (newValue > 65535) newValue = 65535;
+                if (newValue < 0) newValue = 0;
+                if (IsValidSYSTEM_EXTERNAL_PORT(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.SYSTEM_EXTERNAL_PORT = value2;
+                    _SFBSettingsSYSTEM.SYSTEM_EXTERNAL_PORT = newValue;
                     OnPropertyChanged("SYSTEM_EXTERNAL_PORT");
                 }
             }
@@ -116,13 +116,13 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.SYSTEM_ENABLE_LOGGING; }
             set
             {
-                byte value2 = value;
+                byte newValue = value;
                 // Any non-zero input is stored as 1, so this acts as an on/off flag.
-                if (value2 > 1) value2 = 1;
-                if (value2 < 0) value2 = 0;
-                if (IsValidSYSTEM_ENABLE_LOGGING(value2) == true)
+                if (newValue > 1) newValue = 1;
+                if (newValue < 0) newValue = 0;
+                if (IsValidSYSTEM_ENABLE_LOGGING(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.SYSTEM_ENABLE_LOGGING = value2;
+                    _SFBSettingsSYSTEM.SYSTEM_ENABLE_LOGGING = newValue;
                     OnPropertyChanged("SYSTEM_ENABLE_LOGGING");
                 }
             }
@@ -132,13 +132,13 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.SYSTEM_LOG_LEVEL; }
             set
             {
-                byte value2 = value;
+                byte newValue = value;
                 // Inputs above 6 are stored as 6. For example 9 becomes 6.
-                if (value2 > 6) value2 = 6;
-                if (value2 < 0) value2 = 0;
-                if (IsValidSYSTEM_LOG_LEVEL(value2) == true)
+                if (newValue > 6) newValue = 6;
+                if (newValue < 0) newValue = 0;
+                if (IsValidSYSTEM_LOG_LEVEL(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.SYSTEM_LOG_LEVEL = value2;
+                    _SFBSettingsSYSTEM.SYSTEM_LOG_LEVEL = newValue;
                     OnPropertyChanged("SYSTEM_LOG_LEVEL");
                 }
             }
@@ -148,13 +148,13 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.ID; }
             set
             {
-                uint value2 = value;
+                uint newValue = value;
                 // Inputs above 4294967040 are stored as 4294967040 rather than rejected.
-                if (value2 > 4294967040) value2 = 4294967040;
-                if (value2 < 0) value2 = 0;
-                if (IsValidID(value2) == true)
+                if (newValue > 4294967040) newValue = 4294967040;
+                if (newValue < 0) newValue = 0;
+                if (IsValidID(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.ID = value2;
+                    _SFBSettingsSYSTEM.ID = newValue;
                     OnPropertyChanged("ID");
                 }
             }
@@ -164,11 +164,11 @@ namespace ZenteZo
             get { return _SFBSettingsSYSTEM.RmrLabel; }
             set
             {
-                string value2 = value;
+                string newValue = value;
                 // The label allows at most 255 characters, one fewer than the address fields.
-                if (IsValidRmrLabel(value2) == true)
+                if (IsValidRmrLabel(newValue) == true)
                 {
-                    _SFBSettingsSYSTEM.RmrLabel = value2;
+                    _SFBSettingsSYSTEM.RmrLabel = newValue;
                     OnPropertyChanged("RmrLabel");
                 }
             }

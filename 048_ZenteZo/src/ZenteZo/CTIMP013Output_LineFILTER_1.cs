@@ -68,19 +68,19 @@ namespace ZenteZo
       set
       {
         // Values above 11 are stored as 11, so 15 becomes 11 rather than being refused.
-        byte value2 = value;
-        if (value2 > 11)
+        byte newValue = value;
+        if (newValue > 11)
         {
-          value2 = (byte)(11);
+          newValue = (byte)(11);
         }
-        if (value2 < 0)
+        if (newValue < 0)
         {
-          value2 = (byte)(0);
+          newValue = (byte)(0);
         }
 
-        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_TYPE(value2))
+        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_TYPE(newValue))
         {
-          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_TYPE = value2;
+          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_TYPE = newValue;
           OnPropertyChanged("TIMP013Output_LineFILTER_1_FILTER_1_TYPE");
         }
       }
@@ -93,13 +93,13 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_FCY; }
       set
       {
-        String value2 = value;
+        String newValue = value;
         
         // A null value or one longer than 10 characters is dropped silently: the old value stays
         // and no event is raised. The empty string is accepted.
-        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_FCY(value2))
+        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_FCY(newValue))
         {
-          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_FCY = value2;
+          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_FCY = newValue;
           OnPropertyChanged("TIMP013Output_LineFILTER_1_FILTER_1_FCY");
         }
       }
@@ -112,12 +112,12 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_GAIN; }
       set
       {
-        String value2 = value;
+        String newValue = value;
         
         // Same rule as FCY, with a limit of 7 characters.
-        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_GAIN(value2))
+        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_GAIN(newValue))
         {
-          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_GAIN = value2;
+          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_GAIN = newValue;
           OnPropertyChanged("TIMP013Output_LineFILTER_1_FILTER_1_GAIN");
         }
       }
@@ -130,12 +130,12 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SLOPE; }
       set
       {
-        String value2 = value;
+        String newValue = value;
         
         // Same rule as FCY, with a limit of 7 characters.
-        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_SLOPE(value2))
+        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_SLOPE(newValue))
         {
-          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SLOPE = value2;
+          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SLOPE = newValue;
           OnPropertyChanged("TIMP013Output_LineFILTER_1_FILTER_1_SLOPE");
         }
       }
@@ -148,12 +148,12 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SFT; }
       set
       {
-        String value2 = value;
+        String newValue = value;
         
         // Same rule as FCY, with a limit of 3 characters.
-        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_SFT(value2))
+        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_SFT(newValue))
         {
-          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SFT = value2;
+          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_SFT = newValue;
           OnPropertyChanged("TIMP013Output_LineFILTER_1_FILTER_1_SFT");
         }
       }
@@ -167,12 +167,12 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW; }
       set
       {
-        String value2 = value;
+        String newValue = value;
         
         // Same rule as FCY, with a limit of 7 characters.
-        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_BW(value2))
+        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_BW(newValue))
         {
-          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW = value2;
+          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_BW = newValue;
           OnPropertyChanged("TIMP013Output_LineFILTER_1_FILTER_1_BW");
         }
       }
@@ -187,20 +187,20 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE; }
       set
       {
-        byte value2 = value;
+        byte newValue = value;
         // Values above 2 are stored as 2, so 5 becomes 2.
-        if (value2 > 2)
+        if (newValue > 2)
         {
-          value2 = (byte)(2);
+          newValue = (byte)(2);
         }
-        if (value2 < 0)
+        if (newValue < 0)
         {
-          value2 = (byte)(0);
+          newValue = (byte)(0);
         }
 
-        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_ENABLE(value2))
+        if (IsValidTIMP013Output_LineFILTER_1_FILTER_1_ENABLE(newValue))
         {
-          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE = value2;
+          _TIMP013Output_LineFILTER_1.TIMP013Output_LineFILTER_1_FILTER_1_ENABLE = newValue;
           OnPropertyChanged("TIMP013Output_LineFILTER_1_FILTER_1_ENABLE");
         }
       }
@@ -214,21 +214,21 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.ID; }
       set
       {
-        UInt32 value2 = value;
+        UInt32 newValue = value;
         // Values above 4294967040 are stored as that limit, so UInt32.MaxValue (4294967295)
         // becomes 4294967040.
-        if (value2 > 4294967040)
+        if (newValue > 4294967040)
         {
-          value2 = (4294967040);
+          newValue = (4294967040);
         }
-        if (value2 < 0)
+        if (newValue < 0)
         {
-          value2 = (0);
+          newValue = (0);
         }
 
-        if (IsValidID(value2))
+        if (IsValidID(newValue))
         {
-          _TIMP013Output_LineFILTER_1.ID = value2;
+          _TIMP013Output_LineFILTER_1.ID = newValue;
           OnPropertyChanged("ID");
         }
       }
@@ -241,12 +241,12 @@ namespace ZenteZo
       get { return _TIMP013Output_LineFILTER_1.RmrLabel; }
       set
       {
-        String value2 = value;
+        String newValue = value;
         
         // A null label or one longer than 255 characters is ignored, and no event is raised.
-        if (IsValidRmrLabel(value2))
+        if (IsValidRmrLabel(newValue))
         {
-          _TIMP013Output_LineFILTER_1.RmrLabel = value2;
+          _TIMP013Output_LineFILTER_1.RmrLabel = newValue;
           OnPropertyChanged("RmrLabel");
         }
       }

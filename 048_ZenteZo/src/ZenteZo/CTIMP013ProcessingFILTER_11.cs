@@ -67,15 +67,15 @@ namespace ZenteZo
             set { 
                 // Values above 11 are clamped to 11 rather than rejected. Writing 200 stores 11
                 // and raises a change for FILTER_11_TYPE.
-                byte value2 = value;
-                if(value2>11) {
-                    value2=11;
+                byte newValue = value;
+                if(newValue>11) {
+                    newValue=11;
                 }
-                if(value2<0) {
-                    value2=0;
+                if(newValue<0) {
+                    newValue=0;
                 }
-                    if (IsValidFILTER_11_TYPE(value2)){
-                        _TIMP013ProcessingFILTER_11.FILTER_11_TYPE = value2;
+                    if (IsValidFILTER_11_TYPE(newValue)){
+                        _TIMP013ProcessingFILTER_11.FILTER_11_TYPE = newValue;
                         // The change event fires on every accepted write, even when the stored
                         // value is the same as before.
                         OnPropertyChanged("FILTER_11_TYPE");
@@ -86,12 +86,12 @@ namespace ZenteZo
         public string FILTER_11_FCY { 
             get{ return _TIMP013ProcessingFILTER_11.FILTER_11_FCY; }
             set { 
-                string value2 = value;
+                string newValue = value;
                 // A rejected string is dropped without an exception or an event, and the old value
                 // stays. A 10-character FCY is kept, but an 11-character one or null is ignored.
-                if (IsValidFILTER_11_FCY(value2))
+                if (IsValidFILTER_11_FCY(newValue))
                 {                    
-                    _TIMP013ProcessingFILTER_11.FILTER_11_FCY = value2;
+                    _TIMP013ProcessingFILTER_11.FILTER_11_FCY = newValue;
                     OnPropertyChanged("FILTER_11_FCY");
                 }
             } 
@@ -100,11 +100,11 @@ namespace ZenteZo
         public string FILTER_11_GAIN { 
             get{ return _TIMP013ProcessingFILTER_11.FILTER_11_GAIN; }
             set { 
-                string value2 = value;
+                string newValue = value;
                 // Same silent drop as FCY, here with a limit of 7 characters.
-                if (IsValidFILTER_11_GAIN(value2))
+                if (IsValidFILTER_11_GAIN(newValue))
                 {                    
-                    _TIMP013ProcessingFILTER_11.FILTER_11_GAIN = value2;
+                    _TIMP013ProcessingFILTER_11.FILTER_11_GAIN = newValue;
                     OnPropertyChanged("FILTER_11_GAIN");
                 }
             } 
@@ -113,11 +113,11 @@ namespace ZenteZo
         public string FILTER_11_SLOPE { 
             get{ return _TIMP013ProcessingFILTER_11.FILTER_11_SLOPE; }
             set { 
-                string value2 = value;
+                string newValue = value;
                 // Same silent drop, with a limit of 7 characters.
-                if (IsValidFILTER_11_SLOPE(value2))
+                if (IsValidFILTER_11_SLOPE(newValue))
                 {                    
-                    _TIMP013ProcessingFILTER_11.FILTER_11_SLOPE = value2;
+                    _TIMP013ProcessingFILTER_11.FILTER_11_SLOPE = newValue;
                     OnPropertyChanged("FILTER_11_SLOPE");
                 }
             } 
@@ -126,11 +126,11 @@ namespace ZenteZo
         public string FILTER_11_SFT { 
             get{ return _TIMP013ProcessingFILTER_11.FILTER_11_SFT; }
             set { 
-                string value2 = value;
+                string newValue = value;
                 // Same silent drop, with a limit of 3 characters.
-                if (IsValidFILTER_11_SFT(value2))
+                if (IsValidFILTER_11_SFT(newValue))
                 {                    
-                    _TIMP013ProcessingFILTER_11.FILTER_11_SFT = value2;
+                    _TIMP013ProcessingFILTER_11.FILTER_11_SFT = newValue;
                     OnPropertyChanged("FILTER_11_SFT");
                 }
             } 
@@ -139,11 +139,11 @@ namespace ZenteZo
         public string FILTER_11_BW { 
             get{ return _TIMP013ProcessingFILTER_11.FILTER_11_BW; }
             set { 
-                string value2 = value;
+                string newValue = value;
                 // Same silent drop, with a limit of 7 characters.
-                if (IsValidFILTER_11_BW(value2))
+                if (IsValidFILTER_11_BW(newValue))
                 {                    
-                    _TIMP013ProcessingFILTER_11.FILTER_11_BW = value2;
+                    _TIMP013ProcessingFILTER_11.FILTER_11_BW = newValue;
                     OnPropertyChanged("FILTER_11_BW");
                 }
             } 
@@ -152,16 +152,16 @@ namespace ZenteZo
         public byte FILTER_11_ENABLE { 
             get{ return _TIMP013ProcessingFILTER_11.FILTER_11_ENABLE; }
             set { 
-                byte value2 = value;
+                byte newValue = value;
                 // Values above 2 are clamped to 2. Writing 9 stores 2.
-                if(value2>2) {
-                    value2=2;
+                if(newValue>2) {
+                    newValue=2;
                 }
-                if(value2<0) {
-                    value2=0;
+                if(newValue<0) {
+                    newValue=0;
                 }
-                    if (IsValidFILTER_11_ENABLE(value2)){
-                        _TIMP013ProcessingFILTER_11.FILTER_11_ENABLE = value2;
+                    if (IsValidFILTER_11_ENABLE(newValue)){
+                        _TIMP013ProcessingFILTER_11.FILTER_11_ENABLE = newValue;
                         OnPropertyChanged("FILTER_11_ENABLE");
                     }
                 } 
@@ -170,17 +170,17 @@ namespace ZenteZo
         public UInt32 ID { 
             get{ return _TIMP013ProcessingFILTER_11.ID; }
             set { 
-                UInt32 value2 = value;
+                UInt32 newValue = value;
                 // The ID is clamped to 0xFFFFFF00, so any larger value, up to UInt32.MaxValue, is
                 // stored as 0xFFFFFF00.
-                if(value2>0xFFFFFF00) {
-                    value2=0xFFFFFF00;
+                if(newValue>0xFFFFFF00) {
+                    newValue=0xFFFFFF00;
                 }
-                if(value2<0) {
-                    value2=0;
+                if(newValue<0) {
+                    newValue=0;
                 }
-                    if (IsValidID(value2)){
-                        _TIMP013ProcessingFILTER_11.ID = value2;
+                    if (IsValidID(newValue)){
+                        _TIMP013ProcessingFILTER_11.ID = newValue;
                         OnPropertyChanged("ID");
                     }
                 } 
@@ -189,11 +189,11 @@ namespace ZenteZo
         public string RmrLabel { 
             get{ return _TIMP013ProcessingFILTER_11.RmrLabel; }
             set { 
-                string value2 = value;
+                string newValue = value;
                 // Labels longer than 255 characters, or null, are ignored without notice.
-                if (IsValidRmrLabel(value2))
+                if (IsValidRmrLabel(newValue))
                 {                    
-                    _TIMP013ProcessingFILTER_11.RmrLabel = value2;
+                    _TIMP013ProcessingFILTER_11.RmrLabel = newValue;
                     OnPropertyChanged("RmrLabel");
                 }
             } 

@@ -46,20 +46,20 @@ namespace ZenteZo
             set
             {
                 // Any value above 1 is stored as 1, e.g. 5 becomes 1.
-                byte value2 = value;
-                if (value2 > 1)
+                byte newValue = value;
+                if (newValue > 1)
                 {
-                    value2 = 1;
+                    newValue = 1;
                 }
 
-                if (value2 < 0)
+                if (newValue < 0)
                 {
-                    value2 = 0;
+                    newValue = 0;
                 }
 
-                if (IsValidTIMP013USB_ExpLEVEL_LEVEL_LED(value2))
+                if (IsValidTIMP013USB_ExpLEVEL_LEVEL_LED(newValue))
                 {
-                    _TIMP013USB_ExpLEVEL.TIMP013USB_ExpLEVEL_LEVEL_LED = value2;
+                    _TIMP013USB_ExpLEVEL.TIMP013USB_ExpLEVEL_LEVEL_LED = newValue;
                     OnPropertyChanged("TIMP013USB_ExpLEVEL_LEVEL_LED");
                 }
             }
@@ -96,20 +96,20 @@ namespace ZenteZo
             {
                 // Values above 4294967040 are clamped to it, e.g. uint.MaxValue (4294967295)
                 // becomes 4294967040.
-                uint value2 = value;
-                if (value2 > 4294967040U)
+                uint newValue = value;
+                if (newValue > 4294967040U)
                 {
-                    value2 = 4294967040U;
+                    newValue = 4294967040U;
                 }
 
-                if (value2 < 0U)
+                if (newValue < 0U)
                 {
-                    value2 = 0U;
+                    newValue = 0U;
                 }
 
-                if (IsValidID(value2))
+                if (IsValidID(newValue))
                 {
-                    _TIMP013USB_ExpLEVEL.ID = value2;
+                    _TIMP013USB_ExpLEVEL.ID = newValue;
                     OnPropertyChanged("ID");
                 }
             }

@@ -45,20 +45,20 @@ namespace ZenteZo
             set
             {
                 // Any value above 1 is stored as 1.
-                byte value2 = value;
-                if (value2 > 1)
+                byte newValue = value;
+                if (newValue > 1)
                 {
-                    value2 = 1;
+                    newValue = 1;
                 }
 
-                if (value2 < 0)
+                if (newValue < 0)
                 {
-                    value2 = 0;
+                    newValue = 0;
                 }
 
-                if (IsValidTIMP013USB_ExpLOCATE_LOCATE_MODE(value2))
+                if (IsValidTIMP013USB_ExpLOCATE_LOCATE_MODE(newValue))
                 {
-                    _TIMP013USB_ExpLOCATE.TIMP013USB_ExpLOCATE_LOCATE_MODE = value2;
+                    _TIMP013USB_ExpLOCATE.TIMP013USB_ExpLOCATE_LOCATE_MODE = newValue;
                     OnPropertyChanged("TIMP013USB_ExpLOCATE_LOCATE_MODE");
                 }
             }
@@ -75,20 +75,20 @@ namespace ZenteZo
             {
                 // Clamped into 1..60: 0 becomes 1 and 200 becomes 60, so a timeout of 0 is never
                 // stored.
-                byte value2 = value;
-                if (value2 > 60)
+                byte newValue = value;
+                if (newValue > 60)
                 {
-                    value2 = 60;
+                    newValue = 60;
                 }
 
-                if (value2 < 1)
+                if (newValue < 1)
                 {
-                    value2 = 1;
+                    newValue = 1;
                 }
 
-                if (IsValidTIMP013USB_ExpLOCATE_LOCATE_TIMEOUT(value2))
+                if (IsValidTIMP013USB_ExpLOCATE_LOCATE_TIMEOUT(newValue))
                 {
-                    _TIMP013USB_ExpLOCATE.TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT = value2;
+                    _TIMP013USB_ExpLOCATE.TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT = newValue;
                     OnPropertyChanged("TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT");
                 }
             }
@@ -104,20 +104,20 @@ namespace ZenteZo
             set
             {
                 // Values above 4294967040 are clamped to it, e.g. 4294967295 becomes 4294967040.
-                uint value2 = value;
-                if (value2 > 4294967040U)
+                uint newValue = value;
+                if (newValue > 4294967040U)
                 {
-                    value2 = 4294967040U;
+                    newValue = 4294967040U;
                 }
 
-                if (value2 < 0U)
+                if (newValue < 0U)
                 {
-                    value2 = 0U;
+                    newValue = 0U;
                 }
 
-                if (IsValidID(value2))
+                if (IsValidID(newValue))
                 {
-                    _TIMP013USB_ExpLOCATE.ID = value2;
+                    _TIMP013USB_ExpLOCATE.ID = newValue;
                     OnPropertyChanged("ID");
                 }
             }

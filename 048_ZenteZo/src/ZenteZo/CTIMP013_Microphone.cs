@@ -92,12 +92,12 @@ namespace ZenteZo
 			{
 				// Values above 2 are stored as 2 rather than rejected. PropertyChanged fires on
 				// every accepted assignment, even when the value is unchanged.
-				Byte value1 = value;
-				if (value1 > 2) value1 = 2;
-				if (value1 < 0) value1 = 0;
-                if (IsValidNC_ENABLE(value1))
+				Byte newValue = value;
+				if (newValue > 2) newValue = 2;
+				if (newValue < 0) newValue = 0;
+                if (IsValidNC_ENABLE(newValue))
 				{
-					_TIMP013MicrophoneNC.NC_ENABLE = value1;
+					_TIMP013MicrophoneNC.NC_ENABLE = newValue;
 					OnPropertyChanged("NC_ENABLE");
 				}
 			}
@@ -117,12 +117,12 @@ namespace ZenteZo
 			set
 			{
 				// Out-of-range depths are pulled to a bound: 3 becomes 6 and 40 becomes 25.
-				Byte value1 = value;
-				if (value1 > 25) value1 = 25;
-				if (value1 < 6) value1 = 6;
-                if (IsValidNC_DEPTH(value1))
+				Byte newValue = value;
+				if (newValue > 25) newValue = 25;
+				if (newValue < 6) newValue = 6;
+                if (IsValidNC_DEPTH(newValue))
 				{
-					_TIMP013MicrophoneNC.NC_DEPTH = value1;
+					_TIMP013MicrophoneNC.NC_DEPTH = newValue;
 					OnPropertyChanged("NC_DEPTH");
 				}
 			}
@@ -138,12 +138,12 @@ namespace ZenteZo
 			set
 			{
 				// IDs above 4294967040 are stored as 4294967040.
-				UInt32 value1 = value;
-				if (value1 > 4294967040) value1 = 4294967040;
-				if (value1 < 0) value1 = 0;
-                if (IsValidID(value1))
+				UInt32 newValue = value;
+				if (newValue > 4294967040) newValue = 4294967040;
+				if (newValue < 0) newValue = 0;
+                if (IsValidID(newValue))
 				{
-					_TIMP013MicrophoneNC.ID = value1;
+					_TIMP013MicrophoneNC.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			}
@@ -160,10 +160,10 @@ namespace ZenteZo
 			{
 				// A null label, or one longer than 255 characters, is dropped. The old label stays
 				// and no event is raised.
-				String value1 = value;
-                if (IsValidRmrLabel(value1))
+				String newValue = value;
+                if (IsValidRmrLabel(newValue))
 				{
-					_TIMP013MicrophoneNC.RmrLabel = value1;
+					_TIMP013MicrophoneNC.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			}
@@ -624,12 +624,12 @@ namespace ZenteZo
 			set
 			{
 				// Out-of-range types are pulled to a bound: 0 becomes 1 and 9 becomes 5.
-				Byte value1 = value;
-				if (value1 > 5) value1 = 5;
-				if (value1 < 1) value1 = 1;
-                if (IsValidSIG_GEN_TYPE(value1))
+				Byte newValue = value;
+				if (newValue > 5) newValue = 5;
+				if (newValue < 1) newValue = 1;
+                if (IsValidSIG_GEN_TYPE(newValue))
 				{
-					_TIMP013MicrophoneSIG_GEN.SIG_GEN_TYPE = value1;
+					_TIMP013MicrophoneSIG_GEN.SIG_GEN_TYPE = newValue;
 					OnPropertyChanged("SIG_GEN_TYPE");
 				}
 			}
@@ -650,12 +650,12 @@ namespace ZenteZo
 			{
 				// Out-of-range frequencies are pulled to a bound: 10 becomes 20 and 30000 becomes
 				// 24000.
-				UInt16 value1 = value;
-				if (value1 > 24000) value1 = 24000;
-				if (value1 < 20) value1 = 20;
-                if (IsValidSIG_GEN_FCY(value1))
+				UInt16 newValue = value;
+				if (newValue > 24000) newValue = 24000;
+				if (newValue < 20) newValue = 20;
+                if (IsValidSIG_GEN_FCY(newValue))
 				{
-					_TIMP013MicrophoneSIG_GEN.SIG_GEN_FCY = value1;
+					_TIMP013MicrophoneSIG_GEN.SIG_GEN_FCY = newValue;
 					OnPropertyChanged("SIG_GEN_FCY");
 				}
 			}
@@ -675,13 +675,13 @@ namespace ZenteZo
 			get { return _TIMP013MicrophoneSIG_GEN.SIG_GEN_ENABLE; }
 			set
 			{
-				Byte value1 = value;
+				Byte newValue = value;
 				// Values above 2 are stored as 2 rather than rejected.
-				if (value1 > 2) value1 = 2;
-				if (value1 < 0) value1 = 0;
-                if (IsValidSIG_GEN_ENABLE(value1))
+				if (newValue > 2) newValue = 2;
+				if (newValue < 0) newValue = 0;
+                if (IsValidSIG_GEN_ENABLE(newValue))
 				{
-					_TIMP013MicrophoneSIG_GEN.SIG_GEN_ENABLE = value1;
+					_TIMP013MicrophoneSIG_GEN.SIG_GEN_ENABLE = newValue;
 					OnPropertyChanged("SIG_GEN_ENABLE");
 				}
 			}
@@ -701,15 +701,15 @@ namespace ZenteZo
 			get { return _TIMP013MicrophoneSIG_GEN.SIG_GEN_GAIN; }
 			set
 			{
-				Decimal value1 = value;
-				if (value1 > 20.000m) value1 = 20.000m;
-				if (value1 < -65.000m) value1 = -65.000m;
+				Decimal newValue = value;
+				if (newValue > 20.000m) newValue = 20.000m;
+				if (newValue < -65.000m) newValue = -65.000m;
                 // Clamping runs before validation. An out-of-range gain is pulled to the nearest
                 // bound, but an in-range gain off the 0.5 step is dropped: the old value stays and
                 // no event is raised.
-                if (IsValidSIG_GEN_GAIN(value1))
+                if (IsValidSIG_GEN_GAIN(newValue))
 				{
-					_TIMP013MicrophoneSIG_GEN.SIG_GEN_GAIN = value1;
+					_TIMP013MicrophoneSIG_GEN.SIG_GEN_GAIN = newValue;
 					OnPropertyChanged("SIG_GEN_GAIN");
 				}
 			}
@@ -724,13 +724,13 @@ namespace ZenteZo
 			get { return _TIMP013MicrophoneSIG_GEN.ID; }
 			set
 			{
-				UInt32 value1 = value;
+				UInt32 newValue = value;
 				// IDs above 4294967040 are stored as 4294967040.
-				if (value1 > 4294967040) value1 = 4294967040;
-				if (value1 < 0) value1 = 0;
-                if (IsValidID(value1))
+				if (newValue > 4294967040) newValue = 4294967040;
+				if (newValue < 0) newValue = 0;
+                if (IsValidID(newValue))
 				{
-					_TIMP013MicrophoneSIG_GEN.ID = value1;
+					_TIMP013MicrophoneSIG_GEN.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			}
@@ -747,10 +747,10 @@ namespace ZenteZo
 			{
 				// A null label, or one longer than 255 characters, is dropped. The old label stays
 				// and no event is raised.
-				String value1 = value;
-                if (IsValidRmrLabel(value1))
+				String newValue = value;
+                if (IsValidRmrLabel(newValue))
 				{
-					_TIMP013MicrophoneSIG_GEN.RmrLabel = value1;
+					_TIMP013MicrophoneSIG_GEN.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			}

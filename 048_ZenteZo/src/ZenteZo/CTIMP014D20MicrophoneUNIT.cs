@@ -78,13 +78,13 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_MODEL; }
 			set
 			{
-				string value2 = value;
+				string newValue = value;
 
 				// A null model or one longer than 32 characters is ignored without error. The
 				// previous value stays and no notification is sent.
-				if( IsValidTIMP014D20MicrophoneUNIT_UNIT_MODEL( value2 ) )
+				if( IsValidTIMP014D20MicrophoneUNIT_UNIT_MODEL( newValue ) )
 				{
-					this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_MODEL = value2;
+					this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_MODEL = newValue;
 					OnPropertyChanged( "TIMP014D20MicrophoneUNIT_UNIT_MODEL" );
 				}
 			}
@@ -95,11 +95,11 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_SN; }
 			set
 			{
-				string value2 = value;
+				string newValue = value;
 
-				if( IsValidTIMP014D20MicrophoneUNIT_UNIT_SN( value2 ) )
+				if( IsValidTIMP014D20MicrophoneUNIT_UNIT_SN( newValue ) )
 				{
-					this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_SN = value2;
+					this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_SN = newValue;
 					OnPropertyChanged( "TIMP014D20MicrophoneUNIT_UNIT_SN" );
 				}
 			}
@@ -110,11 +110,11 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER; }
 			set
 			{
-				string value2 = value;
+				string newValue = value;
 
-				if( IsValidTIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER( value2 ) )
+				if( IsValidTIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER( newValue ) )
 				{
-					this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER = value2;
+					this._TIMP014D20MicrophoneUNIT.TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER = newValue;
 					OnPropertyChanged( "TIMP014D20MicrophoneUNIT_UNIT_PCB_NUMBER" );
 				}
 			}
@@ -125,16 +125,16 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneUNIT.ID; }
 			set
 			{
-				UInt32 value2 = value;
+				UInt32 newValue = value;
 
 				// Values above 0xffffff00 are clamped rather than rejected, so a value is always
 				// stored. For example, 0xffffffff is stored as 0xffffff00.
-				if( value2 > 0xffffff00 ) value2 = 0xffffff00;
-				if( value2 < 0 ) value2 = 0;
+				if( newValue > 0xffffff00 ) newValue = 0xffffff00;
+				if( newValue < 0 ) newValue = 0;
 
-				if( IsValidID( value2 ) )
+				if( IsValidID( newValue ) )
 				{
-					this._TIMP014D20MicrophoneUNIT.ID = value2;
+					this._TIMP014D20MicrophoneUNIT.ID = newValue;
 					OnPropertyChanged( "ID" );
 				}
 			}
@@ -145,11 +145,11 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneUNIT.RmrLabel; }
 			set
 			{
-				string value2 = value;
+				string newValue = value;
 
-				if( IsValidRmrLabel( value2 ) )
+				if( IsValidRmrLabel( newValue ) )
 				{
-					this._TIMP014D20MicrophoneUNIT.RmrLabel = value2;
+					this._TIMP014D20MicrophoneUNIT.RmrLabel = newValue;
 					OnPropertyChanged( "RmrLabel" );
 				}
 			}

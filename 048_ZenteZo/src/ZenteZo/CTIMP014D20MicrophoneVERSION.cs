@@ -74,13 +74,13 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneVERSION.TIMP014D20MicrophoneVERSION_VERSION_APP_TX; }
 			set
 			{
-				string value2 = value;
+				string newValue = value;
 
 				// Null or text longer than 128 characters is ignored, and the previous value
 				// stays.
-				if( IsValidTIMP014D20MicrophoneVERSION_VERSION_APP_TX( value2 ) )
+				if( IsValidTIMP014D20MicrophoneVERSION_VERSION_APP_TX( newValue ) )
 				{
-					this._TIMP014D20MicrophoneVERSION.TIMP014D20MicrophoneVERSION_VERSION_APP_TX = value2;
+					this._TIMP014D20MicrophoneVERSION.TIMP014D20MicrophoneVERSION_VERSION_APP_TX = newValue;
 					OnPropertyChanged( "TIMP014D20MicrophoneVERSION_VERSION_APP_TX" );
 				}
 			}
@@ -91,16 +91,16 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneVERSION.ID; }
 			set
 			{
-				UInt32 value2 = value;
+				UInt32 newValue = value;
 
 				// Values above 0xffffff00 are clamped, so an ID is always stored. For example,
 				// 0xffffffff becomes 0xffffff00.
-				if( value2 > 0xffffff00 ) value2 = 0xffffff00;
-				if( value2 < 0 ) value2 = 0;
+				if( newValue > 0xffffff00 ) newValue = 0xffffff00;
+				if( newValue < 0 ) newValue = 0;
 
-				if( IsValidID( value2 ) )
+				if( IsValidID( newValue ) )
 				{
-					this._TIMP014D20MicrophoneVERSION.ID = value2;
+					this._TIMP014D20MicrophoneVERSION.ID = newValue;
 					OnPropertyChanged( "ID" );
 				}
 			}
@@ -111,11 +111,11 @@ namespace ZenteZo
 			get { return _TIMP014D20MicrophoneVERSION.RmrLabel; }
 			set
 			{
-				string value2 = value;
+				string newValue = value;
 
-				if( IsValidRmrLabel( value2 ) )
+				if( IsValidRmrLabel( newValue ) )
 				{
-					this._TIMP014D20MicrophoneVERSION.RmrLabel = value2;
+					this._TIMP014D20MicrophoneVERSION.RmrLabel = newValue;
 					OnPropertyChanged( "RmrLabel" );
 				}
 			}

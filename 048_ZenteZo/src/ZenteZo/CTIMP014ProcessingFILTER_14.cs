@@ -65,20 +65,20 @@ namespace ZenteZo {
 				return _TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_TYPE;
 			} set {
 				//Ensure this value is within range
-				byte value2=value;
+				byte newValue=value;
 				// Values above 11 are clamped rather than rejected, so 200 is stored as 11. A
 				// clamped value always passes the check below, so every assignment is stored and
 				// reported, even an unchanged one.
-				if(value2 > 11)
+				if(newValue > 11)
 				{
-					value2 = 11;
+					newValue = 11;
 				}
-				if(value2 < 0)
+				if(newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_TYPE(value2)) {
-					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_TYPE = value2;
+				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_TYPE(newValue)) {
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_TYPE = newValue;
 					OnPropertyChanged("TIMP014ProcessingFILTER_14_FILTER_14_TYPE");
 				}
 			}
@@ -89,11 +89,11 @@ namespace ZenteZo {
 			get {
 				return _TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_FCY;
 			} set {
-				string value2=value;
+				string newValue=value;
 				// A null value or one longer than 10 characters is ignored. The limit equals the
 				// FCY field width in the command payload.
-				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_FCY(value2)) {
-					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_FCY = value2;
+				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_FCY(newValue)) {
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_FCY = newValue;
 					OnPropertyChanged("TIMP014ProcessingFILTER_14_FILTER_14_FCY");
 				}
 			}
@@ -104,11 +104,11 @@ namespace ZenteZo {
 			get {
 				return _TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_GAIN;
 			} set {
-				string value2=value;
+				string newValue=value;
 				// At most 7 characters, the GAIN payload width. The same rule applies to SLOPE
 				// (7), SFT (3) and BW (7).
-				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_GAIN(value2)) {
-					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_GAIN = value2;
+				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_GAIN(newValue)) {
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_GAIN = newValue;
 					OnPropertyChanged("TIMP014ProcessingFILTER_14_FILTER_14_GAIN");
 				}
 			}
@@ -119,9 +119,9 @@ namespace ZenteZo {
 			get {
 				return _TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SLOPE;
 			} set {
-				string value2=value;
-				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_SLOPE(value2)) {
-					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SLOPE = value2;
+				string newValue=value;
+				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_SLOPE(newValue)) {
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SLOPE = newValue;
 					OnPropertyChanged("TIMP014ProcessingFILTER_14_FILTER_14_SLOPE");
 				}
 			}
@@ -132,9 +132,9 @@ namespace ZenteZo {
 			get {
 				return _TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SFT;
 			} set {
-				string value2=value;
-				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_SFT(value2)) {
-					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SFT = value2;
+				string newValue=value;
+				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_SFT(newValue)) {
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_SFT = newValue;
 					OnPropertyChanged("TIMP014ProcessingFILTER_14_FILTER_14_SFT");
 				}
 			}
@@ -145,9 +145,9 @@ namespace ZenteZo {
 			get {
 				return _TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_BW;
 			} set {
-				string value2=value;
-				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_BW(value2)) {
-					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_BW = value2;
+				string newValue=value;
+				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_BW(newValue)) {
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_BW = newValue;
 					OnPropertyChanged("TIMP014ProcessingFILTER_14_FILTER_14_BW");
 				}
 			}
@@ -159,18 +159,18 @@ namespace ZenteZo {
 				return _TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_ENABLE;
 			} set {
 				//Ensure this value is within range
-				byte value2=value;
+				byte newValue=value;
 				// Values above 2 are clamped to 2, so the stored value is always 0, 1 or 2.
-				if(value2 > 2)
+				if(newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if(value2 < 0)
+				if(newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_ENABLE(value2)) {
-					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_ENABLE = value2;
+				if(IsValidTIMP014ProcessingFILTER_14_FILTER_14_ENABLE(newValue)) {
+					_TIMP014ProcessingFILTER_14.TIMP014ProcessingFILTER_14_FILTER_14_ENABLE = newValue;
 					OnPropertyChanged("TIMP014ProcessingFILTER_14_FILTER_14_ENABLE");
 				}
 			}
@@ -182,18 +182,18 @@ namespace ZenteZo {
 				return _TIMP014ProcessingFILTER_14.ID;
 			} set {
 				//Ensure this value is within range
-				uint value2=value;
+				uint newValue=value;
 				// Values above 4294967040, which is uint.MaxValue minus 255, are clamped to it.
-				if(value2 > 4294967040)
+				if(newValue > 4294967040)
 				{
-					value2 = 4294967040;
+					newValue = 4294967040;
 				}
-				if(value2 < 0)
+				if(newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if(IsValidID(value2)) {
-					_TIMP014ProcessingFILTER_14.ID = value2;
+				if(IsValidID(newValue)) {
+					_TIMP014ProcessingFILTER_14.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			}
@@ -204,11 +204,11 @@ namespace ZenteZo {
 			get {
 				return _TIMP014ProcessingFILTER_14.RmrLabel;
 			} set {
-				string value2=value;
+				string newValue=value;
 				// The label may be empty but no longer than 255 characters. It never appears in
 				// config lines, macros or payloads.
-				if(IsValidRmrLabel(value2)) {
-					_TIMP014ProcessingFILTER_14.RmrLabel = value2;
+				if(IsValidRmrLabel(newValue)) {
+					_TIMP014ProcessingFILTER_14.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			}

@@ -510,23 +510,23 @@ namespace ZenteZo
 			
 			set
 			{
-				byte value1 = value;
+				byte newValue = value;
 			
 				// Values above the range are clamped, not rejected, so 200 becomes 11. The
 				// validator runs only after clamping.
-				if(value1 > 11)
+				if(newValue > 11)
 				{
-					value1 = 11;
+					newValue = 11;
 				}
 				
-				if(value1 < 0)
+				if(newValue < 0)
 				{
-					value1 = 0;
+					newValue = 0;
 				}
 			
-				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_TYPE(value1))
+				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_TYPE(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_TYPE = value1;
+					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_TYPE = newValue;
 			
 					OnPropertyChanged("TIMP014ProcessingFILTER_2_FILTER_2_TYPE");
 				}
@@ -548,13 +548,13 @@ namespace ZenteZo
 			
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 			
 				// A null or over-long string is ignored. The field keeps its old value and no
 				// event is raised. An empty string is accepted.
-				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_FCY(value1))
+				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_FCY(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_FCY = value1;
+					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_FCY = newValue;
 			
 					OnPropertyChanged("TIMP014ProcessingFILTER_2_FILTER_2_FCY");
 				}
@@ -576,12 +576,12 @@ namespace ZenteZo
 			
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 			
 				// Applies the same rule as FCY, with a limit of 7 characters.
-				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_GAIN(value1))
+				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_GAIN(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_GAIN = value1;
+					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_GAIN = newValue;
 			
 					OnPropertyChanged("TIMP014ProcessingFILTER_2_FILTER_2_GAIN");
 				}
@@ -603,11 +603,11 @@ namespace ZenteZo
 			
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 			
-				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_SLOPE(value1))
+				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_SLOPE(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_SLOPE = value1;
+					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_SLOPE = newValue;
 			
 					OnPropertyChanged("TIMP014ProcessingFILTER_2_FILTER_2_SLOPE");
 				}
@@ -629,12 +629,12 @@ namespace ZenteZo
 			
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 			
 				// Applies the same rule with a limit of 3 characters, the shortest text field.
-				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_SFT(value1))
+				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_SFT(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_SFT = value1;
+					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_SFT = newValue;
 			
 					OnPropertyChanged("TIMP014ProcessingFILTER_2_FILTER_2_SFT");
 				}
@@ -656,11 +656,11 @@ namespace ZenteZo
 			
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 			
-				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_BW(value1))
+				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_BW(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_BW = value1;
+					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_BW = newValue;
 			
 					OnPropertyChanged("TIMP014ProcessingFILTER_2_FILTER_2_BW");
 				}
@@ -684,22 +684,22 @@ namespace ZenteZo
 			
 			set
 			{
-				byte value1 = value;
+				byte newValue = value;
 			
 				// Clamped the same way, so any value above 2 is stored as 2.
-				if(value1 > 2)
+				if(newValue > 2)
 				{
-					value1 = 2;
+					newValue = 2;
 				}
 				
-				if(value1 < 0)
+				if(newValue < 0)
 				{
-					value1 = 0;
+					newValue = 0;
 				}
 			
-				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_ENABLE(value1))
+				if(IsValidTIMP014ProcessingFILTER_2_FILTER_2_ENABLE(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_ENABLE = value1;
+					this._TIMP014ProcessingFILTER_2.TIMP014ProcessingFILTER_2_FILTER_2_ENABLE = newValue;
 			
 					OnPropertyChanged("TIMP014ProcessingFILTER_2_FILTER_2_ENABLE");
 				}
@@ -723,22 +723,22 @@ namespace ZenteZo
 			
 			set
 			{
-				UInt32 value1 = value;
+				UInt32 newValue = value;
 			
 				// Values above 4294967040 are stored as 4294967040.
-				if(value1 > 4294967040U)
+				if(newValue > 4294967040U)
 				{
-					value1 = 4294967040;
+					newValue = 4294967040;
 				}
 				
-				if(value1 < 0U)
+				if(newValue < 0U)
 				{
-					value1 = 0;
+					newValue = 0;
 				}
 			
-				if(IsValidID(value1))
+				if(IsValidID(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.ID = value1;
+					this._TIMP014ProcessingFILTER_2.ID = newValue;
 			
 					OnPropertyChanged("ID");
 				}
@@ -760,13 +760,13 @@ namespace ZenteZo
 			
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 			
 				// Follows the same rule. The label is kept in the record but is never written to
 				// the payload or config lines.
-				if(IsValidRmrLabel(value1))
+				if(IsValidRmrLabel(newValue))
 				{
-					this._TIMP014ProcessingFILTER_2.RmrLabel = value1;
+					this._TIMP014ProcessingFILTER_2.RmrLabel = newValue;
 			
 					OnPropertyChanged("RmrLabel");
 				}

@@ -83,13 +83,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				byte value0 = value;
+				byte newValue = value;
 				// Anything above 2, including 255, is stored as 2.
-				if (value0 > 2) value0 = (byte) (2);
-				if (value0 < 0) value0 = (byte) (0);
-				if (IsValidTIMP017MicrophoneAEC_AEC_ENABLE(value0))
+				if (newValue > 2) newValue = (byte) (2);
+				if (newValue < 0) newValue = (byte) (0);
+				if (IsValidTIMP017MicrophoneAEC_AEC_ENABLE(newValue))
 				{
-					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_ENABLE = value0;
+					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_ENABLE = newValue;
 					OnPropertyChanged("TIMP017MicrophoneAEC_AEC_ENABLE");
 				}
 			}
@@ -112,13 +112,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				byte value0 = value;
+				byte newValue = value;
 				// Anything above 3, including 255, is stored as 3.
-				if (value0 > 3) value0 = (byte) (3);
-				if (value0 < 0) value0 = (byte) (0);
-				if (IsValidTIMP017MicrophoneAEC_AEC_NLP(value0))
+				if (newValue > 3) newValue = (byte) (3);
+				if (newValue < 0) newValue = (byte) (0);
+				if (IsValidTIMP017MicrophoneAEC_AEC_NLP(newValue))
 				{
-					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_NLP = value0;
+					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_NLP = newValue;
 					OnPropertyChanged("TIMP017MicrophoneAEC_AEC_NLP");
 				}
 			}
@@ -139,13 +139,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				byte value0 = value;
+				byte newValue = value;
 				// Anything above 2, including 255, is stored as 2.
-				if (value0 > 2) value0 = (byte) (2);
-				if (value0 < 0) value0 = (byte) (0);
-				if (IsValidTIMP017MicrophoneAEC_AEC_PTT(value0))
+				if (newValue > 2) newValue = (byte) (2);
+				if (newValue < 0) newValue = (byte) (0);
+				if (IsValidTIMP017MicrophoneAEC_AEC_PTT(newValue))
 				{
-					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT = value0;
+					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT = newValue;
 					OnPropertyChanged("TIMP017MicrophoneAEC_AEC_PTT");
 				}
 			}
@@ -163,14 +163,14 @@ namespace ZenteZo
 			}
 			set
 			{
-				decimal value0 = value;
-				if (value0 > 0.000m) value0 = (decimal) (0.000m);
-				if (value0 < -120.000m) value0 = (decimal) (-120.000m);
+				decimal newValue = value;
+				if (newValue > 0.000m) newValue = (decimal) (0.000m);
+				if (newValue < -120.000m) newValue = (decimal) (-120.000m);
 				// The clamp only fixes the range. A value off the 0.5 grid, such as -50.25, fails
 				// this check, so the stored threshold stays as it was and listeners hear nothing.
-				if (IsValidTIMP017MicrophoneAEC_AEC_PTT_THR(value0))
+				if (IsValidTIMP017MicrophoneAEC_AEC_PTT_THR(newValue))
 				{
-					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT_THR = value0;
+					_TIMP017MicrophoneAEC.TIMP017MicrophoneAEC_AEC_PTT_THR = newValue;
 					OnPropertyChanged("TIMP017MicrophoneAEC_AEC_PTT_THR");
 				}
 			}
@@ -188,13 +188,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				uint value0 = value;
+				uint newValue = value;
 				// IDs above 0xFFFFFF00 are stored as 0xFFFFFF00.
-				if (value0 > 0xFFFFFF00) value0 = (uint) (0xFFFFFF00);
-				if (value0 < 0x00000000) value0 = (uint) (0x00000000);
-				if (IsValidID(value0))
+				if (newValue > 0xFFFFFF00) newValue = (uint) (0xFFFFFF00);
+				if (newValue < 0x00000000) newValue = (uint) (0x00000000);
+				if (IsValidID(newValue))
 				{
-					_TIMP017MicrophoneAEC.ID = value0;
+					_TIMP017MicrophoneAEC.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			}
@@ -211,12 +211,12 @@ namespace ZenteZo
 			}
 			set
 			{
-				string value0 = value;
+				string newValue = value;
 				// A null label, or one longer than 255 characters, is ignored. The old label stays
 				// and no change is raised.
-				if (IsValidRmrLabel(value0))
+				if (IsValidRmrLabel(newValue))
 				{
-					_TIMP017MicrophoneAEC.RmrLabel = value0;
+					_TIMP017MicrophoneAEC.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			}

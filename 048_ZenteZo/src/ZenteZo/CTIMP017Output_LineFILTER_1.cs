@@ -53,14 +53,14 @@ namespace ZenteZo
             {
                 // Values above 11 are clamped to 11 before validation, so the setter never rejects
                 // a TYPE. For example, 200 is stored as 11.
-                byte value2 = value;
-                if(value2 > 11)
-                    value2 = 11;
-                if(value2 < 0)
-                    value2 = 0;
-                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_TYPE(value2) == true)
+                byte newValue = value;
+                if(newValue > 11)
+                    newValue = 11;
+                if(newValue < 0)
+                    newValue = 0;
+                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_TYPE(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_TYPE = value2;
+                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_TYPE = newValue;
                     OnPropertyChanged("TIMP017Output_LineFILTER_1_FILTER_1_TYPE");
                 }
             }
@@ -75,10 +75,10 @@ namespace ZenteZo
                 // An FCY that is null or longer than 10 characters is dropped without an error.
                 // The old value stays and no event fires. The other string setters work the same
                 // way with their own limits.
-                string value2 = value;
-                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_FCY(value2) == true)
+                string newValue = value;
+                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_FCY(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_FCY = value2;
+                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_FCY = newValue;
                     OnPropertyChanged("TIMP017Output_LineFILTER_1_FILTER_1_FCY");
                 }
             }
@@ -90,10 +90,10 @@ namespace ZenteZo
             { return _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN; }
             set
             {
-                string value2 = value;
-                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_GAIN(value2) == true)
+                string newValue = value;
+                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_GAIN(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN = value2;
+                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_GAIN = newValue;
                     OnPropertyChanged("TIMP017Output_LineFILTER_1_FILTER_1_GAIN");
                 }
             }
@@ -105,10 +105,10 @@ namespace ZenteZo
             { return _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE; }
             set
             {
-                string value2 = value;
-                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_SLOPE(value2) == true)
+                string newValue = value;
+                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_SLOPE(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE = value2;
+                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SLOPE = newValue;
                     OnPropertyChanged("TIMP017Output_LineFILTER_1_FILTER_1_SLOPE");
                 }
             }
@@ -120,10 +120,10 @@ namespace ZenteZo
             { return _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT; }
             set
             {
-                string value2 = value;
-                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_SFT(value2) == true)
+                string newValue = value;
+                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_SFT(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT = value2;
+                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_SFT = newValue;
                     OnPropertyChanged("TIMP017Output_LineFILTER_1_FILTER_1_SFT");
                 }
             }
@@ -135,10 +135,10 @@ namespace ZenteZo
             { return _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW; }
             set
             {
-                string value2 = value;
-                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_BW(value2) == true)
+                string newValue = value;
+                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_BW(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW = value2;
+                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_BW = newValue;
                     OnPropertyChanged("TIMP017Output_LineFILTER_1_FILTER_1_BW");
                 }
             }
@@ -151,14 +151,14 @@ namespace ZenteZo
             set
             {
                 // Clamps to 2, the top of the accepted range. For example, 5 is stored as 2.
-                byte value2 = value;
-                if(value2 > 2)
-                    value2 = 2;
-                if(value2 < 0)
-                    value2 = 0;
-                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_ENABLE(value2) == true)
+                byte newValue = value;
+                if(newValue > 2)
+                    newValue = 2;
+                if(newValue < 0)
+                    newValue = 0;
+                if(IsValidTIMP017Output_LineFILTER_1_FILTER_1_ENABLE(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE = value2;
+                    _TIMP017Output_LineFILTER_1.TIMP017Output_LineFILTER_1_FILTER_1_ENABLE = newValue;
                     OnPropertyChanged("TIMP017Output_LineFILTER_1_FILTER_1_ENABLE");
                 }
             }
@@ -170,16 +170,16 @@ namespace ZenteZo
             { return _TIMP017Output_LineFILTER_1.ID; }
             set
             {
-                uint value2 = value;
+                uint newValue = value;
                 // Clamps to 4294967040, the upper bound IsValidID accepts, so any uint can be
                 // assigned.
-                if(value2 > 4294967040L)
-                    value2 = 4294967040;
-                if(value2 < 0)
-                    value2 = 0;
-                if(IsValidID(value2) == true)
+                if(newValue > 4294967040L)
+                    newValue = 4294967040;
+                if(newValue < 0)
+                    newValue = 0;
+                if(IsValidID(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.ID = value2;
+                    _TIMP017Output_LineFILTER_1.ID = newValue;
                     OnPropertyChanged("ID");
                 }
             }
@@ -191,10 +191,10 @@ namespace ZenteZo
             { return _TIMP017Output_LineFILTER_1.RmrLabel; }
             set
             {
-                string value2 = value;
-                if(IsValidRmrLabel(value2) == true)
+                string newValue = value;
+                if(IsValidRmrLabel(newValue) == true)
                 {
-                    _TIMP017Output_LineFILTER_1.RmrLabel = value2;
+                    _TIMP017Output_LineFILTER_1.RmrLabel = newValue;
                     OnPropertyChanged("RmrLabel");
                 }
             }

@@ -91,18 +91,18 @@ namespace ZenteZo
             // changes TYPE and raises PropertyChanged.
             set
             {
-                byte value1 = (byte)value;
-                if (value1 > 11)
+                byte newValue = value;
+                if (newValue > 11)
                 {
-                    value1 = 11;
+                    newValue = 11;
                 }
-                if (value1 < 0)
+                if (newValue < 0)
                 {
-                    value1 = 0;
+                    newValue = 0;
                 }
-                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_TYPE(value1))
+                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_TYPE(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_TYPE = value1;
+                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_TYPE = newValue;
                     OnPropertyChanged("TIMP017ProcessingFILTER_2_FILTER_2_TYPE");
                 }
             }
@@ -120,10 +120,10 @@ namespace ZenteZo
             // capped.
             set
             {
-                string value1 = (string)value;
-                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_FCY(value1))
+                string newValue = value;
+                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_FCY(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_FCY = value1;
+                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_FCY = newValue;
                     OnPropertyChanged("TIMP017ProcessingFILTER_2_FILTER_2_FCY");
                 }
             }
@@ -139,10 +139,10 @@ namespace ZenteZo
             // Same rule as FCY with a limit of 7 characters.
             set
             {
-                string value1 = (string)value;
-                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_GAIN(value1))
+                string newValue = value;
+                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_GAIN(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_GAIN = value1;
+                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_GAIN = newValue;
                     OnPropertyChanged("TIMP017ProcessingFILTER_2_FILTER_2_GAIN");
                 }
             }
@@ -158,10 +158,10 @@ namespace ZenteZo
             // Same rule as FCY with a limit of 7 characters.
             set
             {
-                string value1 = (string)value;
-                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SLOPE(value1))
+                string newValue = value;
+                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SLOPE(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE = value1;
+                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SLOPE = newValue;
                     OnPropertyChanged("TIMP017ProcessingFILTER_2_FILTER_2_SLOPE");
                 }
             }
@@ -177,10 +177,10 @@ namespace ZenteZo
             // Same rule as FCY with a limit of 3 characters.
             set
             {
-                string value1 = (string)value;
-                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SFT(value1))
+                string newValue = value;
+                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_SFT(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SFT = value1;
+                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_SFT = newValue;
                     OnPropertyChanged("TIMP017ProcessingFILTER_2_FILTER_2_SFT");
                 }
             }
@@ -196,10 +196,10 @@ namespace ZenteZo
             // Same rule as FCY with a limit of 7 characters.
             set
             {
-                string value1 = (string)value;
-                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_BW(value1))
+                string newValue = value;
+                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_BW(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_BW = value1;
+                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_BW = newValue;
                     OnPropertyChanged("TIMP017ProcessingFILTER_2_FILTER_2_BW");
                 }
             }
@@ -216,18 +216,18 @@ namespace ZenteZo
             // PropertyChanged.
             set
             {
-                byte value1 = (byte)value;
-                if (value1 > 2)
+                byte newValue = value;
+                if (newValue > 2)
                 {
-                    value1 = 2;
+                    newValue = 2;
                 }
-                if (value1 < 0)
+                if (newValue < 0)
                 {
-                    value1 = 0;
+                    newValue = 0;
                 }
-                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_ENABLE(value1))
+                if (this.IsValidTIMP017ProcessingFILTER_2_FILTER_2_ENABLE(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE = value1;
+                    _TIMP017ProcessingFILTER_2.TIMP017ProcessingFILTER_2_FILTER_2_ENABLE = newValue;
                     OnPropertyChanged("TIMP017ProcessingFILTER_2_FILTER_2_ENABLE");
                 }
             }
@@ -243,18 +243,18 @@ namespace ZenteZo
             // Values above 4294967040 are stored as 4294967040 rather than rejected.
             set
             {
-                uint value1 = (uint)value;
-                if (value1 > 4294967040)
+                uint newValue = value;
+                if (newValue > 4294967040)
                 {
-                    value1 = 4294967040;
+                    newValue = 4294967040;
                 }
-                if (value1 < 0)
+                if (newValue < 0)
                 {
-                    value1 = 0;
+                    newValue = 0;
                 }
-                if (this.IsValidID(value1))
+                if (this.IsValidID(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.ID = value1;
+                    _TIMP017ProcessingFILTER_2.ID = newValue;
                     OnPropertyChanged("ID");
                 }
             }
@@ -271,10 +271,10 @@ namespace ZenteZo
             // payload, so this limit is the only bound on it.
             set
             {
-                string value1 = (string)value;
-                if (this.IsValidRmrLabel(value1))
+                string newValue = value;
+                if (this.IsValidRmrLabel(newValue))
                 {
-                    _TIMP017ProcessingFILTER_2.RmrLabel = value1;
+                    _TIMP017ProcessingFILTER_2.RmrLabel = newValue;
                     OnPropertyChanged("RmrLabel");
                 }
             }

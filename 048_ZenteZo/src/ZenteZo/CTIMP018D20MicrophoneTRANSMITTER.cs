@@ -79,22 +79,22 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 0 to 4, and larger values are clamped to 4; 9 is stored as 4.
-				if (value2 > 4)
+				if (newValue > 4)
 				{
-					value2 = 4;
+					newValue = 4;
 				}
-				if (value2 < 0)
+				if (newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
 				// After the clamping above this check cannot fail. Every assignment therefore
 				// stores the value and raises PropertyChanged, even when the value has not
 				// changed.
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_TYPE");
 				}
 			} 
@@ -107,19 +107,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 0 to 2, and anything above is stored as 2.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 0)
+				if (newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_BODYPACK");
 				}
 			} 
@@ -132,19 +132,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 0 to 2, the same as the body-pack lock; 200 is stored as 2.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 0)
+				if (newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_CTRL_LOCK_HANDHELD");
 				}
 			} 
@@ -157,20 +157,20 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 1 to 3; values above 3 are stored as 3.
-				if (value2 > 3)
+				if (newValue > 3)
 				{
-					value2 = 3;
+					newValue = 3;
 				}
 				// 0 is below the minimum of 1 and is raised to 1.
-				if (value2 < 1)
+				if (newValue < 1)
 				{
-					value2 = 1;
+					newValue = 1;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_PODIUM");
 				}
 			} 
@@ -183,20 +183,20 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 1 to 3, with the same clamping as the podium mode.
-				if (value2 > 3)
+				if (newValue > 3)
 				{
-					value2 = 3;
+					newValue = 3;
 				}
-				if (value2 < 1)
+				if (newValue < 1)
 				{
 					// 0 becomes 1, so this setting never holds 0.
-					value2 = 1;
+					newValue = 1;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_BUTTON_MODE_BOUNDARY");
 				}
 			} 
@@ -209,19 +209,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 1 to 3; 0 becomes 1 and 5 becomes 3.
-				if (value2 > 3)
+				if (newValue > 3)
 				{
-					value2 = 3;
+					newValue = 3;
 				}
-				if (value2 < 1)
+				if (newValue < 1)
 				{
-					value2 = 1;
+					newValue = 1;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER_SWITCH_MODE");
 				}
 			} 
@@ -234,19 +234,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 1 to 2; 0 becomes 1 and 3 becomes 2.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 1)
+				if (newValue < 1)
 				{
-					value2 = 1;
+					newValue = 1;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_POWER");
 				}
 			} 
@@ -259,20 +259,20 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 0 to 2, so 0 is a legal value here, unlike for the mute or LED
 				// mode.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 0)
+				if (newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_RF_STANDBY_MODE");
 				}
 			} 
@@ -285,19 +285,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 1 to 2; a reply of 0 is stored as 1.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 1)
+				if (newValue < 1)
 				{
-					value2 = 1;
+					newValue = 1;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_MUTE_MODE");
 				}
 			} 
@@ -310,19 +310,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 1 to 2; 0 becomes 1 and 3 becomes 2.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 1)
+				if (newValue < 1)
 				{
-					value2 = 1;
+					newValue = 1;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LED_MODE");
 				}
 			} 
@@ -335,19 +335,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 0 to 2; 3 is stored as 2.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 0)
+				if (newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_AUTO_SCAN");
 				}
 			} 
@@ -360,19 +360,19 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT;} 
 			set 
 			{ 
-				byte value2 = value;
+				byte newValue = value;
 				// The range is 0 to 2; 3 is stored as 2.
-				if (value2 > 2)
+				if (newValue > 2)
 				{
-					value2 = 2;
+					newValue = 2;
 				}
-				if (value2 < 0)
+				if (newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT(value2))
+				if (IsValidTIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneTRANSMITTER_TRANSMITTER_LOW_CUT");
 				}
 			} 
@@ -385,20 +385,20 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.ID;} 
 			set 
 			{ 
-				UInt32 value2 = value;
+				UInt32 newValue = value;
 				// IDs above 4294967040 are clamped to 4294967040 rather than rejected. The clamp
 				// uses the same bound that IsValidID checks, so a clamped ID always passes.
-				if (value2 > 4294967040)
+				if (newValue > 4294967040)
 				{
-					value2 = 4294967040;
+					newValue = 4294967040;
 				}
-				if (value2 < 0)
+				if (newValue < 0)
 				{
-					value2 = 0;
+					newValue = 0;
 				}
-				if (IsValidID(value2))
+				if (IsValidID(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.ID = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			} 
@@ -411,12 +411,12 @@ namespace ZenteZo
 			get { return _TIMP018D20MicrophoneTRANSMITTER.RmrLabel;} 
 			set 
 			{ 
-				string value2 = value;
+				string newValue = value;
 				// Null, or a label longer than 255 characters, is dropped without an exception or
 				// a notification, and the previous label stays. An empty string is accepted.
-				if (IsValidRmrLabel(value2))
+				if (IsValidRmrLabel(newValue))
 				{
-					_TIMP018D20MicrophoneTRANSMITTER.RmrLabel = value2;
+					_TIMP018D20MicrophoneTRANSMITTER.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			} 

@@ -67,13 +67,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 				// A null model or one longer than 32 characters is dropped silently: the old value
 				// stays, no event is raised and nothing is thrown. A valid value raises
 				// PropertyChanged even when it equals the current one.
-				if (IsValidTIMP018D20MicrophoneUNIT_UNIT_MODEL(value1))
+				if (IsValidTIMP018D20MicrophoneUNIT_UNIT_MODEL(newValue))
 				{
-					_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_MODEL = value1;
+					_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_MODEL = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneUNIT_UNIT_MODEL");
 				}
 			}
@@ -91,10 +91,10 @@ namespace ZenteZo
 			}
 			set
 			{
-				string value1 = value;
-				if (IsValidTIMP018D20MicrophoneUNIT_UNIT_SN(value1))
+				string newValue = value;
+				if (IsValidTIMP018D20MicrophoneUNIT_UNIT_SN(newValue))
 				{
-					_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_SN = value1;
+					_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_SN = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneUNIT_UNIT_SN");
 				}
 			}
@@ -112,10 +112,10 @@ namespace ZenteZo
 			}
 			set
 			{
-				string value1 = value;
-				if (IsValidTIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER(value1))
+				string newValue = value;
+				if (IsValidTIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER(newValue))
 				{
-					_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER = value1;
+					_TIMP018D20MicrophoneUNIT.TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneUNIT_UNIT_PCB_NUMBER");
 				}
 			}
@@ -133,22 +133,22 @@ namespace ZenteZo
 			}
 			set
 			{
-				UInt32 value1 = value;
+				UInt32 newValue = value;
 				// Values above 4294967040 are capped rather than rejected, e.g. UInt32.MaxValue is
 				// stored as 4294967040.
-				if(value1 > 4294967040)
+				if(newValue > 4294967040)
 				{
-					value1 = 4294967040;
+					newValue = 4294967040;
 				}
-				if(value1 < 0)
+				if(newValue < 0)
 				{
-					value1 = 0;
+					newValue = 0;
 				}
 				// After the cap every value passes IsValidID, so assigning ID always stores it and
 				// raises PropertyChanged.
-				if (IsValidID(value1))
+				if (IsValidID(newValue))
 				{
-					_TIMP018D20MicrophoneUNIT.ID = value1;
+					_TIMP018D20MicrophoneUNIT.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			}
@@ -166,12 +166,12 @@ namespace ZenteZo
 			}
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 				// The label may be empty and up to 255 characters. A null or longer label is
 				// ignored without an error.
-				if (IsValidRmrLabel(value1))
+				if (IsValidRmrLabel(newValue))
 				{
-					_TIMP018D20MicrophoneUNIT.RmrLabel = value1;
+					_TIMP018D20MicrophoneUNIT.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			}

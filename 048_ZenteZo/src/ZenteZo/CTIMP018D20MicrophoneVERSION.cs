@@ -63,13 +63,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				string value1 = value;
+				string newValue = value;
 				// A null string or one longer than 128 characters is dropped silently: the old
 				// value stays, with no event and no exception. A valid value raises
 				// PropertyChanged even when unchanged.
-				if (IsValidTIMP018D20MicrophoneVERSION_VERSION_APP_TX(value1))
+				if (IsValidTIMP018D20MicrophoneVERSION_VERSION_APP_TX(newValue))
 				{
-					_TIMP018D20MicrophoneVERSION.TIMP018D20MicrophoneVERSION_VERSION_APP_TX = value1;
+					_TIMP018D20MicrophoneVERSION.TIMP018D20MicrophoneVERSION_VERSION_APP_TX = newValue;
 					OnPropertyChanged("TIMP018D20MicrophoneVERSION_VERSION_APP_TX");
 				}
 			}
@@ -87,21 +87,21 @@ namespace ZenteZo
 			}
 			set
 			{
-				UInt32 value1 = value;
+				UInt32 newValue = value;
 				// Values above 4294967040 are capped, e.g. UInt32.MaxValue is stored as
 				// 4294967040.
-				if(value1 > 4294967040)
+				if(newValue > 4294967040)
 				{
-					value1 = 4294967040;
+					newValue = 4294967040;
 				}
-				if(value1 < 0)
+				if(newValue < 0)
 				{
-					value1 = 0;
+					newValue = 0;
 				}
 				// After the cap every value passes IsValidID, so ID is always stored and notified.
-				if (IsValidID(value1))
+				if (IsValidID(newValue))
 				{
-					_TIMP018D20MicrophoneVERSION.ID = value1;
+					_TIMP018D20MicrophoneVERSION.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			}
@@ -119,10 +119,10 @@ namespace ZenteZo
 			}
 			set
 			{
-				string value1 = value;
-				if (IsValidRmrLabel(value1))
+				string newValue = value;
+				if (IsValidRmrLabel(newValue))
 				{
-					_TIMP018D20MicrophoneVERSION.RmrLabel = value1;
+					_TIMP018D20MicrophoneVERSION.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			}
