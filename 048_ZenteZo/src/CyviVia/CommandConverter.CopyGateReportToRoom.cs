@@ -483,12 +483,12 @@ out bool commandNotSupported)
                 eobj.MTX.MTX_EPNO = value;
             }
 
-            var result1 = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.MTX.MTX_EPTI, eobj.MTX.MTX_EPNI);
-            var result2 = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.MTX.MTX_EPTO, eobj.MTX.MTX_EPNO);
+            var inputEndpoint = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.MTX.MTX_EPTI, eobj.MTX.MTX_EPNI);
+            var outputEndpoint = EPPT2RoomRCommon.GetEPDataFromSystemNumbering(eobj.MTX.MTX_EPTO, eobj.MTX.MTX_EPNO);
             // An output entity type of 16 switches to an output-referenced crosspoint
             // (MatrixCmdType 1). Only Route is filled in this case. Mute and attenuation are not
             // set.
-            if (result2.Item2 == 16)
+            if (outputEndpoint.Item2 == 16)
             {
                 robj.MatrixCmdType = 1;
                 robj.OutputRefCpt.OutputRefCrosspointType = 2;
@@ -498,14 +498,14 @@ out bool commandNotSupported)
                 if (!oIsDeviceGatewayGroup)
                 {
                     robj.OutputRefCpt.OutputRefPropsLocID =
-                        E2RCommon.GetRoomrLocationIdFromEPA(vtable, this.Kernel, false, result2.Item1, result2.Item2, result2.Item3);
+                        E2RCommon.GetRoomrLocationIdFromEPA(vtable, this.Kernel, false, outputEndpoint.Item1, outputEndpoint.Item2, outputEndpoint.Item3);
                 }
                 else
                 {
                     robj.OutputRefCpt.OutputRefPropsLocID = outputLocationId;
                 }
                 robj.OutputRefCpt.InputRoutableType = (short)E2RCommon.ConvertEObjectToRoutableType(
-                    E2RCommon.GetRoomrChannelTypeFromEPA(result1.Item2));
+                    E2RCommon.GetRoomrChannelTypeFromEPA(inputEndpoint.Item2));
                 if (iIsDeviceGatewayGroup)
                 {
                     // The cast assumes the local object implements IRChannel, otherwise it throws
@@ -519,13 +519,13 @@ out bool commandNotSupported)
                     else
                     {
                         robj.OutputRefCpt.InputChannelID =
-                        E2RCommon.GetRoomrLogicalChannelFromEPA(result1.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(result1.Item3), this.Kernel, vtable);
+                        E2RCommon.GetRoomrLogicalChannelFromEPA(inputEndpoint.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(inputEndpoint.Item3), this.Kernel, vtable);
                     }
                 }
                 else
                 {
                     robj.OutputRefCpt.InputChannelID =
-                    E2RCommon.GetRoomrLogicalChannelFromEPA(result1.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(result1.Item3), this.Kernel, vtable);
+                    E2RCommon.GetRoomrLogicalChannelFromEPA(inputEndpoint.Item1, (uint)robj.OutputRefCpt.InputRoutableType, MyConvert.ToUInt32(inputEndpoint.Item3), this.Kernel, vtable);
                 }
                 robj.OutputRefCpt.Route =
                     MyConvert.ToBoolean(MyConvert.ToByte(eobj.MTX.MTX_CPE));
@@ -534,10 +534,10 @@ out bool commandNotSupported)
             {
                 // Input fields are filled only when both entity type and number are nonzero.
                 // Otherwise they keep whatever robj already held.
-                if (result1.Item2 != 0 && result1.Item3 != 0)
+                if (inputEndpoint.Item2 != 0 && inputEndpoint.Item3 != 0)
                 {
                     robj.Crosspoint.InputRoutableType =
-                        E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromEPA(result1.Item2));
+                        E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromEPA(inputEndpoint.Item2));
                     if (iIsDeviceGatewayGroup)
                     {
                         var inObj = this.Kernel.GetLocalObject(inputLocationId);
@@ -548,22 +548,22 @@ out bool commandNotSupported)
                         else
                         {
                             robj.Crosspoint.InputChannelID =
-                                E2RCommon.GetRoomrLogicalChannelFromEPA(result1.Item1, robj.Crosspoint.InputRoutableType, MyConvert.ToUInt32(result1.Item3), this.Kernel, vtable);
+                                E2RCommon.GetRoomrLogicalChannelFromEPA(inputEndpoint.Item1, robj.Crosspoint.InputRoutableType, MyConvert.ToUInt32(inputEndpoint.Item3), this.Kernel, vtable);
                         }
                     }
                     else
                     {
                         robj.Crosspoint.InputChannelID =
-                            E2RCommon.GetRoomrLogicalChannelFromEPA(result1.Item1, robj.Crosspoint.InputRoutableType, MyConvert.ToUInt32(result1.Item3), this.Kernel, vtable);
+                            E2RCommon.GetRoomrLogicalChannelFromEPA(inputEndpoint.Item1, robj.Crosspoint.InputRoutableType, MyConvert.ToUInt32(inputEndpoint.Item3), this.Kernel, vtable);
                     }
                 }
 
                 // Output fields follow the same rule. Passing true asks for the output variant of
                 // the routable type.
-                if (result2.Item2 != 0 && result2.Item3 != 0)
+                if (outputEndpoint.Item2 != 0 && outputEndpoint.Item3 != 0)
                 {
                     robj.Crosspoint.OutputRoutableType =
-                        E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromEPA(result2.Item2), true);
+                        E2RCommon.ConvertEObjectToRoutableType(E2RCommon.GetRoomrChannelTypeFromEPA(outputEndpoint.Item2), true);
                     if (oIsDeviceGatewayGroup)
                     {
                         var outObj = this.Kernel.GetLocalObject(outputLocationId);
@@ -574,13 +574,13 @@ out bool commandNotSupported)
                         else
                         {
                             robj.Crosspoint.OutputChannelID =
-                                E2RCommon.GetRoomrLogicalChannelFromEPA(result2.Item1, robj.Crosspoint.OutputRoutableType, MyConvert.ToUInt32(result2.Item3), this.Kernel, vtable);
+                                E2RCommon.GetRoomrLogicalChannelFromEPA(outputEndpoint.Item1, robj.Crosspoint.OutputRoutableType, MyConvert.ToUInt32(outputEndpoint.Item3), this.Kernel, vtable);
                         }
                     }
                     else
                     {
                         robj.Crosspoint.OutputChannelID =
-                            E2RCommon.GetRoomrLogicalChannelFromEPA(result2.Item1, robj.Crosspoint.OutputRoutableType, MyConvert.ToUInt32(result2.Item3), this.Kernel, vtable);
+                            E2RCommon.GetRoomrLogicalChannelFromEPA(outputEndpoint.Item1, robj.Crosspoint.OutputRoutableType, MyConvert.ToUInt32(outputEndpoint.Item3), this.Kernel, vtable);
                     }
                 }
                 // "." means no mute value was given. CPE 0 maps to Mute 1 and any nonzero value

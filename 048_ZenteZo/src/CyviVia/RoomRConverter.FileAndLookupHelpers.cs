@@ -409,26 +409,26 @@ namespace CyviVia
             if (ary != null)
             {
                 var array = ary;
-                int num = 0;
-                int num2 = 0;
+                int searchStart = 0;
+                int terminatorIndex = 0;
                 // Splits the buffer into commands that each end with byte 2, and the terminator
                 // stays on each chunk. Example: {5,6,2,7,2} gives {5,6,2} and {7,2}.
-                while (num2 + 1 < ary.Length)
+                while (terminatorIndex + 1 < ary.Length)
                 {
                     // If no further 2 is found, IndexOf returns -1 and the loop stops, so a tail
                     // that lacks a terminator is not added as a command.
-                    num2 = Array.IndexOf(array, (byte)2, num);
-                    if (num2 < 0)
+                    terminatorIndex = Array.IndexOf(array, (byte)2, searchStart);
+                    if (terminatorIndex < 0)
                     {
                         break;
                     }
-                    int num3 = num2 - num + 1;
-                    byte[] array2 = new byte[num3];
-                    Array.Copy(array, num, array2, 0, num3);
-                    list.Add(array2);
+                    int commandLength = terminatorIndex - searchStart + 1;
+                    byte[] commandBytes = new byte[commandLength];
+                    Array.Copy(array, searchStart, commandBytes, 0, commandLength);
+                    list.Add(commandBytes);
                     // Moves the search start just past the terminator that was consumed, so the
                     // next IndexOf begins at the following command.
-                    num += num3;
+                    searchStart += commandLength;
                 }
             }
             return list;
@@ -663,77 +663,77 @@ namespace CyviVia
         /// </summary>
         private string GetDividerStates(RmrProtocol_V10.CPhysicalRoom room, uint configiD, bool isAtomicSubroom)
         {
-            string[] array = new string[room.Dividers.Length];
-            var array2 = new Tuple<uint, bool?, bool?>[room.Dividers.Length];
-            var num = 0;
-            for (uint num2 = 0U; num2 < room.Dividers.Length; num2 += 1U)
+            string[] states = new string[room.Dividers.Length];
+            var dividerSides = new Tuple<uint, bool?, bool?>[room.Dividers.Length];
+            var matchCount = 0;
+            for (uint dividerIndex = 0U; dividerIndex < room.Dividers.Length; dividerIndex += 1U)
             {
-                bool? flag = null;
-                bool? flag2 = null;
-                int num3 = 0;
+                bool? isOnLeft = null;
+                bool? isOnRight = null;
+                int subroomIndex = 0;
                 // The SubroomsToLeft and SubroomsToRight lists end at the first zero entry. Zero
                 // therefore cannot be a subroom id, and each list must contain a zero terminator
                 // or the loop reads past the end.
-                while (room.Dividers[(int)num2].SubroomsToLeft[num3] != 0U)
+                while (room.Dividers[(int)dividerIndex].SubroomsToLeft[subroomIndex] != 0U)
                 {
-                    if (room.Dividers[(int)num2].SubroomsToLeft[num3] == configiD)
+                    if (room.Dividers[(int)dividerIndex].SubroomsToLeft[subroomIndex] == configiD)
                     {
-                        flag = new bool?(true);
-                        array2[(int)num2] = new Tuple<uint, bool?, bool?>(room.Dividers[(int)num2].ID, flag, flag2);
+                        isOnLeft = new bool?(true);
+                        dividerSides[(int)dividerIndex] = new Tuple<uint, bool?, bool?>(room.Dividers[(int)dividerIndex].ID, isOnLeft, isOnRight);
                     }
-                    num3++;
+                    subroomIndex++;
                 }
-                num3 = 0;
-                while (room.Dividers[(int)num2].SubroomsToRight[num3] != 0U)
+                subroomIndex = 0;
+                while (room.Dividers[(int)dividerIndex].SubroomsToRight[subroomIndex] != 0U)
                 {
-                    if (room.Dividers[(int)num2].SubroomsToRight[num3] == configiD)
+                    if (room.Dividers[(int)dividerIndex].SubroomsToRight[subroomIndex] == configiD)
                     {
-                        flag2 = new bool?(true);
-                        array2[(int)num2] = new Tuple<uint, bool?, bool?>(room.Dividers[(int)num2].ID, flag, flag2);
+                        isOnRight = new bool?(true);
+                        dividerSides[(int)dividerIndex] = new Tuple<uint, bool?, bool?>(room.Dividers[(int)dividerIndex].ID, isOnLeft, isOnRight);
                     }
-                    num3++;
+                    subroomIndex++;
                 }
             }
-            for (int i = 0; i < array2.Length; i++)
+            for (int i = 0; i < dividerSides.Length; i++)
             {
-                if (array2[i] != null)
+                if (dividerSides[i] != null)
                 {
-                    bool? item = array2[i].Item2;
-                    bool flag3 = true;
+                    bool? item = dividerSides[i].Item2;
+                    bool expected = true;
                     // A match on the left side marks this divider "1" and sets every later divider
                     // that is still unset to "X". A match on the right side does the same for
                     // every earlier divider.
-                    if (item.GetValueOrDefault() == flag3 & item != null)
+                    if (item.GetValueOrDefault() == expected & item != null)
                     {
-                        array[i] = "1";
-                        num++;
-                        for (int j = i + 1; j < array.Length; j++)
+                        states[i] = "1";
+                        matchCount++;
+                        for (int j = i + 1; j < states.Length; j++)
                         {
-                            if (array[j] == null)
+                            if (states[j] == null)
                             {
-                                array[j] = "X";
+                                states[j] = "X";
                             }
                         }
                     }
-                    item = array2[i].Item3;
-                    flag3 = true;
-                    if (item.GetValueOrDefault() == flag3 & item != null)
+                    item = dividerSides[i].Item3;
+                    expected = true;
+                    if (item.GetValueOrDefault() == expected & item != null)
                     {
-                        array[i] = "1";
-                        num++;
+                        states[i] = "1";
+                        matchCount++;
                         for (int j = i - 1; j >= 0; j--)
                         {
-                            if (array[j] == null)
+                            if (states[j] == null)
                             {
-                                array[j] = "X";
+                                states[j] = "X";
                             }
                         }
                     }
                 }
             }
-            for (int i = 0; i < array.Length; i++)
+            for (int i = 0; i < states.Length; i++)
             {
-                if (array[i] == null)
+                if (states[i] == null)
                 {
                     if (!isAtomicSubroom)
                     {
@@ -741,29 +741,29 @@ namespace CyviVia
                         // "0". When several touch it, only the dividers lying between two ones are
                         // "0" and the rest are "X". An atomic subroom always fills the remaining
                         // dividers with "X".
-                        if (num == 1 || num == 0)
+                        if (matchCount == 1 || matchCount == 0)
                         {
-                            array[i] = "0";
+                            states[i] = "0";
                         }
-                        else if (IsInbetweenOnes(array, i))
+                        else if (IsInbetweenOnes(states, i))
                         {
-                            array[i] = "0";
+                            states[i] = "0";
                         }
                         else
                         {
-                            array[i] = "X";
+                            states[i] = "X";
                         }
                     }
                     else
                     {
-                        array[i] = "X";
+                        states[i] = "X";
                     }
                 }
             }
             string result = string.Empty;
-            for (var num4 = 0; num4 < array.Length; num4++)
+            for (var stateIndex = 0; stateIndex < states.Length; stateIndex++)
             {
-                result = result + array[num4] + ",";
+                result = result + states[stateIndex] + ",";
             }
             result = result.Trim(new char[]
             {
@@ -803,151 +803,151 @@ namespace CyviVia
         private List<string> GetEndPointKeys()
         {
             List<string> list = new List<string>();
-            foreach (string text in E2RCommon._BeamFormingMicrophones.Keys)
+            foreach (string key in E2RCommon._BeamFormingMicrophones.Keys)
             {
-                if (!list.Contains(text))
+                if (!list.Contains(key))
                 {
-                    list.Add(text);
+                    list.Add(key);
                 }
             }
-            foreach (string text2 in E2RCommon._DialogMicrophones.Keys)
+            foreach (string key in E2RCommon._DialogMicrophones.Keys)
             {
-                if (!list.Contains(text2))
+                if (!list.Contains(key))
                 {
-                    list.Add(text2);
+                    list.Add(key);
                 }
             }
-            foreach (string text3 in E2RCommon._UsbExpRxs.Keys)
+            foreach (string key in E2RCommon._UsbExpRxs.Keys)
             {
-                if (!list.Contains(text3))
+                if (!list.Contains(key))
                 {
-                    list.Add(text3);
+                    list.Add(key);
                 }
             }
-            foreach (string text4 in E2RCommon._UsbExpTxs.Keys)
+            foreach (string key in E2RCommon._UsbExpTxs.Keys)
             {
-                if (!list.Contains(text4))
+                if (!list.Contains(key))
                 {
-                    list.Add(text4);
+                    list.Add(key);
                 }
             }
-            foreach (string text5 in E2RCommon._Microphones.Keys)
+            foreach (string key in E2RCommon._Microphones.Keys)
             {
-                if (!list.Contains(text5))
+                if (!list.Contains(key))
                 {
-                    list.Add(text5);
+                    list.Add(key);
                 }
             }
-            foreach (string text6 in E2RCommon._TelcoRxs.Keys)
+            foreach (string key in E2RCommon._TelcoRxs.Keys)
             {
-                if (!list.Contains(text6))
+                if (!list.Contains(key))
                 {
-                    list.Add(text6);
+                    list.Add(key);
                 }
             }
-            foreach (string text7 in E2RCommon._TelcoTxs.Keys)
+            foreach (string key in E2RCommon._TelcoTxs.Keys)
             {
-                if (!list.Contains(text7))
+                if (!list.Contains(key))
                 {
-                    list.Add(text7);
+                    list.Add(key);
                 }
             }
-            foreach (string text8 in E2RCommon._VoipRxs.Keys)
+            foreach (string key in E2RCommon._VoipRxs.Keys)
             {
-                if (!list.Contains(text8))
+                if (!list.Contains(key))
                 {
-                    list.Add(text8);
+                    list.Add(key);
                 }
             }
-            foreach (string text9 in E2RCommon._VoipTxs.Keys)
+            foreach (string key in E2RCommon._VoipTxs.Keys)
             {
-                if (!list.Contains(text9))
+                if (!list.Contains(key))
                 {
-                    list.Add(text9);
+                    list.Add(key);
                 }
             }
-            foreach (string text10 in E2RCommon._Outputs.Keys)
+            foreach (string key in E2RCommon._Outputs.Keys)
             {
-                if (!list.Contains(text10))
+                if (!list.Contains(key))
                 {
-                    list.Add(text10);
+                    list.Add(key);
                 }
             }
-            foreach (string text11 in E2RCommon._Speakers.Keys)
+            foreach (string key in E2RCommon._Speakers.Keys)
             {
-                if (!list.Contains(text11))
+                if (!list.Contains(key))
                 {
-                    list.Add(text11);
+                    list.Add(key);
                 }
             }
-            foreach (string text12 in E2RCommon._ProcBlocks.Keys)
+            foreach (string key in E2RCommon._ProcBlocks.Keys)
             {
-                if (!list.Contains(text12))
+                if (!list.Contains(key))
                 {
-                    list.Add(text12);
+                    list.Add(key);
                 }
             }
-            foreach (string text13 in E2RCommon._Faders.Keys)
+            foreach (string key in E2RCommon._Faders.Keys)
             {
-                if (!list.Contains(text13))
+                if (!list.Contains(key))
                 {
-                    list.Add(text13);
+                    list.Add(key);
                 }
             }
-            foreach (string text14 in E2RCommon._UsbRxs.Keys)
+            foreach (string key in E2RCommon._UsbRxs.Keys)
             {
-                if (!list.Contains(text14))
+                if (!list.Contains(key))
                 {
-                    list.Add(text14);
+                    list.Add(key);
                 }
             }
-            foreach (string text15 in E2RCommon._UsbTxs.Keys)
+            foreach (string key in E2RCommon._UsbTxs.Keys)
             {
-                if (!list.Contains(text15))
+                if (!list.Contains(key))
                 {
-                    list.Add(text15);
+                    list.Add(key);
                 }
             }
-            foreach (string text16 in E2RCommon._VirtualRefs.Keys)
+            foreach (string key in E2RCommon._VirtualRefs.Keys)
             {
-                if (!list.Contains(text16))
+                if (!list.Contains(key))
                 {
-                    list.Add(text16);
+                    list.Add(key);
                 }
             }
-            foreach (string text17 in E2RCommon._UserAgents.Keys)
+            foreach (string key in E2RCommon._UserAgents.Keys)
             {
-                if (!list.Contains(text17))
+                if (!list.Contains(key))
                 {
-                    list.Add(text17);
+                    list.Add(key);
                 }
             }
-            foreach (string text18 in E2RCommon._SRMicrophones.Keys)
+            foreach (string key in E2RCommon._SRMicrophones.Keys)
             {
-                if (!list.Contains(text18))
+                if (!list.Contains(key))
                 {
-                    list.Add(text18);
+                    list.Add(key);
                 }
             }
-            foreach (string text19 in E2RCommon._DanteRxs.Keys)
+            foreach (string key in E2RCommon._DanteRxs.Keys)
             {
-                if (!list.Contains(text19))
+                if (!list.Contains(key))
                 {
-                    list.Add(text19);
+                    list.Add(key);
                 }
             }
-            foreach (string text20 in E2RCommon._DanteTxs.Keys)
+            foreach (string key in E2RCommon._DanteTxs.Keys)
             {
-                if (!list.Contains(text20))
+                if (!list.Contains(key))
                 {
-                    list.Add(text20);
+                    list.Add(key);
                 }
             }
-            foreach (string text21 in E2RCommon._SkypeUserAgents.Keys)
+            foreach (string key in E2RCommon._SkypeUserAgents.Keys)
             {
-                if (!list.Contains(text21))
+                if (!list.Contains(key))
                 {
-                    list.Add(text21);
+                    list.Add(key);
                 }
             }
             return list;

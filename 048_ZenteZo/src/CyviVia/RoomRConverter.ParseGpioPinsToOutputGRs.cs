@@ -135,9 +135,9 @@ namespace CyviVia {
                     ZenteZo.CHUD001Mobile_Rx cHUD001Mobile_Rx = new ZenteZo.CHUD001Mobile_Rx();
                     this.CopyRoomRToEPA(chuddleAuxReceive, ref cHUD001Mobile_Rx);
                     list.Add(cHUD001Mobile_Rx);
-                    List<Object> list2 = new List<Object>{ cHUD001Mobile_Rx };
+                    List<Object> lst = new List<Object>{ cHUD001Mobile_Rx };
                     if (!this._Groups.ContainsKey(chuddleAuxReceive.ChannelName)) {
-                        this._Groups.Add(chuddleAuxReceive.ChannelName, list2);
+                        this._Groups.Add(chuddleAuxReceive.ChannelName, lst);
                     }
                 }
                 catch {
@@ -183,9 +183,9 @@ namespace CyviVia {
                         // _GLinkIndex at 5, this pair maps to 5 and the next new pair gets 6.
                         this._GLinkAssignmentMapping.Add(tuple, this._GLinkIndex++);
                     }
-                    List<Object> list2 = new List<Object>{ cHUD001Mobile_Tx };
+                    List<Object> lst = new List<Object>{ cHUD001Mobile_Tx };
                     if (!this._Groups.ContainsKey(chuddleAuxTransmit.ChannelName)) {
-                        this._Groups.Add(chuddleAuxTransmit.ChannelName, list2);
+                        this._Groups.Add(chuddleAuxTransmit.ChannelName, lst);
                     }
                 }
                 catch {
@@ -244,9 +244,9 @@ namespace CyviVia {
                     ZenteZo.CHUD001Input_Line cHUD001Input_Line = new ZenteZo.CHUD001Input_Line();
                     this.CopyRoomRToEPA(chuddleLineInput, ref cHUD001Input_Line);
                     list.Add(cHUD001Input_Line);
-                    List<Object> list2 = new List<Object>{ cHUD001Input_Line };
+                    List<Object> lst = new List<Object>{ cHUD001Input_Line };
                     if (!this._Groups.ContainsKey(chuddleLineInput.ChannelName)) {
-                        this._Groups.Add(chuddleLineInput.ChannelName, list2);
+                        this._Groups.Add(chuddleLineInput.ChannelName, lst);
                     }
                 }
                 catch {
@@ -272,9 +272,9 @@ namespace CyviVia {
                     ZenteZo.CHUD001HMicrophone cHUD001HMicrophone = new ZenteZo.CHUD001HMicrophone();
                     this.CopyRoomRToEPA(chuddleMicrophone, ref cHUD001HMicrophone);
                     list.Add(cHUD001HMicrophone);
-                    List<Object> list2 = new List<Object>{ cHUD001HMicrophone };
+                    List<Object> lst = new List<Object>{ cHUD001HMicrophone };
                     if (!this._Groups.ContainsKey(chuddleMicrophone.ChannelName)) {
-                        this._Groups.Add(chuddleMicrophone.ChannelName, list2);
+                        this._Groups.Add(chuddleMicrophone.ChannelName, lst);
                     }
                 }
                 catch {
@@ -305,9 +305,9 @@ namespace CyviVia {
                         this.E2RCommon.ThrowNotImplementedException("ParseHuddleOutputs", string.Format("adding glink {0} for {1}", this._GLinkIndex, rObj.ChannelName), Slf.LogLevel.Info);
                         this._GLinkAssignmentMapping.Add(tuple, this._GLinkIndex++);
                     }
-                    List<Object> list2 = new List<Object>{ timp };
+                    List<Object> lst = new List<Object>{ timp };
                     if (!this._Groups.ContainsKey(rObj.ChannelName)) {
-                        this._Groups.Add(rObj.ChannelName, list2);
+                        this._Groups.Add(rObj.ChannelName, lst);
                     }
                 }
                 catch {
@@ -338,9 +338,9 @@ namespace CyviVia {
                         this.E2RCommon.ThrowNotImplementedException("ParseHuddleProcBlocks", string.Format("adding glink {0} for {1}", this._GLinkIndex, rObj.ChannelName), Slf.LogLevel.Info);
                         this._GLinkAssignmentMapping.Add(tuple, this._GLinkIndex++);
                     }
-                    List<Object> list2 = new List<Object>{ timp };
+                    List<Object> lst = new List<Object>{ timp };
                     if (!this._Groups.ContainsKey(rObj.ChannelName)) {
-                        this._Groups.Add(rObj.ChannelName, list2);
+                        this._Groups.Add(rObj.ChannelName, lst);
                     }
                 }
                 catch {
@@ -371,9 +371,9 @@ namespace CyviVia {
                         this.E2RCommon.ThrowNotImplementedException("ParseHuddleSpeakerOutputs", string.Format("adding glink {0} for {1}", this._GLinkIndex, rObj.ChannelName), Slf.LogLevel.Info);
                         this._GLinkAssignmentMapping.Add(tuple, this._GLinkIndex++);
                     }
-                    List<Object> list2 = new List<Object>{ timp };
+                    List<Object> lst = new List<Object>{ timp };
                     if (!this._Groups.ContainsKey(rObj.ChannelName)) {
-                        this._Groups.Add(rObj.ChannelName, list2);
+                        this._Groups.Add(rObj.ChannelName, lst);
                     }
                 }
                 catch {

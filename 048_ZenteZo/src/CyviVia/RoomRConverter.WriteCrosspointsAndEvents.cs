@@ -98,12 +98,12 @@ namespace CyviVia
 
         private string GetEPAMatrixString(ZenteZo.CrosspointEntry eobj)
         {
-            var s1 = EPPT2RoomRCommon.MyFormat("{0},{1},", eobj.MTX_EPTI, eobj.MTX_EPNI);
-            var s2 = EPPT2RoomRCommon.MyFormat("{0},{1},", eobj.MTX_EPTO, eobj.MTX_EPNO);
+            var inputEndpoint = EPPT2RoomRCommon.MyFormat("{0},{1},", eobj.MTX_EPTI, eobj.MTX_EPNI);
+            var outputEndpoint = EPPT2RoomRCommon.MyFormat("{0},{1},", eobj.MTX_EPTO, eobj.MTX_EPNO);
 
             // Produces one CRLF-terminated row of seven fields, e.g. input type 1, index 2, output
             // type 3, index 4, then enable, type and value: "1,2,3,4,1,0,5".
-            return EPPT2RoomRCommon.MyFormat("{0}{1}{2},{3},{4}\r\n", s1, s2, eobj.MTX_CPE, eobj.MTX_CPAT, eobj.MTX_CPAV);
+            return EPPT2RoomRCommon.MyFormat("{0}{1}{2},{3},{4}\r\n", inputEndpoint, outputEndpoint, eobj.MTX_CPE, eobj.MTX_CPAT, eobj.MTX_CPAV);
         }
 
         private bool WriteCrosspointsToFile(ref EPAT2RoomR.EErrorCodes error)
