@@ -322,8 +322,8 @@ namespace ZenteZo
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 129 + 0 = 132 characters.
-            uint num = TIMP013USB_ExpLEVEL_LEVEL_LED_MaxParameterSize + TIMP013USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", num);
+            uint length = TIMP013USB_ExpLEVEL_LEVEL_LED_MaxParameterSize + TIMP013USB_ExpLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
+            payloadLength = string.Format("{0}", length);
         }
 
         public virtual void GetEPACommandPayload(ref string payload)

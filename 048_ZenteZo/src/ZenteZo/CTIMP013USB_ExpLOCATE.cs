@@ -343,8 +343,8 @@ namespace ZenteZo
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // 3 + 5 + 0 = 8 characters.
-            uint num = TIMP013USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize + TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", num);
+            uint length = TIMP013USB_ExpLOCATE_LOCATE_MODE_MaxParameterSize + TIMP013USB_ExpLOCATE_LOCATE_TIMEOUT_MaxParameterSize + ID_MaxParameterSize;
+            payloadLength = string.Format("{0}", length);
         }
 
         public virtual void GetEPACommandPayload(ref string payload)

@@ -51,18 +51,18 @@ namespace ZenteZo
                 // Out-of-range values are clamped to -65..20 instead of being rejected. For
                 // example, 30 is stored as 20. A value inside the range but off the 0.5 step fails
                 // the check below, and then nothing is stored and no change is announced.
-                decimal num = value;
-                if (num > 20m)
+                decimal newValue = value;
+                if (newValue > 20m)
                 {
-                    num = 20m;
+                    newValue = 20m;
                 }
-                if (num < -65m)
+                if (newValue < -65m)
                 {
-                    num = -65m;
+                    newValue = -65m;
                 }
-                if (IsValidTIMP014Beamforming_MicLEVEL_LEVEL_GAIN(num))
+                if (IsValidTIMP014Beamforming_MicLEVEL_LEVEL_GAIN(newValue))
                 {
-                    _TIMP014Beamforming_MicLEVEL.TIMP014Beamforming_MicLEVEL_LEVEL_GAIN = num;
+                    _TIMP014Beamforming_MicLEVEL.TIMP014Beamforming_MicLEVEL_LEVEL_GAIN = newValue;
                     OnPropertyChanged("TIMP014Beamforming_MicLEVEL_LEVEL_GAIN");
                 }
             }
@@ -102,20 +102,20 @@ namespace ZenteZo
             }
             set
             {
-                decimal num = value;
+                decimal newValue = value;
                 // Same clamping and 0.5-step rule as the gain. This setter does not compare the
                 // value with the other gains.
-                if (num > 20m)
+                if (newValue > 20m)
                 {
-                    num = 20m;
+                    newValue = 20m;
                 }
-                if (num < -65m)
+                if (newValue < -65m)
                 {
-                    num = -65m;
+                    newValue = -65m;
                 }
-                if (IsValidTIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN(num))
+                if (IsValidTIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN(newValue))
                 {
-                    _TIMP014Beamforming_MicLEVEL.TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN = num;
+                    _TIMP014Beamforming_MicLEVEL.TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN = newValue;
                     OnPropertyChanged("TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN");
                 }
             }
@@ -129,19 +129,19 @@ namespace ZenteZo
             }
             set
             {
-                decimal num = value;
+                decimal newValue = value;
                 // Same clamping and 0.5-step rule as the gain.
-                if (num > 20m)
+                if (newValue > 20m)
                 {
-                    num = 20m;
+                    newValue = 20m;
                 }
-                if (num < -65m)
+                if (newValue < -65m)
                 {
-                    num = -65m;
+                    newValue = -65m;
                 }
-                if (IsValidTIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN(num))
+                if (IsValidTIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN(newValue))
                 {
-                    _TIMP014Beamforming_MicLEVEL.TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN = num;
+                    _TIMP014Beamforming_MicLEVEL.TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN = newValue;
                     OnPropertyChanged("TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN");
                 }
             }
@@ -200,19 +200,19 @@ namespace ZenteZo
             }
             set
             {
-                uint num = value;
+                uint newValue = value;
                 // IDs above 4294967040 are capped at that value instead of being rejected.
-                if (num > 4294967040u)
+                if (newValue > 4294967040u)
                 {
-                    num = 4294967040u;
+                    newValue = 4294967040u;
                 }
-                if (num < 0)
+                if (newValue < 0)
                 {
-                    num = 0u;
+                    newValue = 0u;
                 }
-                if (IsValidID(num))
+                if (IsValidID(newValue))
                 {
-                    _TIMP014Beamforming_MicLEVEL.ID = num;
+                    _TIMP014Beamforming_MicLEVEL.ID = newValue;
                     OnPropertyChanged("ID");
                 }
             }
@@ -580,8 +580,8 @@ namespace ZenteZo
         {
             // Sums the widths of the fields in GetEPACommandPayload: 8 + 3 + 6 + 6 + 3 + 129 + 0 =
             // 155. RmrLabel has no width and is left out.
-            uint num = TIMP014Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_LOCATE_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = $"{num}";
+            uint length = TIMP014Beamforming_MicLEVEL_LEVEL_GAIN_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_MUTE_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_MAX_GAIN_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_MIN_GAIN_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_LOCATE_MaxParameterSize + TIMP014Beamforming_MicLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
+            payloadLength = $"{length}";
         }
 
         /// <summary>

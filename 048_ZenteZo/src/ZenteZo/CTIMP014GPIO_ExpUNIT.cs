@@ -379,10 +379,10 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            int num1;
+            int hashCode;
 
-            num1 = ID.GetHashCode();
-            return num1;
+            hashCode = ID.GetHashCode();
+            return hashCode;
         }
 
         public virtual bool IsValid()
@@ -396,10 +396,10 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string text1;
+            string configBeginning;
 
-            text1 = string.Format("{0},{1},", 3, this.ID);
-            this.GetEPAConfigString(text1, ref configString);
+            configBeginning = string.Format("{0},{1},", 3, this.ID);
+            this.GetEPAConfigString(configBeginning, ref configString);
             return;
         }
 
@@ -417,11 +417,11 @@ namespace ZenteZo
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
-            string text1;
+            string macroBeginning;
 
             // Cleared first, so the caller gets an empty string when nothing is appended.
             macrostring = string.Empty;
-            text1 = string.Format("{0},{1},{2},", new object[] { prefix, subBlockNumber, parameterNumber });
+            macroBeginning = string.Format("{0},{1},{2},", new object[] { prefix, subBlockNumber, parameterNumber });
             if (subBlockNumber == 3)
             {
                 switch (parameterNumber)
@@ -439,11 +439,11 @@ namespace ZenteZo
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            uint num1;
+            uint length;
 
             // With ID adding 0, the length is 32 + 32 + 32 + 0 = 96.
-            num1 = (TIMP014GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize + TIMP014GPIO_ExpUNIT_UNIT_SN_MaxParameterSize) + TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", num1);
+            length = (TIMP014GPIO_ExpUNIT_UNIT_MODEL_MaxParameterSize + TIMP014GPIO_ExpUNIT_UNIT_SN_MaxParameterSize) + TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER_MaxParameterSize + ID_MaxParameterSize;
+            payloadLength = string.Format("{0}", length);
             return;
         }
 
@@ -459,85 +459,85 @@ namespace ZenteZo
 
         public virtual void SetEPACommandPayload(string payload)
         {
-            int num1;
+            int numberOfCharProcessed;
 
-            num1 = 0;
+            numberOfCharProcessed = 0;
             // Reads three fixed 32-character slots at offsets 0, 32 and 64. A payload shorter than
             // 96 characters throws ArgumentOutOfRangeException. new char[1] holds a single '\0',
             // so Trim strips only leading and trailing NUL characters, not spaces. Each slice is
             // at most 32 characters, so it always passes the setter's length check.
-            this.TIMP014GPIO_ExpUNIT_UNIT_MODEL = payload.Substring(num1, 0x20).Trim(new char[0x1]);
-            num1 += 0x20;
-            this.TIMP014GPIO_ExpUNIT_UNIT_SN = payload.Substring(num1, 0x20).Trim(new char[0x1]);
-            num1 += 0x20;
-            this.TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER = payload.Substring(num1, 0x20).Trim(new char[0x1]);
-            num1 += 0x20;
+            this.TIMP014GPIO_ExpUNIT_UNIT_MODEL = payload.Substring(numberOfCharProcessed, 0x20).Trim(new char[0x1]);
+            numberOfCharProcessed += 0x20;
+            this.TIMP014GPIO_ExpUNIT_UNIT_SN = payload.Substring(numberOfCharProcessed, 0x20).Trim(new char[0x1]);
+            numberOfCharProcessed += 0x20;
+            this.TIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER = payload.Substring(numberOfCharProcessed, 0x20).Trim(new char[0x1]);
+            numberOfCharProcessed += 0x20;
             return;
         }
 
         protected bool IsValidTIMP014GPIO_ExpUNIT_UNIT_MODEL(string timp014gpio_expunit_unit_model)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((timp014gpio_expunit_unit_model == null) || (((long) timp014gpio_expunit_unit_model.Length) < 0)) || (((long) timp014gpio_expunit_unit_model.Length) > 0x20))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidTIMP014GPIO_ExpUNIT_UNIT_SN(string timp014gpio_expunit_unit_sn)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((timp014gpio_expunit_unit_sn == null) || (((long) timp014gpio_expunit_unit_sn.Length) < 0)) || (((long) timp014gpio_expunit_unit_sn.Length) > 0x20))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidTIMP014GPIO_ExpUNIT_UNIT_PCB_NUMBER(string timp014gpio_expunit_unit_pcb_number)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((timp014gpio_expunit_unit_pcb_number == null) || (((long) timp014gpio_expunit_unit_pcb_number.Length) < 0)) || (((long) timp014gpio_expunit_unit_pcb_number.Length) > 0x20))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidID(uint id)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             // Accepts 0 through 0xFFFFFF00 inclusive, the same range the ID setter clamps to.
             if ((id < 0) || (id > 0xffffff00))
             {
-                flag1 = false;
+                isValid = false;
             }
             else if (((id%1) != 0) && (id != 0xffffff00))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidRmrLabel(string rmrlabel)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((rmrlabel == null) || (((long) rmrlabel.Length) < 0)) || (((long) rmrlabel.Length) > 0xff))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

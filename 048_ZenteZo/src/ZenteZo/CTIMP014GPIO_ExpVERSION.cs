@@ -380,10 +380,10 @@ namespace ZenteZo
 
         public override int GetHashCode()
         {
-            int num1;
+            int hashCode;
 
-            num1 = ID.GetHashCode();
-            return num1;
+            hashCode = ID.GetHashCode();
+            return hashCode;
         }
 
         public virtual bool IsValid()
@@ -397,10 +397,10 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string text1;
+            string configBeginning;
 
-            text1 = string.Format("{0},{1},", 5, this.ID);
-            this.GetEPAConfigString(text1, ref configString);
+            configBeginning = string.Format("{0},{1},", 5, this.ID);
+            this.GetEPAConfigString(configBeginning, ref configString);
             return;
         }
 
@@ -418,11 +418,11 @@ namespace ZenteZo
 
         public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
         {
-            string text1;
+            string macroBeginning;
 
             // Reset first, so the result is empty unless something is appended.
             macrostring = string.Empty;
-            text1 = string.Format("{0},{1},{2},", new object[] { prefix, subBlockNumber, parameterNumber });
+            macroBeginning = string.Format("{0},{1},{2},", new object[] { prefix, subBlockNumber, parameterNumber });
             if (subBlockNumber == 5)
             {
                 switch (parameterNumber)
@@ -440,11 +440,11 @@ namespace ZenteZo
 
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            uint num1;
+            uint length;
 
             // With ID adding 0, the length is 128 + 128 + 128 + 0 = 384.
-            num1 = ((TIMP014GPIO_ExpVERSION_VERSION_MDO_MaxParameterSize + TIMP014GPIO_ExpVERSION_VERSION_APP_MaxParameterSize) + TIMP014GPIO_ExpVERSION_VERSION_FPGA_MaxParameterSize) + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", num1);
+            length = ((TIMP014GPIO_ExpVERSION_VERSION_MDO_MaxParameterSize + TIMP014GPIO_ExpVERSION_VERSION_APP_MaxParameterSize) + TIMP014GPIO_ExpVERSION_VERSION_FPGA_MaxParameterSize) + ID_MaxParameterSize;
+            payloadLength = string.Format("{0}", length);
             return;
         }
 
@@ -460,85 +460,85 @@ namespace ZenteZo
 
         public virtual void SetEPACommandPayload(string payload)
         {
-            int num1;
+            int numberOfCharProcessed;
 
-            num1 = 0;
+            numberOfCharProcessed = 0;
             // Reads three fixed 128-character slots at offsets 0, 128 and 256. A payload shorter
             // than 384 characters throws ArgumentOutOfRangeException. Trim with new char[1]
             // removes only leading and trailing '\0' characters, not spaces. Each slice is at most
             // 128 characters, so the setter never rejects it.
-            this.TIMP014GPIO_ExpVERSION_VERSION_MDO = payload.Substring(num1, 0x80).Trim(new char[0x1]);
-            num1 += 0x80;
-            this.TIMP014GPIO_ExpVERSION_VERSION_APP = payload.Substring(num1, 0x80).Trim(new char[0x1]);
-            num1 += 0x80;
-            this.TIMP014GPIO_ExpVERSION_VERSION_FPGA = payload.Substring(num1, 0x80).Trim(new char[0x1]);
-            num1 += 0x80;
+            this.TIMP014GPIO_ExpVERSION_VERSION_MDO = payload.Substring(numberOfCharProcessed, 0x80).Trim(new char[0x1]);
+            numberOfCharProcessed += 0x80;
+            this.TIMP014GPIO_ExpVERSION_VERSION_APP = payload.Substring(numberOfCharProcessed, 0x80).Trim(new char[0x1]);
+            numberOfCharProcessed += 0x80;
+            this.TIMP014GPIO_ExpVERSION_VERSION_FPGA = payload.Substring(numberOfCharProcessed, 0x80).Trim(new char[0x1]);
+            numberOfCharProcessed += 0x80;
             return;
         }
 
         protected bool IsValidTIMP014GPIO_ExpVERSION_VERSION_MDO(string timp014gpio_expversion_version_mdo)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((timp014gpio_expversion_version_mdo == null) || (((long) timp014gpio_expversion_version_mdo.Length) < 0)) || (((long) timp014gpio_expversion_version_mdo.Length) > 0x80))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidTIMP014GPIO_ExpVERSION_VERSION_APP(string timp014gpio_expversion_version_app)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((timp014gpio_expversion_version_app == null) || (((long) timp014gpio_expversion_version_app.Length) < 0)) || (((long) timp014gpio_expversion_version_app.Length) > 0x80))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidTIMP014GPIO_ExpVERSION_VERSION_FPGA(string timp014gpio_expversion_version_fpga)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((timp014gpio_expversion_version_fpga == null) || (((long) timp014gpio_expversion_version_fpga.Length) < 0)) || (((long) timp014gpio_expversion_version_fpga.Length) > 0x80))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidID(uint id)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             // Accepts 0 through 0xFFFFFF00 inclusive, matching the ID setter's clamp.
             if ((id < 0) || (id > 0xffffff00))
             {
-                flag1 = false;
+                isValid = false;
             }
             else if (((id%1) != 0) && (id != 0xffffff00))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         protected bool IsValidRmrLabel(string rmrlabel)
         {
-            bool flag1;
+            bool isValid;
 
-            flag1 = true;
+            isValid = true;
             if (((rmrlabel == null) || (((long) rmrlabel.Length) < 0)) || (((long) rmrlabel.Length) > 0xff))
             {
-                flag1 = false;
+                isValid = false;
             }
-            return flag1;
+            return isValid;
         }
 
         public virtual event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;

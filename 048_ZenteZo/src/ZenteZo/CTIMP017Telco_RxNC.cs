@@ -97,19 +97,19 @@ public class CTIMP017Telco_RxNC : INotifyPropertyChanged
     }
     set
     {
-      uint num = value;
+      uint newValue = value;
       // ID is clamped to at most 4294967040 instead of being refused.
-      if (num > 4294967040u)
+      if (newValue > 4294967040u)
       {
-        num = 4294967040u;
+        newValue = 4294967040u;
       }
-      if (num < 0u)
+      if (newValue < 0u)
       {
-        num = 0u;
+        newValue = 0u;
       }
-      if (IsValidID(num))
+      if (IsValidID(newValue))
       {
-        _TIMP017Telco_RxNC.ID = num;
+        _TIMP017Telco_RxNC.ID = newValue;
         OnPropertyChanged("ID");
       }
     }
@@ -290,8 +290,8 @@ public class CTIMP017Telco_RxNC : INotifyPropertyChanged
   public virtual void GetEPAPayloadLength(ref string payloadLength)
   {
     // 3 + 6 + 0 = 9. ID adds nothing because it is not part of the payload.
-    uint num = TIMP017Telco_RxNC_NC_ENABLE_MaxParameterSize + TIMP017Telco_RxNC_NC_DEPTH_MaxParameterSize + ID_MaxParameterSize;
-    payloadLength = $"{num}";
+    uint length = TIMP017Telco_RxNC_NC_ENABLE_MaxParameterSize + TIMP017Telco_RxNC_NC_DEPTH_MaxParameterSize + ID_MaxParameterSize;
+    payloadLength = $"{length}";
   }
   public virtual void GetEPACommandPayload(ref string payload)
   {

@@ -356,8 +356,8 @@ namespace ZenteZo
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum of the fixed field widths: 3 + 3 + 0 = 6, returned as "6".
-            uint num = TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize + TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", num);
+            uint length = TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_MODE_MaxParameterSize + TIMP018D20Microphone_ExpGPIO_OUT2_GPIO_OUT2_STATE_MaxParameterSize + ID_MaxParameterSize;
+            payloadLength = string.Format("{0}", length);
         }
 
         /// <summary>

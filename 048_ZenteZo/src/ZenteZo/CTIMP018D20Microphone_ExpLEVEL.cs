@@ -352,8 +352,8 @@ namespace ZenteZo
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             // The sum of the field widths: 3 + 129 + 0 = 132, returned as "132".
-            uint num = TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize + TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", num);
+            uint length = TIMP018D20Microphone_ExpLEVEL_LEVEL_LED_MaxParameterSize + TIMP018D20Microphone_ExpLEVEL_LEVEL_LABEL_MaxParameterSize + ID_MaxParameterSize;
+            payloadLength = string.Format("{0}", length);
         }
 
         /// <summary>

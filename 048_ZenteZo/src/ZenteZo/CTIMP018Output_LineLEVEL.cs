@@ -626,16 +626,16 @@ namespace ZenteZo
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sum of the field widths: 7+3+3+3+6+6+129+0 = 157.
-			uint num = 0u;
-			num += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize;
-			num += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MUTE_MaxParameterSize;
-			num += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_POLARITY_MaxParameterSize;
-			num += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize;
-			num += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize;
-			num += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize;
-			num += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize;
-			num += CTIMP018Output_LineLEVEL.ID_MaxParameterSize;
-			payloadLength = String.Format("{0}", num);
+			uint length = 0u;
+			length += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_GAIN_MaxParameterSize;
+			length += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MUTE_MaxParameterSize;
+			length += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_POLARITY_MaxParameterSize;
+			length += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MICLINE_MaxParameterSize;
+			length += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MAX_GAIN_MaxParameterSize;
+			length += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_MIN_GAIN_MaxParameterSize;
+			length += CTIMP018Output_LineLEVEL.TIMP018Output_LineLEVEL_LEVEL_DIG_CPY_MaxParameterSize;
+			length += CTIMP018Output_LineLEVEL.ID_MaxParameterSize;
+			payloadLength = String.Format("{0}", length);
 		}
 
 		/// <summary>
