@@ -80,12 +80,12 @@ namespace ZenteZo
 				// Every setter clamps into range first, then stores and notifies only if the
 				// validator accepts. A rejected value leaves the field unchanged and raises
 				// nothing. Here 0 becomes 1 and 200 becomes 8.
-				var d0 = (byte)value;
-				if (d0 > 8) d0 = 8;
-				if (d0 < 1) d0 = 1;
-				if (IsValidHUD001HMicrophoneGATING_GATING_GROUP(d0))
+				var newValue = value;
+				if (newValue > 8) newValue = 8;
+				if (newValue < 1) newValue = 1;
+				if (IsValidHUD001HMicrophoneGATING_GATING_GROUP(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GROUP = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GROUP = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_GROUP");
 				}
 			}
@@ -100,12 +100,12 @@ namespace ZenteZo
 			set
 			{
 				// Clamped to 0 to 2; every value in that range passes.
-				var d0 = (byte)value;
-				if (d0 > 2) d0 = 2;
-				if (d0 < 0) d0 = 0;
-				if (IsValidHUD001HMicrophoneGATING_GATING_NONE(d0))
+				var newValue = value;
+				if (newValue > 2) newValue = 2;
+				if (newValue < 0) newValue = 0;
+				if (IsValidHUD001HMicrophoneGATING_GATING_NONE(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_NONE = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_NONE = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_NONE");
 				}
 			}
@@ -120,12 +120,12 @@ namespace ZenteZo
 			set
 			{
 				// Clamped to 1 to 3; every value in that range passes.
-				var d0 = (byte)value;
-				if (d0 > 3) d0 = 3;
-				if (d0 < 1) d0 = 1;
-				if (IsValidHUD001HMicrophoneGATING_GATING_MODE(d0))
+				var newValue = value;
+				if (newValue > 3) newValue = 3;
+				if (newValue < 1) newValue = 1;
+				if (IsValidHUD001HMicrophoneGATING_GATING_MODE(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_MODE = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_MODE = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_MODE");
 				}
 			}
@@ -139,12 +139,12 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (byte)value;
-				if (d0 > 2) d0 = 2;
-				if (d0 < 0) d0 = 0;
-				if (IsValidHUD001HMicrophoneGATING_GATING_CHAIRMAN(d0))
+				var newValue = value;
+				if (newValue > 2) newValue = 2;
+				if (newValue < 0) newValue = 0;
+				if (IsValidHUD001HMicrophoneGATING_GATING_CHAIRMAN(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_CHAIRMAN = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_CHAIRMAN = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_CHAIRMAN");
 				}
 			}
@@ -158,12 +158,12 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (byte)value;
-				if (d0 > 2) d0 = 2;
-				if (d0 < 0) d0 = 0;
-				if (IsValidHUD001HMicrophoneGATING_GATING_PA_ADAPT(d0))
+				var newValue = value;
+				if (newValue > 2) newValue = 2;
+				if (newValue < 0) newValue = 0;
+				if (IsValidHUD001HMicrophoneGATING_GATING_PA_ADAPT(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_PA_ADAPT = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_PA_ADAPT = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_PA_ADAPT");
 				}
 			}
@@ -177,12 +177,12 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (byte)value;
-				if (d0 > 2) d0 = 2;
-				if (d0 < 0) d0 = 0;
-				if (IsValidHUD001HMicrophoneGATING_GATING_ADAPT_AMB(d0))
+				var newValue = value;
+				if (newValue > 2) newValue = 2;
+				if (newValue < 0) newValue = 0;
+				if (IsValidHUD001HMicrophoneGATING_GATING_ADAPT_AMB(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_ADAPT_AMB = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_ADAPT_AMB = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_ADAPT_AMB");
 				}
 			}
@@ -198,15 +198,15 @@ namespace ZenteZo
 			{
 				// A clamp stores the literal with its three decimals, so any input above 0 is kept
 				// as 0.000 and prints that way in config text.
-				var d0 = (decimal)value;
-				if (d0 > 0.000m) d0 = 0.000m;
-				if (d0 < -80.000m) d0 = -80.000m;
+				var newValue = value;
+				if (newValue > 0.000m) newValue = 0.000m;
+				if (newValue < -80.000m) newValue = -80.000m;
 				// Clamping only fixes the range; the step check can still reject. For example,
 				// -12.3 is in range, but -12300 is not a multiple of 500, so the value is dropped
 				// silently, the old one stays and no notification is raised.
-				if (IsValidHUD001HMicrophoneGATING_GATING_AMB_LEVEL(d0))
+				if (IsValidHUD001HMicrophoneGATING_GATING_AMB_LEVEL(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_AMB_LEVEL = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_AMB_LEVEL = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_AMB_LEVEL");
 				}
 			}
@@ -220,13 +220,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (decimal)value;
+				var newValue = value;
 				// Clamped to 0 to 60, then checked against the 0.5 step.
-				if (d0 > 60.000m) d0 = 60.000m;
-				if (d0 < 0.000m) d0 = 0.000m;
-				if (IsValidHUD001HMicrophoneGATING_GATING_OFF_ATTEN(d0))
+				if (newValue > 60.000m) newValue = 60.000m;
+				if (newValue < 0.000m) newValue = 0.000m;
+				if (IsValidHUD001HMicrophoneGATING_GATING_OFF_ATTEN(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_OFF_ATTEN = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_OFF_ATTEN = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_OFF_ATTEN");
 				}
 			}
@@ -240,13 +240,13 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (decimal)value;
+				var newValue = value;
 				// Clamped to 0 to 50, then checked against the 0.5 step.
-				if (d0 > 50.000m) d0 = 50.000m;
-				if (d0 < 0.000m) d0 = 0.000m;
-				if (IsValidHUD001HMicrophoneGATING_GATING_GATE_RATIO(d0))
+				if (newValue > 50.000m) newValue = 50.000m;
+				if (newValue < 0.000m) newValue = 0.000m;
+				if (IsValidHUD001HMicrophoneGATING_GATING_GATE_RATIO(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GATE_RATIO = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_GATE_RATIO = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_GATE_RATIO");
 				}
 			}
@@ -260,15 +260,15 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (decimal)value;
-				if (d0 > 8.000m) d0 = 8.000m;
-				if (d0 < 0.100m) d0 = 0.100m;
+				var newValue = value;
+				if (newValue > 8.000m) newValue = 8.000m;
+				if (newValue < 0.100m) newValue = 0.100m;
 				// Hold time steps are 0.01, checked as multiples of 10 thousandths. 0.35 (350)
 				// passes, but 0.305 (305) is rejected and the old value kept. Anything below 0.1
 				// clamps to 0.100, which passes.
-				if (IsValidHUD001HMicrophoneGATING_GATING_HOLD_TIME(d0))
+				if (IsValidHUD001HMicrophoneGATING_GATING_HOLD_TIME(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_HOLD_TIME = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_HOLD_TIME = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_HOLD_TIME");
 				}
 			}
@@ -282,12 +282,12 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (byte)value;
-				if (d0 > 3) d0 = 3;
-				if (d0 < 1) d0 = 1;
-				if (IsValidHUD001HMicrophoneGATING_GATING_DECAY_RATE(d0))
+				var newValue = value;
+				if (newValue > 3) newValue = 3;
+				if (newValue < 1) newValue = 1;
+				if (IsValidHUD001HMicrophoneGATING_GATING_DECAY_RATE(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_DECAY_RATE = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_DECAY_RATE");
 				}
 			}
@@ -301,10 +301,10 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (string)value;
-				if (IsValidHUD001HMicrophoneGATING_GATING_STATUS(d0))
+				var newValue = value;
+				if (IsValidHUD001HMicrophoneGATING_GATING_STATUS(newValue))
 				{
-					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_STATUS = d0;
+					_HUD001HMicrophoneGATING.HUD001HMicrophoneGATING_GATING_STATUS = newValue;
 					OnPropertyChanged("HUD001HMicrophoneGATING_GATING_STATUS");
 				}
 			}
@@ -318,14 +318,14 @@ namespace ZenteZo
 			}
 			set
 			{
-				var d0 = (uint)value;
+				var newValue = value;
 				// 4294967040 is the largest accepted ID, so 4294967295 clamps to it. The ID goes
 				// into config prefixes; its payload width, ID_MaxParameterSize, is 0.
-				if (d0 > 4294967040) d0 = (uint)4294967040;
-				if (d0 < 0) d0 = (uint)0;
-				if (IsValidID(d0))
+				if (newValue > 4294967040) newValue = (uint)4294967040;
+				if (newValue < 0) newValue = (uint)0;
+				if (IsValidID(newValue))
 				{
-					_HUD001HMicrophoneGATING.ID = d0;
+					_HUD001HMicrophoneGATING.ID = newValue;
 					OnPropertyChanged("ID");
 				}
 			}
@@ -340,10 +340,10 @@ namespace ZenteZo
 			set
 			{
 				// The label is stored as given when it passes, with no trimming or clamping.
-				var d0 = (string)value;
-				if (IsValidRmrLabel(d0))
+				var newValue = value;
+				if (IsValidRmrLabel(newValue))
 				{
-					_HUD001HMicrophoneGATING.RmrLabel = d0;
+					_HUD001HMicrophoneGATING.RmrLabel = newValue;
 					OnPropertyChanged("RmrLabel");
 				}
 			}
@@ -667,8 +667,8 @@ namespace ZenteZo
 		/// </summary>
 		public virtual void GetEPAConfigString(ref string configString)
 		{
-			var d0 = string.Format("{0},{1},",6,ID);
-			GetEPAConfigString(d0, ref configString);
+			var configBeginning = string.Format("{0},{1},",6,ID);
+			GetEPAConfigString(configBeginning, ref configString);
 		}
 
 		/// <summary>
@@ -711,7 +711,7 @@ namespace ZenteZo
 		public virtual void GetEPAMacroString(string prefix, uint subBlockNumber, uint parameterNumber, ref string macrostring)
 		{
 			macrostring = string.Empty;
-			var d0 = string.Format("{0},{1},{2},",prefix,subBlockNumber,parameterNumber);
+			var macroBeginning = string.Format("{0},{1},{2},",prefix,subBlockNumber,parameterNumber);
 			switch ((int)(subBlockNumber))
 			{
 				case (int)(6):
@@ -773,8 +773,8 @@ namespace ZenteZo
 		public virtual void GetEPAPayloadLength(ref string payloadLength)
 		{
 			// Sums the payload widths as 6 × 5 + 4 × 7 + 5 + 0 + 0 = 63. RmrLabel is not counted.
-			var d0 = HUD001HMicrophoneGATING_GATING_GROUP_MaxParameterSize + HUD001HMicrophoneGATING_GATING_NONE_MaxParameterSize + HUD001HMicrophoneGATING_GATING_MODE_MaxParameterSize + HUD001HMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize + HUD001HMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize + HUD001HMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize + HUD001HMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize + HUD001HMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize + HUD001HMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize + HUD001HMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize + HUD001HMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize + HUD001HMicrophoneGATING_GATING_STATUS_MaxParameterSize + ID_MaxParameterSize;
-			payloadLength = string.Format("{0}",d0);
+			var length = HUD001HMicrophoneGATING_GATING_GROUP_MaxParameterSize + HUD001HMicrophoneGATING_GATING_NONE_MaxParameterSize + HUD001HMicrophoneGATING_GATING_MODE_MaxParameterSize + HUD001HMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize + HUD001HMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize + HUD001HMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize + HUD001HMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize + HUD001HMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize + HUD001HMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize + HUD001HMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize + HUD001HMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize + HUD001HMicrophoneGATING_GATING_STATUS_MaxParameterSize + ID_MaxParameterSize;
+			payloadLength = string.Format("{0}",length);
 		}
 
 		/// <summary>
@@ -801,189 +801,189 @@ namespace ZenteZo
 
 		/// <summary>
 		/// Reads the fields in the same order GetEPACommandPayload writes them. Each call advances
-		/// the shared offset d0 by that field's MaxParameterSize, so moving or resizing one field
+		/// the shared offset numberOfCharProcessed by that field's MaxParameterSize, so moving or resizing one field
 		/// shifts every field after it. The status text is not read back.
 		/// </summary>
 		public virtual void SetEPACommandPayload(string payload)
 		{
-			int d0=0;
+			int numberOfCharProcessed=0;
 			// Convert.ToByte throws OverflowException when a decoded number lies outside 0 to 255,
 			// so the setter's clamp never sees it. Fields assigned before the throw keep their new
 			// values.
-			HUD001HMicrophoneGATING_GATING_GROUP = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_GROUP_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_NONE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_NONE_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_MODE_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_CHAIRMAN = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_AMB_LEVEL = (decimal)(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_OFF_ATTEN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_GATE_RATIO = (decimal)(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_HOLD_TIME = (decimal)(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize));
-			HUD001HMicrophoneGATING_GATING_DECAY_RATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref d0, HUD001HMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_GROUP = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_GROUP_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_NONE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_NONE_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_MODE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_MODE_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_CHAIRMAN = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_CHAIRMAN_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_PA_ADAPT = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_PA_ADAPT_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_ADAPT_AMB = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_ADAPT_AMB_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_AMB_LEVEL = (decimal)(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_AMB_LEVEL_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_OFF_ATTEN = (decimal)(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_OFF_ATTEN_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_GATE_RATIO = (decimal)(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_GATE_RATIO_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_HOLD_TIME = (decimal)(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_HOLD_TIME_MaxParameterSize));
+			HUD001HMicrophoneGATING_GATING_DECAY_RATE = Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref numberOfCharProcessed, HUD001HMicrophoneGATING_GATING_DECAY_RATE_MaxParameterSize));
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_GROUP(byte hud001hmicrophonegating_gating_group)
 		{
-			var d0 = true;
+			var isValid = true;
 			// Inclusive range 1 to 8; every integer in it passes.
 			if (hud001hmicrophonegating_gating_group < 1 || hud001hmicrophonegating_gating_group > 8)
-				d0 = false;
+				isValid = false;
 			else
 				if((hud001hmicrophonegating_gating_group - 1) % 1 != 0 && hud001hmicrophonegating_gating_group != 8)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_NONE(byte hud001hmicrophonegating_gating_none)
 		{
-			var d0 = true;
+			var isValid = true;
 			if (hud001hmicrophonegating_gating_none < 0 || hud001hmicrophonegating_gating_none > 2)
-				d0 = false;
+				isValid = false;
 			else
 				if((hud001hmicrophonegating_gating_none) % 1 != 0 && hud001hmicrophonegating_gating_none != 2)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_MODE(byte hud001hmicrophonegating_gating_mode)
 		{
-			var d0 = true;
+			var isValid = true;
 			if (hud001hmicrophonegating_gating_mode < 1 || hud001hmicrophonegating_gating_mode > 3)
-				d0 = false;
+				isValid = false;
 			else
 				if((hud001hmicrophonegating_gating_mode - 1) % 1 != 0 && hud001hmicrophonegating_gating_mode != 3)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_CHAIRMAN(byte hud001hmicrophonegating_gating_chairman)
 		{
-			var d0 = true;
+			var isValid = true;
 			if (hud001hmicrophonegating_gating_chairman < 0 || hud001hmicrophonegating_gating_chairman > 2)
-				d0 = false;
+				isValid = false;
 			else
 				if((hud001hmicrophonegating_gating_chairman) % 1 != 0 && hud001hmicrophonegating_gating_chairman != 2)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_PA_ADAPT(byte hud001hmicrophonegating_gating_pa_adapt)
 		{
-			var d0 = true;
+			var isValid = true;
 			if (hud001hmicrophonegating_gating_pa_adapt < 0 || hud001hmicrophonegating_gating_pa_adapt > 2)
-				d0 = false;
+				isValid = false;
 			else
 				if((hud001hmicrophonegating_gating_pa_adapt) % 1 != 0 && hud001hmicrophonegating_gating_pa_adapt != 2)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_ADAPT_AMB(byte hud001hmicrophonegating_gating_adapt_amb)
 		{
-			var d0 = true;
+			var isValid = true;
 			if (hud001hmicrophonegating_gating_adapt_amb < 0 || hud001hmicrophonegating_gating_adapt_amb > 2)
-				d0 = false;
+				isValid = false;
 			else
 				if((hud001hmicrophonegating_gating_adapt_amb) % 1 != 0 && hud001hmicrophonegating_gating_adapt_amb != 2)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_AMB_LEVEL(decimal hud001hmicrophonegating_gating_amb_level)
 		{
-			var d0 = true;
+			var isValid = true;
 			// Compares in thousandths so the 0.5 step becomes integer arithmetic. For example, the
 			// default -40.0 gives -40000, and -40000 % 500 = 0, so it is valid. The upper bound 0
 			// is exempt from the step test.
 			if (Convert.ToInt64(hud001hmicrophonegating_gating_amb_level * 1000) < Convert.ToInt64(new decimal(-80.0) * 1000) || Convert.ToInt64(hud001hmicrophonegating_gating_amb_level * 1000) > Convert.ToInt64(new decimal(0.0) * 1000))
-				d0 = false;
+				isValid = false;
 			else
 				if(Convert.ToInt64(hud001hmicrophonegating_gating_amb_level * 1000) % Convert.ToInt64(new decimal(0.5) * 1000) != 0 && hud001hmicrophonegating_gating_amb_level != new decimal(0.0))
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_OFF_ATTEN(decimal hud001hmicrophonegating_gating_off_atten)
 		{
-			var d0 = true;
+			var isValid = true;
 			// 0 to 60 in 0.5 steps, so 12.5 passes and 12.3 fails. 60 is exempt from the step
 			// test.
 			if (Convert.ToInt64(hud001hmicrophonegating_gating_off_atten * 1000) < Convert.ToInt64(new decimal(0.0) * 1000) || Convert.ToInt64(hud001hmicrophonegating_gating_off_atten * 1000) > Convert.ToInt64(new decimal(60.0) * 1000))
-				d0 = false;
+				isValid = false;
 			else
 				if(Convert.ToInt64(hud001hmicrophonegating_gating_off_atten * 1000) % Convert.ToInt64(new decimal(0.5) * 1000) != 0 && hud001hmicrophonegating_gating_off_atten != new decimal(60.0))
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_GATE_RATIO(decimal hud001hmicrophonegating_gating_gate_ratio)
 		{
-			var d0 = true;
+			var isValid = true;
 			// 0 to 50 in 0.5 steps. For example, the default 15.0 gives 15000, and 15000 % 500 =
 			// 0.
 			if (Convert.ToInt64(hud001hmicrophonegating_gating_gate_ratio * 1000) < Convert.ToInt64(new decimal(0.0) * 1000) || Convert.ToInt64(hud001hmicrophonegating_gating_gate_ratio * 1000) > Convert.ToInt64(new decimal(50.0) * 1000))
-				d0 = false;
+				isValid = false;
 			else
 				if(Convert.ToInt64(hud001hmicrophonegating_gating_gate_ratio * 1000) % Convert.ToInt64(new decimal(0.5) * 1000) != 0 && hud001hmicrophonegating_gating_gate_ratio != new decimal(50.0))
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_HOLD_TIME(decimal hud001hmicrophonegating_gating_hold_time)
 		{
-			var d0 = true;
+			var isValid = true;
 			// 0.1 to 8 in 0.01 steps. The default 0.30 gives 300, and 300 % 10 = 0.
 			if (Convert.ToInt64(hud001hmicrophonegating_gating_hold_time * 1000) < Convert.ToInt64(new decimal(0.1) * 1000) || Convert.ToInt64(hud001hmicrophonegating_gating_hold_time * 1000) > Convert.ToInt64(new decimal(8.0) * 1000))
-				d0 = false;
+				isValid = false;
 			else
 				if(Convert.ToInt64(hud001hmicrophonegating_gating_hold_time * 1000) % Convert.ToInt64(new decimal(0.01) * 1000) != 0 && hud001hmicrophonegating_gating_hold_time != new decimal(8.0))
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_DECAY_RATE(byte hud001hmicrophonegating_gating_decay_rate)
 		{
-			var d0 = true;
+			var isValid = true;
 			// Inclusive range 1 to 3, the same limits the decay rate setter clamps to.
 			if (hud001hmicrophonegating_gating_decay_rate < 1 || hud001hmicrophonegating_gating_decay_rate > 3)
-				d0 = false;
+				isValid = false;
 			else
 				if((hud001hmicrophonegating_gating_decay_rate - 1) % 1 != 0 && hud001hmicrophonegating_gating_decay_rate != 3)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidHUD001HMicrophoneGATING_GATING_STATUS(string hud001hmicrophonegating_gating_status)
 		{
-			var d0 = true;
+			var isValid = true;
 			// Only the empty string passes. Null and any text of length 1 or more fail, so the
 			// setter keeps the current status for every non-empty value. The status
 			// MaxParameterSize is also 0.
 			if (hud001hmicrophonegating_gating_status == null || hud001hmicrophonegating_gating_status.Length < 0 || hud001hmicrophonegating_gating_status.Length > 0)
-				d0 = false;
-			return d0;
+				isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidID(uint id)
 		{
-			var d0 = true;
+			var isValid = true;
 			if (id < 0 || id > 4294967040)
-				d0 = false;
+				isValid = false;
 			else
 				if((id) % 1 != 0 && id != (uint)4294967040)
-					d0 = false;
-			return d0;
+					isValid = false;
+			return isValid;
 		}
 
 		protected bool IsValidRmrLabel(string rmrlabel)
 		{
-			var d0 = true;
+			var isValid = true;
 			// Fails for null or more than 255 characters; a longer label is rejected whole, not
 			// truncated.
 			if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
-				d0 = false;
-			return d0;
+				isValid = false;
+			return isValid;
 		}
 
 		public virtual event PropertyChangedEventHandler PropertyChanged;
