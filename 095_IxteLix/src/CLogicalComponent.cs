@@ -1181,17 +1181,17 @@ namespace IxteLix
 
 		public override string ToString()
 		{
-			string	str1 = "";
+			string	name = "";
 			
-				str1 = this.Name;
+				name = this.Name;
 
 			// Name can be empty here but not null, since the setter refuses null. An unnamed
 			// component prints the type's full name from object.ToString.
-			if (str1 == string.Empty)
+			if (name == string.Empty)
 			{
-			  str1 = base.ToString();
+			  name = base.ToString();
 			}
-			return str1;
+			return name;
 		} // End of CLogicalComponent ToString
 		
 		/// <summary>

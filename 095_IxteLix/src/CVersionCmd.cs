@@ -206,13 +206,13 @@ namespace IxteLix
 			// Type 16 must match the type that SetPacketData checks for.
 			C1Packet.InitPacket(out packet, 16, 3);
 
-			C1Packet.SPayload string1 = C1Packet.CreateStringPayload(this._VersionCmd.VersionString, 0);
-			C1Packet.SPayload string2 = C1Packet.CreateStringPayload(this._VersionCmd.Message, 0);
+			C1Packet.SPayload versionPayload = C1Packet.CreateStringPayload(this._VersionCmd.VersionString, 0);
+			C1Packet.SPayload messagePayload = C1Packet.CreateStringPayload(this._VersionCmd.Message, 0);
 
 			uint index = 0;
 			// Fixed part is 1 + 4 + 2 + 1 = 8 bytes, followed by the two string payloads. Strings
 			// of 10 and 6 payload bytes give 8 + 10 + 6 = 24.
-			uint size = (uint)( 8 + string1.Header.PayloadLength + string2.Header.PayloadLength );
+			uint size = (uint)( 8 + versionPayload.Header.PayloadLength + messagePayload.Header.PayloadLength );
 			packet.Payload.Payload = new byte[size];
 
 			// BitConverter turns a bool into a single byte, which is why the index moves by 1.
@@ -223,10 +223,10 @@ namespace IxteLix
 			BitConverter.GetBytes(this._VersionCmd.DeviceType).CopyTo(packet.Payload.Payload, index);
 			index += 2;
 			packet.Payload.Payload[index++] = this._VersionCmd.DeviceTypeNumber;
-			C1Packet.PayloadToByteArray(string1).CopyTo(packet.Payload.Payload, index);
-			index += string1.Header.PayloadLength;
-			C1Packet.PayloadToByteArray(string2).CopyTo(packet.Payload.Payload, index);
-			index += string2.Header.PayloadLength;
+			C1Packet.PayloadToByteArray(versionPayload).CopyTo(packet.Payload.Payload, index);
+			index += versionPayload.Header.PayloadLength;
+			C1Packet.PayloadToByteArray(messagePayload).CopyTo(packet.Payload.Payload, index);
+			index += messagePayload.Header.PayloadLength;
 
 			// There is no try here, so any exception from building the packet reaches the caller.
 			C1Packet.CalculatePacketLength(ref packet);
@@ -255,13 +255,13 @@ namespace IxteLix
 
 					// ByteArrayToPayload advances the index, so the message is read right after
 					// the version string.
-					C1Packet.SPayload array1 = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
+					C1Packet.SPayload versionPayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
 					// Bytes are decoded as UTF-8. A result longer than 256 characters is rejected
 					// by the setter and the old text stays.
-					this.VersionString = Encoding.UTF8.GetString(array1.Payload);
+					this.VersionString = Encoding.UTF8.GetString(versionPayload.Payload);
 
-					C1Packet.SPayload array2 = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
-					this.Message = Encoding.UTF8.GetString(array2.Payload);
+					C1Packet.SPayload messagePayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
+					this.Message = Encoding.UTF8.GetString(messagePayload.Payload);
 				}
 				catch
 				{

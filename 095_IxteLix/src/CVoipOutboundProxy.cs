@@ -79,18 +79,18 @@ namespace IxteLix
             {
                 // With Port_Min 0 and Port_Max 65535, every UInt16 passes the clamps, so every
                 // value is stored.
-                System.UInt16 value2 = value;
-                if (value2 > Port_Max)
+                System.UInt16 newValue = value;
+                if (newValue > Port_Max)
                 {
-                    value2 = Port_Max;
+                    newValue = Port_Max;
                 }
-                if (value2 < Port_Min)
+                if (newValue < Port_Min)
                 {
-                    value2 = Port_Min;
+                    newValue = Port_Min;
                 }
-                if (IsValidPort(value2))
+                if (IsValidPort(newValue))
                 {
-                    _VoipOutboundProxy.Port = value2;
+                    _VoipOutboundProxy.Port = newValue;
                     OnPropertyChanged("Port");
                 }
             }
@@ -104,12 +104,12 @@ namespace IxteLix
             }
             set
             {
-                System.String value2 = value;
+                System.String newValue = value;
                 // A null FQDN, or one longer than 80 characters, is ignored silently with no
                 // event. Length is counted in UTF-16 characters, not encoded bytes.
-                if (IsValidFQDN(value2))
+                if (IsValidFQDN(newValue))
                 {
-                    _VoipOutboundProxy.FQDN = value2;
+                    _VoipOutboundProxy.FQDN = newValue;
                     OnPropertyChanged("FQDN");
                 }
             }
@@ -123,20 +123,20 @@ namespace IxteLix
             }
             set
             {
-                System.UInt32 value2 = value;
+                System.UInt32 newValue = value;
                 // Values above ID_Max are clamped rather than rejected, so 4294967295 becomes
                 // 4294967000.
-                if (value2 > ID_Max)
+                if (newValue > ID_Max)
                 {
-                    value2 = ID_Max;
+                    newValue = ID_Max;
                 }
-                if (value2 < ID_Min)
+                if (newValue < ID_Min)
                 {
-                    value2 = ID_Min;
+                    newValue = ID_Min;
                 }
-                if (IsValidID(value2))
+                if (IsValidID(newValue))
                 {
-                    _VoipOutboundProxy.ID = value2;
+                    _VoipOutboundProxy.ID = newValue;
                     OnPropertyChanged("ID");
                 }
             }
