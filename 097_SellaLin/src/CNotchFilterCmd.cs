@@ -309,17 +309,17 @@ namespace SellaLin
             C1Packet.SPacket packet;
             // Payload type 32 is the value SetPacketData checks for when decoding.
             C1Packet.InitPacket(out packet, 32, 5);
-            C1Packet.SPayload s = C1Packet.CreateStringPayload(_NotchFilterCmd.Message, 0);
-            C1Packet.SPayload s1 = C1Packet.CreateStringPayload(_NotchFilterCmd.GroupName, 0);
-            C1Packet.SPayload s2;
-            _LocationID.GetPayloadData(out s2);
-            C1Packet.SPayload s3;
-            _RoomLocationID.GetPayloadData(out s3);
+            C1Packet.SPayload messagepayload = C1Packet.CreateStringPayload(_NotchFilterCmd.Message, 0);
+            C1Packet.SPayload groupnamepayload = C1Packet.CreateStringPayload(_NotchFilterCmd.GroupName, 0);
+            C1Packet.SPayload locationidpayload;
+            _LocationID.GetPayloadData(out locationidpayload);
+            C1Packet.SPayload roomlocationidpayload;
+            _RoomLocationID.GetPayloadData(out roomlocationidpayload);
             UInt32 index = 0;
             // The buffer size must add up the same field widths, in the same order, that the index
             // moves past below. Change one and the other must change too, or CopyTo runs past the
             // end.
-            UInt32 max_length = (UInt32)(16 + 16 + 1 + 4 + 1 + s.Header.PayloadLength + s1.Header.PayloadLength + 4 + 2 + s2.Header.PayloadLength + s3.Header.PayloadLength);
+            UInt32 max_length = (UInt32)(16 + 16 + 1 + 4 + 1 + messagepayload.Header.PayloadLength + groupnamepayload.Header.PayloadLength + 4 + 2 + locationidpayload.Header.PayloadLength + roomlocationidpayload.Header.PayloadLength);
             packet.Payload.Payload = new byte[max_length];
             // BitConverter writes in host byte order, and SetPacketData reads with the same class,
             // so both ends must agree on endianness.
@@ -340,18 +340,18 @@ namespace SellaLin
             // Message and GroupName are written as nested string payloads. Their lengths come from
             // their own headers, so the offsets of the fields after them depend on the text
             // length.
-            C1Packet.PayloadToByteArray(s).CopyTo(packet.Payload.Payload, index);
-            index += s.Header.PayloadLength;
-            C1Packet.PayloadToByteArray(s1).CopyTo(packet.Payload.Payload, index);
-            index += s1.Header.PayloadLength;
+            C1Packet.PayloadToByteArray(messagepayload).CopyTo(packet.Payload.Payload, index);
+            index += messagepayload.Header.PayloadLength;
+            C1Packet.PayloadToByteArray(groupnamepayload).CopyTo(packet.Payload.Payload, index);
+            index += groupnamepayload.Header.PayloadLength;
             BitConverter.GetBytes(_NotchFilterCmd.GroupID).CopyTo(packet.Payload.Payload, index);
             index += 4;
             BitConverter.GetBytes(_NotchFilterCmd.GroupType).CopyTo(packet.Payload.Payload, index);
             index += 2;
-            C1Packet.PayloadToByteArray(s2).CopyTo(packet.Payload.Payload, index);
-            index += s2.Header.PayloadLength;
-            C1Packet.PayloadToByteArray(s3).CopyTo(packet.Payload.Payload, index);
-            index += s3.Header.PayloadLength;
+            C1Packet.PayloadToByteArray(locationidpayload).CopyTo(packet.Payload.Payload, index);
+            index += locationidpayload.Header.PayloadLength;
+            C1Packet.PayloadToByteArray(roomlocationidpayload).CopyTo(packet.Payload.Payload, index);
+            index += roomlocationidpayload.Header.PayloadLength;
             C1Packet.CalculatePacketLength(ref packet);
             return packet;
         }
@@ -375,25 +375,25 @@ namespace SellaLin
                     index += 16;
                     Bandwidth = (decimal)BitConverter.ToSingle(packet.Payload.Payload, (int)index);
                     index += 16;
-                    SuccessStatus = (bool)(BitConverter.ToBoolean(packet.Payload.Payload, (int)index));
+                    SuccessStatus = BitConverter.ToBoolean(packet.Payload.Payload, (int)index);
                     index += 1;
-                    ID = (UInt32)(BitConverter.ToUInt32(packet.Payload.Payload, (int)index));
+                    ID = BitConverter.ToUInt32(packet.Payload.Payload, (int)index);
                     index += 4;
-                    Enable = (byte)(packet.Payload.Payload[index++]);
-                    C1Packet.SPayload s = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
+                    Enable = packet.Payload.Payload[index++];
+                    C1Packet.SPayload messagepayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
                     // Text is decoded as UTF-8. A string longer than 256 characters is refused by
                     // the setter and the old message stays.
-                    Message = Encoding.UTF8.GetString(s.Payload);
-                    C1Packet.SPayload s1 = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
-                    GroupName = Encoding.UTF8.GetString(s1.Payload);
-                    GroupID = (UInt32)(BitConverter.ToUInt32(packet.Payload.Payload, (int)index));
+                    Message = Encoding.UTF8.GetString(messagepayload.Payload);
+                    C1Packet.SPayload groupnamepayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
+                    GroupName = Encoding.UTF8.GetString(groupnamepayload.Payload);
+                    GroupID = BitConverter.ToUInt32(packet.Payload.Payload, (int)index);
                     index += 4;
-                    GroupType = (UInt16)(BitConverter.ToUInt16(packet.Payload.Payload, (int)index));
+                    GroupType = BitConverter.ToUInt16(packet.Payload.Payload, (int)index);
                     index += 2;
-                    C1Packet.SPayload s2 = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
-                    LocationID.SetPayloadData(s2, false, true);
-                    C1Packet.SPayload s3 = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
-                    RoomLocationID.SetPayloadData(s3, false, true);
+                    C1Packet.SPayload locationidpayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
+                    LocationID.SetPayloadData(locationidpayload, false, true);
+                    C1Packet.SPayload roomlocationidpayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref index);
+                    RoomLocationID.SetPayloadData(roomlocationidpayload, false, true);
                 }
                 catch
                 {
