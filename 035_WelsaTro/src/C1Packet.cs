@@ -416,9 +416,9 @@ namespace RmrProtocol_V10
                         if (data.Length == 1)
                             value = (Int16)data[0];
                         else if (data.Length == 4)
-                            value = (Int16)BitConverter.ToInt16(data, 0);
+                            value = BitConverter.ToInt16(data, 0);
                         else
-                            value = (Int16)BitConverter.ToInt16(data, 0);
+                            value = BitConverter.ToInt16(data, 0);
                         break;
                     }
                 case Constants.EDataType.Int_32:
@@ -426,9 +426,9 @@ namespace RmrProtocol_V10
                         if (data.Length == 1)
                             value = (Int32)data[0];
                         else if (data.Length == 4)
-                            value = (Int32)BitConverter.ToInt32(data, 0);
+                            value = BitConverter.ToInt32(data, 0);
                         else
-                            value = (Int32)BitConverter.ToInt32(data, 0);
+                            value = BitConverter.ToInt32(data, 0);
                         break;
                     }
                 case Constants.EDataType.Int_64:
@@ -436,9 +436,9 @@ namespace RmrProtocol_V10
                         if (data.Length == 1)
                             value = (Int64)data[0];
                         else if (data.Length == 4)
-                            value = (Int64)BitConverter.ToInt64(data, 0);
+                            value = BitConverter.ToInt64(data, 0);
                         else
-                            value = (Int64)BitConverter.ToInt64(data, 0);
+                            value = BitConverter.ToInt64(data, 0);
                         break;
                     }
                 case Constants.EDataType.UInt_16:
@@ -446,9 +446,9 @@ namespace RmrProtocol_V10
                         if (data.Length == 1)
                             value = (UInt16)data[0];
                         else if (data.Length == 4)
-                            value = (UInt16)BitConverter.ToUInt16(data, 0);
+                            value = BitConverter.ToUInt16(data, 0);
                         else
-                            value = (UInt16)BitConverter.ToUInt16(data, 0);
+                            value = BitConverter.ToUInt16(data, 0);
                         break;
                     }
                 case Constants.EDataType.UInt_32:
@@ -456,9 +456,9 @@ namespace RmrProtocol_V10
                         if (data.Length == 1)
                             value = (UInt32)data[0];
                         else if (data.Length == 4)
-                            value = (UInt32)BitConverter.ToUInt32(data, 0);
+                            value = BitConverter.ToUInt32(data, 0);
                         else
-                            value = (UInt32)BitConverter.ToUInt32(data, 0);
+                            value = BitConverter.ToUInt32(data, 0);
                         break;
                     }
                 case Constants.EDataType.UInt_64:
@@ -466,9 +466,9 @@ namespace RmrProtocol_V10
                         if (data.Length == 1)
                             value = (UInt64)data[0];
                         else if (data.Length == 4)
-                            value = (UInt64)BitConverter.ToUInt64(data, 0);
+                            value = BitConverter.ToUInt64(data, 0);
                         else
-                            value = (UInt64)BitConverter.ToUInt64(data, 0);
+                            value = BitConverter.ToUInt64(data, 0);
                         break;
                     }
                 case Constants.EDataType.Decimal:

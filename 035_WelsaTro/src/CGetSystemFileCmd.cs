@@ -295,7 +295,7 @@ namespace RmrProtocol_V10
 
                     // The transmitted length is read only to move past it. It is overwritten below
                     // by the real sub-payload size.
-                    SystemFileLength = (uint)BitConverter.ToUInt32(packet.Payload.Payload, (int)currentByteIndex);
+                    SystemFileLength = BitConverter.ToUInt32(packet.Payload.Payload, (int)currentByteIndex);
                     currentByteIndex += 4;
 
                     C1Packet.SPayload systemFilePayload = C1Packet.ByteArrayToPayload(packet.Payload.Payload, ref currentByteIndex);

@@ -47,7 +47,7 @@ namespace RmrProtocol_V10
                     // default-template flag at offset 40 and the first element count at offset 41.
                     // Changing either skip shifts every field that follows.
                     pos += sizeof(Single) + sizeof(UInt64) + sizeof(UInt32);
-                    IsUsedDefaultTemplate = (bool)BitConverter.ToBoolean(payload.Payload, (int)pos);
+                    IsUsedDefaultTemplate = BitConverter.ToBoolean(payload.Payload, (int)pos);
                     pos += sizeof(Byte);
                     // A count of zero gives an empty array and skips the loop, so an empty section
                     // still consumes only its 4 count bytes. A count larger than the remaining
