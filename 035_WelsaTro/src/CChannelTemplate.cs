@@ -24,7 +24,7 @@ namespace RmrProtocol_V10
         public static string Name_Default { get { return "1"; } }
         public static UInt32 Name_Increment { get { return (uint)1; } }
         public static byte Name_Precision { get { return (byte)1; } }
-        public static bool Name_ReadOnly { get { return (bool)false; } }
+        public static bool Name_ReadOnly { get { return false; } }
         public static UInt32 Name_ArrayCount { get { return (uint)0; } }
         public static string Name_Description { get { return "Name is the user defined name that will be given to an object."; } }
         public static UInt32 Name_PropertyID { get { return (uint)0; } }
@@ -33,7 +33,7 @@ namespace RmrProtocol_V10
         public static string Description_Default { get { return "0"; } }
         public static UInt32 Description_Increment { get { return (uint)1; } }
         public static byte Description_Precision { get { return (byte)1; } }
-        public static bool Description_ReadOnly { get { return (bool)false; } }
+        public static bool Description_ReadOnly { get { return false; } }
         public static UInt32 Description_ArrayCount { get { return (uint)0; } }
         public static string Description_Description { get { return "Object Description"; } }
         public static UInt32 Description_PropertyID { get { return (uint)261; } }
@@ -42,7 +42,7 @@ namespace RmrProtocol_V10
         public static UInt16 RoutableType_Default { get { return (ushort)0; } }
         public static UInt16 RoutableType_Increment { get { return (ushort)1; } }
         public static byte RoutableType_Precision { get { return (byte)1; } }
-        public static bool RoutableType_ReadOnly { get { return (bool)false; } }
+        public static bool RoutableType_ReadOnly { get { return false; } }
         public static UInt32 RoutableType_ArrayCount { get { return (uint)0; } }
         public static string RoutableType_Description { get { return "Utahsystem.RoutableTypes identifier."; } }
         public static UInt32 RoutableType_PropertyID { get { return (uint)262; } }

@@ -587,7 +587,7 @@ public bool IsUsedDefaultTemplate;
 		/// <summary>Textual description of parameter _configurationID</summary>
 		public static string ConfigurationID_Description
 		{
-			get { return (string)"ID of the Configuration associated with this data"; }
+			get { return "ID of the Configuration associated with this data"; }
 		}
 
 		/// <summary>PropertyID of parameter _configurationID</summary>
@@ -641,7 +641,7 @@ public bool IsUsedDefaultTemplate;
 		/// <summary>Textual description of parameter _nextAnnotationID</summary>
 		public static string NextAnnotationID_Description
 		{
-			get { return (string)"ID for next new annotation object"; }
+			get { return "ID for next new annotation object"; }
 		}
 
 		/// <summary>PropertyID of parameter _nextAnnotationID</summary>
@@ -699,7 +699,7 @@ public bool IsUsedDefaultTemplate;
 		/// <summary>Textual description of parameter _flowCanvasExtentWidth</summary>
 		public static string FlowCanvasExtentWidth_Description
 		{
-			get { return (string)"Canvas width"; }
+			get { return "Canvas width"; }
 		}
 
 		/// <summary>PropertyID of parameter _flowCanvasExtentWidth</summary>
@@ -753,7 +753,7 @@ public bool IsUsedDefaultTemplate;
 		/// <summary>Textual description of parameter _flowCanvasExtentHeight</summary>
 		public static string FlowCanvasExtentHeight_Description
 		{
-			get { return (string)"Canvas Height"; }
+			get { return "Canvas Height"; }
 		}
 
 		/// <summary>PropertyID of parameter _flowCanvasExtentHeight</summary>
@@ -808,7 +808,7 @@ public bool IsUsedDefaultTemplate;
 		/// <summary>Textual description of parameter _isUsedDefaultTemplate</summary>
 		public static string IsUsedDefaultTemplate_Description
 		{
-			get { return (string)"maps to _isUsedDefaultTemplate"; }
+			get { return "maps to _isUsedDefaultTemplate"; }
 		}
 
 		/// <summary>PropertyID of parameter _isUsedDefaultTemplate</summary>

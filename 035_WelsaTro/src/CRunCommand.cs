@@ -291,7 +291,7 @@ namespace RmrProtocol_V10
 		{ // Begin method SetDefaultValues
 			// These five values are what the constructors fall back to when a packet is rejected
 			// before any field is read.
-			SuccessStatus = (bool)false;
+			SuccessStatus = false;
 			ID = (uint)0;
 			CommandType = (byte)0;
 			Message = "";

@@ -259,7 +259,7 @@ namespace RmrProtocol_V10
         {
             get
             {
-                String tempValue = (String)"1";
+                String tempValue = "1";
                 return tempValue;
             }
         }

@@ -604,7 +604,7 @@ public static bool Name_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -626,7 +626,7 @@ public static string Name_Description
 {
    get
    {
-       return (string)"Name is the user defined name that will be given to an object.";
+       return "Name is the user defined name that will be given to an object.";
    }
 }
 
@@ -704,7 +704,7 @@ public static bool ID_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -726,7 +726,7 @@ public static string ID_Description
 {
    get
    {
-       return (string)"ID is a value that will uniquely identify an object.";
+       return "ID is a value that will uniquely identify an object.";
    }
 }
 
@@ -806,7 +806,7 @@ public static bool X_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -828,7 +828,7 @@ public static string X_Description
 {
    get
    {
-       return (string)"X is a value that represents the horizontal coordinate point.";
+       return "X is a value that represents the horizontal coordinate point.";
    }
 }
 
@@ -904,7 +904,7 @@ public static bool Y_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -926,7 +926,7 @@ public static string Y_Description
 {
    get
    {
-       return (string)"Y is a value that represents the vertical coordinate point.";
+       return "Y is a value that represents the vertical coordinate point.";
    }
 }
 
@@ -1002,7 +1002,7 @@ public static bool PropertyID_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1024,7 +1024,7 @@ public static string PropertyID_Description
 {
    get
    {
-       return (string)"PropertyID will hold the enumeration for a property or overridden property.";
+       return "PropertyID will hold the enumeration for a property or overridden property.";
    }
 }
 
@@ -1045,7 +1045,7 @@ public static bool IsEnabled_Max
 {
    get
    {
-       return (bool)true;
+       return true;
    }
 }
 
@@ -1056,7 +1056,7 @@ public static bool IsEnabled_Min
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1068,7 +1068,7 @@ public static bool IsEnabled_Default
    get
    {
        // SetDefaultValues writes its own literal true rather than reading this property.
-       return (bool)true;
+       return true;
    }
 }
 
@@ -1101,7 +1101,7 @@ public static bool IsEnabled_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1123,7 +1123,7 @@ public static string IsEnabled_Description
 {
    get
    {
-       return (string)"IsEnabled will state whether the object is enabled or disabled.";
+       return "IsEnabled will state whether the object is enabled or disabled.";
    }
 }
 
@@ -1199,7 +1199,7 @@ public static bool PLinkDeviceID_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1221,7 +1221,7 @@ public static string PLinkDeviceID_Description
 {
    get
    {
-       return (string)"PLinkDeviceID is the ID of the PLink device";
+       return "PLinkDeviceID is the ID of the PLink device";
    }
 }
 
@@ -1298,7 +1298,7 @@ public static bool DanteConnectorNumber_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1320,7 +1320,7 @@ public static string DanteConnectorNumber_Description
 {
    get
    {
-       return (string)"DanteConnectorNumber is the number of the Dante connector";
+       return "DanteConnectorNumber is the number of the Dante connector";
    }
 }
 
@@ -1396,7 +1396,7 @@ public static bool DanteIndex_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1418,7 +1418,7 @@ public static string DanteIndex_Description
 {
    get
    {
-       return (string)"Index of the channel in the Dante Connector";
+       return "Index of the channel in the Dante Connector";
    }
 }
 
@@ -1494,7 +1494,7 @@ public static bool PhysicalComponentType_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1516,7 +1516,7 @@ public static string PhysicalComponentType_Description
 {
    get
    {
-       return (string)"Enumeration";
+       return "Enumeration";
    }
 }
 
@@ -1592,7 +1592,7 @@ public static bool DeviceType_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1614,7 +1614,7 @@ public static string DeviceType_Description
 {
    get
    {
-       return (string)"Device Type of the owning device";
+       return "Device Type of the owning device";
    }
 }
 
@@ -1690,7 +1690,7 @@ public static bool DeviceDID_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1712,7 +1712,7 @@ public static string DeviceDID_Description
 {
    get
    {
-       return (string)"Device DID";
+       return "Device DID";
    }
 }
 
@@ -1788,7 +1788,7 @@ public static bool DeviceConnectorIndex_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1810,7 +1810,7 @@ public static string DeviceConnectorIndex_Description
 {
    get
    {
-       return (string)"Index of the connector";
+       return "Index of the connector";
    }
 }
 
@@ -1831,7 +1831,7 @@ public static bool DanteCard_Max
 {
    get
    {
-       return (bool)true;
+       return true;
    }
 }
 
@@ -1842,7 +1842,7 @@ public static bool DanteCard_Min
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1853,7 +1853,7 @@ public static bool DanteCard_Default
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1886,7 +1886,7 @@ public static bool DanteCard_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -1908,7 +1908,7 @@ public static string DanteCard_Description
 {
    get
    {
-       return (string)"True if this component represent a physical component on a dante card.";
+       return "True if this component represent a physical component on a dante card.";
    }
 }
 
@@ -1985,7 +1985,7 @@ public static bool SecondaryName_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -2007,7 +2007,7 @@ public static string SecondaryName_Description
 {
    get
    {
-       return (string)"Secondary Name of the object.  Used initially to store the dante assigned name for dante channels.  Dante channel names are max 31--but this field should be able to support other types if needed.";
+       return "Secondary Name of the object.  Used initially to store the dante assigned name for dante channels.  Dante channel names are max 31--but this field should be able to support other types if needed.";
    }
 }
 
@@ -2065,7 +2065,7 @@ public static bool CardID_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -2081,7 +2081,7 @@ public static string CardID_Description
 {
    get
    {
-       return (string)"";
+       return "";
    }
 }
 
@@ -2154,7 +2154,7 @@ public static bool CardIndex_ReadOnly
 {
    get
    {
-       return (bool)false;
+       return false;
    }
 }
 
@@ -2176,7 +2176,7 @@ public static string CardIndex_Description
 {
    get
    {
-       return (string)"Index of the physical component on the card represented by CardID";
+       return "Index of the physical component on the card represented by CardID";
    }
 }
 
@@ -2208,7 +2208,7 @@ public static uint CardIndex_PropertyID
                 X = 1.00m;
                 Y = 1.00m;
                 PropertyID = (uint)0;
-                IsEnabled = (bool)true;
+                IsEnabled = true;
                 PLinkDeviceID = (uint)0;
                 DanteConnectorNumber = (short)0;
                 DanteIndex = (ushort)0;
@@ -2216,7 +2216,7 @@ public static uint CardIndex_PropertyID
                 DeviceType = (ushort)0;
                 DeviceDID = (byte)0;
                 DeviceConnectorIndex = (ushort)0;
-                DanteCard = (bool)false;
+                DanteCard = false;
                 SecondaryName = "";
                 CardID = (uint)0;
                 CardIndex = (ushort)0;

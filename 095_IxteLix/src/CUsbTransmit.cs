@@ -274,7 +274,7 @@ namespace IxteLix
 
         public static bool ID_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
 
         public static uint ID_ArrayCount
@@ -322,7 +322,7 @@ namespace IxteLix
 
         public static bool Name_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
 
         public static uint Name_ArrayCount
@@ -371,7 +371,7 @@ namespace IxteLix
 
         public static bool Mute_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
 
         public static uint Mute_ArrayCount
@@ -416,7 +416,7 @@ namespace IxteLix
 
         public static bool NumberOpenMicsEnable_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
 
         public static uint NumberOpenMicsEnable_ArrayCount
@@ -461,7 +461,7 @@ namespace IxteLix
 
         public static bool Gain_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
 
         public static uint Gain_ArrayCount
@@ -506,7 +506,7 @@ namespace IxteLix
 
         public static bool GainMax_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
 
         public static uint GainMax_ArrayCount
@@ -551,7 +551,7 @@ namespace IxteLix
 
         public static bool GainMin_ReadOnly
         {
-            get { return (bool)false; }
+            get { return false; }
         }
 
         public static uint GainMin_ArrayCount

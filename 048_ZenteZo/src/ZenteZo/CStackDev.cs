@@ -802,8 +802,8 @@ namespace ZenteZo
         /// </summary>
         public virtual void SetDefaultValues()
         {
-            ADMIN_USERNAME=(String)"";
-            ADMIN_PASSWORD=(String)"";
+            ADMIN_USERNAME="";
+            ADMIN_PASSWORD="";
             ID = 0;
             RmrLabel = "";
         }
