@@ -3340,10 +3340,10 @@ namespace RmrProtocol_V10
                                 foreach( XNode subNode1 in subNode.Elements())
                                 {
                                     XElement subNode1a;
-                                    string str1;
+                                    string nodeName;
                                     subNode1a = (XElement)subNode1;
-                                    str1 = subNode1a.Name.LocalName;
-                                    switch( str1)
+                                    nodeName = subNode1a.Name.LocalName;
+                                    switch( nodeName)
                                     {
                                         case "VTablePlink":
                                         case "VTablePlink_VTablePlink":
