@@ -614,9 +614,9 @@ namespace IxteLix
                 idnode.Type = ObjectTypes.OutputGR;
 
                 CIDNode[] newnodelist = new CIDNode[nodes.Length + 1];
-                for (int i1 = 0; i1 < nodes.Length; i1++)
+                for (int i = 0; i < nodes.Length; i++)
                 {
-                    newnodelist[i1] = nodes[i1];
+                    newnodelist[i] = nodes[i];
                 }
                 newnodelist[newnodelist.Length - 1] = idnode;
 
@@ -655,9 +655,9 @@ namespace IxteLix
             if (mylocid.Count <= locationid.Count)
             {
                 bool partialmatch = true;
-                for (UInt16 i1 = 0; i1 < mylocid.Count; i1++)
+                for (UInt16 i = 0; i < mylocid.Count; i++)
                 {
-                    if (!mylocid.IDNode[i1].Equals(locationid.IDNode[i1]))
+                    if (!mylocid.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         partialmatch = false;
                         break;
@@ -687,9 +687,9 @@ namespace IxteLix
             if (mylocid.Count <= locationid.Count)
             {
                 bool partialmatch = true;
-                for (UInt16 i1 = 0; i1 < mylocid.Count; i1++)
+                for (UInt16 i = 0; i < mylocid.Count; i++)
                 {
-                    if (!mylocid.IDNode[i1].Equals(locationid.IDNode[i1]))
+                    if (!mylocid.IDNode[i].Equals(locationid.IDNode[i]))
                     {
                         partialmatch = false;
                         break;
@@ -887,9 +887,9 @@ namespace IxteLix
             bool ret = true;
             // Only as many entries as other holds are compared. An empty array returns true, and
             // more than four entries throw IndexOutOfRangeException.
-            for (int i1 = 0; i1 < other.Length; i1++)
+            for (int i = 0; i < other.Length; i++)
             {
-                ret = _Filter[i1].Equals(other[i1]);
+                ret = _Filter[i].Equals(other[i]);
                 if (!ret)
                 {
                     break;
@@ -925,9 +925,9 @@ namespace IxteLix
             obj = base.GetLocalObjectFromChild(locationid);
             if (obj == null)
             {
-                for (int i1 = 0; i1 < _Filter.Length; i1++)
+                for (int i = 0; i < _Filter.Length; i++)
                 {
-                    obj = _Filter[i1].GetLocalObject(locationid);
+                    obj = _Filter[i].GetLocalObject(locationid);
                     if (obj != null)
                     {
                         break;
@@ -962,9 +962,9 @@ namespace IxteLix
             ret = base.SetLocalObjectToChild(locationid, obj);
             if (!ret)
             {
-                for (int i1 = 0; i1 < _Filter.Length; i1++)
+                for (int i = 0; i < _Filter.Length; i++)
                 {
-                    ret = _Filter[i1].SetLocalObject(locationid, obj);
+                    ret = _Filter[i].SetLocalObject(locationid, obj);
                     if (ret)
                     {
                         break;
