@@ -1122,12 +1122,12 @@ public class CGatingGroupProps : IRRoomRObj, INotifyPropertyChanged
 				
 				uint _MicIDsTotalSize = 0;
 				C1Packet.SPayload[] _MicIDsPayloads = new C1Packet.SPayload[_MicIDs.Length];
-				for (int index0 = 0; index0 < _MicIDs.Length; index0++)
+				for (int i = 0; i < _MicIDs.Length; i++)
 				{
-					_MicIDs[index0].GetPayloadData(out _MicIDsPayloads[index0]);
+					_MicIDs[i].GetPayloadData(out _MicIDsPayloads[i]);
 					// Member sizes are summed here so the buffer can be allocated once at its
 					// final size.
-					_MicIDsTotalSize += _MicIDsPayloads[index0].Header.PayloadLength;
+					_MicIDsTotalSize += _MicIDsPayloads[i].Header.PayloadLength;
 				}
 				
 				C1Packet.SPayload _RoomLocationIDPayload;
@@ -1176,10 +1176,10 @@ public class CGatingGroupProps : IRRoomRObj, INotifyPropertyChanged
 				index += _LocationIDPayload.Header.PayloadLength;
 				BitConverter.GetBytes(_MicIDsCount).CopyTo(payload.Payload, index);
 				index += sizeof(uint);
-				for (int index0 = 0; index0 < _MicIDsPayloads.Length; index0++)
+				for (int i = 0; i < _MicIDsPayloads.Length; i++)
 				{
-					C1Packet.PayloadToByteArray(_MicIDsPayloads[index0]).CopyTo(payload.Payload, index);
-					index += _MicIDsPayloads[index0].Header.PayloadLength;
+					C1Packet.PayloadToByteArray(_MicIDsPayloads[i]).CopyTo(payload.Payload, index);
+					index += _MicIDsPayloads[i].Header.PayloadLength;
 				}
 				C1Packet.PayloadToByteArray(_RoomLocationIDPayload).CopyTo(payload.Payload, index);
 				index += _RoomLocationIDPayload.Header.PayloadLength;
@@ -1261,12 +1261,12 @@ public class CGatingGroupProps : IRRoomRObj, INotifyPropertyChanged
 					}
 					_MicIDsCount = micIDsCount;
 					_MicIDs = new CIDList[_MicIDsCount];
-					for (int index0 = 0; index0 < _MicIDsCount; index0++)
+					for (int i = 0; i < _MicIDsCount; i++)
 					{
 						C1Packet.SPayload _MicIDsPayload = C1Packet.ByteArrayToPayload(payload.Payload, ref index);
-						MicIDs[index0] = new CIDList();
+						MicIDs[i] = new CIDList();
 						// Decoding stops at the first member that fails, and false is returned.
-						if (!MicIDs[index0].SetPayloadData(_MicIDsPayload, isCopy, sendNotifications))
+						if (!MicIDs[i].SetPayloadData(_MicIDsPayload, isCopy, sendNotifications))
 						{
 							stat = false;
 							break;
@@ -1649,9 +1649,9 @@ public class CGatingGroupProps : IRRoomRObj, INotifyPropertyChanged
 		private void SetMicIDsArray()
 		{
 			_MicIDs = new CIDList[_MicIDsCount];
-			for (int index0 = 0; index0 < _MicIDsCount; index0 ++)
+			for (int i = 0; i < _MicIDsCount; i ++)
 			{
-				_MicIDs[index0] = new CIDList();
+				_MicIDs[i] = new CIDList();
 			}
 		}
 
