@@ -540,57 +540,57 @@ namespace RmrProtocol_V10
 					variableDataLength += OutputGroups_payload [index].Header.PayloadLength;
 				}
 
-				uint index2 = 0;
+				uint offset = 0;
 				// Wire layout is ID (4), ModelID (4), the whole LocationID payload, then for each
 				// list in order a 4-byte count followed by its entries' payloads. With four empty
 				// lists and a LocationID payload of length 20 this is 8 + 20 + 16 = 44 bytes.
 				uint arraySize = 8 + LocationID_payload.Header.PayloadLength + 4 + 4 + 4 + 4 + variableDataLength;
 				payload.Payload = new byte[arraySize];
-				BitConverter.GetBytes(_MixerBlockGroup.ID).CopyTo(payload.Payload, index2);
-				index2 += 4;
+				BitConverter.GetBytes(_MixerBlockGroup.ID).CopyTo(payload.Payload, offset);
+				offset += 4;
 
-				BitConverter.GetBytes(_MixerBlockGroup.ModelID).CopyTo(payload.Payload, index2);
-				index2 += 4;
+				BitConverter.GetBytes(_MixerBlockGroup.ModelID).CopyTo(payload.Payload, offset);
+				offset += 4;
 
-				C1Packet.PayloadToByteArray(LocationID_payload).CopyTo(payload.Payload, index2);
-				index2 += LocationID_payload.Header.PayloadLength;
+				C1Packet.PayloadToByteArray(LocationID_payload).CopyTo(payload.Payload, offset);
+				offset += LocationID_payload.Header.PayloadLength;
 
 				// The count fields are written here but the loops below walk the array lengths, so
 				// each count field must equal its array length or the reader's offsets shift.
-				BitConverter.GetBytes(_InputChannelsCount).CopyTo(payload.Payload, index2);
-				index2 += 4;
+				BitConverter.GetBytes(_InputChannelsCount).CopyTo(payload.Payload, offset);
+				offset += 4;
 
 				for (int index = 0; index < _InputChannels.Length; index++)
 				{
-					C1Packet.PayloadToByteArray(InputChannels_payload[index]).CopyTo(payload.Payload, index2);
-					index2 += InputChannels_payload[index].Header.PayloadLength;
+					C1Packet.PayloadToByteArray(InputChannels_payload[index]).CopyTo(payload.Payload, offset);
+					offset += InputChannels_payload[index].Header.PayloadLength;
 				}
 
-				BitConverter.GetBytes(_OutputChannelsCount).CopyTo(payload.Payload, index2);
-				index2 += 4;
+				BitConverter.GetBytes(_OutputChannelsCount).CopyTo(payload.Payload, offset);
+				offset += 4;
 
 				for (int index = 0; index < _OutputChannels.Length; index++)
 				{
-					C1Packet.PayloadToByteArray(OutputChannels_payload[index]).CopyTo(payload.Payload, index2);
-					index2 += OutputChannels_payload[index].Header.PayloadLength;
+					C1Packet.PayloadToByteArray(OutputChannels_payload[index]).CopyTo(payload.Payload, offset);
+					offset += OutputChannels_payload[index].Header.PayloadLength;
 				}
 
-				BitConverter.GetBytes(_InputGroupsCount).CopyTo(payload.Payload, index2);
-				index2 += 4;
+				BitConverter.GetBytes(_InputGroupsCount).CopyTo(payload.Payload, offset);
+				offset += 4;
 
 				for (int index = 0; index < _InputGroups.Length; index++)
 				{
-					C1Packet.PayloadToByteArray(InputGroups_payload[index]).CopyTo(payload.Payload, index2);
-					index2 += InputGroups_payload[index].Header.PayloadLength;
+					C1Packet.PayloadToByteArray(InputGroups_payload[index]).CopyTo(payload.Payload, offset);
+					offset += InputGroups_payload[index].Header.PayloadLength;
 				}
 
-				BitConverter.GetBytes(_OutputGroupsCount).CopyTo(payload.Payload, index2);
-				index2 += 4;
+				BitConverter.GetBytes(_OutputGroupsCount).CopyTo(payload.Payload, offset);
+				offset += 4;
 
 				for (int index = 0; index < _OutputGroups.Length; index++)
 				{
-					C1Packet.PayloadToByteArray(OutputGroups_payload[index]).CopyTo(payload.Payload, index2);
-					index2 += OutputGroups_payload[index].Header.PayloadLength;
+					C1Packet.PayloadToByteArray(OutputGroups_payload[index]).CopyTo(payload.Payload, offset);
+					offset += OutputGroups_payload[index].Header.PayloadLength;
 				}
 
 				C1Packet.CalculatePayloadLength(ref payload);
@@ -746,9 +746,9 @@ namespace RmrProtocol_V10
 				// node longer than the parent's.
 				CIDNode[] newNodes = new CIDNode[nodes.Length + 1];
 
-				for (int index1 = 0; index1 < nodes.Length; index1++)
+				for (int i = 0; i < nodes.Length; i++)
 				{
-					newNodes[index1] = nodes[index1];
+					newNodes[i] = nodes[i];
 				}
 
 				newNodes[newNodes.Length - 1] = node;
