@@ -391,7 +391,7 @@ namespace RmrProtocol_V10
                 {    
                     
                     default:
-                    _UnknownNodes.Add((XElement)node);
+                    _UnknownNodes.Add(node);
                     break;
                 }
             }

@@ -477,7 +477,7 @@ namespace RmrProtocol_V10
                         XSystemLog = node.Descendants().First();
                     break;
                     default:
-                    _UnknownNodes.Add((XElement)node);
+                    _UnknownNodes.Add(node);
                     break;
                 }
             }

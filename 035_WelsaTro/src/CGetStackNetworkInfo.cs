@@ -345,14 +345,14 @@ namespace RmrProtocol_V10
                                     }
                                 break;
                                 default:
-                                    _UnknownNodes.Add((XElement)child);
+                                    _UnknownNodes.Add(child);
                                 break;
                             }//End Child Loop
                         }//End Child Foreach
                     break;
                     
                     default:
-                    _UnknownNodes.Add((XElement)node);
+                    _UnknownNodes.Add(node);
                     break;
                 }
             }

@@ -492,12 +492,12 @@ namespace RmrProtocol_V10
                 // The location child is accepted under either element name.
                 if (localname == "LocationID" || localname == "LocationID_LocationID")
                 {
-                    success = LocationID.FromXml((XElement)node, "", false, true);
+                    success = LocationID.FromXml(node, "", false, true);
                     // The return here skips the attribute and node handling that follows.
                     if (!success) return success;
                 }
 				else
-                    _UnknownNodes.Add((XElement)node);
+                    _UnknownNodes.Add(node);
             }
             }
             finally
