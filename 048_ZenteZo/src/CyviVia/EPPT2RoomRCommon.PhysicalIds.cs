@@ -153,7 +153,7 @@ namespace CyviVia
                     case Constants.EDataType.SXI_USB2:
                         foreach (CUsbReceiveExp inputObject in (subroom.AudioConfigurations[0] as CConfig).UsbReceiveExps)
                         {
-                            if (((CUsbReceiveExp) inputObject).ModelID == cp.InputChannelID)
+                            if (inputObject.ModelID == cp.InputChannelID)
                             {
                                 // For this type and the other vtable-backed types, the serial
                                 // number found at or above the channel's location feeds
@@ -163,9 +163,9 @@ namespace CyviVia
                                 // If no serial number was found, GetSepnFromVTable receives an
                                 // empty string here.
                                 sepn = GetSepnFromVTable(inputObject.LocationID, serialNoParent, kernel, vtable);
-                                instanceTag = ((CUsbReceiveExp) inputObject).LocationID.IDNode[(((CUsbReceiveExp) inputObject).LocationID.IDNode.Length - 1)].ObjectID + 1;
-                                fwDid = GetFwDidFromModelID(((CUsbReceiveExp) inputObject).LocationID.IDNode[0].ObjectID, kernel);
-                                name = ((CUsbReceiveExp) inputObject).ChannelName;
+                                instanceTag = inputObject.LocationID.IDNode[(inputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
+                                fwDid = GetFwDidFromModelID(inputObject.LocationID.IDNode[0].ObjectID, kernel);
+                                name = inputObject.ChannelName;
                                 foundName = true;
                                 break;
                             }
@@ -176,8 +176,8 @@ namespace CyviVia
                         {
                             if (inputObject.ModelID == cp.InputChannelID)
                             {
-                                var serialNoParent = GetSerialNumberFromParent(((CBeamFormingMicrophone) inputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CBeamFormingMicrophone)inputObject).LocationID, serialNoParent, kernel, vtable);
+                                var serialNoParent = GetSerialNumberFromParent(inputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(inputObject.LocationID, serialNoParent, kernel, vtable);
                                 instanceTag = inputObject.LocationID.IDNode[(inputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(inputObject.LocationID.IDNode[0].ObjectID, kernel);
                                 name = inputObject.ChannelName;
@@ -191,8 +191,8 @@ namespace CyviVia
                         {
                             if (inputObject.ModelID == cp.InputChannelID)
                             {
-                                var serialNoParent = GetSerialNumberFromParent(((CCTBeamFormingMicrophone)inputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CCTBeamFormingMicrophone)inputObject).LocationID, serialNoParent, kernel, vtable);
+                                var serialNoParent = GetSerialNumberFromParent(inputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(inputObject.LocationID, serialNoParent, kernel, vtable);
                                 instanceTag = inputObject.LocationID.IDNode[(inputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(inputObject.LocationID.IDNode[0].ObjectID, kernel);
                                 name = inputObject.ChannelName;
@@ -206,8 +206,8 @@ namespace CyviVia
                         {
                             if (inputObject.ModelID == cp.InputChannelID)
                             {
-                                var serialNoParent = GetSerialNumberFromParent(((CCTHBeamFormingMicrophone)inputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CCTHBeamFormingMicrophone)inputObject).LocationID, serialNoParent, kernel, vtable);
+                                var serialNoParent = GetSerialNumberFromParent(inputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(inputObject.LocationID, serialNoParent, kernel, vtable);
                                 instanceTag = inputObject.LocationID.IDNode[(inputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(inputObject.LocationID.IDNode[0].ObjectID, kernel);
                                 name = inputObject.ChannelName;
@@ -221,8 +221,8 @@ namespace CyviVia
                         {
                             if (inputObject.ModelID == cp.InputChannelID)
                             {
-                                var serialNoParent = GetSerialNumberFromParent(((CCTDBeamFormingMicrophone)inputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CCTDBeamFormingMicrophone)inputObject).LocationID, serialNoParent, kernel, vtable);
+                                var serialNoParent = GetSerialNumberFromParent(inputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(inputObject.LocationID, serialNoParent, kernel, vtable);
                                 instanceTag = inputObject.LocationID.IDNode[(inputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(inputObject.LocationID.IDNode[0].ObjectID, kernel);
                                 name = inputObject.ChannelName;
@@ -249,8 +249,8 @@ namespace CyviVia
                         {
                             if (inputObject.ModelID == cp.InputChannelID)
                             {
-                                var serialNoParent = GetSerialNumberFromParent(((CDialogMicrophone)inputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CDialogMicrophone)inputObject).LocationID, serialNoParent, kernel, vtable);
+                                var serialNoParent = GetSerialNumberFromParent(inputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(inputObject.LocationID, serialNoParent, kernel, vtable);
                                 instanceTag = inputObject.LocationID.IDNode[(inputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(inputObject.LocationID.IDNode[0].ObjectID, kernel);
                                 name = inputObject.ChannelName;
@@ -449,8 +449,8 @@ namespace CyviVia
                                 // CT speaker, CTH speaker and PTX are the only output types that
                                 // take a sepn from the vtable. All other output types leave sepn
                                 // at 0.
-                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(((CCTSpeakerOutput)outputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CCTSpeakerOutput)outputObject).LocationID, mixed3ParentDeviceSerial, kernel, vtable);
+                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(outputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(outputObject.LocationID, mixed3ParentDeviceSerial, kernel, vtable);
                                 instanceTag = outputObject.LocationID.IDNode[(outputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(outputObject.LocationID.IDNode[0].ObjectID, kernel);
                                 name = outputObject.ChannelName;
@@ -464,8 +464,8 @@ namespace CyviVia
                         {
                             if (outputObject.ModelID == cp.OutputChannelID)
                             {
-                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(((CCTHSpeakerOutput)outputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CCTHSpeakerOutput)outputObject).LocationID, mixed3ParentDeviceSerial, kernel, vtable);
+                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(outputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(outputObject.LocationID, mixed3ParentDeviceSerial, kernel, vtable);
                                 instanceTag = outputObject.LocationID.IDNode[(outputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
                                 fwDid = GetFwDidFromModelID(outputObject.LocationID.IDNode[0].ObjectID, kernel);
                                 name = outputObject.ChannelName;
@@ -556,13 +556,13 @@ namespace CyviVia
                     case Constants.EDataType.PTX:
                         foreach (CUsbTransmitExp outputObject in (subroom.AudioConfigurations[0] as CConfig).UsbTransmitExps)
                         {
-                            if (((CUsbTransmitExp)outputObject).ModelID == cp.OutputChannelID)
+                            if (outputObject.ModelID == cp.OutputChannelID)
                             {
-                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(((CUsbTransmitExp)outputObject).LocationID, kernel);
-                                sepn = GetSepnFromVTable(((CUsbTransmitExp)outputObject).LocationID, mixed3ParentDeviceSerial, kernel, vtable);
-                                instanceTag = ((CUsbTransmitExp)outputObject).LocationID.IDNode[(((CUsbTransmitExp)outputObject).LocationID.IDNode.Length - 1)].ObjectID + 1;
-                                fwDid = GetFwDidFromModelID(((CUsbTransmitExp)outputObject).LocationID.IDNode[0].ObjectID, kernel);
-                                name = ((CUsbTransmitExp)outputObject).ChannelName;
+                                var mixed3ParentDeviceSerial = GetSerialNumberFromParent(outputObject.LocationID, kernel);
+                                sepn = GetSepnFromVTable(outputObject.LocationID, mixed3ParentDeviceSerial, kernel, vtable);
+                                instanceTag = outputObject.LocationID.IDNode[(outputObject.LocationID.IDNode.Length - 1)].ObjectID + 1;
+                                fwDid = GetFwDidFromModelID(outputObject.LocationID.IDNode[0].ObjectID, kernel);
+                                name = outputObject.ChannelName;
                                 foundName = true;
                                 break;
                             }

@@ -1732,7 +1732,7 @@ namespace CyviVia
 
                     foreach (CUsbTransmitExp transmit in ((CConfig) config).UsbTransmitExps)
                     {
-                        if (((CUsbTransmitExp)transmit).ModelID == cp.OutputChannelID)
+                        if (transmit.ModelID == cp.OutputChannelID)
                         {
                             outObj = transmit;
                             break;
@@ -1876,7 +1876,7 @@ namespace CyviVia
 
                     foreach (CUsbReceiveExp input in ((CConfig)config).UsbReceiveExps)
                     {
-                        if (((CUsbReceiveExp)input).ModelID == cp.InputChannelID)
+                        if (input.ModelID == cp.InputChannelID)
                         {
                             inObj = input;
                             break;

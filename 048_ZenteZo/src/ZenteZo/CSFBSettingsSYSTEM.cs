@@ -428,11 +428,11 @@ namespace ZenteZo
         protected bool IsValidSYSTEM_AUTO_DETECT_SERVER(byte system_auto_detect_server)
         {
             bool isValid = true;
-            if ((byte)system_auto_detect_server < (byte)0 || (byte)system_auto_detect_server > (byte)1)
+            if (system_auto_detect_server < (byte)0 || system_auto_detect_server > (byte)1)
             {
                 isValid = false;
             }
-            else if (((byte)system_auto_detect_server % (byte)1 != 0) && (byte)system_auto_detect_server != 1)
+            else if ((system_auto_detect_server % (byte)1 != 0) && system_auto_detect_server != 1)
             {
                 isValid = false;
             }
@@ -444,7 +444,7 @@ namespace ZenteZo
             bool isValid = true;
             // Null is rejected here, which is what keeps the address getter from ever returning
             // null after construction.
-            if (system_internal_address == null || system_internal_address.Length < 0 || ((string)system_internal_address).Length > 256)
+            if (system_internal_address == null || system_internal_address.Length < 0 || system_internal_address.Length > 256)
             {
                 isValid = false;
             }
@@ -468,7 +468,7 @@ namespace ZenteZo
         protected bool IsValidSYSTEM_EXTERNAL_ADDRESS(string system_external_address)
         {
             bool isValid = true;
-            if (system_external_address == null || system_external_address.Length < 0 || ((string)system_external_address).Length > 256)
+            if (system_external_address == null || system_external_address.Length < 0 || system_external_address.Length > 256)
             {
                 isValid = false;
             }
@@ -492,11 +492,11 @@ namespace ZenteZo
         protected bool IsValidSYSTEM_ENABLE_LOGGING(byte system_enable_logging)
         {
             bool isValid = true;
-            if ((byte)system_enable_logging < (byte)0 || (byte)system_enable_logging > (byte)1)
+            if (system_enable_logging < (byte)0 || system_enable_logging > (byte)1)
             {
                 isValid = false;
             }
-            else if (((byte)system_enable_logging % (byte)1 != 0) && (byte)system_enable_logging != 1)
+            else if ((system_enable_logging % (byte)1 != 0) && system_enable_logging != 1)
             {
                 isValid = false;
             }
@@ -507,11 +507,11 @@ namespace ZenteZo
         {
             bool isValid = true;
             // Accepts 0 to 6, the same range the LOG_LEVEL setter clamps to.
-            if ((byte)system_log_level < (byte)0 || (byte)system_log_level > (byte)6)
+            if (system_log_level < (byte)0 || system_log_level > (byte)6)
             {
                 isValid = false;
             }
-            else if (((byte)system_log_level % (byte)1 != 0) && (byte)system_log_level != 6)
+            else if ((system_log_level % (byte)1 != 0) && system_log_level != 6)
             {
                 isValid = false;
             }
@@ -535,7 +535,7 @@ namespace ZenteZo
         protected bool IsValidRmrLabel(string rmrlabel)
         {
             bool isValid = true;
-            if (rmrlabel == null || rmrlabel.Length < 0 || ((string)rmrlabel).Length > 255)
+            if (rmrlabel == null || rmrlabel.Length < 0 || rmrlabel.Length > 255)
             {
                 isValid = false;
             }

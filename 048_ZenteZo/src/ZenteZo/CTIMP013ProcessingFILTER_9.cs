@@ -87,7 +87,7 @@ namespace ZenteZo
                 }
                 if (IsValidFILTER_9_TYPE(val))
                 {
-                    _TIMP013ProcessingFILTER_9.FILTER_9_TYPE = (byte)val;
+                    _TIMP013ProcessingFILTER_9.FILTER_9_TYPE = val;
                     OnPropertyChanged("FILTER_9_TYPE");
                 }
             }
@@ -107,7 +107,7 @@ namespace ZenteZo
                 string val = value;
                 if (IsValidFILTER_9_FCY(val))
                 {
-                    _TIMP013ProcessingFILTER_9.FILTER_9_FCY = (string)val;
+                    _TIMP013ProcessingFILTER_9.FILTER_9_FCY = val;
                     OnPropertyChanged("FILTER_9_FCY");
                 }
             }
@@ -126,7 +126,7 @@ namespace ZenteZo
                 string val = value;
                 if (IsValidFILTER_9_GAIN(val))
                 {
-                    _TIMP013ProcessingFILTER_9.FILTER_9_GAIN = (string)val;
+                    _TIMP013ProcessingFILTER_9.FILTER_9_GAIN = val;
                     OnPropertyChanged("FILTER_9_GAIN");
                 }
             }
@@ -145,7 +145,7 @@ namespace ZenteZo
                 string val = value;
                 if (IsValidFILTER_9_SLOPE(val))
                 {
-                    _TIMP013ProcessingFILTER_9.FILTER_9_SLOPE = (string)val;
+                    _TIMP013ProcessingFILTER_9.FILTER_9_SLOPE = val;
                     OnPropertyChanged("FILTER_9_SLOPE");
                 }
             }
@@ -163,7 +163,7 @@ namespace ZenteZo
                 string val = value;
                 if (IsValidFILTER_9_SFT(val))
                 {
-                    _TIMP013ProcessingFILTER_9.FILTER_9_SFT = (string)val;
+                    _TIMP013ProcessingFILTER_9.FILTER_9_SFT = val;
                     OnPropertyChanged("FILTER_9_SFT");
                 }
             }
@@ -181,7 +181,7 @@ namespace ZenteZo
                 string val = value;
                 if (IsValidFILTER_9_BW(val))
                 {
-                    _TIMP013ProcessingFILTER_9.FILTER_9_BW = (string)val;
+                    _TIMP013ProcessingFILTER_9.FILTER_9_BW = val;
                     OnPropertyChanged("FILTER_9_BW");
                 }
             }
@@ -207,7 +207,7 @@ namespace ZenteZo
                 }
                 if (IsValidFILTER_9_ENABLE(val))
                 {
-                    _TIMP013ProcessingFILTER_9.FILTER_9_ENABLE = (byte)val;
+                    _TIMP013ProcessingFILTER_9.FILTER_9_ENABLE = val;
                     OnPropertyChanged("FILTER_9_ENABLE");
                 }
             }
@@ -252,7 +252,7 @@ namespace ZenteZo
                 string val = value;
                 if (IsValidRmrLabel(val))
                 {
-                    _TIMP013ProcessingFILTER_9.RmrLabel = (string)val;
+                    _TIMP013ProcessingFILTER_9.RmrLabel = val;
                     OnPropertyChanged("RmrLabel");
                 }
             }
@@ -503,25 +503,25 @@ namespace ZenteZo
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", (string)prefix, (byte)FILTER_9_TYPE);
+                        macrostring = string.Format("{0},{1}", prefix, (byte)FILTER_9_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", (string)prefix, (string)FILTER_9_FCY);
+                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", (string)prefix, (string)FILTER_9_GAIN);
+                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", (string)prefix, (string)FILTER_9_SLOPE);
+                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_SLOPE);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", (string)prefix, (string)FILTER_9_SFT);
+                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_SFT);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", (string)prefix, (string)FILTER_9_BW);
+                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_BW);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", (string)prefix, (byte)FILTER_9_ENABLE);
+                        macrostring = string.Format("{0},{1}", prefix, (byte)FILTER_9_ENABLE);
                         break;
                     default://Noting to do
                         break;
