@@ -454,11 +454,11 @@ namespace ZenteZo
         protected bool IsValidSYSTEM_INTERNAL_PORT(ushort system_internal_port)
         {
             bool isValid = true;
-            if ((ushort)system_internal_port < (ushort)0 || (ushort)system_internal_port > (ushort)65535)
+            if (system_internal_port < (ushort)0 || system_internal_port > (ushort)65535)
             {
                 isValid = false;
             }
-            else if (((ushort)system_internal_port % (ushort)1 != 0) && (ushort)system_internal_port != 65535)
+            else if ((system_internal_port % (ushort)1 != 0) && system_internal_port != 65535)
             {
                 isValid = false;
             }
@@ -478,11 +478,11 @@ namespace ZenteZo
         protected bool IsValidSYSTEM_EXTERNAL_PORT(ushort system_external_port)
         {
             bool isValid = true;
-            if ((ushort)system_external_port < (ushort)0 || (ushort)system_external_port > (ushort)65535)
+            if (system_external_port < (ushort)0 || system_external_port > (ushort)65535)
             {
                 isValid = false;
             }
-            else if (((ushort)system_external_port % (ushort)1 != 0) && (ushort)system_external_port != 65535)
+            else if ((system_external_port % (ushort)1 != 0) && system_external_port != 65535)
             {
                 isValid = false;
             }
@@ -521,11 +521,11 @@ namespace ZenteZo
         protected bool IsValidID(uint id)
         {
             bool isValid = true;
-            if ((uint)id < (uint)0 || (uint)id > (uint)4294967040)
+            if (id < (uint)0 || id > (uint)4294967040)
             {
                 isValid = false;
             }
-            else if (((uint)id % (uint)1 != 0) && (uint)id != 4294967040)
+            else if ((id % (uint)1 != 0) && id != 4294967040)
             {
                 isValid = false;
             }

@@ -353,7 +353,7 @@ namespace ZenteZo
       tempTotal += GPIO_OUT1_MODE_MaxParameterSize;
       tempTotal += GPIO_OUT1_STATE_MaxParameterSize;
       tempTotal += ID_MaxParameterSize;
-      payloadLength = string.Format("{0}", (uint)tempTotal);
+      payloadLength = string.Format("{0}", tempTotal);
     }
 
     /// <summary>

@@ -233,7 +233,7 @@ namespace ZenteZo
                 }
                 if (IsValidID(val))
                 {
-                    _TIMP013ProcessingFILTER_9.ID = (uint)val;
+                    _TIMP013ProcessingFILTER_9.ID = val;
                     OnPropertyChanged("ID");
                 }
             }
@@ -536,7 +536,7 @@ namespace ZenteZo
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
             uint payloadlength = FILTER_9_TYPE_MaxParameterSize + FILTER_9_FCY_MaxParameterSize + FILTER_9_GAIN_MaxParameterSize + FILTER_9_SLOPE_MaxParameterSize + FILTER_9_SFT_MaxParameterSize + FILTER_9_BW_MaxParameterSize + FILTER_9_ENABLE_MaxParameterSize + ID_MaxParameterSize;
-            payloadLength = string.Format("{0}", (uint)payloadlength);
+            payloadLength = string.Format("{0}", payloadlength);
         }
 
         /// <summary>

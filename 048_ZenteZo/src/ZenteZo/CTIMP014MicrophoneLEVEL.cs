@@ -721,7 +721,7 @@ namespace ZenteZo
 			+  TIMP014MicrophoneLEVEL_LEVEL_DIG_SRC_MaxParameterSize 
 			+  ID_MaxParameterSize 
 			;
-			payloadLength = string.Format("{0}", (UInt32)payloadLengthComputed); 
+			payloadLength = string.Format("{0}", payloadLengthComputed); 
 		}
 
 		/// <summary>

@@ -1297,12 +1297,12 @@ namespace ZenteZo {
             macrostring = string.Empty;
             // Only sub-block 4 is answered, the same block number that GetEPAConfigString and
             // GetEPAGroupConfigString write at the start of each line.
-            switch ((uint)subBlockNumber) {
+            switch (subBlockNumber) {
                 case (uint)(4):
                     // Parameter numbers 1 to 28 map to the notification fields in declaration
                     // order. ID and RmrLabel have parameter number 0, which has no case here, so
                     // they yield an empty string.
-                    switch ((uint)parameterNumber) {
+                    switch (parameterNumber) {
                         case (uint)(1):
                             // The prefix and value are joined by a single comma. With prefix "M"
                             // and the required empty value, the result is "M,".

@@ -62,8 +62,8 @@ namespace ZenteZo
 				byte val = value;
 				// A state above 2 is stored as 2 instead of being rejected; for example 7 becomes
 				// 2. Because of this the validity check below always passes.
-				if ((byte)val > (byte)2) { val = (byte)2; };
-				if ((byte)val < (byte)0) { val = (byte)0; };
+				if (val > (byte)2) { val = (byte)2; };
+				if (val < (byte)0) { val = (byte)0; };
 				if (IsValidTIMP018GPIO_Exp_OutputPIN_PIN_STATE(val))
 				{
 					_TIMP018GPIO_Exp_OutputPIN.TIMP018GPIO_Exp_OutputPIN_PIN_STATE = val;

@@ -43,7 +43,7 @@ namespace ZenteZo
                 {
                     // The value is stored in the backing settings object, and the getter reads it
                     // from there, so a read straight after a rejected set returns the old value.
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_MSGBUILDER = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_MSGBUILDER = l_val;
 
                     // The event name must match the property name exactly. Bindings that listen
                     // through INotifyPropertyChanged otherwise miss the update.
@@ -76,7 +76,7 @@ namespace ZenteZo
                 // A failed check leaves the previous level in place and raises no event.
                 if (IsValidSYSTEM_LOG_RVSIP_AUTHENTICATOR(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_AUTHENTICATOR = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_AUTHENTICATOR = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_AUTHENTICATOR");
                 }
@@ -104,7 +104,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_REGCLIENT(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_REGCLIENT = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_REGCLIENT = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_REGCLIENT");
                 }
@@ -132,7 +132,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_SUBSCRIPTION(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_SUBSCRIPTION = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_SUBSCRIPTION = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_SUBSCRIPTION");
                 }
@@ -160,7 +160,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_COMPARTMENT(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_COMPARTMENT = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_COMPARTMENT = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_COMPARTMENT");
                 }
@@ -188,7 +188,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_TRANSMITTER(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_TRANSMITTER = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_TRANSMITTER = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_TRANSMITTER");
                 }
@@ -217,7 +217,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_ADS_RLIST(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_RLIST = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_RLIST = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_ADS_RLIST");
                 }
@@ -245,7 +245,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_ADS_RA(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_RA = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_RA = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_ADS_RA");
                 }
@@ -273,7 +273,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_ADS_RPOOL(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_RPOOL = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_RPOOL = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_ADS_RPOOL");
                 }
@@ -301,7 +301,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_ADS_HASH(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_HASH = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_HASH = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_ADS_HASH");
                 }
@@ -329,7 +329,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_ADS_PQUEUE(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_PQUEUE = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS_PQUEUE = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_ADS_PQUEUE");
                 }
@@ -357,7 +357,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_SEMAPHONE(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_SEMAPHONE = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_SEMAPHONE = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_SEMAPHONE");
                 }
@@ -385,7 +385,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_MUTEX(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_MUTEX = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_MUTEX = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_MUTEX");
                 }
@@ -413,7 +413,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_LOCK(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_LOCK = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_LOCK = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_LOCK");
                 }
@@ -441,7 +441,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_MEMORY(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_MEMORY = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_MEMORY = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_MEMORY");
                 }
@@ -469,7 +469,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_THREAD(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_THREAD = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_THREAD = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_THREAD");
                 }
@@ -497,7 +497,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_QUEUE(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_QUEUE = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_QUEUE = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_QUEUE");
                 }
@@ -525,7 +525,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_TIMER(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TIMER = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TIMER = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_TIMER");
                 }
@@ -553,7 +553,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_TIMESTAMP(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TIMESTAMP = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TIMESTAMP = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_TIMESTAMP");
                 }
@@ -581,7 +581,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_CLOCK(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_CLOCK = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_CLOCK = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_CLOCK");
                 }
@@ -609,7 +609,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_TM(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TM = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TM = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_TM");
                 }
@@ -637,7 +637,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_SOCKET(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_SOCKET = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_SOCKET = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_SOCKET");
                 }
@@ -665,7 +665,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_PORTRANGE(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_PORTRANGE = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_PORTRANGE = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_PORTRANGE");
                 }
@@ -693,7 +693,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_SELECT(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_SELECT = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_SELECT = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_SELECT");
                 }
@@ -721,7 +721,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_HOST(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_HOST = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_HOST = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_HOST");
                 }
@@ -749,7 +749,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_TLS(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TLS = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_TLS = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_TLS");
                 }
@@ -777,7 +777,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE_ARES(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_ARES = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE_ARES = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE_ARES");
                 }
@@ -810,7 +810,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_CORE(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_CORE = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_CORE");
                 }
@@ -839,7 +839,7 @@ namespace ZenteZo
 
                 if (IsValidSYSTEM_LOG_RVSIP_ADS(l_val))
                 {
-                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS = (Byte)l_val;
+                    _VoipSettingsSYSTEM.SYSTEM_LOG_RVSIP_ADS = l_val;
 
                     OnPropertyChanged("SYSTEM_LOG_RVSIP_ADS");
                 }
