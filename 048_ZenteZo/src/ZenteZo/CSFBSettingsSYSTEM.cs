@@ -296,7 +296,7 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)1, (uint)ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)1, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -307,13 +307,13 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, (byte)SYSTEM_AUTO_DETECT_SERVER);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, (string)SYSTEM_INTERNAL_ADDRESS);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, (ushort)SYSTEM_INTERNAL_PORT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, (string)SYSTEM_EXTERNAL_ADDRESS);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, (ushort)SYSTEM_EXTERNAL_PORT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, (byte)SYSTEM_ENABLE_LOGGING);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, (byte)SYSTEM_LOG_LEVEL);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)1, SYSTEM_AUTO_DETECT_SERVER);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)2, SYSTEM_INTERNAL_ADDRESS);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)3, SYSTEM_INTERNAL_PORT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)4, SYSTEM_EXTERNAL_ADDRESS);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)5, SYSTEM_EXTERNAL_PORT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)6, SYSTEM_ENABLE_LOGGING);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)1, (ushort)7, SYSTEM_LOG_LEVEL);
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)1, (uint)ID);
+            configString = string.Format("{0},{1}", (ushort)1, ID);
         }
 
         /// <summary>

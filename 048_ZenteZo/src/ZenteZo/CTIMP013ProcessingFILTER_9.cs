@@ -460,7 +460,7 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(ref string configString)
         {
-            string configBeginning = string.Format("{0},{1},", (ushort)12, (uint)ID);
+            string configBeginning = string.Format("{0},{1},", (ushort)12, ID);
             GetEPAConfigString(configBeginning, ref configString);
         }
 
@@ -471,13 +471,13 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAConfigString(string configBeginning, ref string configString)
         {
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 1, (byte)FILTER_9_TYPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 2, (string)FILTER_9_FCY);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 3, (string)FILTER_9_GAIN);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 4, (string)FILTER_9_SLOPE);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 5, (string)FILTER_9_SFT);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 6, (string)FILTER_9_BW);
-            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 7, (byte)FILTER_9_ENABLE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 1, FILTER_9_TYPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 2, FILTER_9_FCY);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 3, FILTER_9_GAIN);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 4, FILTER_9_SLOPE);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 5, FILTER_9_SFT);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 6, FILTER_9_BW);
+            configString += string.Format("{0}{1},{2},{3}\r\n", configBeginning, (ushort)12,(ushort) 7, FILTER_9_ENABLE);
         }
 
         /// <summary>
@@ -485,7 +485,7 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAGroupConfigString(ref string configString)
         {
-            configString = string.Format("{0},{1}", (ushort)12, (uint)ID);
+            configString = string.Format("{0},{1}", (ushort)12, ID);
         }
 
         /// <summary>
@@ -503,25 +503,25 @@ namespace ZenteZo
                 switch (parameterNumber)
                 {
                     case 1:
-                        macrostring = string.Format("{0},{1}", prefix, (byte)FILTER_9_TYPE);
+                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_TYPE);
                         break;
                     case 2:
-                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_FCY);
+                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_FCY);
                         break;
                     case 3:
-                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_GAIN);
+                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_GAIN);
                         break;
                     case 4:
-                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_SLOPE);
+                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_SLOPE);
                         break;
                     case 5:
-                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_SFT);
+                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_SFT);
                         break;
                     case 6:
-                        macrostring = string.Format("{0},{1}", prefix, (string)FILTER_9_BW);
+                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_BW);
                         break;
                     case 7:
-                        macrostring = string.Format("{0},{1}", prefix, (byte)FILTER_9_ENABLE);
+                        macrostring = string.Format("{0},{1}", prefix, FILTER_9_ENABLE);
                         break;
                     default://Noting to do
                         break;

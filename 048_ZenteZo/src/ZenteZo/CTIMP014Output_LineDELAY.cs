@@ -393,7 +393,7 @@ namespace ZenteZo
             // Appends enable, then delay. SetEPACommandPayload reads the same fields in this order
             // with the same sizes, so the two methods must change together.
             payload += C1Packet.ConvertNumberToString((decimal)TIMP014Output_LineDELAY_DELAY_ENABLE, TIMP014Output_LineDELAY_DELAY_ENABLE_MaxParameterSize, TIMP014Output_LineDELAY_DELAY_ENABLE.ToString().Length);//TIMP014Output_LineDELAY_DELAY_ENABLE
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP014Output_LineDELAY_DELAY_VALUE, TIMP014Output_LineDELAY_DELAY_VALUE_MaxParameterSize, TIMP014Output_LineDELAY_DELAY_VALUE.ToString().Length);//TIMP014Output_LineDELAY_DELAY_VALUE
+            payload += C1Packet.ConvertNumberToString(TIMP014Output_LineDELAY_DELAY_VALUE, TIMP014Output_LineDELAY_DELAY_VALUE_MaxParameterSize, TIMP014Output_LineDELAY_DELAY_VALUE.ToString().Length);//TIMP014Output_LineDELAY_DELAY_VALUE
         }
 
         //! SetEPACommandPayload method set the STIMP014Output_LineDELAY structure from the data in the payload string that will most likely be returned from the protocol

@@ -608,10 +608,10 @@ namespace ZenteZo
         /// </summary>
         public virtual void GetEPAPayloadLength(ref string payloadLength)
         {
-            UInt32 nNumberBytes = (UInt32)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize
-                    + (UInt32)TIMP017ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize + (UInt32)TIMP017ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize
-                    + (UInt32)TIMP017ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize + (UInt32)TIMP017ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize
-                    + (UInt32)TIMP017ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize + (UInt32)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize + (UInt32)ID_MaxParameterSize;
+            UInt32 nNumberBytes = TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize
+                    + TIMP017ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize + TIMP017ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize
+                    + TIMP017ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize + TIMP017ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize
+                    + TIMP017ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize + TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize + ID_MaxParameterSize;
             payloadLength = String.Format("{0}", nNumberBytes);
         }
         /// <summary>
@@ -623,13 +623,13 @@ namespace ZenteZo
         {
             // The last argument is the digit count of the value, for example 1 for type 7 and 2
             // for type 11.
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_TYPE, (uint)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_TYPE, TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_TYPE.ToString().Length);
             payload += TIMP017ProcessingFILTER_1_FILTER_1_FCY.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_FCY_MaxParameterSize, '\0');
             payload += TIMP017ProcessingFILTER_1_FILTER_1_GAIN.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_GAIN_MaxParameterSize, '\0');
             payload += TIMP017ProcessingFILTER_1_FILTER_1_SLOPE.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_SLOPE_MaxParameterSize, '\0');
             payload += TIMP017ProcessingFILTER_1_FILTER_1_SFT.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_SFT_MaxParameterSize, '\0');
             payload += TIMP017ProcessingFILTER_1_FILTER_1_BW.PadRight((int)TIMP017ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize, '\0');
-            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE, (uint)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
+            payload += C1Packet.ConvertNumberToString((decimal)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE.ToString().Length);
         }
         /// <summary>
         /// Reads the fixed-width layout that GetEPACommandPayload writes, in the same field order.
@@ -645,7 +645,7 @@ namespace ZenteZo
             // nIndex is passed by ref, and the Substring reads below start from wherever this call
             // leaves it. Convert.ToByte throws OverflowException above 255. Values from 12 to 255
             // reach the setter and are stored as 11.
-            TIMP017ProcessingFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, (uint)TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize));
+            TIMP017ProcessingFILTER_1_FILTER_1_TYPE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, TIMP017ProcessingFILTER_1_FILTER_1_TYPE_MaxParameterSize));
             // The text fields are read at full width and trailing or leading '\0' padding is
             // removed. A field padded with spaces keeps those spaces and then fails the length
             // check only if it is longer than the maximum, which it cannot be here.
@@ -661,7 +661,7 @@ namespace ZenteZo
             nIndex += (int)TIMP017ProcessingFILTER_1_FILTER_1_BW_MaxParameterSize;
             // Reads ENABLE through the same ref index. Values from 3 to 255 are stored as 2 by the
             // setter.
-            TIMP017ProcessingFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, (uint)TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
+            TIMP017ProcessingFILTER_1_FILTER_1_ENABLE = System.Convert.ToByte(C1Packet.ConvertStringToNumber(payload, ref nIndex, TIMP017ProcessingFILTER_1_FILTER_1_ENABLE_MaxParameterSize));
         }
 
         #endregion
