@@ -321,34 +321,34 @@ namespace RmrProtocol_V10
             {
                 // With name "Req" the element is "Req_SetSystemFileCmd"; with no name it is
                 // "SetSystemFileCmd".
-                XElement att1 = new XElement((name == "" ? "SetSystemFileCmd" : name + "_SetSystemFileCmd"));
-                att1.SetAttributeValue("XmlArrayIndex", index);
-                att1.SetAttributeValue("SuccessStatus", _SetSystemFileCmd.SuccessStatus);
-                att1.SetAttributeValue("BinaryFilename", _SetSystemFileCmd.BinaryFilename);
-                att1.SetAttributeValue("Message", _SetSystemFileCmd.Message);
+                XElement xmlNode = new XElement((name == "" ? "SetSystemFileCmd" : name + "_SetSystemFileCmd"));
+                xmlNode.SetAttributeValue("XmlArrayIndex", index);
+                xmlNode.SetAttributeValue("SuccessStatus", _SetSystemFileCmd.SuccessStatus);
+                xmlNode.SetAttributeValue("BinaryFilename", _SetSystemFileCmd.BinaryFilename);
+                xmlNode.SetAttributeValue("Message", _SetSystemFileCmd.Message);
                 // The bytes are stored as Base64; an empty array gives an empty attribute.
-                att1.SetAttributeValue("SDFValueArray", Convert.ToBase64String(_SetSystemFileCmd.SDFValueArray));
+                xmlNode.SetAttributeValue("SDFValueArray", Convert.ToBase64String(_SetSystemFileCmd.SDFValueArray));
                 // XSDFValueArray is never part of the packet. It appears only here, wrapped in an
                 // XSDFValueArray element.
                 if (_SetSystemFileCmd.XSDFValueArray != null)
                 {
                     XElement xsdfvaluearray = new XElement("XSDFValueArray");
                     xsdfvaluearray.Add(_SetSystemFileCmd.XSDFValueArray);
-                    att1.Add(xsdfvaluearray);
+                    xmlNode.Add(xsdfvaluearray);
                 }
 
-                att1.SetAttributeValue("SDFValueArrayLength", _SetSystemFileCmd.SDFValueArrayLength);
+                xmlNode.SetAttributeValue("SDFValueArrayLength", _SetSystemFileCmd.SDFValueArrayLength);
                 // Attributes and nodes kept by FromXml are written back, so unrecognised XML
                 // survives a FromXml/ToXml round trip.
-                foreach (XAttribute att2 in _UnknownAttributes)
+                foreach (XAttribute attribute in _UnknownAttributes)
                 {
-                    att1.SetAttributeValue(att2.Name, att2.Value);
+                    xmlNode.SetAttributeValue(attribute.Name, attribute.Value);
                 }
                 foreach (XElement node in _UnknownNodes)
                 {
-                    att1.Add(node);
+                    xmlNode.Add(node);
                 }
-                rootNode.Add(att1);
+                rootNode.Add(xmlNode);
             }
             catch
             {
@@ -369,36 +369,36 @@ namespace RmrProtocol_V10
                 _SendNotification = false;
             try
             {
-            foreach (XAttribute att1 in rootNode.Attributes())
+            foreach (XAttribute attribute in rootNode.Attributes())
             {
-                string key1 = att1.Name.LocalName;
-                switch (key1)
+                string attributeName = attribute.Name.LocalName;
+                switch (attributeName)
                 {
                     case "SuccessStatus":
-                        SuccessStatus = Convert.ToBoolean(att1.Value);
+                        SuccessStatus = Convert.ToBoolean(attribute.Value);
                         break;
                     case "BinaryFilename":
-                        BinaryFilename = Convert.ToString(att1.Value);
+                        BinaryFilename = Convert.ToString(attribute.Value);
                         break;
                     case "Message":
-                        Message = Convert.ToString(att1.Value);
+                        Message = Convert.ToString(attribute.Value);
                         break;
                     case "SDFValueArray":
-                        byte[] value = Convert.FromBase64String(att1.Value);
+                        byte[] value = Convert.FromBase64String(attribute.Value);
                         // The length is raised first for the same reason as in SetPacketData. A
                         // 3-byte value would be refused while SDFValueArrayLength is still 0.
                         SDFValueArrayLength = (UInt32)value.Length;
                         SDFValueArray = value;
                         break;
                     case "SDFValueArrayLength":
-                        SDFValueArrayLength = Convert.ToUInt32(att1.Value);
+                        SDFValueArrayLength = Convert.ToUInt32(attribute.Value);
                         break;
                     case "XmlArrayIndex":
-                        Convert.ToUInt32(att1.Value); // Convert even though we don't use this value to make sure it is a valid index value.
+                        Convert.ToUInt32(attribute.Value); // Convert even though we don't use this value to make sure it is a valid index value.
                         break;
                     default:
                         // Anything not recognised is kept for ToXml to re-emit.
-                        _UnknownAttributes.Add(att1);
+                        _UnknownAttributes.Add(attribute);
                         break;
                 }
             }
@@ -406,7 +406,7 @@ namespace RmrProtocol_V10
             // XSDFValueArray property is not set from XML.
             foreach (XElement node in rootNode.Elements())
             {
-                string key1 = node.Name.LocalName;
+                string localName = node.Name.LocalName;
                 _UnknownNodes.Add(node);
             }
             }
