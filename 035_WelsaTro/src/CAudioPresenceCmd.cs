@@ -396,10 +396,10 @@ namespace RmrProtocol_V10
                 elem.SetAttributeValue("_AudioPresenceCount", _AudioPresenceCount);
 
                 XElement arrayNode = new XElement("AudioPresence");
-                for (UInt32 index1 = 0; index1 < _AudioPresenceCount; index1++)
+                for (UInt32 i = 0; i < _AudioPresenceCount; i++)
                 {
 
-                    retVal = _AudioPresence[index1].ToXml(ref arrayNode, "AudioPresence", index1);
+                    retVal = _AudioPresence[i].ToXml(ref arrayNode, "AudioPresence", i);
 
                     if (!retVal)
                     {
