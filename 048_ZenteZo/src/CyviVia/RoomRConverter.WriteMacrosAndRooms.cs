@@ -35,42 +35,42 @@ namespace CyviVia
                     // The location ID is copied out, trimmed by FixLocationIDs and written back.
                     // The property is read into a local because a property cannot be passed by
                     // ref. The same pattern recurs in every case that adjusts a location.
-                    CBluetoothUnpair c1 = new CBluetoothUnpair(tmpcmd);
-                    CLocationID tempID = c1.LocationID;
+                    CBluetoothUnpair bluetoothUnpair = new CBluetoothUnpair(tmpcmd);
+                    CLocationID tempID = bluetoothUnpair.LocationID;
                     FixLocationIDs(ref tempID);
-                    c1.LocationID = tempID;
-                    ret = c1;
+                    bluetoothUnpair.LocationID = tempID;
+                    ret = bluetoothUnpair;
                     break;
                 case Constants.EPayloadType.ClearFilter:
-                    CClearFilter c2 = new CClearFilter(tmpcmd);
-                    CLocationID tempID1 = c2.LocationID;
+                    CClearFilter clearFilter = new CClearFilter(tmpcmd);
+                    CLocationID tempID1 = clearFilter.LocationID;
                     FixLocationIDs(ref tempID1);
-                    c2.LocationID = tempID1;
-                    ret = c2;
+                    clearFilter.LocationID = tempID1;
+                    ret = clearFilter;
                     break;
                 case Constants.EPayloadType.ClearMatrix:
-                    CClearMatrix c3 = new CClearMatrix(tmpcmd);
-                    CLocationID tempID2 = c3.LocationID;
+                    CClearMatrix clearMatrix = new CClearMatrix(tmpcmd);
+                    CLocationID tempID2 = clearMatrix.LocationID;
                     FixLocationIDs(ref tempID2);
-                    c3.LocationID = tempID2;
-                    ret = c3;
+                    clearMatrix.LocationID = tempID2;
+                    ret = clearMatrix;
                     break;
                 case Constants.EPayloadType.CommitChangesCmd:
-                    CCommitChangesCmd c4 = new CCommitChangesCmd(tmpcmd);
-                    CLocationID tempID3 = c4.LocationID;
+                    CCommitChangesCmd commitChangesCmd = new CCommitChangesCmd(tmpcmd);
+                    CLocationID tempID3 = commitChangesCmd.LocationID;
                     FixLocationIDs(ref tempID3);
-                    c4.LocationID = tempID3;
-                    ret = c4;
+                    commitChangesCmd.LocationID = tempID3;
+                    ret = commitChangesCmd;
                     break;
                 case Constants.EPayloadType.Connect:
                     ret = new CConnect(tmpcmd);
                     break;
                 case Constants.EPayloadType.CrossoverFilterCmd:
-                    CCrossoverFilterCmd c5 = new CCrossoverFilterCmd(tmpcmd);
-                    CLocationID tempID4 = c5.LocationID;
+                    CCrossoverFilterCmd crossoverFilterCmd = new CCrossoverFilterCmd(tmpcmd);
+                    CLocationID tempID4 = crossoverFilterCmd.LocationID;
                     FixLocationIDs(ref tempID4);
-                    c5.LocationID = tempID4;
-                    ret = c5;
+                    crossoverFilterCmd.LocationID = tempID4;
+                    ret = crossoverFilterCmd;
                     break;
                 case Constants.EPayloadType.DanteGlobalPortCmd:
                     ret = new CDanteGlobalPortCmd(tmpcmd);
@@ -88,11 +88,11 @@ namespace CyviVia
                     ret = new CDividerStateChange(tmpcmd);
                     break;
                 case Constants.EPayloadType.FeedbackControl:
-                    CFeedbackControl c6 = new CFeedbackControl(tmpcmd);
-                    CLocationID tempID5 = c6.LocationID;
+                    CFeedbackControl feedbackControl = new CFeedbackControl(tmpcmd);
+                    CLocationID tempID5 = feedbackControl.LocationID;
                     FixLocationIDs(ref tempID5);
-                    c6.LocationID = tempID5;
-                    ret = c6;
+                    feedbackControl.LocationID = tempID5;
+                    ret = feedbackControl;
                     break;
                 case Constants.EPayloadType.FileContainer:
                     ret = new CFileContainer(tmpcmd);
@@ -107,11 +107,11 @@ namespace CyviVia
                     ret = new CGatePresenceCmd(tmpcmd);
                     break;
                 case Constants.EPayloadType.GatingGroupMembership:
-                    CGatingGroupMembership c7 = new CGatingGroupMembership(tmpcmd);
-                    CLocationID tempID6 = c7.LocationID;
+                    CGatingGroupMembership gatingGroupMembership = new CGatingGroupMembership(tmpcmd);
+                    CLocationID tempID6 = gatingGroupMembership.LocationID;
                     FixLocationIDs(ref tempID6);
-                    c7.LocationID = tempID6;
-                    ret = c7;
+                    gatingGroupMembership.LocationID = tempID6;
+                    ret = gatingGroupMembership;
                     break;
                 case Constants.EPayloadType.GetLiveValues:
                     ret = new CGetLiveValues(tmpcmd);
@@ -126,11 +126,11 @@ namespace CyviVia
                     ret = new CGetSystemFileCmd(tmpcmd);
                     break;
                 case Constants.EPayloadType.GetValue:
-                    CGetValue c8 = new CGetValue(tmpcmd);
-                    CLocationID tempID7 = c8.LocationID;
+                    CGetValue getValue = new CGetValue(tmpcmd);
+                    CLocationID tempID7 = getValue.LocationID;
                     FixLocationIDs(ref tempID7);
-                    c8.LocationID = tempID7;
-                    ret = c8;
+                    getValue.LocationID = tempID7;
+                    ret = getValue;
                     break;
                 case Constants.EPayloadType.GpioOutputPinUpdate:
                     ret = new CGpioOutputPinUpdate(tmpcmd);
@@ -139,18 +139,18 @@ namespace CyviVia
                     ret = new CHeartBeat(tmpcmd);
                     break;
                 case Constants.EPayloadType.HornFilterCmd:
-                    CHornFilterCmd c9 = new CHornFilterCmd(tmpcmd);
-                    CLocationID tempID8 = c9.LocationID;
+                    CHornFilterCmd hornFilterCmd = new CHornFilterCmd(tmpcmd);
+                    CLocationID tempID8 = hornFilterCmd.LocationID;
                     FixLocationIDs(ref tempID8);
-                    c9.LocationID = tempID8;
-                    ret = c9;
+                    hornFilterCmd.LocationID = tempID8;
+                    ret = hornFilterCmd;
                     break;
                 case Constants.EPayloadType.Identify:
-                    CIdentify c10 = new CIdentify(tmpcmd);
-                    CLocationID tempID9 = c10.LocationID;
+                    CIdentify identify = new CIdentify(tmpcmd);
+                    CLocationID tempID9 = identify.LocationID;
                     FixLocationIDs(ref tempID9);
-                    c10.LocationID = tempID9;
-                    ret = c10;
+                    identify.LocationID = tempID9;
+                    ret = identify;
                     break;
                 case Constants.EPayloadType.IPAddressChanged:
                     ret = new CIPAddressChanged(tmpcmd);
@@ -167,16 +167,16 @@ namespace CyviVia
                     // its crosspoint's location are each trimmed separately.
                     try
                     {
-                        CMatrixCmd c11 = new CMatrixCmd(tmpcmd);
-                        CLocationID tempID10 = c11.LocationID;
+                        CMatrixCmd matrixCmd = new CMatrixCmd(tmpcmd);
+                        CLocationID tempID10 = matrixCmd.LocationID;
                         FixLocationIDs(ref tempID10);
-                        c11.LocationID = tempID10;
+                        matrixCmd.LocationID = tempID10;
                         // The crosspoint carries its own location ID, which is trimmed the same
                         // way as the command's.
-                        tempID10 = c11.Crosspoint.LocationID;
+                        tempID10 = matrixCmd.Crosspoint.LocationID;
                         FixLocationIDs(ref tempID10);
-                        c11.Crosspoint.LocationID = tempID10;
-                        ret = c11;
+                        matrixCmd.Crosspoint.LocationID = tempID10;
+                        ret = matrixCmd;
                     }
                     catch { }
                     break;
@@ -184,83 +184,83 @@ namespace CyviVia
                     ret = new CMeterCmd(tmpcmd);
                     break;
                 case Constants.EPayloadType.NotchFilterCmd:
-                    CNotchFilterCmd c12 = new CNotchFilterCmd(tmpcmd);
-                    CLocationID tempID11 = c12.LocationID;
+                    CNotchFilterCmd notchFilterCmd = new CNotchFilterCmd(tmpcmd);
+                    CLocationID tempID11 = notchFilterCmd.LocationID;
                     FixLocationIDs(ref tempID11);
-                    c12.LocationID = tempID11;
-                    ret = c12;
+                    notchFilterCmd.LocationID = tempID11;
+                    ret = notchFilterCmd;
                     break;
                 case Constants.EPayloadType.PartitionPresetChange:
                     ret = new CPartitionPresetChange(tmpcmd);
                     break;
                 case Constants.EPayloadType.PassFilterCmd:
-                    CPassFilterCmd c13 = new CPassFilterCmd(tmpcmd);
-                    CLocationID tempID12 = c13.LocationID;
+                    CPassFilterCmd passFilterCmd = new CPassFilterCmd(tmpcmd);
+                    CLocationID tempID12 = passFilterCmd.LocationID;
                     FixLocationIDs(ref tempID12);
-                    c13.LocationID = tempID12;
-                    ret = c13;
+                    passFilterCmd.LocationID = tempID12;
+                    ret = passFilterCmd;
                     break;
                 case Constants.EPayloadType.PeqFilterCmd:
-                    CPeqFilterCmd c14 = new CPeqFilterCmd(tmpcmd);
-                    CLocationID tempID13 = c14.LocationID;
+                    CPeqFilterCmd peqFilterCmd = new CPeqFilterCmd(tmpcmd);
+                    CLocationID tempID13 = peqFilterCmd.LocationID;
                     FixLocationIDs(ref tempID13);
-                    c14.LocationID = tempID13;
-                    ret = c14;
+                    peqFilterCmd.LocationID = tempID13;
+                    ret = peqFilterCmd;
                     break;
                 case Constants.EPayloadType.Ramp:
-                    CRamp c15 = new CRamp(tmpcmd);
-                    CLocationID tempID14 = c15.LocationID;
+                    CRamp ramp = new CRamp(tmpcmd);
+                    CLocationID tempID14 = ramp.LocationID;
                     FixLocationIDs(ref tempID14);
-                    c15.LocationID = tempID14;
-                    ret = c15;
+                    ramp.LocationID = tempID14;
+                    ret = ramp;
                     break;
                 case Constants.EPayloadType.RFScanCmd:
-                    CRFScanCmd c16 = new CRFScanCmd(tmpcmd);
-                    CLocationID tempID15 = c16.LocationID;
+                    CRFScanCmd rfScanCmd = new CRFScanCmd(tmpcmd);
+                    CLocationID tempID15 = rfScanCmd.LocationID;
                     FixLocationIDs(ref tempID15);
-                    c16.LocationID = tempID15;
-                    ret = c16;
+                    rfScanCmd.LocationID = tempID15;
+                    ret = rfScanCmd;
                     break;
                 case Constants.EPayloadType.RunCommand:
                     ret = new CRunCommand(tmpcmd);
                     break;
                 case Constants.EPayloadType.SetRelativeValue:
-                    CSetRelativeValue c17 = new CSetRelativeValue(tmpcmd);
-                    CLocationID tempID16 = c17.LocationID;
+                    CSetRelativeValue setRelativeValue = new CSetRelativeValue(tmpcmd);
+                    CLocationID tempID16 = setRelativeValue.LocationID;
                     FixLocationIDs(ref tempID16);
-                    c17.LocationID = tempID16;
-                    ret = c17;
+                    setRelativeValue.LocationID = tempID16;
+                    ret = setRelativeValue;
                     break;
                 case Constants.EPayloadType.SetSystemFileCmd:
                     ret = new CSetSystemFileCmd(tmpcmd);
                     break;
                 case Constants.EPayloadType.SetValue:
-                    CSetValue c18 = new CSetValue(tmpcmd);
-                    CLocationID tempID17 = c18.LocationID;
+                    CSetValue setValue = new CSetValue(tmpcmd);
+                    CLocationID tempID17 = setValue.LocationID;
                     FixLocationIDs(ref tempID17);
-                    c18.LocationID = tempID17;
-                    ret = c18;
+                    setValue.LocationID = tempID17;
+                    ret = setValue;
                     break;
                 case Constants.EPayloadType.ShelvingFilterCmd:
-                    CShelvingFilterCmd c19 = new CShelvingFilterCmd(tmpcmd);
-                    CLocationID tempID18 = c19.LocationID;
+                    CShelvingFilterCmd shelvingFilterCmd = new CShelvingFilterCmd(tmpcmd);
+                    CLocationID tempID18 = shelvingFilterCmd.LocationID;
                     FixLocationIDs(ref tempID18);
-                    c19.LocationID = tempID18;
-                    ret = c19;
+                    shelvingFilterCmd.LocationID = tempID18;
+                    ret = shelvingFilterCmd;
                     break;
                 case Constants.EPayloadType.SignalGeneratorCmd:
-                    CSignalGeneratorCmd c20 = new CSignalGeneratorCmd(tmpcmd);
-                    CLocationID tempID19 = c20.LocationID;
+                    CSignalGeneratorCmd signalGeneratorCmd = new CSignalGeneratorCmd(tmpcmd);
+                    CLocationID tempID19 = signalGeneratorCmd.LocationID;
                     FixLocationIDs(ref tempID19);
-                    c20.LocationID = tempID19;
-                    ret = c20;
+                    signalGeneratorCmd.LocationID = tempID19;
+                    ret = signalGeneratorCmd;
                     break;
                 case Constants.EPayloadType.StackChanged:
-                    CStackChanged c21 = new CStackChanged(tmpcmd);
-                    CLocationID tempID20 = c21.LocationID;
+                    CStackChanged stackChanged = new CStackChanged(tmpcmd);
+                    CLocationID tempID20 = stackChanged.LocationID;
                     FixLocationIDs(ref tempID20);
-                    c21.LocationID = tempID20;
-                    ret = c21;
+                    stackChanged.LocationID = tempID20;
+                    ret = stackChanged;
                     break;
                 case Constants.EPayloadType.StackDateTimeCmd:
                     ret = new CStackDateTimeCmd(tmpcmd);
