@@ -423,8 +423,8 @@ namespace Syslog
 			var m = regex.Match(p);
 			if (m.Groups["PRI"].Success)
 			{
-				var p2 = Int32.Parse(m.Groups["PRI"].Value);
-				SetPriorityValues(result, p2);
+				var priority = Int32.Parse(m.Groups["PRI"].Value);
+				SetPriorityValues(result, priority);
 			}
 			else
 			{

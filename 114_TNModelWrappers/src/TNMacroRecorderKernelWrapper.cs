@@ -203,22 +203,22 @@ namespace TNModelWrappers
         private void activeCrosspointAudioConfig_CrosspointChanged(Config.CrosspointChangeType crosspointChangeType, Crosspoint cp)
         {
             RmrProtocol_V10.CMatrixCmd cmd = new RmrProtocol_V10.CMatrixCmd();
-            RmrProtocol_V10.CCrosspoint cp1 = new RmrProtocol_V10.CCrosspoint();
+            RmrProtocol_V10.CCrosspoint rmrCP = new RmrProtocol_V10.CCrosspoint();
             cmd = new RmrProtocol_V10.CMatrixCmd();
-            cp1.Attenuation = Convert.ToDecimal(cp.Attenuation);
-            cp1.InputChannelID = cp.InputID;
-            cp1.OutputChannelID = cp.OutputID;
-            cp1.CrosspointType = (ushort)cp.CPType;
-            cp1.InputRoutableType = (uint)cp.InputRoutableType; ;
-            cp1.OutputRoutableType = (uint)cp.OutputRoutableType; ;
-            cp1.Mute = cp1.Mute = (byte)(cp.Mute ? 1 : 0);
-            cmd.Crosspoint = cp1;
+            rmrCP.Attenuation = Convert.ToDecimal(cp.Attenuation);
+            rmrCP.InputChannelID = cp.InputID;
+            rmrCP.OutputChannelID = cp.OutputID;
+            rmrCP.CrosspointType = (ushort)cp.CPType;
+            rmrCP.InputRoutableType = (uint)cp.InputRoutableType; ;
+            rmrCP.OutputRoutableType = (uint)cp.OutputRoutableType; ;
+            rmrCP.Mute = rmrCP.Mute = (byte)(cp.Mute ? 1 : 0);
+            cmd.Crosspoint = rmrCP;
             cmd.UseAttenuation = true;
 
             // As in the multiple-crosspoint handler, an On change replaces the CPType-derived
             // value. Attenuation is always sent here.
             if (crosspointChangeType == Config.CrosspointChangeType.Add)
-                cp1.CrosspointType = 6;
+                rmrCP.CrosspointType = 6;
             NewCommandGenerated?.Invoke(cmd);
         }
 

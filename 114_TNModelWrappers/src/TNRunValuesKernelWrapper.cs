@@ -401,8 +401,8 @@ namespace TNModelWrappers
                     .FirstOrDefault();
             if (active != null)
             {
-                bool active1 = partPresetChange.PartitionActive == 1;
-                if (active1)
+                bool isPartitionActive = partPresetChange.PartitionActive == 1;
+                if (isPartitionActive)
                 {
                     // The room name from the message is overwritten with the project kernel's
                     // first room, so only single-room projects resolve correctly.
@@ -427,7 +427,7 @@ namespace TNModelWrappers
                         _kernel.GetPhysicalRoom(partPresetChange.RoomName).GetSubroom(partPresetChange.PartitionName).AddAudioConfiguration(newConfig, (FlowViewData)null);
                         UpdateActiveChannelDictionary(newConfig);
 
-                        Tuple<Subroom, AudioConfiguration, bool> updatedSub = new Tuple<Subroom, AudioConfiguration, bool>(active.Item1, newConfig, active1);
+                        Tuple<Subroom, AudioConfiguration, bool> updatedSub = new Tuple<Subroom, AudioConfiguration, bool>(active.Item1, newConfig, isPartitionActive);
                         // The tuple is removed and re-added, so this partition moves to the end of
                         // the list. Order in _activeSubroomConfigs does not matter to callers,
                         // which filter or sort it themselves.

@@ -197,8 +197,8 @@ namespace HandlerUtilities
                     {
                         foreach (CMeter item in meterCmd.Meter)
                         {
-                            CMeter item1 = _meters.Find(item2 => item2.LocationID.Equals(item.LocationID) && item2.MeterType == item.MeterType);
-                            if (item1 == null)
+                            CMeter found = _meters.Find(existing => existing.LocationID.Equals(item.LocationID) && existing.MeterType == item.MeterType);
+                            if (found == null)
                             {
                                 _meters.Add(item);
                                 if (_settings.LogMeterManager)
@@ -218,10 +218,10 @@ namespace HandlerUtilities
                     {
                         foreach (CMeter item in meterCmd.Meter)
                         {
-                            CMeter item1 = _meters.Find(item2 => item2.LocationID.Equals(item.LocationID) && item2.MeterType == item.MeterType);
-                            if (item1 != null)
+                            CMeter found = _meters.Find(existing => existing.LocationID.Equals(item.LocationID) && existing.MeterType == item.MeterType);
+                            if (found != null)
                             {
-                                _meters.Remove(item1);
+                                _meters.Remove(found);
                                 if (_settings.LogMeterManager)
                                     _logger.Info("[TNMeterManager][MeterRequest][RemoveMeters] Removing meter at location {0} {1}",
                                                     LocationIdHelper.LocationIDToString(item.LocationID), item.MeterType);
@@ -276,13 +276,13 @@ namespace HandlerUtilities
                 _logger.Info("[TNMeterManager][MeterRequest][RemoveAUP]");
             foreach (CAudioPresence item in cAudioPresence)
             {
-                CAudioPresence item1 = _audioPresence.Find(item2 => item2.LocationID.Equals(item.LocationID));
-                if (item1 != null)
+                CAudioPresence found = _audioPresence.Find(existing => existing.LocationID.Equals(item.LocationID));
+                if (found != null)
                 {
                     if(_settings.LogMeterManager)
                         _logger.Info("[TNMeterManager][MeterRequest][RemoveAUP] Removing audio presence at location {0} {1}",
                                     LocationIdHelper.LocationIDToString(item.LocationID), item.ID);
-                    _audioPresence.Remove(item1);
+                    _audioPresence.Remove(found);
                 }
 
             }
@@ -303,8 +303,8 @@ namespace HandlerUtilities
                 _logger.Info("[TNMeterManager][MeterRequest][AddAUP]");
             foreach (CAudioPresence item in cAudioPresence)
             {
-                CAudioPresence item1 = _audioPresence.Find(item2 => item2.LocationID.Equals(item.LocationID));
-                if (item1 == null)
+                CAudioPresence found = _audioPresence.Find(existing => existing.LocationID.Equals(item.LocationID));
+                if (found == null)
                 {
                     if(_settings.LogMeterManager)
                         _logger.Info("[TNMeterManager][MeterRequest][AddAUP] Adding audio presence at location {0} {1}",
@@ -347,13 +347,13 @@ namespace HandlerUtilities
                 _logger.Info("[TNMeterManager][GatingPresense][RemoveGatingP]");
             foreach (CGatePresence item in cGatingPresence)
             {
-                CGatePresence item1 = _gatingPresence.Find(item2 => item2.LocationID.Equals(item.LocationID));
-                if (item1 != null)
+                CGatePresence found = _gatingPresence.Find(existing => existing.LocationID.Equals(item.LocationID));
+                if (found != null)
                 {
                     if (_settings.LogMeterManager)
                     _logger.Info("[TNMeterManager][MeterRequest][RemoveGatingP] Removing gating presence at location {0} {1}",
                                  LocationIdHelper.LocationIDToString(item.LocationID), item.ID);
-                    _gatingPresence.Remove(item1);
+                    _gatingPresence.Remove(found);
                 }
             }
             if (_settings.LogMeterManager)
@@ -371,8 +371,8 @@ namespace HandlerUtilities
                 _logger.Info("[TNMeterManager][GatingPresense][AddAUP]");
             foreach (CGatePresence item in cGatingPresence)
             {
-                CGatePresence item1 = _gatingPresence.Find(item2 => item2.LocationID.Equals(item.LocationID));
-                if (item1 == null)
+                CGatePresence found = _gatingPresence.Find(existing => existing.LocationID.Equals(item.LocationID));
+                if (found == null)
                 {
                     if (_settings.LogMeterManager)
                     _logger.Info("[TNMeterManager][MeterRequest][AddGatingP] Adding gating presence at location {0} {1}",

@@ -118,9 +118,9 @@ namespace HandlerUtils
 
             if (thisDevice != null)
             {
-                var thisDevice2 = thisDevice.FirstOrDefault();
-                return (thisDevice2 != null)
-                            && (thisDevice2.GLinkOrder != 255);
+                var firstDevice = thisDevice.FirstOrDefault();
+                return (firstDevice != null)
+                            && (firstDevice.GLinkOrder != 255);
             }
 
             return false;
@@ -138,8 +138,8 @@ namespace HandlerUtils
 
             if (thisDevice != null)
             {
-                var thisDevice2 = thisDevice.FirstOrDefault();
-                return (thisDevice2 != null) && (thisDevice2.GLinkOrder != 255);
+                var firstDevice = thisDevice.FirstOrDefault();
+                return (firstDevice != null) && (firstDevice.GLinkOrder != 255);
             }
 
             return false;

@@ -280,13 +280,13 @@ namespace SyteVel.ViewModel
                     {
                         _logger.Error(MethodBase.GetCurrentMethod().Name, "1 Error " + ex, LogLevel.Error);
                     }
-                    catch (ProgressDialogSkipExcpetion ex1)
+                    catch (ProgressDialogSkipExcpetion ex)
                     {
-                        _logger.Error(MethodBase.GetCurrentMethod().Name, "2 Error " + ex1 + " ", LogLevel.Error);
+                        _logger.Error(MethodBase.GetCurrentMethod().Name, "2 Error " + ex + " ", LogLevel.Error);
                     }
-                    catch (Exception ex2)
+                    catch (Exception ex)
                     {
-                        _logger.Error(MethodBase.GetCurrentMethod().Name, "3 Error " + ex2 + " ", LogLevel.Error);
+                        _logger.Error(MethodBase.GetCurrentMethod().Name, "3 Error " + ex + " ", LogLevel.Error);
                     }
                 }
 

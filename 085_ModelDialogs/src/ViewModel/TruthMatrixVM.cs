@@ -382,12 +382,12 @@ namespace ModelDialogs.ViewModel
 		/// <param name="obj"></param>
 		private void ClearTruthTable( object obj )
 		{
-			var camLoc2 = TruthTableCollection.Select( x => x.CameraProps ).Where( x => x.HasTruthConfigs() ).ToList();
+			var camerasWithConfigs = TruthTableCollection.Select( x => x.CameraProps ).Where( x => x.HasTruthConfigs() ).ToList();
 			// With more than one camera holding configs the user picks which ones to clear; with
 			// one or none all are listed in the warning.
-			if( camLoc2.Count > 1 )
+			if( camerasWithConfigs.Count > 1 )
 			{
-				var vm = new CameraPairCollection( camLoc2 );
+				var vm = new CameraPairCollection( camerasWithConfigs );
 				var dialog = new CameraSelectionDlg { DataContext = vm, Owner = obj as Window };
 				if( dialog.ShowDialog().GetValueOrDefault() )
 				{
@@ -398,8 +398,8 @@ namespace ModelDialogs.ViewModel
 			}
 			else
 			
-				if( C1MessageBox.Show( obj as Window, string.Format( Properties.ClearTruthConfigWarning, string.Join( ",", camLoc2.Select( x => x.Name ) ) ), Properties.Warning, MessageBoxButton.YesNo, MessageBoxImage.Warning ) == MessageBoxResult.Yes )
-					foreach( var item in camLoc2 )
+				if( C1MessageBox.Show( obj as Window, string.Format( Properties.ClearTruthConfigWarning, string.Join( ",", camerasWithConfigs.Select( x => x.Name ) ) ), Properties.Warning, MessageBoxButton.YesNo, MessageBoxImage.Warning ) == MessageBoxResult.Yes )
+					foreach( var item in camerasWithConfigs )
 						item.ClearAllTruthConfigs();
 		}
 

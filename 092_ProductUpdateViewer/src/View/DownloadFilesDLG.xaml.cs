@@ -222,10 +222,10 @@ namespace ProductUpdateViewer.View
 
                     try
                     {
-                        Task t1 = Task.Run(() => FileCleanup());
+                        Task cleanupTask = Task.Run(() => FileCleanup());
                         // Polls and pumps messages instead of blocking, because the cleanup waits
                         // on callbacks that need the UI thread.
-                        while (t1.Status != TaskStatus.RanToCompletion)
+                        while (cleanupTask.Status != TaskStatus.RanToCompletion)
                         {
                             Thread.Sleep(100);
                             Common.Helpers.UIServices.DoEvents(System.Windows.Threading.DispatcherPriority.Background);

@@ -161,23 +161,23 @@ namespace PropertyChannels.View
 				Point p = e.MouseDevice.GetPosition(MainGrid);
 
 				// Bandwidth * 20 turns bandwidth into pixels, and the final * 0.05 turns it back.
-				// For example, bandwidth 1.5 gives 30 px, and dragging 10 px to the right gives d1
+				// For example, bandwidth 1.5 gives 30 px, and dragging 10 px to the right gives newWidth
 				// = 41, so the bandwidth becomes 2.05.
-				double d0 = (double)(_bandwidthClick * 20);  // width of Node in double.
+				double nodeWidth = (double)(_bandwidthClick * 20);  // width of Node in double.
 
-				double d1 = p.X + d0 - _bandwidthMouseDownPoint.X + 1D;  // make sure we capture graph endpoint (100%)
+				double newWidth = p.X + nodeWidth - _bandwidthMouseDownPoint.X + 1D;  // make sure we capture graph endpoint (100%)
 
 				// The clamp to 1..100 pixels keeps bandwidth between 0.05 and 5.0.
-				if(d1 < 1)
+				if(newWidth < 1)
 				{
-					d1 = 1;
+					newWidth = 1;
 				}
-				if (d1 > 100)
+				if (newWidth > 100)
 				{
-					d1 = 100;
+					newWidth = 100;
 				}
 				FilterVM vm = (sender as System.Windows.Shapes.Ellipse).DataContext as FilterVM;
-				vm.Bandwidth = (decimal)((d1) * 0.05);
+				vm.Bandwidth = (decimal)((newWidth) * 0.05);
 			}
 		}
 		#endregion

@@ -173,7 +173,7 @@ namespace PropertyChannels.ViewModel
                         // sent as 255 and any other index is sent unchanged.
                         var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
                         var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, cValue);
-                        var setValueCommand1 = new CSetValue
+                        var setValueCommand = new CSetValue
                         {
                             LocationID = gatingGroupProps.LocationID,
                             PropertyID = 125u,
@@ -182,7 +182,7 @@ namespace PropertyChannels.ViewModel
                             ValueArray = valueData
                         };
                         
-                        CommandConsumer.SendCommand(setValueCommand1);
+                        CommandConsumer.SendCommand(setValueCommand);
                     }
                 }
             }
@@ -279,7 +279,7 @@ namespace PropertyChannels.ViewModel
                     if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
                         var valueData = C1Packet.ObjectToBytes(Constants.EDataType.Boolean, _NOM);
-                        var setValueCommand2 = new CSetValue
+                        var setValueCommand = new CSetValue
                         {
                             LocationID = ActiveGatingGroupProps[0].LocationID,
                             PropertyID = 66026u,
@@ -287,7 +287,7 @@ namespace PropertyChannels.ViewModel
                             ValueArrayLength = (uint)valueData.Length,
                             ValueArray = valueData
                         };
-                        CommandConsumer.SendCommand(setValueCommand2);
+                        CommandConsumer.SendCommand(setValueCommand);
                     }
                 }
             }
@@ -502,7 +502,7 @@ namespace PropertyChannels.ViewModel
                 {
                     var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
                     var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, cValue);
-                    var setValueCommand1 = new CSetValue
+                    var setValueCommand = new CSetValue
                     {
                         LocationID = ggp.LocationID,
                         PropertyID = 125u,
@@ -510,7 +510,7 @@ namespace PropertyChannels.ViewModel
                         ValueArrayLength = (uint)valueData.Length,
                         ValueArray = valueData
                     };
-                    CommandConsumer.SendCommand(setValueCommand1);
+                    CommandConsumer.SendCommand(setValueCommand);
                 }
             }
         }

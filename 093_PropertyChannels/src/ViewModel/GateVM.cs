@@ -70,7 +70,7 @@ namespace PropertyChannels.ViewModel
 		/// </summary>
 		private void InitializeContructor(UIElement adornedElement, UIElement adornedLocationElement)
 		{
-			_channels.CollectionChanged += _channels_CollectionChanged1;
+			_channels.CollectionChanged += _channels_CollectionChanged;
 
 			foreach (IWPropertyChannel item in _channels)
 			{
@@ -95,7 +95,7 @@ namespace PropertyChannels.ViewModel
 
 			// Both a channel and its gate feed the same handler, so a change raised by either one
 			// refreshes the view.
-			_gates.CollectionChanged += new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
+			_gates.CollectionChanged += new NotifyCollectionChangedEventHandler(_gates_CollectionChanged);
 			foreach (CGate item in _gates)
 			{
 				item.PropertyChanged += new PropertyChangedEventHandler(channel_PropertyChanged);
@@ -176,7 +176,7 @@ namespace PropertyChannels.ViewModel
 		/// Keeps channel subscriptions in step with _channels: added channels are hooked and
 		/// removed ones unhooked, so changes from channels no longer edited are not forwarded.
 		/// </summary>
-		void _channels_CollectionChanged1(object sender, NotifyCollectionChangedEventArgs e)
+		void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
 			if (e.NewItems != null)
 			{
@@ -220,14 +220,14 @@ namespace PropertyChannels.ViewModel
 
 			_propertyBase.PropertyChanged -= new PropertyChangedEventHandler(property_PropertyChanged);
 
-			_gates.CollectionChanged -= new NotifyCollectionChangedEventHandler(_channels_CollectionChanged);
+			_gates.CollectionChanged -= new NotifyCollectionChangedEventHandler(_gates_CollectionChanged);
 
 			foreach (CGate item in _gates)
 			{
 				item.PropertyChanged -= new PropertyChangedEventHandler(channel_PropertyChanged);
 			}
 
-			_channels.CollectionChanged -= _channels_CollectionChanged1;
+			_channels.CollectionChanged -= _channels_CollectionChanged;
 
 			foreach (IWPropertyChannel item in _channels)
 			{
@@ -256,7 +256,7 @@ namespace PropertyChannels.ViewModel
 		/// <summary>
 		/// Handler attached to _gates. Its items are cast to CGate.
 		/// </summary>
-		private void _channels_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+		private void _gates_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
 		{
 			if (e.NewItems != null)
 			{

@@ -776,7 +776,7 @@ namespace ObbeTo.ViewModel
       WriteLog(LogLevel.Verbose);
       foreach (var hw in MarryHardware)
       {
-        // Every hardware status is reset here. SetConfigStatus2 sets it again only for hardware
+        // Every hardware status is reset here. SetConfigStatusPass sets it again only for hardware
         // reached through a config serial, so unpaired hardware stays NotAllocated.
         hw.Status = Hardware.EnumConfigStatus.NotAllocated;
         foreach (var pinfo in hw.Plink)
@@ -794,18 +794,18 @@ namespace ObbeTo.ViewModel
       // pass sees any serials the first one filled in.
       if (!fromSoftware.HasValue)
       {
-        SetConfigStatus2(true);
-        SetConfigStatus2(false);
+        SetConfigStatusPass(true);
+        SetConfigStatusPass(false);
       }
       else
       {
-        SetConfigStatus2(fromSoftware.Value);
+        SetConfigStatusPass(fromSoftware.Value);
       }
 
       RaisePropertyChanged(nameof(CanPushConfiguration));
     }
 
-    private void SetConfigStatus2(bool fromSoftware)
+    private void SetConfigStatusPass(bool fromSoftware)
     {
       foreach (var config in MarryConfig)
       {

@@ -270,10 +270,10 @@ namespace HandlerUtils.FileTransfer
                     LoggerService.GetLogger().Error("[RebexFTPTransfer][Put] 1 Error {0} {1} ", sktEx.ToString(), fileName);
                     _error = new FTPNetworkError(sktEx);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    LoggerService.GetLogger().Error("[RepexFTPTransfer][put] 2 Error {0} ", ex1.ToString());
-                    _error = new FTPTransferError(ex1);
+                    LoggerService.GetLogger().Error("[RepexFTPTransfer][put] 2 Error {0} ", ex.ToString());
+                    _error = new FTPTransferError(ex);
                 }
                 finally
                 {
@@ -372,10 +372,10 @@ namespace HandlerUtils.FileTransfer
                     LoggerService.GetLogger().Error("[RebexFTPTransfer][Get] 1 Error {0} {1} ", sktEx.ToString(), fileName);
                     _error = new FTPNetworkError(sktEx);
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
-                    LoggerService.GetLogger().Error("[RebexFTPTransfer][Get] 2 Error {0} {1} ", ex1.ToString(), fileName);
-                    _error = new FTPTransferError(ex1);
+                    LoggerService.GetLogger().Error("[RebexFTPTransfer][Get] 2 Error {0} {1} ", ex.ToString(), fileName);
+                    _error = new FTPTransferError(ex);
                 }
                 finally
                 {
