@@ -363,8 +363,7 @@ namespace GRAdmin
         /**************************************************/
         private static string[] GetAllFiles(string spec)
         {
-            string[] files = Directory.GetFiles(spec, Path.GetFileName(Path.Combine(spec, "*")), System.IO.SearchOption.AllDirectories);
-            return files;
+            return Directory.GetFiles(spec, Path.GetFileName(Path.Combine(spec, "*")), System.IO.SearchOption.AllDirectories);
         }
 
         /**************************************************/

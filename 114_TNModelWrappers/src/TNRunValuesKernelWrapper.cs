@@ -386,8 +386,7 @@ namespace TNModelWrappers
         public Dictionary<EAllocationType, List<IPLinkDeviceProps>> GetPlinkDevices()
         {
             // Get all pLink Devices (all of them here, not just for atomic subrooms)
-            Dictionary<EAllocationType, List<IPLinkDeviceProps>> plinkDevices = TheKernel.GetAllAvailablePLinkDevices();
-            return plinkDevices;
+            return TheKernel.GetAllAvailablePLinkDevices();
         }
 
         #endregion Kernel Wrapper Methods

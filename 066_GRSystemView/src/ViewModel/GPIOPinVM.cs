@@ -80,8 +80,7 @@ namespace GRSystemView.ViewModel
         {
             get
             {
-                string pinName = _gpioPin.PinType == Common.Utahsystem.EGPIOPinType.Control ? Resources.Control : Resources.Status;
-                return pinName;
+                return _gpioPin.PinType == Common.Utahsystem.EGPIOPinType.Control ? Resources.Control : Resources.Status;
             }
         }
         #endregion // Public Events and Properties

@@ -723,8 +723,7 @@ namespace PropertyChannels.ViewModel
         /// </summary>
         private decimal RefThreshold()
         {
-            decimal value = (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Threshold;
-            return value;
+            return (Reference?.GetRoomRObject() as IHaveRAutomaticGainControl).AGC.Threshold;
         }
         /// <summary>
         /// Sets the threshold of all channels.  

@@ -779,8 +779,7 @@ namespace PropertyChannels.ViewModel
 		{
 			// The stored byte is mapped to an active state. Setters map it back with
 			// ActiveStateToByte, so both directions must agree.
-			EActiveState state = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Mute);
-			return state;
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Mute);
 		}
 
 		/// <summary>
@@ -1407,8 +1406,7 @@ namespace PropertyChannels.ViewModel
 		/// <returns></returns>
 		private EActiveState ReferencePolarity()
 		{
-			EActiveState state = Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Polarity);
-			return state;
+			return Common.ByteToIsCheckedState((Reference?.GetRoomRObject() as COutputGR).Polarity);
 		}
 
 		/// <summary>

@@ -1715,9 +1715,7 @@ namespace Selection.ViewModel
         /// </summary>
         private EActiveProduct StrDeviceTypeToActiveProduct( string deviceType )
         {
-            EActiveProduct activeProduct = (EActiveProduct)(Convert.ToInt32( deviceType ));
-
-            return activeProduct;
+            return (EActiveProduct)(Convert.ToInt32( deviceType ));
         }
 
         #endregion

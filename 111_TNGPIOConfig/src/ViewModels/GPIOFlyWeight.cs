@@ -1018,9 +1018,7 @@ namespace TNGPIOConfig.ViewModels
                         x.Item3.CompareTo(y.Item3),
                         x.Item4.CompareTo(y.Item4)
                 };
-                var result = compares.Where(n => n != 0).FirstOrDefault();
-
-                return result;
+                return compares.Where(n => n != 0).FirstOrDefault();
             });
 
             // Selected Room
