@@ -672,7 +672,7 @@ namespace HDLModelWrappers
                         //HACK HACK            
                         if ((uint)Constants.ERoomWideGatingPropertyID.edb_RoomWidePrioName == setValue.PropertyID)
                         {
-                            uint status = (uint)Convert.ToUInt32(C1Packet.BytesToObject(setValue.PropertyTypeID, setValue.ValueArray));
+                            uint status = Convert.ToUInt32(C1Packet.BytesToObject(setValue.PropertyTypeID, setValue.ValueArray));
 
                             if (status == (uint)GatingGroupProps.EEnabledDisabled.edb_PriorityMic1IndicatorON)
                             {

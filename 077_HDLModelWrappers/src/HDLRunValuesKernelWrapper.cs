@@ -496,13 +496,13 @@ namespace HDLModelWrappers
             GPIOOverideEvt?.Invoke(divStateChange.DividerGpioOverride);
             #endregion
 
-            if (_roomDividerState.ContainsKey((uint)divStateChange.RoomID))
+            if (_roomDividerState.ContainsKey(divStateChange.RoomID))
             {
-                _roomDividerState[(uint)divStateChange.RoomID] = divStateChange.DividerState;
+                _roomDividerState[divStateChange.RoomID] = divStateChange.DividerState;
             }
             else
             {
-                _roomDividerState.Add((uint)divStateChange.RoomID, divStateChange.DividerState);
+                _roomDividerState.Add(divStateChange.RoomID, divStateChange.DividerState);
             }
         }
 

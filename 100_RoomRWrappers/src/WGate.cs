@@ -247,7 +247,7 @@ namespace RoomRWrappers
         public EDataType DataType
         {
             // Flags combine to mark this as a gate message that supports both set and get.
-            get { return (EDataType)(EDataType.PRmrMessage | EDataType.PGate | EDataType.PSet | EDataType.PGet); }
+            get { return (EDataType.PRmrMessage | EDataType.PGate | EDataType.PSet | EDataType.PGet); }
         }
 
         /// <summary>

@@ -199,7 +199,7 @@ namespace RoomRWrappers
 
         public EDataType DataType
         {
-            get { return (EDataType)(EDataType.PRmrMessage | EDataType.PGraphicEqualizer | EDataType.PSet | EDataType.PGet); }
+            get { return (EDataType.PRmrMessage | EDataType.PGraphicEqualizer | EDataType.PSet | EDataType.PGet); }
         }
 
         /// <summary>

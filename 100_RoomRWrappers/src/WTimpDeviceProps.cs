@@ -144,7 +144,7 @@ namespace RoomRWrappers
                             // that inner object.
                             var timp012 = new CTimp012 {TimpDeviceProps = {ObjectID = ID, ID = ID}};
                             this._timpDevPropsObj = timp012.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_012;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_012;
                             break;
                         }
 
@@ -152,7 +152,7 @@ namespace RoomRWrappers
                         {
                             var timp120 = new CTimp120 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp120.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_120;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_120;
                             break;
                         }
 
@@ -160,7 +160,7 @@ namespace RoomRWrappers
                         {
                             var timp128 = new CTimp128 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128;
                             break;
                         }
 
@@ -168,7 +168,7 @@ namespace RoomRWrappers
                         {
                             var timp128D = new CTimp128D { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128D.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128D;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128D;
                             break;
                         }
 
@@ -176,7 +176,7 @@ namespace RoomRWrappers
                         {
                             var timp128SR = new CTimp128SR { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128SR.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128SR;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128SR;
                             break;
                         }
 
@@ -184,7 +184,7 @@ namespace RoomRWrappers
                         {
                             var timp128SRD = new CTimp128SRD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128SRD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128SRD;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128SRD;
                             break;
                         }
 
@@ -192,7 +192,7 @@ namespace RoomRWrappers
                         {
                             var timp128T = new CTimp128T { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128T.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128T;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128T;
                             break;
                         }
 
@@ -200,7 +200,7 @@ namespace RoomRWrappers
                         {
                             var timp128TD = new CTimp128TD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128TD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128TD;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128TD;
                             break;
                         }
 
@@ -208,7 +208,7 @@ namespace RoomRWrappers
                         {
                             var timp128V = new CTimp128V { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128V.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128V;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128V;
                             // VoIP-capable models also get default phone enables: the first two
                             // phones on and the rest off.
                             SetupVoipUAEnable();
@@ -219,7 +219,7 @@ namespace RoomRWrappers
                         {
                             var timp128VD = new CTimp128VD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128VD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128VD;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128VD;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -227,7 +227,7 @@ namespace RoomRWrappers
                         {
                             var timp128V2 = new CTimp128V2 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128V2.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128V2;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128V2;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -236,7 +236,7 @@ namespace RoomRWrappers
                         {
                             var timp128VD2 = new CTimp128VD2 { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128VD2.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128VD;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128VD;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -244,7 +244,7 @@ namespace RoomRWrappers
                         {
                             var timp48T = new CTimp48T { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48T.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_48T;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_48T;
                             break;
                         }
 
@@ -252,7 +252,7 @@ namespace RoomRWrappers
                         {
                             var timp48V = new CTimp48V { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48V.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_48V;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_48V;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -261,7 +261,7 @@ namespace RoomRWrappers
                         {
                             var timp128TV = new CTimp128TV { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128TV.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128TV;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128TV;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -270,7 +270,7 @@ namespace RoomRWrappers
                         {
                             var timp128TVD = new CTimp128TVD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp128TVD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_128TVD;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_128TVD;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -279,7 +279,7 @@ namespace RoomRWrappers
                         {
                             var timp48TV = new CTimp48TV { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48TV.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort) DeviceInfo.DeviceID.Timp_48TV;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_48TV;
                             SetupVoipUAEnable();
                             break;
                         }
@@ -288,7 +288,7 @@ namespace RoomRWrappers
                         {
                             var timp48TVD= new CTimp48TVD { TimpDeviceProps = { ObjectID = ID, ID = ID } };
                             this._timpDevPropsObj = timp48TVD.TimpDeviceProps;
-                            this._timpDevPropsObj.DeviceType = (ushort)DeviceInfo.DeviceID.Timp_48TVD;
+                            this._timpDevPropsObj.DeviceType = DeviceInfo.DeviceID.Timp_48TVD;
                             SetupVoipUAEnable();
                             break;
                         }

@@ -31,7 +31,7 @@ namespace Templates
         /// </summary>
         public void Dispose()
         {
-            CChannelTemplateLibrary rmrTemplateLibrary = _channelTempLibrary.getRoomRObject() as CChannelTemplateLibrary;
+            CChannelTemplateLibrary rmrTemplateLibrary = _channelTempLibrary.getRoomRObject();
 
             if (rmrTemplateLibrary != null)
             {
@@ -83,7 +83,7 @@ namespace Templates
             bool bRetVal = false;
             // Null when the channel's routable type has no template of that name. The channel is
             // then left untouched and false is returned.
-            WChannelTemplate channelTemplate = this.GetChannelTemplate((ERoutableType)propChannelObj.RoutableType, templateName) as WChannelTemplate;
+            WChannelTemplate channelTemplate = this.GetChannelTemplate((ERoutableType)propChannelObj.RoutableType, templateName);
             if(channelTemplate != null)
             {
                 channelTemplate.ApplyTemplate(propChannelObj);
@@ -117,7 +117,7 @@ namespace Templates
 
             foreach (Tuple<string, ERoutableType> templateTuple in templateTupleList)
             {
-                WChannelTemplate channelTemplate = this.GetChannelTemplate(templateTuple.Item2, templateTuple.Item1) as WChannelTemplate;
+                WChannelTemplate channelTemplate = this.GetChannelTemplate(templateTuple.Item2, templateTuple.Item1);
                 // Entries not found in the current library are left out without error.
                 if (channelTemplate != null)
                 {
@@ -127,7 +127,7 @@ namespace Templates
             
             // Only the object returned by getRoomRObject is written. If it is not a
             // CChannelTemplateLibrary, nothing is written and false is returned.
-            CChannelTemplateLibrary rmrLib = localLib.getRoomRObject() as CChannelTemplateLibrary;
+            CChannelTemplateLibrary rmrLib = localLib.getRoomRObject();
             if (rmrLib != null)
             {
                 C1Packet.ObjectToZippedXml(rmrLib, Path.GetFileName(filePath), Path.GetDirectoryName(filePath));
@@ -150,7 +150,7 @@ namespace Templates
 
             foreach (Tuple<string, ERoutableType> templateTuple in templateTupleList)
             {
-                WChannelTemplate channelTemplate = libToImport.GetChannelTemplate((RoutableType)templateTuple.Item2, templateTuple.Item1) as WChannelTemplate;
+                WChannelTemplate channelTemplate = libToImport.GetChannelTemplate((RoutableType)templateTuple.Item2, templateTuple.Item1);
 
                 // A clash is a template with the same name and routable type in the current
                 // library.
@@ -217,7 +217,7 @@ namespace Templates
             }
             // The template is looked up by the first channel's routable type only, then applied to
             // every channel in the list.
-            WChannelTemplate channelTemplate = this.GetChannelTemplate((ERoutableType)propChannelObjs[0].RoutableType, templateName) as WChannelTemplate;
+            WChannelTemplate channelTemplate = this.GetChannelTemplate((ERoutableType)propChannelObjs[0].RoutableType, templateName);
             if (channelTemplate != null)
             {
                 foreach(IWPropertyChannel propChannelObj in propChannelObjs)
@@ -236,7 +236,7 @@ namespace Templates
         public bool Save()
         {
             bool retval = false;
-            CChannelTemplateLibrary rmrTemplateLibrary = _channelTempLibrary.getRoomRObject() as CChannelTemplateLibrary;
+            CChannelTemplateLibrary rmrTemplateLibrary = _channelTempLibrary.getRoomRObject();
 
             if (rmrTemplateLibrary != null)
             {

@@ -195,7 +195,7 @@ namespace TNCommMgr
             }
         }
 
-        public int GetMaxSupportedFirmwareVersion() => ((EPADeviceHandler.EPADeviceHandler)_dataTunnel).GetMaxSupportedFirmwareVersion();
+        public int GetMaxSupportedFirmwareVersion() => _dataTunnel.GetMaxSupportedFirmwareVersion();
 
         /// <summary>
         /// Property: Discovery info
@@ -268,7 +268,7 @@ namespace TNCommMgr
             {
                 LocationID = id,
                 PropertyID = CTimpDeviceProps.CurrentIPAddress_PropertyID,
-                PropertyTypeID = (byte)CPropertyTypeDefinition.BYTE,
+                PropertyTypeID = CPropertyTypeDefinition.BYTE,
                 ValueArrayLength = 1,
                 ValueArray = new byte[1]
             };
@@ -1324,7 +1324,7 @@ namespace TNCommMgr
             IDataTunnelDiscoveredDataExtention discoveryDT = _dataTunnel as IDataTunnelDiscoveredDataExtention;
             if (discoveryDT != null)
             {
-                IBasicDiscoveryData discData = new BasicDiscoveryData(deviceInfo.SerialNumber, deviceInfo.IPAddress, deviceInfo.DeviceName, deviceInfo.DeviceFamily, deviceInfo.DeviceType, deviceInfo.Version, (ushort)deviceInfo.AuthenticationPort);
+                IBasicDiscoveryData discData = new BasicDiscoveryData(deviceInfo.SerialNumber, deviceInfo.IPAddress, deviceInfo.DeviceName, deviceInfo.DeviceFamily, deviceInfo.DeviceType, deviceInfo.Version, deviceInfo.AuthenticationPort);
                 System.Windows.Application.Current.Dispatcher.Invoke(() =>
                 {
                     status = discoveryDT.ConnectToDevice_S(CalsaFen.C1LocatorCommon.EDeviceType.eAGDM3, string.Format("{0}:{1}", deviceInfo.IPAddress, deviceInfo.AuthenticationPort), spacket, userName, password, discData);

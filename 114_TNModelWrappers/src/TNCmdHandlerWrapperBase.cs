@@ -519,7 +519,7 @@ namespace TNModelWrappers
             {
                 // Both Clear and None remove the crosspoint. Every other type is an update if the
                 // crosspoint exists and an add if it does not.
-                if ((CrosspointType)crosspointType ==CrosspointType.Clear || crosspointType == CrosspointType.None)
+                if (crosspointType ==CrosspointType.Clear || crosspointType == CrosspointType.None)
                 {
                     _activeAudioConfig.DeleteCrosspoint(inputID, inputRoutableType, outputID, outputRoutableType, individualCrosspointCommand,true);
                 }
@@ -1040,7 +1040,7 @@ namespace TNModelWrappers
                         {
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1131,7 +1131,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1179,7 +1179,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1232,7 +1232,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1278,7 +1278,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1325,7 +1325,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1373,7 +1373,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1423,7 +1423,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IWPropertyChannel channel = GetChannelObject((uint)cID, physRoom);
+                                IWPropertyChannel channel = GetChannelObject(cID, physRoom);
 
                                 if (channel != null)
                                 {
@@ -1480,7 +1480,7 @@ namespace TNModelWrappers
                             }
                             foreach (uint cID in cGroup.MemberIDs)
                             {
-                                IHaveWFeedbackElimination channel = GetChannelObject((uint)cID, physRoom) as IHaveWFeedbackElimination;
+                                IHaveWFeedbackElimination channel = GetChannelObject(cID, physRoom) as IHaveWFeedbackElimination;
                                 if (channel != null && feedbackControl.FeedbackCommand == (byte)RoomRWrappers.Enumerations.EFeedbackCommand.ResetAllNodesQuery)
                                 {
                                     foreach (CFeedbackNotch foundation in channel.WFeedbackElimination.FeedbackNotch)

@@ -572,13 +572,13 @@ namespace TNModelWrappers
 
             // Keeps one divider state for each room ID, and a later message for the same room
             // replaces the earlier one.
-            if (_roomDividerState.ContainsKey((uint)divStateChange.RoomID))
+            if (_roomDividerState.ContainsKey(divStateChange.RoomID))
             {
-                _roomDividerState[(uint)divStateChange.RoomID] = divStateChange.DividerState;
+                _roomDividerState[divStateChange.RoomID] = divStateChange.DividerState;
             }
             else
             {
-                _roomDividerState.Add((uint)divStateChange.RoomID, divStateChange.DividerState);
+                _roomDividerState.Add(divStateChange.RoomID, divStateChange.DividerState);
             }
         }
 

@@ -792,7 +792,7 @@ namespace GRConfigurationView.ViewModel
                 RefreshCommandsList();
 
                 // Set the new cmd VM to the be SelectedCmd - this will filter up to the UI
-                _selectedCmd = _cmdVMs[(int)newCmdIdx];
+                _selectedCmd = _cmdVMs[newCmdIdx];
 
                 RaisePropertyChanged("Commands");
                 RaisePropertyChanged("SelectedCmd");

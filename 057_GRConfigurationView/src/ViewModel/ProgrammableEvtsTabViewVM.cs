@@ -73,7 +73,7 @@ namespace GRConfigurationView.ViewModel
 
             // This must stay after _config and _mode are set, because the setter builds the tab's
             // view model from them.
-            CurrentTabIndex = (int) _kernelWrapper.ViewStateMgr.GetStateInt (VSID_TAB_INDEX);
+            CurrentTabIndex = _kernelWrapper.ViewStateMgr.GetStateInt (VSID_TAB_INDEX);
         }
 
         public int CurrentTabIndex

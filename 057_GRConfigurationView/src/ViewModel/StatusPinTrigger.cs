@@ -39,7 +39,7 @@ namespace GRConfigurationView.ViewModel
             get
             {
                 // This is true only when the config is a Preset; a null config gives false.
-                return (_config as Preset) as Preset != null ? true : false;
+                return (_config as Preset) != null ? true : false;
             }
         }
       

@@ -149,7 +149,7 @@ namespace HandlerUtils
         {
             // Numbers are read with BitConverter in the machine's byte order. A ValueArray shorter
             // than the type's width throws, and types not listed here add nothing to the text.
-            switch ((EDataType)propertyTypeID)
+            switch (propertyTypeID)
             {
                 case EDataType.String:
                     strb.AppendFormat(" String Value of {0}", System.Text.Encoding.UTF8.GetString(ValueArray));

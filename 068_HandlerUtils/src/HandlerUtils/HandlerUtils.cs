@@ -779,7 +779,7 @@ namespace HandlerUtils
          // The numeric cases read from offset 0 in machine byte order and throw ArgumentException
          // when the array is shorter than the type, for example 2 bytes for INT32. Types not
          // listed append nothing.
-         switch ((Constants.EDataType)propertyTypeID)
+         switch (propertyTypeID)
          {
             case Constants.EDataType.STRING:
                strb.AppendFormat(" String Value of {0}", System.Text.Encoding.UTF8.GetString(ValueArray));

@@ -38,7 +38,7 @@ namespace HandlerUtils
             CGetValue GetCmd = new CGetValue()
             {
                 LocationID = locationID,
-                PropertyID = (uint)propertyID
+                PropertyID = propertyID
             };
             return GetCmd.GetPacketData();
         }

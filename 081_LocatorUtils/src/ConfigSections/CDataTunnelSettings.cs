@@ -30,7 +30,7 @@ namespace LocatorUtils.ConfigSections
         /// <summary>
         /// Must be at least 2; values below that fail validation when the section is read.
         /// </summary>
-        [ConfigurationProperty("CDTHeartBeatInterval", DefaultValue = (int)30)]
+        [ConfigurationProperty("CDTHeartBeatInterval", DefaultValue = 30)]
         [IntegerValidator(ExcludeRange = false, MaxValue = int.MaxValue, MinValue = 2)]
         public int CDTHeartBeatInterval
         {
@@ -41,7 +41,7 @@ namespace LocatorUtils.ConfigSections
         /// <summary>
         /// The minimum is 20 (2*10); the default of 180 is well above it.
         /// </summary>
-        [ConfigurationProperty("CDTHeartBeatMissedInterval", DefaultValue = (int)180)]
+        [ConfigurationProperty("CDTHeartBeatMissedInterval", DefaultValue = 180)]
         [IntegerValidator(ExcludeRange = false, MaxValue = int.MaxValue, MinValue = 2*10)]
         public int CDTHeartBeatMissedInterval
         {
@@ -52,7 +52,7 @@ namespace LocatorUtils.ConfigSections
         /// <summary>
         /// At least 1, so a missed-heartbeat count of zero cannot be configured.
         /// </summary>
-        [ConfigurationProperty("CDTHeartBeatMissedCount", DefaultValue = (int)3)]
+        [ConfigurationProperty("CDTHeartBeatMissedCount", DefaultValue = 3)]
         [IntegerValidator(ExcludeRange = false, MaxValue = int.MaxValue, MinValue = 1)]
         public int CDTHeartBeatMissedCount
         {
@@ -63,14 +63,14 @@ namespace LocatorUtils.ConfigSections
         /// <summary>
         /// No validator here, so zero or negative values are accepted as written.
         /// </summary>
-        [ConfigurationProperty("CDTSplitQueueThreshold", DefaultValue = (int)10)]
+        [ConfigurationProperty("CDTSplitQueueThreshold", DefaultValue = 10)]
         public int CDTSplitQueueThreshold
         {
             get { return (int)this["CDTSplitQueueThreshold"]; }
             set { this["CDTSplitQueueThreshold"] = value; }
         }
 
-        [ConfigurationProperty("CDTRecvQueuePriorityThreshold", DefaultValue = (int)30)]
+        [ConfigurationProperty("CDTRecvQueuePriorityThreshold", DefaultValue = 30)]
         public int CDTRecvQueuePriorityThreshold
         {
             get { return (int)this["CDTRecvQueuePriorityThreshold"]; }

@@ -899,7 +899,7 @@ namespace PCMatrix.View
 			InputLabelsList.Items.Refresh();
 			OutputLabelList.Items.Refresh();
 
-			if((object)DataContext != null)
+			if(DataContext != null)
 			{
 				((PCMatrix.ViewModel.MatrixUCVM)DataContext).CrosspointHeightWidth = _cellwidth;
 				((PCMatrix.ViewModel.MatrixUCVM)DataContext).RefreshMatrix(false);

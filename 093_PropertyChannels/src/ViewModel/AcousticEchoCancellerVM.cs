@@ -285,8 +285,8 @@ namespace PropertyChannels.ViewModel
 		private void SetPreGainMeterRange()
 		{
             decimal coarseGain = (decimal)(Reference?.GetRoomRObject() as IRMicrophone).CoarseGain;
-            PreGainMeterMinValue = MinMeterOffset - ((decimal)coarseGain);
-            PreGainMeterMaxValue = MaxMeterOffset - ((decimal)coarseGain);
+            PreGainMeterMinValue = MinMeterOffset - coarseGain;
+            PreGainMeterMaxValue = MaxMeterOffset - coarseGain;
 
             // With meters unavailable, the level is pinned to the new minimum so the meter shows
             // empty.

@@ -814,7 +814,7 @@ namespace PropertyChannels.ViewModel
             var selectedBeams = this.BeamCollection.Where(bp => bp.IsSelected).ToList();
             foreach (var beam in selectedBeams)
             {
-                var row = this.BeamCollection.Where(x => x.BeamNumber == (int)(beam.BeamNumber)).FirstOrDefault();
+                var row = this.BeamCollection.Where(x => x.BeamNumber == beam.BeamNumber).FirstOrDefault();
                 var beamNumb = row.BFZone.ID;
                 DevSettingsVM.SetBeamAsCustom((int)beamNumb, false);
             }

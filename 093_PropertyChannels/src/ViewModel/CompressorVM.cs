@@ -345,7 +345,7 @@ namespace PropertyChannels.ViewModel
             {
                 // The gain slider runs from 0 to 20 in 0.5 steps and shows one decimal place, for
                 // example 2.5. With ticks every 2.0 there are 10 intervals.
-                return (decimal)0.000m; //min value
+                return 0.000m; //min value
             }
         }
 
@@ -353,7 +353,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (decimal)20.000m; //max value
+                return 20.000m; //max value
             }
         }
 
@@ -361,7 +361,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (decimal)0.500m; //increment value
+                return 0.500m; //increment value
             }
         }
 
@@ -804,7 +804,7 @@ namespace PropertyChannels.ViewModel
             {
                 // The threshold runs from -60 to 20 in whole steps. With a tick every 4 that gives
                 // 20 intervals, for example -60, -56, and so on up to 20.
-                return (decimal)-60.000m; //min value
+                return -60.000m; //min value
             }
         }
 
@@ -812,7 +812,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (decimal)20.000m; //max value
+                return 20.000m; //max value
             }
         }
 
@@ -820,7 +820,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (decimal)1.000m; //increment value
+                return 1.000m; //increment value
             }
         }
 
@@ -1142,7 +1142,7 @@ namespace PropertyChannels.ViewModel
             {
                 // The delay runs from 0 to 20 in steps of 1 but shows one decimal place, for
                 // example 5.0.
-                return (decimal)0.000m; //min value
+                return 0.000m; //min value
             }
         }
 
@@ -1150,7 +1150,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (decimal)20m; //max value
+                return 20m; //max value
             }
         }
 
@@ -1158,7 +1158,7 @@ namespace PropertyChannels.ViewModel
         {
             get
             {
-                return (decimal)1.000m; //increment value
+                return 1.000m; //increment value
             }
         }
 

@@ -565,14 +565,14 @@ namespace PropertyChannels.ViewModel
                     var channel = _channel.GetRoomRObject() as IHaveRGate;
                     if (firstIteration)
                     {
-                        _firstGateMode = (byte)channel.Gate.GateMode;
-                        _firstGateHold = (decimal)channel.Gate.GateHold;
-                        _firstGateRatio = (byte)channel.Gate.GateRatio;
-                        _firstAmbientLevel = (decimal)channel.Gate.AmbientLevel;
-                        _firstDecayRate = (byte)channel.Gate.DecayRate;
-                        _firstOffAttenuation = (decimal)channel.Gate.OffAttenuation;
-                        _firstAdaptiveAmbientEnable = (byte)channel.Gate.AdaptiveAmbientEnable;
-                        _firstChairmanOverrideEnable = (byte)channel.Gate.ChairmanOverrideEnable;
+                        _firstGateMode = channel.Gate.GateMode;
+                        _firstGateHold = channel.Gate.GateHold;
+                        _firstGateRatio = channel.Gate.GateRatio;
+                        _firstAmbientLevel = channel.Gate.AmbientLevel;
+                        _firstDecayRate = channel.Gate.DecayRate;
+                        _firstOffAttenuation = channel.Gate.OffAttenuation;
+                        _firstAdaptiveAmbientEnable = channel.Gate.AdaptiveAmbientEnable;
+                        _firstChairmanOverrideEnable = channel.Gate.ChairmanOverrideEnable;
 
                         firstIteration = false;
                     }

@@ -652,9 +652,9 @@ namespace PropertyChannels.ViewModel
 				// also in the loop if it is in the cache and just keeps its own values.
 				foreach (CHuddleAuxReceive item in _channels.Select(p => p.GetRoomRObject()))
 				{
-					(item as CHuddleAuxReceive).Gain = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain;
-					(item as CHuddleAuxReceive).GainMax = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax;
-					(item as CHuddleAuxReceive).GainMin = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin;
+					item.Gain = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Gain;
+					item.GainMax = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMax;
+					item.GainMin = (Reference?.GetRoomRObject() as CHuddleAuxReceive).GainMin;
 				}
 			}
 
@@ -710,7 +710,7 @@ namespace PropertyChannels.ViewModel
 			{
 				foreach (CHuddleAuxReceive item in _channels.Select(p => p.GetRoomRObject()))
 				{
-					(item as CHuddleAuxReceive).Mute = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute;
+					item.Mute = (Reference?.GetRoomRObject() as CHuddleAuxReceive).Mute;
 				}
 			}
 

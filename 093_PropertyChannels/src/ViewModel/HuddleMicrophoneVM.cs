@@ -2504,7 +2504,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleMicrophone channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleMicrophone).Mute = (Reference?.GetRoomRObject() as CHuddleMicrophone).Mute;
+                    channel.Mute = (Reference?.GetRoomRObject() as CHuddleMicrophone).Mute;
                 }
             }
             RaisePropertyChanged("MuteIndeterminate");

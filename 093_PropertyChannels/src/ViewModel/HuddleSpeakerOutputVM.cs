@@ -1077,7 +1077,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleSpeakerOutput).Mute = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute;
+                    channel.Mute = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Mute;
                 }
             }
 
@@ -1124,7 +1124,7 @@ namespace PropertyChannels.ViewModel
                 // itself.
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    ((channel as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
+                    (channel as IHaveRGraphicEqualizer).GraphicEqualizer.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRGraphicEqualizer).GraphicEqualizer.Payload, true, true);
                 }
             }
 
@@ -1169,7 +1169,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    (channel as CHuddleSpeakerOutput).Polarity = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity;
+                    channel.Polarity = (Reference?.GetRoomRObject() as CHuddleSpeakerOutput).Polarity;
                 }
             }
 
@@ -1214,7 +1214,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (CHuddleSpeakerOutput channel in _channels.Select(p => p.GetRoomRObject()))
                 {
-                    ((channel as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
+                    (channel as IHaveRLimiter).Limiter.SetPayloadData(((Reference?.GetRoomRObject() as CHuddleSpeakerOutput) as IHaveRLimiter).Limiter.Payload, true, true);
                 }
             }
 

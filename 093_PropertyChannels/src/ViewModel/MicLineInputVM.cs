@@ -2035,13 +2035,13 @@ namespace PropertyChannels.ViewModel
             _channelSourceList.Add(new ChannelSource(0, "Connector"));
 
             // Now add connections that are not in use, the ones that are in use are already in the list so don't duplicate.
-            List<uint> channelIDs = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting((Reference?.GetRoomRObject() as CMicrophone).ModelID, (Subroom as Subroom).ID);
+            List<uint> channelIDs = PhysicalRoom.GetChannelsForSourceOrDeliveryRouting((Reference?.GetRoomRObject() as CMicrophone).ModelID, Subroom.ID);
             // With the HideUsed filter on, sources already taken elsewhere are removed. The
             // current channel's own source ID is passed in so that the lookup can take it into
             // account.
             if (Settings.Default.ListFilter == EListFilterType.Available)
             {
-                List<uint> UsedChannels = (Config as Config).UsedChannelSourceIDs((Reference?.GetRoomRObject() as CMicrophone).ChannelSourceID);
+                List<uint> UsedChannels = Config.UsedChannelSourceIDs((Reference?.GetRoomRObject() as CMicrophone).ChannelSourceID);
                 channelIDs.RemoveAll(x => UsedChannels.Contains(x));
             }
             // The null check comes after RemoveAll, so it only protects the loop when the HideUsed
@@ -2050,7 +2050,7 @@ namespace PropertyChannels.ViewModel
             {
                 foreach (uint channelID in channelIDs)
                 {
-                    LogicalComponent logicalChannel = (PhysicalRoom as PhysicalRoom).GetLogicalComponent(channelID);
+                    LogicalComponent logicalChannel = PhysicalRoom.GetLogicalComponent(channelID);
                     // IDs that have no logical component are dropped, so the list holds only
                     // sources that can be named.
                     if (logicalChannel != null)
@@ -2133,9 +2133,9 @@ namespace PropertyChannels.ViewModel
             {
                 if (!_remoteChange)
                 {
-                    (Config as Config).UnassignChannelSource(value, (Reference?.GetRoomRObject() as CMicrophone).ModelID);
+                    Config.UnassignChannelSource(value, (Reference?.GetRoomRObject() as CMicrophone).ModelID);
                     (Reference?.GetRoomRObject() as CMicrophone).ChannelSourceID = value;
-                    (Config as Config).RefreshChannelSourceLists();
+                    Config.RefreshChannelSourceLists();
                 }
 
                 // Need to update the isdigital indicator

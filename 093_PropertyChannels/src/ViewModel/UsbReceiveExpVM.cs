@@ -248,7 +248,7 @@ namespace PropertyChannels.ViewModel
             byte byteValue = PropertyChannels.Helpers.Common.ActiveStateToByte(value);
             foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                (channel as CUsbReceiveExp).Mute = byteValue;
+                channel.Mute = byteValue;
             }
         }
 
@@ -305,7 +305,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                (channel as CUsbReceiveExp).Gain = value;
+                channel.Gain = value;
             }
         }
 
@@ -412,7 +412,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                (channel as CUsbReceiveExp).GainMin = value;
+                channel.GainMin = value;
             }
         }
 
@@ -465,7 +465,7 @@ namespace PropertyChannels.ViewModel
         {
             foreach (CUsbReceiveExp channel in _channels.Select(p => p.GetRoomRObject()))
             {
-                (channel as CUsbReceiveExp).GainMax = value;
+                channel.GainMax = value;
             }
         }
 

@@ -341,7 +341,7 @@ namespace PropertyChannels.ViewModel
         }
         private void SetCommonMute(EActiveState value)
         {
-            var newValue = Helpers.Common.ActiveStateToByte((EActiveState)value);
+            var newValue = Helpers.Common.ActiveStateToByte(value);
             foreach (var channel in _channels)
             {
                 (channel.GetRoomRObject() as CVoipTransmit).Mute = newValue;
@@ -349,7 +349,7 @@ namespace PropertyChannels.ViewModel
         }
         private void SetReferenceMute(EActiveState value)
         {
-            (Reference?.GetRoomRObject() as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte((EActiveState)value);
+            (Reference?.GetRoomRObject() as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
         }
         /// <summary>
         /// GroupName and GroupID are set only for the duration of the write, so the write is
@@ -361,7 +361,7 @@ namespace PropertyChannels.ViewModel
             Reference.GroupName = ChannelName;
             Reference.GroupID = GroupID;
 
-            (Reference?.GetRoomRObject() as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte((EActiveState)value);
+            (Reference?.GetRoomRObject() as CVoipTransmit).Mute = Helpers.Common.ActiveStateToByte(value);
 
             Reference.GroupName = string.Empty;
             Reference.GroupID = 0;

@@ -26,7 +26,7 @@ namespace Selection.Helpers
 
             // Device types and products do not line up by name: Ceiling and DSP both give Matrix,
             // while Zeus gives Ceiling. Any unlisted type gives None.
-            switch ((EDeviceType)deviceType)
+            switch (deviceType)
             {
                 case EDeviceType.VCN:
                     product = EActiveProduct.Converge;

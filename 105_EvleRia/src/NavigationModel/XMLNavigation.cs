@@ -309,9 +309,9 @@ namespace EvleRia.NavigationModel
                     viewSelector = (XmlElement)parent.OwnerDocument.ImportNode(viewSelector, true);
                     // The template must carry a LabelResource attribute; if it is missing, this
                     // line throws.
-                    string label = XMLNavigation.ResourceToString(((XmlElement)viewSelector).Attributes[NAV_LABELRESOURCE_ATRB].Value);
-                    ((XmlElement)viewSelector).SetAttribute(NAV_LABEL_ATRB, label);
-                    ((XmlElement)viewSelector).RemoveAttribute(NAV_LABELRESOURCE_ATRB);
+                    string label = XMLNavigation.ResourceToString(viewSelector.Attributes[NAV_LABELRESOURCE_ATRB].Value);
+                    viewSelector.SetAttribute(NAV_LABEL_ATRB, label);
+                    viewSelector.RemoveAttribute(NAV_LABELRESOURCE_ATRB);
                     NormalizeViewSelector(viewSelector); // convert menu item resources to labels
                     // The reference node is detached here. The caller's index loop then sees the
                     // new ViewSelector at the same position.

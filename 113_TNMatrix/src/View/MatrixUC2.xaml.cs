@@ -387,8 +387,8 @@ namespace TNMatrix.View
             }
 
             //don't register clicks directly on a crosspoint separator line
-            if (((int)clickPoint.X) % (_cellSeparatorWidth / 2 + (int)this.CurrentCellHeightWidthDouble + (int)_linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0
-                    || ((int)clickPoint.Y) % ((_cellSeparatorWidth / 2) + (int)this.CurrentCellHeightWidthDouble + (int)_linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0)
+            if (((int)clickPoint.X) % (_cellSeparatorWidth / 2 + (int)this.CurrentCellHeightWidthDouble + _linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0
+                    || ((int)clickPoint.Y) % ((_cellSeparatorWidth / 2) + (int)this.CurrentCellHeightWidthDouble + _linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0)
             {
                 // Hits on a line are still accepted during a selection drag or when a drag origin
                 // is supplied. This keeps a drag from dropping out as the pointer crosses a line.
@@ -406,14 +406,14 @@ namespace TNMatrix.View
             // On a line while dragging away from a lower-index origin, the left/upper cell is
             // taken. This keeps the line's pixel from jumping the selection one cell past the
             // pointer.
-            if (((int)clickPoint.X) % (_cellSeparatorWidth / 2 + (int)this.CurrentCellHeightWidthDouble + (int)_linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0
+            if (((int)clickPoint.X) % (_cellSeparatorWidth / 2 + (int)this.CurrentCellHeightWidthDouble + _linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0
 		            && initialX != NO_CELL 
 		            && initialX < x)
             {
                 x = x - 1;
             }
 
-            if (((int)clickPoint.Y) % ((_cellSeparatorWidth / 2) + (int)this.CurrentCellHeightWidthDouble + (int)_linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0
+            if (((int)clickPoint.Y) % ((_cellSeparatorWidth / 2) + (int)this.CurrentCellHeightWidthDouble + _linewidth - _cellSeparatorWidth + _cellSeparatorWidth / 2) == 0
 					&& initialY != NO_CELL
 		            && initialY < y)
             {
@@ -1077,7 +1077,7 @@ namespace TNMatrix.View
 
             Grid _sender = sender as Grid;
 
-            Point p = Mouse.GetPosition(_sender as Grid);
+            Point p = Mouse.GetPosition(_sender);
 
             // Inside the canvas bounds the preview handler has already dealt with the release.
             if (MatrixCanvas.Width >= p.X && MatrixCanvas.Height >= p.Y)	return;

@@ -333,7 +333,7 @@ namespace TNMatrix.ViewModel
 
             // Control mode applies only to the SystemControls edit mode; MacroRecord sets macro
             // record mode above instead.
-            _isControlMode = (EEditMode)activeKernelEditMode == EEditMode.Runtime;
+            _isControlMode = activeKernelEditMode == EEditMode.Runtime;
             _configVM = new TNConfigVM(_kernel, _kernelWrapper, _viewFilter, _physRoom, _subroom.ID, _audioConfig, _isControlMode, null, null, null);
 
             Init();
