@@ -962,7 +962,7 @@ namespace Model
         /// <summary>
         /// Channel Template name of the RoomChannel object.
         /// <para>
-        /// Reference: CH-003155 History: a site has
+        /// History: a site has
         /// fixed microphones - with assignable audio.
         /// There is no premade firmware configuration that currently matches its needs
         /// </para>

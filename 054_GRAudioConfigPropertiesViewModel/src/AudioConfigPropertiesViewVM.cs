@@ -1050,7 +1050,7 @@ namespace GRAudioConfigProperties.ViewModel
                 }               
             }
 
-            // Refresh the base class' vm (FAD-1333)
+            // Refresh the base class' vm
             object innerVM = (_selectedUCs[0] as FrameworkElement).DataContext;
             // The editor's view model is refreshed so that it shows the pasted values.
             if (innerVM != null && innerVM is PropertyBaseVM)

@@ -766,7 +766,7 @@ namespace TNCommMgr
 
                                 if (DiscoveryInfo != null)
                                 {
-                                    // Bug 19880 - Always pull and include renames when version is 3.x.x or lower
+                                    // Always pull and include renames when version is 3.x.x or lower
                                     string devSWVersion = DiscoveryInfo.Version;
                                     // Keeps only the text before the first dot, so "3.2.1" becomes
                                     // "3". A version string with no dot makes IndexOf return -1,

@@ -155,7 +155,7 @@ namespace TNModelWrappers
                     }
                 }
             }
-            //TN-2629 : Need to clear the crosspoint as well here for live values
+            //Need to clear the crosspoint as well here for live values
             if (!isFromPushFile)
             {
                 foreach (PhysicalRoom room in _kernel.GetPhysicalRoomList())

@@ -393,7 +393,6 @@ namespace DanteControllerMain.ViewModel
                 return;
             }
 
-            // [DC-296]
             bool isChecked = false;
 
             foreach (var device in this.ListDevice)
@@ -424,7 +423,7 @@ namespace DanteControllerMain.ViewModel
                 return;
             }
 
-            // [DC-296] check for device checked
+            // check for device checked
             bool isCheckDevice = true;
             // The flag stays true only when no device is checked. Params cannot be checked without
             // a selected device.
@@ -441,7 +440,6 @@ namespace DanteControllerMain.ViewModel
                 return;
             }
 
-            // [DC-296]
             bool isChecked = true;
 
             // Accessible params are both checked and enabled. Inaccessible ones stay as they are.
@@ -465,7 +463,7 @@ namespace DanteControllerMain.ViewModel
                 return;
             }
 
-            // [DC-296] check for device checked
+            // check for device checked
             bool isCheckDevice = true;
             foreach (var device in this.ListDevice)
             {
@@ -502,7 +500,6 @@ namespace DanteControllerMain.ViewModel
                 return;
             }
 
-            // [DC-296]
             bool isChecked = false;
 
             foreach (var param in this.SelectParams)
@@ -518,7 +515,7 @@ namespace DanteControllerMain.ViewModel
 
         #region comap
         /// <summary>
-        /// [DC-284]CheckBox command
+        /// CheckBox command
         /// </summary>
         public ICommand CheckTypeOfPresetCommand
         {
@@ -545,7 +542,7 @@ namespace DanteControllerMain.ViewModel
         }
 
         /// <summary>
-        /// [DC-284]CheckBox command
+        /// CheckBox command
         /// </summary>
         public ICommand CheckDeviceCommand
         {

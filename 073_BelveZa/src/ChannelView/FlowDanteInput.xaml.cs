@@ -53,7 +53,6 @@ namespace BelveZa.ChannelView
             // The view model handles the channel press before the control-level drag start runs
             // with this control as sender.
             ViewModel.Channel_MouseLeftButtonDown(sender, e);
-            // Bug #12357 
             // Only blank area can propagation the event
             UserControl_MouseLeftButtonDown(this, e);
         }

@@ -367,7 +367,7 @@ namespace TNCommMgr.Helpers
             //if no running project dont need reset for changes
             if (_runningKernel == null)
             {
-                // check for illegal condition - DHCP with a DNS address (TN-970)
+                // check for illegal condition - DHCP with a DNS address
                 foreach (Device dev in newKernel.GetDeviceAll())
                 {
                     // The next lines read the wrapper without a null check, so every device must
