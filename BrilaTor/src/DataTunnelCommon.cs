@@ -32,7 +32,7 @@ namespace BrilaTor
       DataSendFailed,
       UnsolicitedMessage,
       InvalidUserPass,
-      // 022_EPADeviceHandler and 059_GRHandler: their names for these statuses (a message handed
+      // EPADeviceHandler and GRHandler: their names for these statuses (a message handed
       // on to be sent is pending), and the statuses of their own
       Ok = Success,
       SUCCESS = Success,
@@ -51,7 +51,7 @@ namespace BrilaTor
       NoDataTunnelAvailable = 14,
       NoConnection = 15,
       Double = 16,
-      // 072_HDLCommMgr and 107_TNCommMgr: their names for these statuses (a started connect is
+      // HDLCommMgr and TNCommMgr: their names for these statuses (a started connect is
       // pending, as the handler returns it), and the statuses of their own
       CONNECT_REQUESTED = MessagePending,
       Connected = MessagePending,
@@ -75,10 +75,10 @@ namespace BrilaTor
       Meter,
       Status,
       Rceproto,
-      // 068_HandlerUtils: the kinds its meter managers send meter commands as.
+      // HandlerUtils: the kinds its meter managers send meter commands as.
       TCPClient,
       Response,
-      // 022_EPADeviceHandler and 059_GRHandler: their names for these kinds, and the kinds of
+      // EPADeviceHandler and GRHandler: their names for these kinds, and the kinds of
       // their own, which go to a unit on its command channel
       COMMAND = Command,
       Reply = Response,
@@ -87,7 +87,7 @@ namespace BrilaTor
       UNDEFINED = 10,
       All = 11,
       TesiraText = 12,
-      // 072_HDLCommMgr and 107_TNCommMgr: their names for the command channel, and for the
+      // HDLCommMgr and TNCommMgr: their names for the command channel, and for the
       // channel the disconnect goes on
       TCP = Command,
       UDP = 13,

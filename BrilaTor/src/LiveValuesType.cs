@@ -11,7 +11,7 @@ namespace BrilaTor
         VTableValues = 3,
         DeviceValues = 4,
         DanteNameLabels = 5,
-        // 022_EPADeviceHandler and 059_GRHandler: the batches a live-values request and a
+        // EPADeviceHandler and GRHandler: the batches a live-values request and a
         // connection bring, and their names for the kinds above
         Requested = 6,
         Connection = 7,
@@ -22,7 +22,7 @@ namespace BrilaTor
         Vboxtable = VTableValues,
         Boxlv = DeviceValues,
         DanteLabels = DanteNameLabels,
-        // 107_TNCommMgr: its name for the Dante name labels
+        // TNCommMgr: its name for the Dante name labels
         DanteDiscovery = DanteNameLabels,
     }
 }

@@ -101,23 +101,23 @@ namespace CalsaFen
             DEVICE_TYPE_VSM2 = (1 << 14),
             DEVICE_TYPE_MAESTRO = (1 << 15),
 
-            // 001_BrilaTor: the tags the TIMP channel handlers give what they pass up (PA for the
+            // BrilaTor: the tags the TIMP channel handlers give what they pass up (PA for the
             // command and firmware channels, TimpMeter for the meter and status ones), and the
             // family whose EPA frames carry their own length; values past the single-bit families
             PA = 0x8001,
             TimpMeter = 0x8002,
             Minnetonka = 0x8003,
 
-            // 068_HandlerUtils: the family the TN meter manager addresses its meter commands to.
+            // HandlerUtils: the family the TN meter manager addresses its meter commands to.
             ClearOneDeviceNetTAP = 0x8004,
 
-            // 101_Selection: the RoomR device families its discovery agent names; RoomR devices
+            // Selection: the RoomR device families its discovery agent names; RoomR devices
             // are the RoomR-based ones, the others take values of the project's own choice.
             DTRoomR = RoomrBased,
             DTRoomReady = 0x8005,
             DTLectern = 0x8006,
             DTCommunicator = 0x8007,
-            // 022_EPADeviceHandler and 059_GRHandler: the families their handlers send to their
+            // EPADeviceHandler and GRHandler: the families their handlers send to their
             // units with (TIMP units are Telvevan ones, GR units GreenRiver ones), and the tags
             // they give what they pass up
             E_ePB = Telvevan,

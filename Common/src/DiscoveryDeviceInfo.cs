@@ -26,7 +26,7 @@ namespace Common
             DeviceName = string.Empty;
             Version = string.Empty;
             AuthenticationPort = discovery.VTable.AuthenticationPort;
-            // The name, type and version of the table's first device, as 101's DeviceInfo reads them.
+            // The name, type and version of the table's first device, as Selection's DeviceInfo reads them.
             if (discovery.VTable.VTableDevice.Length > 0)
             {
                 DeviceName = discovery.VTable.VTableDevice[0].Name;

@@ -12,7 +12,7 @@ namespace Common
             {
                 case RmrProtocol_V10.EDevicePoolResourceType.PROC_BLOCK:
                 case RmrProtocol_V10.EDevicePoolResourceType.ProcBlock:
-                // A huddle's processing block stands in its room as a processing block (047's
+                // A huddle's processing block stands in its room as a processing block (Model's
                 // AddHuddleRoom gives it so).
                 case RmrProtocol_V10.EDevicePoolResourceType.HuddleProcBlk:
                     return Utahsystem.EModelResourceType.ProcBlock;

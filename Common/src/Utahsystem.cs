@@ -35,7 +35,7 @@ namespace Common
         public static readonly string BLUETOOTH_SERIALNUMBER = "0000-0000-03";
 
         /// <summary>
-        /// 072_HDLCommMgr: the firmware versions a unit must not run, which a push refuses; none is
+        /// HDLCommMgr: the firmware versions a unit must not run, which a push refuses; none is
         /// known here (the project's own choice).
         /// </summary>
         public static readonly string[] BadFirmwareVersion = { };
@@ -251,7 +251,7 @@ namespace Common
             OUTPUT = 106,
             SpeakerOutput = ERoutableType.SpeakerOutput,
             CTSpeakerOutput = 107,
-            // 073_BelveZa: the speaker the HDL flow refuses a microphone's route to (the project's own
+            // BelveZa: the speaker the HDL flow refuses a microphone's route to (the project's own
             // number; no channel of this version is one)
             MVSpeaker = 7360,
             LineOutput = 108,
@@ -279,7 +279,7 @@ namespace Common
             Function = 120,
             PowerAmp = 121,
             GPIO = 122,
-            // 026_EPATimp2RoomRV3: the routable types its version-3 converter maps to object types
+            // EPATimp2RoomRV3: the routable types its version-3 converter maps to object types
             INPUT = 2600,
             AECREF = 2601,
             MNRI = 2602,
@@ -298,7 +298,7 @@ namespace Common
             BFM = 2615,
             USBMEDIA = 2616,
             USBTX = 2617,
-            // 047_Model: the kinds of the channel wrappers the model's configurations hold
+            // Model: the kinds of the channel wrappers the model's configurations hold
             BasicMicrophone = ERoutableType.BasicMicrophone,
             OutputGR = ERoutableType.OutputGR,
             CT2BeamFormingMicrophone = ERoutableType.CT2BeamFormingMicrophone,
@@ -309,7 +309,7 @@ namespace Common
             Dialog360SpeakerOutput = ERoutableType.Dialog360SpeakerOutput,
             MixerBlock = ERoutableType.MixerBlock,
             CT2VoiceLift = ERoutableType.CT2VoiceLift,
-            // 106_TNAudioConfigProperties: Invalid is the unset type; the kinds its channel sort orders, from 10600 up
+            // TNAudioConfigProperties: Invalid is the unset type; the kinds its channel sort orders, from 10600 up
             // (its analog input, analog output and speaker are the microphone, output and speaker TN's channels are)
             Invalid = ERoutableType.Unknown,
             eProcBlock = ERoutableType.eProcBlock,
@@ -340,7 +340,7 @@ namespace Common
             eDialNormDetector = 10621,
             eDialNormExporter = 10622,
             ePhysicalConsole = 10623,
-            // 108_TNComponentGroupMgr: the group kinds its add-group dialog offers, each the routable type of the channels its label names
+            // TNComponentGroupMgr: the group kinds its add-group dialog offers, each the routable type of the channels its label names
             AecMicrophone = ERoutableType.Microphone,
             BeamformingMicrophone = ERoutableType.Beamforming2Mic,
             CTBeamformerOutput = ERoutableType.CTBeamFormingMicrophone,
@@ -352,7 +352,7 @@ namespace Common
             CTSpeaker = ERoutableType.CTSpeaker,
             Fixed = ERoutableType.ProcBlock,
             Adjustable = ERoutableType.Fader,
-            // 083_MacroCommandCompiler: the names its macro walker gives the routable types
+            // MacroCommandCompiler: the names its macro walker gives the routable types
             Microphone = ERoutableType.Microphone,
             USBReceive = UsbReceive,
             USBReceiveExp = UsbReceiveExp,
@@ -362,7 +362,7 @@ namespace Common
             USBTransmit = UsbTransmit,
             VoIPTransmit = ERoutableType.VoipTransmit,
             USBTransmitExp = 8300,
-            // 012_DanteControllerFlow: the kinds the Dante flow view names (the project's own numbers)
+            // DanteControllerFlow: the kinds the Dante flow view names (the project's own numbers)
             AEC_ref_in = 1200,
             AEC_ref_out = 1201,
             ALL = 1202,
@@ -471,16 +471,16 @@ namespace Common
             Voip = 1305,
             VoipRx = 1306,
             VoipTx = 1307,
-            // 073_BelveZa: the user microphone the HDL flow leaves out while a macro is recorded
+            // BelveZa: the user microphone the HDL flow leaves out while a macro is recorded
             // (the project's own number; no channel of this version is one)
             UserMicrophone = 7350,
-            // 109_MibeVelManager: the paging microphone the TN flow leaves out while a macro is
+            // MibeVelManager: the paging microphone the TN flow leaves out while a macro is
             // recorded (the project's own number; no channel of this version is one)
             PagingMicrophone = 10910,
-            // 050_FileAudit: the media library entry its audit leaves out of a configuration's
+            // FileAudit: the media library entry its audit leaves out of a configuration's
             // channels, which no channel here is (the project's own number)
             eLibrary = 5000,
-            // 073_BelveZa: the kinds the HDL flow's property pane lists that no channel of this
+            // BelveZa: the kinds the HDL flow's property pane lists that no channel of this
             // model is (the project's own numbers)
             HDMI_Video_Tx = 7320,
             ISDN = 7321,
@@ -515,17 +515,17 @@ namespace Common
             DanteSubscribeSucccess = 0x00000008,
             DanteSubscribedError = 0x00000009,
             Unresolved = 0x0000000A,
-            // 113_TNMatrix: a preset's crosspoint that the TN matrix shows disabled (the project's own
+            // TNMatrix: a preset's crosspoint that the TN matrix shows disabled (the project's own
             // number)
             Unavailable = 11300,
-            // 077_HDLModelWrappers: the type the macro recorder gives a crosspoint's mute change (a
+            // HDLModelWrappers: the type the macro recorder gives a crosspoint's mute change (a
             // number of the project's own)
             eRoomValue = 7701,
-            // 070_SyteVel: the crosspoint types its wizards route with (numbers of the project's own)
+            // SyteVel: the crosspoint types its wizards route with (numbers of the project's own)
             Inverse = 7040,
             ContinuousAttributes = 7041,
             SpecialRouting = 7042,
-            // 121_ZalviVio: the crosspoint types of the macro editor's platforms, from 1100 up
+            // ZalviVio: the crosspoint types of the macro editor's platforms, from 1100 up
             AesEbuToPackets = 1100,
             AnalogToPackets = 1101,
             Aes18ToPackets = 1102,
@@ -554,28 +554,28 @@ namespace Common
             FilterMatrix = 1125,
             MeterMatrix = 1126,
             Generic1 = 1127,
-            // 026_EPATimp2RoomRV3: the crosspoint types its version-3 converter maps to the device's
+            // EPATimp2RoomRV3: the crosspoint types its version-3 converter maps to the device's
             Ethernet = 2600,
             SiliconImage = 2601,
             AscDsp = 2602,
             ProcDsp = 2603,
             Us = 2604,
             UsAndThem = 2605,
-            // 030_RenroNor: the crosspoint types its converter names, from 3000 up
+            // RenroNor: the crosspoint types its converter names, from 3000 up
             Camera = 3000,
             Control = 3001,
             Mic = 3002,
             NoRouting = 3003,
             UsbAudio = 3004,
             VideoAudio = 3005,
-            // 048_ZenteZo: a crosspoint type its converter sends as None, with no number of its own here
+            // ZenteZo: a crosspoint type its converter sends as None, with no number of its own here
             Crosspoint_Digital_Both_0dB = 4800,
-            // 083_MacroCommandCompiler: the crosspoint states its matrix text names: a crosspoint on or
+            // MacroCommandCompiler: the crosspoint states its matrix text names: a crosspoint on or
             // off, and the GreenRiver matrices' one crosspoint per type
             Connect = Crosspoint,
             Disconnect = None,
             OnePerType = 8300,
-            // 014_DanteControllerMatrix: the crosspoint types the Dante matrix maps to its cells (the
+            // DanteControllerMatrix: the crosspoint types the Dante matrix maps to its cells (the
             // project's own numbers)
             Analog = 1400,
             AudioUDP = 1401,
@@ -587,7 +587,7 @@ namespace Common
             DanteNotExist = 1407,
             Undefined = 1408,
             Unknown = 1409,
-            // 012_DanteControllerFlow: the crosspoint types the Dante flow's routes take (the
+            // DanteControllerFlow: the crosspoint types the Dante flow's routes take (the
             // project's own numbers)
             Couple = 1200,
             Input = 1201,
@@ -603,7 +603,7 @@ namespace Common
             Delete,
             Update,
             None,
-            // 047_Model: the names the model gives the actions, and a reorder
+            // Model: the names the model gives the actions, and a reorder
             eAdd = Add,
             eDelete = Delete,
             ReOder = 4701,
@@ -615,11 +615,11 @@ namespace Common
             Components,
             Groups,
             All,
-            // 113_TNMatrix: the TN matrix's audio routing (the project's own number)
+            // TNMatrix: the TN matrix's audio routing (the project's own number)
             Audio = 11300,
-            // 014_DanteControllerMatrix: the mode that keeps a bundle's channels together
+            // DanteControllerMatrix: the mode that keeps a bundle's channels together
             Bundle = 1400,
-            // 089_PCMatrix: the mode its matrix starts in, by subroom (the project's own number)
+            // PCMatrix: the mode its matrix starts in, by subroom (the project's own number)
             BySubrooms = 8900
         }
 
@@ -633,7 +633,7 @@ namespace Common
         {
             GPIODivider,
             NonGPIODivider,
-            // 047_Model: the names the model gives the divider kinds
+            // Model: the names the model gives the divider kinds
             EDT_GPIO = GPIODivider,
             EDT_Manual = NonGPIODivider,
         }
@@ -646,7 +646,7 @@ namespace Common
             GPIOLow,     //2	
             Timer,			//3
             Logical,         //4
-            // 030_RenroNor: the names its converter gives the event types
+            // RenroNor: the names its converter gives the event types
             NONE = None,
             High = GPIOHigh,
             Low = GPIOLow,
@@ -654,20 +654,20 @@ namespace Common
             CUSTOM = Logical,
             INPUT = 3000,
             OUTPUT = 3001,
-            // 029_EvveTor: the names its converter gives the event types
+            // EvveTor: the names its converter gives the event types
             Contact = GPIOHigh,
             ControlCommand = GPIOLow,
             Trigger = Timer,
             TriggerConditional = Logical,
             ProgrammerDefined = None,
-            // 048_ZenteZo: the names its converter gives the event types
+            // ZenteZo: the names its converter gives the event types
             Asserted = GPIOHigh,
             Deasserted = GPIOLow,
             GpioFallingEdge = GPIOLow,
             GpioRisingEdge = GPIOHigh,
             Module = Logical,
             Unknown = None,
-            // 047_Model: the names the model gives the event types
+            // Model: the names the model gives the event types
             eGPORising = GPIOHigh,
             eGPOFalling = GPIOLow,
             TimerInput = Timer,
@@ -688,7 +688,7 @@ namespace Common
             Huddle = 0x04,
             Chat = 0x08,
             Dialog360 = 0x10,
-            // 092_ProductUpdateViewer: the CP2 solution file (.PCCP2X)
+            // ProductUpdateViewer: the CP2 solution file (.PCCP2X)
             SolutionFile = 0x20
         }
 
@@ -710,24 +710,24 @@ namespace Common
             Powered_Logic_Output = 0x03,
             [System.ComponentModel.Description(GPIOLogicInputTypeName)] // Display string referenced in config file; do not change.
             Logic_Input = 0x04,
-            // 030_RenroNor: the names its converter gives the pin types
+            // RenroNor: the names its converter gives the pin types
             LogicInput = Logic_Input,
             OpenCollector = Open_Collector_Output,
             PoweredLogicOutput = Powered_Logic_Output,
             Horn_Usage = 3000,
-            // 029_EvveTor: the names its converter gives the pin types
+            // EvveTor: the names its converter gives the pin types
             PIN_INPUT = Logic_Input,
             PIN_OUTPUT_OPENCOLLECTOR = Open_Collector_Output,
             PIN_OUTPUT_POWERED_LOGIC = Powered_Logic_Output,
-            // 048_ZenteZo: the names its converter gives the pin types
+            // ZenteZo: the names its converter gives the pin types
             OpenCollectorOutput = Open_Collector_Output,
-            // 047_Model: the names the model gives the pin types, and the pin kinds of its device descriptors
+            // Model: the names the model gives the pin types, and the pin kinds of its device descriptors
             OpenCollector_Output = Open_Collector_Output,
             PwrLimited_Output = Powered_Logic_Output,
             ePinType_Control = Control,
             ePinType_Audio = 4701,
             ePinType_Both = 4702,
-            // 050_FileAudit: the interlocked pin kinds whose commands its audit checks, which no
+            // FileAudit: the interlocked pin kinds whose commands its audit checks, which no
             // device here has (from 5000, the project's own numbers)
             Interlocked = 5000,
             IrqInterlocked = 5001,
@@ -739,7 +739,7 @@ namespace Common
             Planning = 0x00000001,
             RunningValues = 0x00000002,
             MacroRecorder = 0x00000003,
-            // 060_GRKernelManager: a component's kernel, which gets no wrapper (the project's own number)
+            // GRKernelManager: a component's kernel, which gets no wrapper (the project's own number)
             KERNEL_TYPE_COMPONENT = 6000
         }
 
@@ -762,15 +762,15 @@ namespace Common
             TelcoTx                 = 0x0000000000000040,
             DanteLineInput          = 0x0000000000000080,
             DanteOutput             = 0x0000000000000100,
-            // 014_DanteControllerMatrix: a Dante device's receive and transmit channels in the Dante
+            // DanteControllerMatrix: a Dante device's receive and transmit channels in the Dante
             // matrix (the project's own numbers)
             DanteReceiver           = 1400,
             DanteTransmitter        = 1401,
-            // 076_HDLMatrix: the director and conference microphones its echo references take (the
+            // HDLMatrix: the director and conference microphones its echo references take (the
             // project's own numbers)
             Director                = 7600,
             ConferenceMic           = 7601,
-            // 113_TNMatrix: the noise suppressor a microphone may take as its source (the project's
+            // TNMatrix: the noise suppressor a microphone may take as its source (the project's
             // own number)
             NoiseSuppressor         = 11300,
             OutputGR                = 0x0000000000000200,
@@ -812,7 +812,7 @@ namespace Common
             CTHSpeaker = 0x0000000000000006,
             Dialog360Microphone = 0x0000000000000007,
             Dialog360SpeakerOutput = 0x0000000000000009,
-            // 026_EPATimp2RoomRV3: the logical component types its version-3 converter maps to
+            // EPATimp2RoomRV3: the logical component types its version-3 converter maps to
             // object types, as the channel kinds above where there is one, else from 2600 up
             INPUT = LineInput,
             OUTPUT = Output,
@@ -831,7 +831,7 @@ namespace Common
             SGEN = 2605,
             PROCESS = 2606,
             OTHER = 2607,
-            // 030_RenroNor: the logical component types its converter names, from 3000 up
+            // RenroNor: the logical component types its converter names, from 3000 up
             ACT = 3000,
             AEC = 3001,
             ALC = 3002,
@@ -867,7 +867,7 @@ namespace Common
             SPKR = 3032,
             TALVITRA_OBA_PROC = 3033,
             WARNING = 3034,
-            // 048_ZenteZo: the logical component types its converter names, from 4800 up
+            // ZenteZo: the logical component types its converter names, from 4800 up
             eLC_AEC_REF = 4800,
             eLC_AUX_RX = 4801,
             eLC_AUX_TX = 4802,
@@ -900,9 +900,9 @@ namespace Common
             eLC_USB_TX = 4829,
             eLC_VOIP_RX = 4830,
             eLC_VOIP_TX = 4831,
-            // 047_Model: every logical component type, the model's lookups' default filter
+            // Model: every logical component type, the model's lookups' default filter
             All = None,
-            // 047_Model: the names the model gives the logical component types; Invalid is the unset type; past 4799 they go on from 47000
+            // Model: the names the model gives the logical component types; Invalid is the unset type; past 4799 they go on from 47000
             Invalid = 0,
             INVALID = Invalid,
             ALL = All,
@@ -1033,7 +1033,7 @@ namespace Common
             eVoip = 47022,
             xUSBNA = 47023,
             xUSBPC = 47024,
-            // 051_VellaRel: the block kinds its file up-converter maps routable types to and from, from
+            // VellaRel: the block kinds its file up-converter maps routable types to and from, from
             // 1600 up (the project's own numbers), and the GreenRiver names of the channel kinds above
             AC = 1600,
             AC2 = 1601,
@@ -1086,7 +1086,7 @@ namespace Common
             LineLevel = OutputGR,
             LOGICAL_COMPONENT_TYPE_TELCO_RECEIVE = TelcoRx,
             LOGICAL_COMPONENT_TYPE_TELCO_TRANSMIT = TelcoTx,
-            // 083_MacroCommandCompiler: the names its compiler and macro walker give the logical
+            // MacroCommandCompiler: the names its compiler and macro walker give the logical
             // component types; the sets of types are every type (the model's lookups take one type
             // or all), the kinds above are theirs, the others go on from 8300
             Any = All,
@@ -1174,7 +1174,7 @@ namespace Common
             eTilIORS485Props = 8364,
             eUSBStreamProps = 8365,
             eVOIPLineProps = 8366,
-            // 088_PCAudioConfigProperties: the logical component kinds its Properties tab lists, from
+            // PCAudioConfigProperties: the logical component kinds its Properties tab lists, from
             // 8800 up (the project's own numbers)
             eCombinedAudioSource = 8800,
             eCombinedCrosspointControlSource = 8801,
@@ -1211,15 +1211,15 @@ namespace Common
             eMusicSource = 8832,
             eMusicDestination = 8833,
             eVideoMonitorDestination = 8834,
-            // 070_SyteVel: the Huddle's TUC microphone and telephone input (the project's own numbers)
+            // SyteVel: the Huddle's TUC microphone and telephone input (the project's own numbers)
             TUC_MIC = 7050,
             CONVERGE_TEL_IN = 7051,
-            // 070_SyteVel: the Bluetooth expander's stereo output and its input, and a CTH array's
+            // SyteVel: the Bluetooth expander's stereo output and its input, and a CTH array's
             // amplifier channel, which its P-Link devices' routing joins (the project's own numbers)
             BLUETOOTH_OUTPUT = 7052,
             GENERIC_INPUT = 7053,
             AMP_OUTPUT_CHANNEL = 7054,
-            // 012_DanteControllerFlow: the kinds the Dante flow view names, and MaxValue, its
+            // DanteControllerFlow: the kinds the Dante flow view names, and MaxValue, its
             // "no logical component" (the project's own numbers)
             MaxValue = 1200,
             BfMic = 1201,
@@ -1469,7 +1469,7 @@ namespace Common
             /// this enum with ==.
             /// </summary>
             Camera = 0x00000016,
-            // 047_Model: the resource kinds the model names; Invalid is no resource
+            // Model: the resource kinds the model names; Invalid is no resource
             Invalid = 0,
             Undefined = Invalid,
             FaderBlock = Fader,
@@ -1485,7 +1485,7 @@ namespace Common
             OUTPUTDEVICE = 0x4000,
             OutputCrosspoint = 0x8000,
             OutputGang = 0x10000,
-            // 083_MacroCommandCompiler: the resource kinds its compiler names; Processor is the
+            // MacroCommandCompiler: the resource kinds its compiler names; Processor is the
             // processing block, the others have bits of their own
             Processor = ProcBlock,
             Device = 0x20000,
@@ -1496,16 +1496,16 @@ namespace Common
             eAnalogDevRes = 0x400000,
             eAvioDevRes = 0x800000,
             eGPDDevRes = 0x1000000,
-            // 088_PCAudioConfigProperties: a device's local audio, video and data connectors, which its
+            // PCAudioConfigProperties: a device's local audio, video and data connectors, which its
             // Properties tab lists (bits of their own, the project's choice)
             LOCAL_AUDIO_CONNECTOR_RESOURCE = 0x2000000,
             LOCAL_VIDEO_CONNECTOR_RESOURCE = 0x4000000,
             LOCAL_DATA_CONNECTOR_RESOURCE = 0x8000000,
-            // 057_GRConfigurationView: the router resources its property-action dialog lists (the
+            // GRConfigurationView: the router resources its property-action dialog lists (the
             // project's own bits)
             AudioRouter = 0x10000000,
             VideoRouter = 0x20000000,
-            // 012_DanteControllerFlow: the kinds the Dante flow view gives its groups and annotations,
+            // DanteControllerFlow: the kinds the Dante flow view gives its groups and annotations,
             // and MaxValue, its "no resource": never a resource's type, compared only for equality
             // (values of their own, on the sign bit)
             NoType = unchecked((int)0x80000000),
@@ -1534,19 +1534,19 @@ namespace Common
             /// 3 is 0x02 | 0x01, so Camera.HasFlag(GatingGroup) is true. Test these values with ==.
             /// </summary>
             Camera = 0x00000003,
-            // 083_MacroCommandCompiler: the pool kinds its compiler names; eNoType is no pool
+            // MacroCommandCompiler: the pool kinds its compiler names; eNoType is no pool
             GatingGroupBase = GatingGroup,
             ANY_POOL_SYSTEM_RESOURCE_TYPE = None,
             eNoType = 0,
             Event = 0x00000004,
-            // 070_SyteVel: the dynamic flow control its new Huddle project reserves (the project's own number)
+            // SyteVel: the dynamic flow control its new Huddle project reserves (the project's own number)
             FlowCtrlDynamic = 7060,
-            // 107_TNCommMgr: the touch panel keys its push check counts (the project's own number)
+            // TNCommMgr: the touch panel keys its push check counts (the project's own number)
             TouchpanelKeys = 10700,
         }
 
         /// <summary>
-        /// 107_TNCommMgr: a unit's VoIP setup type (CTimpDeviceProps.VoipSetupType: 0=SIP,
+        /// TNCommMgr: a unit's VoIP setup type (CTimpDeviceProps.VoipSetupType: 0=SIP,
         /// 1=Skype), whose descriptions its push check shows for a change.
         /// </summary>
         public enum VoipSetupTypeEnum
@@ -1578,16 +1578,16 @@ namespace Common
             Fourth,		//3
             Last,		//4
             Specific,    //5
-            // 030_RenroNor: the names its converter gives the recurrences
+            // RenroNor: the names its converter gives the recurrences
             FIRST = First,
             SECOND = Second,
             THIRD = Third,
             FOURTH = Fourth,
             LAST = Last,
             DAY = Specific,
-            // 048_ZenteZo: the name its converter gives a recurrence on a day of the month
+            // ZenteZo: the name its converter gives a recurrence on a day of the month
             SCHEDULED_EVENT_MONTHLY_DAY = Specific,
-            // 047_Model: no monthly recurrence, and a recurrence on a day of the month
+            // Model: no monthly recurrence, and a recurrence on a day of the month
             None = 4700,
             MonthlyDayOfMonth = 4701,
         }
@@ -1608,7 +1608,7 @@ namespace Common
             ColoredBox = 9,
             Camera = 10,
             CameraConfig = 11,
-            // 047_Model: the names the model gives the nameable kinds above, and its other kinds
+            // Model: the names the model gives the nameable kinds above, and its other kinds
             OutputRef = OutputReference,
             ComponentBox = ColoredBox,
             CameraPreset = CameraConfig,
@@ -1619,10 +1619,10 @@ namespace Common
             LogicalGroup = 4702,
             PhysicalGroup = 4703,
             SelfContainedMaxObject = 4704,
-            // 052_FlowView: a routing group with a gating area, which the flow shows as a routing
+            // FlowView: a routing group with a gating area, which the flow shows as a routing
             // group (the project's own number)
             RoutingGroupWithGatingArea = 5220,
-            // 052_FlowView: the kinds its naming manager tells apart that no kind above is
+            // FlowView: the kinds its naming manager tells apart that no kind above is
             Seat = 5260,
             SubwooferGroup = 5261,
             Controller = 5262,
@@ -1635,7 +1635,7 @@ namespace Common
         {
             RoomInputChannel,
             RoomOutputChannel,
-            // 047_Model: the name the model gives a room input channel
+            // Model: the name the model gives a room input channel
             Input = RoomInputChannel,
         }
 
@@ -1646,23 +1646,23 @@ namespace Common
             Daily,      //1
             Weekly,     //2
             Monthly,     //3
-            // 030_RenroNor: the names its converter gives the schedules
+            // RenroNor: the names its converter gives the schedules
             ONCE = OneTime,
             DAILY = Daily,
             WEEKLY = Weekly,
             MONTHLY = Monthly,
             YEARLY = 3000,
-            // 029_EvveTor: the names its converter gives the schedules (by the crontab line each writes)
+            // EvveTor: the names its converter gives the schedules (by the crontab line each writes)
             EspOneTime = OneTime,
             AnnualOneTime = Daily,
             DailyOneTime = Weekly,
             MonthlyOneTime = Monthly,
-            // 048_ZenteZo: the names its converter gives the schedules
+            // ZenteZo: the names its converter gives the schedules
             SCHEDULED_EVENT_DAILY = Daily,
             SCHEDULED_EVENT_MONTHLY = Monthly,
             SCHEDULED_EVENT_ONCE = OneTime,
             SCHEDULED_EVENT_WEEKLY = Weekly,
-            // 047_Model: an event every weekday
+            // Model: an event every weekday
             EveryWeekday = 4701,
         }
 
@@ -1684,7 +1684,7 @@ namespace Common
             Script,
             GLink,
             CameraPreset,
-            // 083_MacroCommandCompiler: the names its compiler and its command text decoder give
+            // MacroCommandCompiler: the names its compiler and its command text decoder give
             // what a run command runs (each a value of its own, as the decoder writes the names)
             RUN_ROOM_MACRO,
             RUN_PRESET,
@@ -1692,7 +1692,7 @@ namespace Common
             RUN_PARTITION_MACRO,
             AudioConfig,
             SetPresetManualCamera,
-            // 059_GRHandler: the live values a run command can ask for
+            // GRHandler: the live values a run command can ask for
             LiveValues,
         }
 
@@ -1732,7 +1732,7 @@ namespace Common
         }
 
         /// <summary>
-        /// How a cell of the TN routing matrix (113) is drawn: the crosspoint's kind (gated,
+        /// How a cell of the TN routing matrix (TNMatrix) is drawn: the crosspoint's kind (gated,
         /// non-gated, pre-AEC, fixed gain …), its copied, unavailable or prohibited looks, and the
         /// audio and video looks of a cell by selection (Empty, Inactive, Selected …). None, Toggle
         /// and Paste are the paint modes' types. The values are the project's own choice.
@@ -1844,7 +1844,7 @@ namespace Common
             SubscribeSuccess,
             SubscribedError,
             Unresolved,
-            // 061_GRMatrix: the GR matrix's cells (the project's own numbers): no crosspoint, a
+            // GRMatrix: the GR matrix's cells (the project's own numbers): no crosspoint, a
             // crosspoint, a preset's crosspoint and tie, a group cell whose members differ (in an
             // audio configuration or a preset) and a cell of a disabled channel. A cell that has no
             // crosspoint (TieOff) or no background crosspoint (NoSource) is Off, a background
@@ -1859,7 +1859,7 @@ namespace Common
             TieOff = cpt_Off,
             NoSource = cpt_Off,
             Audio = cpt_Normal,
-            // 061_GRMatrix: the looks its cell takes from these: selected, over a background
+            // GRMatrix: the looks its cell takes from these: selected, over a background
             // crosspoint (TieOff) and in a preset (Video), and those of the Hdbt, Sdi, Hdmi and Icon
             // kinds and the muted cells, which no GR cell has
             NoSourceSelected = 6107,
@@ -1895,7 +1895,7 @@ namespace Common
             Muted,
             VideoMuted,
             VideoMutedSelected,
-            // 089_PCMatrix: the PC matrix's cells (empty, unity gain or changed attenuation, muted or
+            // PCMatrix: the PC matrix's cells (empty, unity gain or changed attenuation, muted or
             // not, forbidden; over a preset's background or a group's composite; selected or not)
             NotRouted_Selectable,
             NotRouted_NotSelectable,
@@ -3155,7 +3155,7 @@ namespace Common
             /// would be 0x1F.
             /// </summary>
             All = 0x000000FF,
-            // 081_LocatorUtils: the programs the locator service's client asks the service for,
+            // LocatorUtils: the programs the locator service's client asks the service for,
             // and the families DeviceFamilyMap files device models under; all lie above All
             NoApp = None,
             undefined = None,
@@ -3168,14 +3168,14 @@ namespace Common
             audio_dsp = 0x00004000,
             video_locator = 0x00008000,
             touchpanel = 0x00010000,
-            // 044_SolvaNex: the families its locators serve (Converge Pro 2 units speak TIMP EPA,
+            // SolvaNex: the families its locators serve (Converge Pro 2 units speak TIMP EPA,
             // Converge 880 units GreenRiver's EPPT), a new client connection's empty family and the
             // clients that take identify packets
             CONVERGE_PRO2 = TelvevanNR,
             EUtahConsoleApp_Converge880 = GreenRiver,
             EUtahConsoleApp_NullDevice = None,
             eConsoleApp_CableNet = 0x00020000,
-            // 101_Selection: the programs of the RoomR products
+            // Selection: the programs of the RoomR products
             RoomR = 0x00040000,
             Roomready = 0x00080000,
             Lectern = 0x00100000
@@ -3202,12 +3202,12 @@ namespace Common
             LogicalComponent,
             DeviceResource,
             GatingGroup,
-            // 088_PCAudioConfigProperties: the group kinds its Properties tab sorts resources into
+            // PCAudioConfigProperties: the group kinds its Properties tab sorts resources into
             // (the project's own numbers)
             Standard = 8800,
             Group = 8801,
             Source = 8802,
-            // 054_GRAudioConfigPropertiesViewModel: the personal microphones' user buttons (the
+            // GRAudioConfigPropertiesViewModel: the personal microphones' user buttons (the
             // project's own number)
             UserButtons = 5400
         }
@@ -3263,12 +3263,12 @@ namespace Common
             CT2SoundReinforcement
         };
 
-        // 100_RoomRWrappers: the names a new DIALOG 20 receiver and its two slots are given.
+        // RoomRWrappers: the names a new DIALOG 20 receiver and its two slots are given.
         public const string DIALOG20_RECEIVER_DEFAULT_NAME = "DIALOG20";
         public const string DIALOG20_SLOT1_DEFAULT_NAME = "Slot 1";
         public const string DIALOG20_SLOT2_DEFAULT_NAME = "Slot 2";
 
-        // 100_RoomRWrappers: the two kinds of output reference settings and the two lists of
+        // RoomRWrappers: the two kinds of output reference settings and the two lists of
         // crosspoints that an output reference keeps.
         public enum OutputRefType
         {
@@ -3282,26 +3282,26 @@ namespace Common
             OutputRefCrosspoint_ExclusionList = 2
         }
 
-        // 030_RenroNor: the pin mode its converter checks a GPIO pin against, numbered as
+        // RenroNor: the pin mode its converter checks a GPIO pin against, numbered as
         // EGPIOPinType.Powered_Logic_Output.
         public enum EPinMode
         {
             Logic_Powered = (int)EGPIOPinType.Powered_Logic_Output,
         }
 
-        // 003_VelreNex: the console program a locator or a client connection works for; a
+        // VelreNex: the console program a locator or a client connection works for; a
         // locator that serves no particular program, and a new connection, start with UNKNOWN.
         public enum UtahConsoleApp
         {
             UNKNOWN = 0,
             Unknown = UNKNOWN,
-            // 022_EPADeviceHandler and 059_GRHandler: the programs their connections' temporary
+            // EPADeviceHandler and GRHandler: the programs their connections' temporary
             // folders are kept for
             ePB = 1,
             GRHandler = 2
         }
 
-        // 081_LocatorUtils: the device models the locator service's client tells apart, by their
+        // LocatorUtils: the device models the locator service's client tells apart, by their
         // protocol type
         public enum EUtahDeviceType : ushort
         {

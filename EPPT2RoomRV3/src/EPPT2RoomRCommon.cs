@@ -2034,7 +2034,7 @@ namespace EPPT2RoomR_V3
             FirmwareBundle = 7,
             TFTP = 8,
             VBOX = 9,
-            // 059_GRHandler: its names for these file types (a push's CSV archive is a
+            // GRHandler: its names for these file types (a push's CSV archive is a
             // configuration and its solution software), and the archive it clears (10)
             FILE_TYPE_VBOXTABLE = VBOX,
             FILE_TYPE_CSV = Config,

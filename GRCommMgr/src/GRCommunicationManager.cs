@@ -20,8 +20,8 @@ using static RmrProtocol_V10.Constants;
 namespace GRCommMgr
 {
     /// <summary>
-    /// How the GR workspace talks to its unit: its data tunnel is 059's GRHandler, which reaches a
-    /// GreenRiver (EPP500) unit through 001's tunnels. Commands go out through the tunnel on WPF's
+    /// How the GR workspace talks to its unit: its data tunnel is GRHandler's GRHandler, which reaches a
+    /// GreenRiver (EPP500) unit through BrilaTor's tunnels. Commands go out through the tunnel on WPF's
     /// dispatcher, the slow requests through a queue of their own; replies are decoded and handed
     /// to their subscribers on the dispatcher, set-values spread out by a thread of their own.
     /// </summary>

@@ -82,7 +82,7 @@ namespace HDLModelWrappers
         }
 
         /// <summary>
-        /// The channel views bind the signal generator through 100's wrapper.
+        /// The channel views bind the signal generator through RoomRWrappers' wrapper.
         /// </summary>
         WSignalGenerator ILiveToolsKernelWrapper.SignalGenerator => new WSignalGenerator(SignalGenerator);
 

@@ -59,7 +59,7 @@ namespace LocatorUtils
                 { EUtahConsoleApp.ManageHD, C1LocatorCommon.EDeviceType.DEVICE_TYPE_MANAGEHD},
                 { EUtahConsoleApp.VSM2, C1LocatorCommon.EDeviceType.DEVICE_TYPE_VSM2},
                 // The suite's own units, filed under the families the selector reads as its TimpNR
-                // and Huddle products (101's Helpers.LocatorDeviceTypeToDeviceFamily)
+                // and Huddle products (Selection's Helpers.LocatorDeviceTypeToDeviceFamily)
                 { EUtahConsoleApp.TelvevanNR, (C1LocatorCommon.EDeviceType)EDeviceType.TIMP },
                 { EUtahConsoleApp.Huddle, (C1LocatorCommon.EDeviceType)EDeviceType.UCH300 },
             };

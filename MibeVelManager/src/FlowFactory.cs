@@ -1136,7 +1136,7 @@ namespace MibeVel.Manager
         #region Helper Method
         /// <summary>
         /// Shared construction for the channel, group and ad-hoc panels, through the panels'
-        /// twelve-argument constructor (communication and kernel managers first, as 052's
+        /// twelve-argument constructor (communication and kernel managers first, as FlowView's
         /// PropertiesHelper calls it; the CTD beamformer's eleven, without the first): the
         /// communication manager the flow view was opened with, and no kernel manager, which the
         /// view's openers do not hand it. The last argument is always false, and a type not

@@ -586,7 +586,7 @@ namespace MibeVel.Manager
 		}
 
 		/// <summary>
-		/// 073's moves the item's overview thumbnail with it. This flow view has no overview, so
+		/// BelveZa's moves the item's overview thumbnail with it. This flow view has no overview, so
 		/// a channel holds no thumbnail (LayoutHandling moves items without one) and nothing more
 		/// follows the move.
 		/// </summary>

@@ -142,7 +142,7 @@ namespace Model
         }
 
         /// <summary>
-        /// 070_SyteVel: adds a crosspoint and raises the crosspoint changed event.
+        /// SyteVel: adds a crosspoint and raises the crosspoint changed event.
         /// </summary>
         public void AddCrosspoint(uint inputID, ERoutableType inputRouteType, uint outputID,
             ERoutableType outputRouteType, string attenuation, bool isMuted, CrosspointType cpType)

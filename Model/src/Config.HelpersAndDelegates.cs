@@ -183,11 +183,11 @@ namespace Model
             Delete = 1,
             Update = 2,
             DeleteAll = 3,
-            // 062_GRModelWrappers: a crosspoint unmuted, which the GR wrappers send as connected
+            // GRModelWrappers: a crosspoint unmuted, which the GR wrappers send as connected
             RestoreFromMute = 6200,
-            // 114_TNModelWrappers: the end of a batch of changes, which carries no crosspoint
+            // TNModelWrappers: the end of a batch of changes, which carries no crosspoint
             MultipleCrosspointsChangesDone = 4,
-            // 077_HDLModelWrappers: a crosspoint's mute change, which the macro recorder records
+            // HDLModelWrappers: a crosspoint's mute change, which the macro recorder records
             eMute = 7720,
         };
 

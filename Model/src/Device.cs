@@ -197,7 +197,7 @@ namespace Model
         private Common.Interfaces.IWDeviceProps _devicePropsWrapper;
 
         /// <summary>
-        /// The device's properties as 100's wrapper over the same DeviceProps object
+        /// The device's properties as RoomRWrappers' wrapper over the same DeviceProps object
         /// (WTimpDeviceProps, WHuddleDeviceProps or WGRDevice), made when first asked for and again
         /// when DeviceProps is replaced; null for other kinds of props.
         /// </summary>

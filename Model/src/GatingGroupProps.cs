@@ -20,7 +20,7 @@ namespace Model
         public event PropertyChangedEventHandler PropertyChanged;
 
         /// <summary>
-        /// 077_HDLModelWrappers: the last-mic priorities that stand for no mic and for the last mic
+        /// HDLModelWrappers: the last-mic priorities that stand for no mic and for the last mic
         /// on (as the flow views read LastMic), and the priority mic indicator's states that the
         /// stack reports in their place.
         /// </summary>

@@ -62,7 +62,7 @@ namespace Model
         public event ChannelAddDeleteDelegate ChannelAddDeleteEvt;
 
         /// <summary>
-        /// Raised when a room's output reference is added or removed (052's flow view shows it as a tag).
+        /// Raised when a room's output reference is added or removed (FlowView's flow view shows it as a tag).
         /// </summary>
         public event OutputRefAddDeleteDelegate OutputRefAddDeleteEvt;
 
@@ -382,7 +382,7 @@ namespace Model
         }
 
         /// <summary>
-        /// The device of that name, or null (104's admin screens find devices by name).
+        /// The device of that name, or null (ObbeTo's admin screens find devices by name).
         /// </summary>
         public Device GetDevice(string deviceName)
         {
@@ -624,7 +624,7 @@ namespace Model
         }
 
         /// <summary>
-        /// 070_SyteVel: renames an object of a room by its primary name.
+        /// SyteVel: renames an object of a room by its primary name.
         /// </summary>
         public bool RenameNameableObject(PhysicalRoom physRoom, INameableObject nameableObject, string newName)
         {
@@ -819,7 +819,7 @@ namespace Model
         }
 
         /// <summary>
-        /// 070_SyteVel: removes a P-Link device named as its room release names it (ID, name and
+        /// SyteVel: removes a P-Link device named as its room release names it (ID, name and
         /// product); the ID decides.
         /// </summary>
         public bool DeletePLinkDevice(uint pLinkDeviceID, string name, PlinkDeviceInfo.PlinkProductID pLinkProductID)
@@ -1088,7 +1088,7 @@ namespace Model
         }
 
         /// <summary>
-        /// The resources 052's resource bar lists: each device pool resource as its allocation kind,
+        /// The resources FlowView's resource bar lists: each device pool resource as its allocation kind,
         /// labelled with its device's name and index. One no room holds is always listed; one a
         /// room holds is listed as allocated when physRoomID holds it, or any room with
         /// includeAllRooms. Pool resources keep no subroom, so subroomID selects nothing more.
@@ -1126,7 +1126,7 @@ namespace Model
         }
 
         /// <summary>
-        /// The kinds that take one of a device's P-Link links (052's drop counts them per device).
+        /// The kinds that take one of a device's P-Link links (FlowView's drop counts them per device).
         /// </summary>
         private static readonly EAllocationType[] LinkAllocationTypes =
         {
@@ -1343,7 +1343,7 @@ namespace Model
         }
 
         /// <summary>
-        /// True when a camera's props name the device (052's camera assignment dialog).
+        /// True when a camera's props name the device (FlowView's camera assignment dialog).
         /// </summary>
         public bool IsDeviceAssociatedWithAnyCamera(uint deviceID)
         {
@@ -1351,7 +1351,7 @@ namespace Model
         }
 
         /// <summary>
-        /// True when a camera's props name the gating group (052's gating group in the flow view).
+        /// True when a camera's props name the gating group (FlowView's gating group in the flow view).
         /// </summary>
         public bool IsGatingGroupAssociatedWithCamera(uint gatingGroupID)
         {

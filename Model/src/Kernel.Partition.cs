@@ -5,7 +5,7 @@ using RmrProtocol_V10;
 namespace Model
 {
     /// <summary>
-    /// 052_FlowView: the room's partition resources the flow view allocates by a drop or its context
+    /// FlowView: the room's partition resources the flow view allocates by a drop or its context
     /// menu (routing groups, mixer blocks and coloured boxes), made and removed through the room's
     /// own operations (a removed group or mixer block takes the macro commands that name it along);
     /// each change is told to the flow by PartitionResourceAddDeleteEvent.

@@ -341,7 +341,7 @@ namespace Model
 
         /// <summary>
         /// The label of a logical component on its device's connector (and PLink unit), as
-        /// 113_TNMatrix's labels show it.
+        /// TNMatrix's labels show it.
         /// </summary>
         public string GetObjectHardwareAddressString(uint IDofDevice, ELogicalComponentType logicalCompType, int index, uint plinkDeviceID = 0)
         {

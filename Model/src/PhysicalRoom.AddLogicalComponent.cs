@@ -288,7 +288,7 @@ namespace Model
                     logicalComponent = new LogicalComponent(iRoutableID, physComp.Name, "", ELogicalComponentType.MixerBlock, physComp.ID, physComp.ProductID, physComp.IDofDevice, physComp.DeviceConnectorIndex);
                     _logicalComponents.Add(iRoutableID, logicalComponent);
                     return;
-                // 070_SyteVel: the Bluetooth expander gives its left and right outputs and one
+                // SyteVel: the Bluetooth expander gives its left and right outputs and one
                 // input, as the virtual inputs do; a CTH array's speaker gives one amplifier
                 // channel at its connector index.
                 case EPhysicalComponentType.Bluetooth:

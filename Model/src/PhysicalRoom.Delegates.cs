@@ -26,7 +26,7 @@ namespace Model
             AudioConfigDeleted,
             AudioConfigRenamed,
             SubroomAvailabilityChanged,
-            // 112_TNKernelManager: the live values of a room's mixes, gains, blocks and meters
+            // TNKernelManager: the live values of a room's mixes, gains, blocks and meters
             // changed, and a subroom refreshed from the running room
             PreMixChanged,
             PreGainChanged,
@@ -35,7 +35,7 @@ namespace Model
             PostGainChanged,
             PostMeterChanged,
             PartialSubroomRefresh,
-            // 075_BriteNia: the order of the subrooms, or of a subroom's configurations, changed
+            // BriteNia: the order of the subrooms, or of a subroom's configurations, changed
             SYSTEM_FILE_REORDER,
             SYSTEM_FILE_REORDER_CONFIG,
         };

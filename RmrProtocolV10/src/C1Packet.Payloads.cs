@@ -48,7 +48,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// The payload types the locator service reads from its clients' packets (044_SolvaNex).
+        /// The payload types the locator service reads from its clients' packets (SolvaNex).
         /// </summary>
         public enum ePayloadType : ushort
         {

@@ -4,7 +4,7 @@ namespace RmrProtocol_V10
 {
     /// <summary>
     /// The Bluetooth expander settings the version 7 converter copies to and from the device: they
-    /// ride beside the device props and are not part of its payload. 093's device dialog edits
+    /// ride beside the device props and are not part of its payload. PropertyChannels' device dialog edits
     /// them, and an edit goes to the device as its locate timeout does.
     /// </summary>
     public partial class CBluetoothDeviceProps

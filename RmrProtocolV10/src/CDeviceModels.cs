@@ -15,7 +15,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// 077_HDLModelWrappers: each object the device hands out is located below the device's
+        /// HDLModelWrappers: each object the device hands out is located below the device's
         /// own node, as the TIMP models' are, so that the stack's values and memberships name it.
         /// </summary>
         protected override void Locate(object item)

@@ -26,7 +26,7 @@ namespace RmrProtocol_V10
     public delegate void DanteNameLabelsFileArrival(IEnumerable<IRCommand> liveValue, ELiveValuesType liveValuesType);
     public delegate void RunCommandArrived(CRunCommand cRunCommand);
     /// <summary>
-    /// 017_DeviceProps: a device's answer to a communication test.
+    /// DeviceProps: a device's answer to a communication test.
     /// </summary>
     public delegate void CommunicationTestDelegate(CCommunicationTestCmd communicationTestCmd);
     public delegate void ProgressEvent(ProgressArgs progressArgs);
@@ -35,7 +35,7 @@ namespace RmrProtocol_V10
     public delegate void StackChangedDelegate(CStackChanged stackChangedCommand);
 
     /// <summary>
-    /// 072_HDLCommMgr and 107_TNCommMgr: an incoming command, decoded, and a divider's change.
+    /// HDLCommMgr and TNCommMgr: an incoming command, decoded, and a divider's change.
     /// </summary>
     public delegate void IncomingCmdDelegate(IRCommand irobj);
     public delegate void DividerChangedEventDelegate(CDividerStateChange stateChange);

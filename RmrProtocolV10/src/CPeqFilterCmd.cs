@@ -16,8 +16,8 @@ namespace RmrProtocol_V10
     public class CPeqFilterCmd : ISingleOperandGroupCommand, IRCommand, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
-        /// 077_HDLModelWrappers: the filter types a channel's filter takes from a filter command,
-        /// numbered as 100's EFilterType (none, PEQ, notch).
+        /// HDLModelWrappers: the filter types a channel's filter takes from a filter command,
+        /// numbered as RoomRWrappers' EFilterType (none, PEQ, notch).
         /// </summary>
         public enum EPEQFilterType : byte
         {

@@ -1,7 +1,7 @@
 namespace RmrProtocol_V10
 {
     /// <summary>
-    /// The type codes a request names its property's type by (107_TNCommMgr).
+    /// The type codes a request names its property's type by (TNCommMgr).
     /// </summary>
     public static class CPropertyTypeDefinition
     {

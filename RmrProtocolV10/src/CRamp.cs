@@ -57,7 +57,7 @@ namespace RmrProtocol_V10
 
         private bool _SendNotification = true;
 
-        // 083_MacroCommandCompiler: the IDs its ramp compiler reads the two values by
+        // MacroCommandCompiler: the IDs its ramp compiler reads the two values by
         public const UInt32 RampRate_PropertyID = 0x00083005;
         public const UInt32 TargetGain_PropertyID = 0x00083006;
 

@@ -180,7 +180,7 @@ namespace RmrProtocol_V10
         private UInt32 _ModelID;
 
         /// <summary>
-        /// The channel group an object's settings were last written for (093's group write tags
+        /// The channel group an object's settings were last written for (PropertyChannels' group write tags
         /// the reference's blocks with it); a class that declares GroupID or GroupName as a
         /// property keeps it there, so it travels in the payload.
         /// </summary>

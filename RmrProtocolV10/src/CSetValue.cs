@@ -16,7 +16,7 @@ namespace RmrProtocol_V10
     public class CSetValue : ISingleOperandGroupCommand, IRCommand, INotifyPropertyChanged
     {
         /// <summary>
-        /// 077_HDLModelWrappers: a value's bytes as the object of its data type, as C1Packet reads
+        /// HDLModelWrappers: a value's bytes as the object of its data type, as C1Packet reads
         /// them.
         /// </summary>
         public static object BytesToObject(Byte datatype, byte[] data)

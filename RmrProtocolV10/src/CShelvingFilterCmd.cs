@@ -11,8 +11,8 @@ namespace RmrProtocol_V10
     public class CShelvingFilterCmd : ISingleOperandGroupCommand, System.ComponentModel.INotifyPropertyChanged
     {
         /// <summary>
-        /// 077_HDLModelWrappers: the type a horn (fixed-ear) filter command gives a channel's
-        /// filter, numbered as 100's EFilterType (CDHorn).
+        /// HDLModelWrappers: the type a horn (fixed-ear) filter command gives a channel's
+        /// filter, numbered as RoomRWrappers' EFilterType (CDHorn).
         /// </summary>
         public enum EShelvingFilterType : byte
         {

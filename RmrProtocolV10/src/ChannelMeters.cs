@@ -6,9 +6,9 @@ namespace RmrProtocol_V10
     /// <summary>
     /// A channel's meters and presence as the property panels read them: the panel showing a
     /// channel sets MetersEnable and its presences' Enable while it shows the channel, and reads
-    /// each meter's Level and each presence's PresenceValue. The channel's property object (100's
+    /// each meter's Level and each presence's PresenceValue. The channel's property object (RoomRWrappers'
     /// WRoutableChannel) hands the switches to its meter manager and fills the values in from the
-    /// unit's reports. The meters carry the channel's location and their meter type (100's
+    /// unit's reports. The meters carry the channel's location and their meter type (RoomRWrappers'
     /// EMeterType numbers).
     /// </summary>
     public abstract partial class CRoomRObj

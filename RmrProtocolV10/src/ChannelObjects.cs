@@ -66,7 +66,7 @@ namespace RmrProtocol_V10
 
         public CGate Gate { get { return GetChild<CGate>("Gate"); } set { SetChild("Gate", value); } }
 
-        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
         // the project's own)
         public Byte HDEchoCancelMode
         {
@@ -74,7 +74,7 @@ namespace RmrProtocol_V10
             set { Set("HDEchoCancelMode", value); }
         }
 
-        // 093_PropertyChannels: the HD echo canceller's reference gain, as the CT2 beamformer's
+        // PropertyChannels: the HD echo canceller's reference gain, as the CT2 beamformer's
         public Decimal RefGain
         {
             get { return Get<Decimal>("RefGain"); }
@@ -105,7 +105,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CGate>("Gate");
-            // 093's panels: whether the transmitter's own mute switch is on (the ID is the
+            // PropertyChannels' panels: whether the transmitter's own mute switch is on (the ID is the
             // project's own)
             Property<Byte>("HardwareMuteStatus", 0x00093001, (Byte)0);
         }
@@ -217,7 +217,7 @@ namespace RmrProtocol_V10
     /// </summary>
     public partial class CGRDevice
     {
-        // 059_GRHandler: the device's type and ID travel with it (a copy of the kernel keeps them),
+        // GRHandler: the device's type and ID travel with it (a copy of the kernel keeps them),
         // in the properties a connection names them by, and so does the virtual ID a push stamps
         public UInt32 DeviceType
         {

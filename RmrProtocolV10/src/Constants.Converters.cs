@@ -11,7 +11,7 @@ namespace RmrProtocol_V10
         /// <summary>
         /// Property IDs the converters treat specially. FILTER_FREQUENCY is a filter's Frequency
         /// property; the others stand for no property the objects declare here, and take numbers of
-        /// their own (026_EPATimp2RoomRV3).
+        /// their own (EPATimp2RoomRV3).
         /// </summary>
         public enum EProperties
         {
@@ -21,14 +21,14 @@ namespace RmrProtocol_V10
             audioOutputName = 2602,
             signalPresent = 2603,
             AEC_COARSE_GAIN = 2604,
-            // 030_RenroNor: a RoomR object's name and ID properties
+            // RenroNor: a RoomR object's name and ID properties
             Name = 0x00000000,
             ID = 0x0000009A,
-            // 027_SellaTia (firmware 4): the mute a command names by number.
+            // SellaTia (firmware 4): the mute a command names by number.
             AC_MUTE = 0x00018001,
-            // 029_EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
+            // EvveTor: the feedback eliminator's lowest frequency, which its FBE command sets
             FEEDBACK_FRQ_MIN = 0x00290002,
-            // 048_ZenteZo: the properties its converter tests by name, numbered as the other converters test them
+            // ZenteZo: the properties its converter tests by name, numbered as the other converters test them
             AdvAecInputThreshold = 4800,
             DeviceRouteVIPAudioSocket = 66136,
             ESignalFaderDuration = 65801,
@@ -38,9 +38,9 @@ namespace RmrProtocol_V10
             PROP_FEEDBACK_MAXLEVELREF = 225,
             SystemCheck = 197,
             SystemDateTimeOptions = 65804,
-            // 083_MacroCommandCompiler: the property its macro walker names
+            // MacroCommandCompiler: the property its macro walker names
             TYPE_SignalLevelOrGain = 8300,
-            // 077_HDLModelWrappers: the stack's settings as the running values name them, the
+            // HDLModelWrappers: the stack's settings as the running values name them, the
             // property IDs of CStackSettings, its SMTP and SNMP settings and a network's DHCP; the
             // passcode, which no object here holds, takes a number of its own
             SR_DEVICE_USER_NAME = 0x290001A2,
@@ -63,7 +63,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// Property IDs of the echo-canceller references and the feedback filters (026_EPATimp2RoomRV3).
+        /// Property IDs of the echo-canceller references and the feedback filters (EPATimp2RoomRV3).
         /// </summary>
         public enum EOverriddenProperties
         {
@@ -73,30 +73,30 @@ namespace RmrProtocol_V10
             FILTER_MAXIMUM_Q = 2613,
             FILTER_MAXIMUM_GAIN_REDUCTION = 2614,
             FILTER_DETECTED_COUNT = 2615,
-            // 030_RenroNor: a microphone's coarse gain
+            // RenroNor: a microphone's coarse gain
             CoarseGain = 231,
-            // 027_SellaTia (firmware 4): the properties a feedback command sets in place of the
+            // SellaTia (firmware 4): the properties a feedback command sets in place of the
             // object's own ones.
             AUTOMIX_ON = 0x00018002,
             INPUT_GAIN = 0x00018003,
             OUTPUT_GAIN = 0x00018004,
             OUTPUT_MUTE = 0x00018005,
-            // 029_EvveTor: the notch settings its FBE command sets
+            // EvveTor: the notch settings its FBE command sets
             FREQUENCY = 0x00290003,
             GAIN = 0x00290004,
             WIDTH = 0x00290005,
             ROLLOFF = 0x00290006,
-            // 048_ZenteZo: the coarse gain and the feedback properties its feedback commands set, numbered as its own and the version 8 converter's copies test them
+            // ZenteZo: the coarse gain and the feedback properties its feedback commands set, numbered as its own and the version 8 converter's copies test them
             PROP_FEEDBACK_MAXDEP = 65950,
             PROP_FEEDBACK_NOTCHOFFSET = 65949,
             PROP_FEEDBACK_RESET = 65951,
             PROP_FEEDBACK_TIMETICK = 65952,
-            // 083_MacroCommandCompiler: the property its macro walker names
+            // MacroCommandCompiler: the property its macro walker names
             PRI_SourceDeviceStatus = 8300,
         }
 
         /// <summary>
-        /// Node types of the Dante echo-canceller and matrix configurations (026_EPATimp2RoomRV3).
+        /// Node types of the Dante echo-canceller and matrix configurations (EPATimp2RoomRV3).
         /// </summary>
         public enum EObjectType : uint
         {
@@ -108,7 +108,7 @@ namespace RmrProtocol_V10
         /// <summary>
         /// Product IDs of the models the version-3 converter reads from the device; the 128 model
         /// is 60005, which the converter writes as a literal, and the others follow in its order
-        /// (026_EPATimp2RoomRV3).
+        /// (EPATimp2RoomRV3).
         /// </summary>
         public enum EMixcoreModels : uint
         {
@@ -126,7 +126,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// The server type of a discovered device (026_EPATimp2RoomRV3).
+        /// The server type of a discovered device (EPATimp2RoomRV3).
         /// </summary>
         public enum EDiscoveryServerTypes : ushort
         {
@@ -134,7 +134,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// Crosspoint models of an output reference (026_EPATimp2RoomRV3).
+        /// Crosspoint models of an output reference (EPATimp2RoomRV3).
         /// </summary>
         public enum EModels : ushort
         {
@@ -142,7 +142,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// Protocol primitives as endpoint types: 16 is the network source (026_EPATimp2RoomRV3).
+        /// Protocol primitives as endpoint types: 16 is the network source (EPATimp2RoomRV3).
         /// </summary>
         public enum EProtocolPrimitives : uint
         {
@@ -150,7 +150,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// A filter's FilterType (026_EPATimp2RoomRV3).
+        /// A filter's FilterType (EPATimp2RoomRV3).
         /// </summary>
         public enum EFilterTypes : byte
         {
@@ -197,7 +197,7 @@ namespace RmrProtocol_V10.poller
     {
         /// <summary>
         /// What a run command runs: a macro, a preset, or the ebus assignment update
-        /// (026_EPATimp2RoomRV3).
+        /// (EPATimp2RoomRV3).
         /// </summary>
         public enum ERunCommands : byte
         {

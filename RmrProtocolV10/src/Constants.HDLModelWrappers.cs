@@ -1,6 +1,6 @@
 namespace RmrProtocol_V10
 {
-    // 077_HDLModelWrappers: the names the HDL kernel wrappers give the node types, property IDs and
+    // HDLModelWrappers: the names the HDL kernel wrappers give the node types, property IDs and
     // command kinds they read from what the stack reports.
     public partial class Constants
     {

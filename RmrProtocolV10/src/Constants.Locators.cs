@@ -4,7 +4,7 @@ namespace RmrProtocol_V10
     {
         /// <summary>
         /// The first byte of a frame, which tells its kind: an EPA frame starts with 0x01
-        /// (002_CalsaFen).
+        /// (CalsaFen).
         /// </summary>
         public enum EFramingType : byte
         {
@@ -13,14 +13,14 @@ namespace RmrProtocol_V10
 
         /// <summary>
         /// How the locator service looks for devices (a discovery's DiscoveryStrategies): by
-        /// broadcast, or by asking the addresses its VTable names (081_LocatorUtils). The bits are
+        /// broadcast, or by asking the addresses its VTable names (LocatorUtils). The bits are
         /// those the service's locators read.
         /// </summary>
         public enum EDiscoveryStrategy : uint
         {
             DS_DENON_SERVICEBROADCAST = 0x01,
             DS_DENON_CVTABLE = 0x02,
-            // 044_SolvaNex: the names the service's locators and client connections give the same
+            // SolvaNex: the names the service's locators and client connections give the same
             // bits; DIRECTED_IP_BROADCAST (the directed addresses' networks) is the project's own
             NONE = 0x00,
             EDiscoveryStrategy_Null = NONE,
@@ -32,7 +32,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// How far a discovery looks (its DiscoveryLevel): this network only (081_LocatorUtils).
+        /// How far a discovery looks (its DiscoveryLevel): this network only (LocatorUtils).
         /// </summary>
         public enum EDiscoveryLevel : byte
         {
@@ -42,8 +42,8 @@ namespace RmrProtocol_V10
 
     /// <summary>
     /// The family of a discovered device, one bit each, as the start screen's selection
-    /// (101_Selection) files and maps them to products; HOST is the computer that asks, as the
-    /// locator service's identify discovery names it (044_SolvaNex). The values are the project's
+    /// (Selection) files and maps them to products; HOST is the computer that asks, as the
+    /// locator service's identify discovery names it (SolvaNex). The values are the project's
     /// own choice.
     /// </summary>
     [System.Flags]
@@ -60,7 +60,7 @@ namespace RmrProtocol_V10
         UCD360 = 0x0080,
         TIMP = 0x0100,
         HOST = 0x0200,
-        // 107_TNCommMgr: the units its version requests ask for, as the unit's version command
+        // TNCommMgr: the units its version requests ask for, as the unit's version command
         // numbers them (the stack 1, a beamformer 9; HDL's manager writes the numbers)
         TNStack = 1,
         BeamFormer = 9

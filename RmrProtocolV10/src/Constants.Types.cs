@@ -56,7 +56,7 @@ namespace RmrProtocol_V10
             RMR_DEVICE_LINK_CTHBEAMFORM2 = 59,
             RMR_DEVICE_LINK_DIALOG20 = 60,
             RMR_DEVICE_LINK_DIALOG360 = 61,
-            // 092_ProductUpdateViewer: the devices its firmware checks name: the Huddle VoIP devices
+            // ProductUpdateViewer: the devices its firmware checks name: the Huddle VoIP devices
             // (9200 up, the project's own choice) and the linked devices a plug-in firmware needs.
             COREOBJ_PID_SPKR_TYPE8 = 9200,
             COREOBJ_PID_SPKR_TYPE9 = 9201,
@@ -70,7 +70,7 @@ namespace RmrProtocol_V10
             COREOBJ_GPIO_EXPANSION = RMR_DEVICE_LINK_CP2GPIOEXPANDER,
             COREOBJ_USB_EXPANSION = RMR_DEVICE_LINK_CP2USBEXPANDER,
             COREOBJ_BLUETOOTH_EXPANSION = RMR_DEVICE_LINK_DIALOG20,
-            // 107_TNCommMgr: the original types of the first-version VoIP units its push check
+            // TNCommMgr: the original types of the first-version VoIP units its push check
             // finds (the project's own numbers)
             DEVICE_FILEVERSION2_EXTRON = 10700,
             DEVICE_FILEVERSION1_OMNIMO = 10701,
@@ -91,7 +91,7 @@ namespace RmrProtocol_V10
             RMR_OBJECT_LINK_GPIOTRANSMIT = 76,
             RMR_OBJECT_LINK_USBRECEIVE = 77,
             RMR_OBJECT_LINK_USBTRANSMIT = 78,
-            // 022_EPADeviceHandler: its names for the linked devices whose firmware it updates
+            // EPADeviceHandler: its names for the linked devices whose firmware it updates
             Beamformer = RMR_DEVICE_LINK_BEAMFORM,
             BF_MIC_ARRAY = RMR_DEVICE_LINK_BEAMFORM,
             ATC_MIC = RMR_DEVICE_LINK_CTBEAMFORM2,
@@ -99,7 +99,7 @@ namespace RmrProtocol_V10
             CP2_USBAUDIO = RMR_DEVICE_LINK_CP2USBEXPANDER,
             CP2_DIALOG = RMR_DEVICE_LINK_DIALOG20,
 
-            // 027_SellaTia (firmware 4): the object kinds its endpoint tables bind to (eDT_ values as the
+            // SellaTia (firmware 4): the object kinds its endpoint tables bind to (eDT_ values as the
             // firmware-8 converter numbers them; ECP2_ and DT_ name the same kinds), the RoomR object
             // types, the model kinds and the device types it names.
             eDT_Null = 0,
@@ -308,7 +308,7 @@ namespace RmrProtocol_V10
             CVoipReceive = VOIPRECEIVE,
             CDanteInput = DANTEINPUT,
             COutputGR = 1315,
-            // 100_RoomRWrappers: the value types under the names its wrappers send them by, and the
+            // RoomRWrappers: the value types under the names its wrappers send them by, and the
             // object types its wrappers report as their DataType.
             Byte = UInt_8,
             UInt8 = UInt_8,
@@ -333,7 +333,7 @@ namespace RmrProtocol_V10
             MicDelay = 165,
             DanteInput = 1073,
             DanteOutput = 1096,
-            // 114_TNModelWrappers: the node types of the stack's Dante network and flow names (the
+            // TNModelWrappers: the node types of the stack's Dante network and flow names (the
             // project's own numbers)
             DanteChannel = 11400,
             DanteFlow = 11401,
@@ -351,7 +351,7 @@ namespace RmrProtocol_V10
             TBeamFormingMicrophone = 179,
             TCTBeamFormingMicrophone = 180,
             TCTDBeamFormingMicrophone = 181,
-            // 085_ModelDialogs: the telephone and mixer mics, whose beam zones the camera truth matrix
+            // ModelDialogs: the telephone and mixer mics, whose beam zones the camera truth matrix
             // does not list (numbers of the project's own choice)
             stTelephoneMic = 8501,
             stMixerMic = 8502,
@@ -376,9 +376,9 @@ namespace RmrProtocol_V10
             THuddleSpeakerOutput = 200,
             TBluetoothReceive = 201,
             TBluetoothTransmit = 202,
-            // 026_EPATimp2RoomRV3: the object types its tables and searches name, as the objects' own
-            // types where this library has the object; a channel or block that 051's FileConverter or
-            // 030's endpoint mapping numbers takes that number.
+            // EPATimp2RoomRV3: the object types its tables and searches name, as the objects' own
+            // types where this library has the object; a channel or block that VellaRel's FileConverter or
+            // RenroNor's endpoint mapping numbers takes that number.
             INPUT = 1300,
             MICROPHONE = 1004,
             Microphone = MICROPHONE,
@@ -441,7 +441,7 @@ namespace RmrProtocol_V10
             Zone = 1131,
             CCrosspoint = 1237,
             METER = 1307,
-            // 026_EPATimp2RoomRV3: the value types its value conversions name.
+            // EPATimp2RoomRV3: the value types its value conversions name.
             BOOLEAN = Boolean,
             UINT2 = UInt_16,
             UINT4 = UInt_32,
@@ -450,7 +450,7 @@ namespace RmrProtocol_V10
             FLOAT4 = Decimal,
             CSTRING = UTF8_String,
             CString = UTF8_String,
-            // 068_HandlerUtils: the value types its set- and get-value logging names.
+            // HandlerUtils: the value types its set- and get-value logging names.
             String = UTF8_String,
             Uint8 = UInt_8,
             Int16 = Int_16,
@@ -463,7 +463,7 @@ namespace RmrProtocol_V10
             INT16 = Int_16,
             INT64 = Int_64,
             UINT64 = UInt_64,
-            // 026_EPATimp2RoomRV3: the names its endpoint table gives the same object and block types.
+            // EPATimp2RoomRV3: the names its endpoint table gives the same object and block types.
             BOOL = Microphone,
             TIMESTAMP = TelcoReceive,
             INT8 = TelcoTransmit,
@@ -494,7 +494,7 @@ namespace RmrProtocol_V10
             PERCENTAGE = Compressor,
             TIMP_LENGTH = FeedbackElimination,
             TIMP_TARGET_USED_FOR_MODELING = Zone,
-            // 026_EPATimp2RoomRV3: the block types its block-number table names, as the blocks above.
+            // EPATimp2RoomRV3: the block types its block-number table names, as the blocks above.
             DSP = Microphone,
             DIO_IN = BASIC_MICROPHONE,
             PHANTOM = StandardMicrophone,
@@ -503,7 +503,7 @@ namespace RmrProtocol_V10
             COMPEXP = Compressor,
             GATE = Gate,
             FILTER = 1010,
-            // 026_EPATimp2RoomRV3: the types no object of this library has, from 2600 up.
+            // EPATimp2RoomRV3: the types no object of this library has, from 2600 up.
             Unknown = 0,
             AIC = 2600,
             MNRI = 2601,
@@ -570,13 +570,13 @@ namespace RmrProtocol_V10
             CTmateDisplayComponent = 2662,
             CStereoInputAudio = 2663,
             CStereoOutputAudio = 2664,
-            // 026_EPATimp2RoomRV3: the names its endpoint table gives the box's own settings.
+            // EPATimp2RoomRV3: the names its endpoint table gives the box's own settings.
             Application = APPLICATION_SETTINGS,
             TIMP_PERSONS_BIRTHDATE_FORMAT = Application,
             TIMP_PROBABILITY_HISTORY_MODEL = Network,
             TIMP_PROBABILITY_SAMPLE = TFTP_Upgrade,
             TIMP_SPECIAL_VALUE = PLINK,
-            // 030_RenroNor: the object and model types its converter names (its models' numbers; an
+            // RenroNor: the object and model types its converter names (its models' numbers; an
             // object its endpoint mapping numbers takes that number, under each name the converter
             // reads it by; others from 3000 up)
             BEAMFORM_2 = 3000,
@@ -855,7 +855,7 @@ namespace RmrProtocol_V10
             dtSYST = 3267,
             dtSYSTYPS = 3268,
             // The node types among these that its set- and get-value dispatch names take the numbers the
-            // same dispatch in the earlier converters (028, 029) gives them, name for name in order.
+            // same dispatch in the earlier converters (SyneLia, EvveTor) gives them, name for name in order.
             eAXCard = VOIPTRANSMIT,
             eCallbackLicense = 3270,
             eCamPreset = EtGatingGroup,
@@ -1099,7 +1099,7 @@ namespace RmrProtocol_V10
             VOIP_SKYPE_PHONE = 1139,
             VOIP_TRANSMIT = VOIPTRANSMIT,
             WARNING = 3526,
-            // 029_EvveTor: the object, block, link and model types its converter names (object kinds numbered as 098's version-7 table, the EPA box products as DeviceInfo.ProductID, the models after the endpoint table's families, others from 29000 up)
+            // EvveTor: the object, block, link and model types its converter names (object kinds numbered as BradeTia's version-7 table, the EPA box products as DeviceInfo.ProductID, the models after the endpoint table's families, others from 29000 up)
             EtAGC = 1003,
             EtMicrophone = 1004,
             EtOutput = 1005,
@@ -1315,8 +1315,8 @@ namespace RmrProtocol_V10
             UC_TI_MP_2_2_48TV = 60020,
             UC_Utility_2_HUD_1_1U = 60021,
             UC_TI_MP_2_2_48D_120VD = 60022,
-            // 028_SyneLia: the object kinds its converter names under its own names (the object kinds
-            // 029's converter numbers, its ignored status kinds from 2800 up) and the device kinds it
+            // SyneLia: the object kinds its converter names under its own names (the object kinds
+            // EvveTor's converter numbers, its ignored status kinds from 2800 up) and the device kinds it
             // locates through a box (TIMP and huddle devices, the models).
             kERTYPE_AI_DIGVOL = EtCTHSpeakerOutput,
             kERTYPE_AI_SGC = EtMicrophone,
@@ -1396,7 +1396,7 @@ namespace RmrProtocol_V10
             DTYPE_REMOTE_LCD_CPE = UC_TI_MP_2_2_48T,
             DTYPE_LCDPANEL_CPE = UC_TI_MP_2_2_128SR,
             DTYPE_CPE_ADMIN = UC_TI_MP_2_2_128SRD,
-            // 048_ZenteZo: the object, value and model types its converter names. A name its searches bind to a
+            // ZenteZo: the object, value and model types its converter names. A name its searches bind to a
             // RoomR class is that class's type; the names its value dispatch sends as endpoint commands are
             // the types of the endpoint objects its property mapping holds, in the order of the two lists;
             // value type names are the value types; the names its endpoint table gives an endpoint and its
@@ -2051,14 +2051,14 @@ namespace RmrProtocol_V10
             siUnknown = 5194,
             siVarExpInit = 5195,
             siVarIdent = 5196,
-            // 047_Model: the data types of the channel wrappers the model holds that had none
+            // Model: the data types of the channel wrappers the model holds that had none
             TCT2BeamFormingMicrophone = 4701,
             TCT2SpeakerOutput = 4702,
             TDialog360Microphone = 4703,
             TDialog360SpeakerOutput = 4704,
             TMixerBlock = 4705,
             TVoiceLift = 4706,
-            // 047_Model: the data types the model's lookups name
+            // Model: the data types the model's lookups name
             ACTIVATE = 4710,
             ATTACHMENT_LOGIC_CONTROL = 4711,
             AUXILLARY_POWER_CONTROL = 4712,
@@ -2099,7 +2099,7 @@ namespace RmrProtocol_V10
             THIRD_PARTY_NETWORK_INTERFACE_ID = 4747,
             UNISETUP_ID = 4748,
             VTC_SETTINGS = 4749,
-            // 047_Model: the node types the model's location IDs give its logical components
+            // Model: the node types the model's location IDs give its logical components
             e360DialogMicrophone = 4750,
             e360DialogSpeaker = 4751,
             eBeamformingArray = 4752,
@@ -2119,7 +2119,7 @@ namespace RmrProtocol_V10
             eExpansionRack = 4766,
             eCTSpeaker = 4767,
             eSpeaker = 4768,
-            // 051_VellaRel: the object kinds of the file up-converter's version-10 table, at the payload
+            // VellaRel: the object kinds of the file up-converter's version-10 table, at the payload
             // type each class writes; the device models at 60000 plus their product, the channel node
             // types from 5200 up (the project's own choice).
             Channel = 1226,
@@ -2154,7 +2154,7 @@ namespace RmrProtocol_V10
             PhysicalComponent = 1323,
             Divider = 1257,
             ComponentGroup = 1065,
-            // 112_TNKernelManager: the data types of a project's noise gate and mic limit groups (the
+            // TNKernelManager: the data types of a project's noise gate and mic limit groups (the
             // project's own numbers)
             TNNoiseGateArray = 11402,
             TNMicLimitArray = 11403,
@@ -2226,10 +2226,10 @@ namespace RmrProtocol_V10
             VoipVlan = 1364,
             HuddleDeviceProps = 1291,
             HuddleCompressor = 1290,
-            // 077_HDLModelWrappers: the names the HDL kernel wrappers give the stack's settings, a
+            // HDLModelWrappers: the names the HDL kernel wrappers give the stack's settings, a
             // gating group's and a Huddle device's props and the unsigned 4-byte value, and the
             // precedence and ultrasound network nodes, which no object here has (7701 up); and the
-            // Dante nodes whose names the kernel wrappers' Utilities take (114_TNModelWrappers's
+            // Dante nodes whose names the kernel wrappers' Utilities take (TNModelWrappers's
             // names, the channels and flows from 7703)
             SYSTEM_ROOM = StackSettings,
             GATINGGROUP = GatingGroupProps,
@@ -2239,7 +2239,7 @@ namespace RmrProtocol_V10
             ULTRASOUND_NETWORK = 7702,
             DanteIn = DanteInput,
             DanteOut = DanteOutput,
-            // 075_BriteNia: the types it gives the stack for its input and output groups
+            // BriteNia: the types it gives the stack for its input and output groups
             DATA_TYPE_INPUT_VALUE = Input,
             DATA_TYPE_OUTPUT_VALUE = Output,
             ChannelTemplate = 1147,
@@ -2277,7 +2277,7 @@ namespace RmrProtocol_V10
             E_CHANNEL_AUDIO_AES67_IN_V15 = 5215,
             E_CHANNEL_AUDIO_IN_ANALOG_MONO_V16 = 5216,
             E_CHANNEL_AUDIO_OUT_HEADPHONE_V17 = 5217,
-            // 068_HandlerUtils: the node types of a stack's network values, and the stack device types
+            // HandlerUtils: the node types of a stack's network values, and the stack device types
             // its Dante and VoIP checks name (6800 up, the project's own choice).
             IPV4_ADDRESS = 6800,
             MAC_ADDRESS = 6801,
@@ -2311,7 +2311,7 @@ namespace RmrProtocol_V10
             EDT_CONTROL_MODULE300 = 6829,
             EDT_WAKEUP_DEVICE = 6830,
             EDT_PCTOOL = 6831,
-            // 072_HDLCommMgr: the unit types its session info names, the RoomR series and their B
+            // HDLCommMgr: the unit types its session info names, the RoomR series and their B
             // revisions, and the Dante link types it asks the locate state of (7200 up, the
             // project's own choice)
             TYPE_ROOMR_SERIES_M = 7200,
@@ -2342,14 +2342,14 @@ namespace RmrProtocol_V10
             TYPE_ROOMR_DANTE_TX = 7225,
             TYPE_ROOMR_DANTE_RX = 7226,
             TYPE_ROOMR_DANTE_CHIP = 7227,
-            // 072_HDLCommMgr: the Huddle V Plus unit, which its manager names as HDLDeviceType
+            // HDLCommMgr: the Huddle V Plus unit, which its manager names as HDLDeviceType
             HDLhuddlevplus = 7228,
-            // 069_HDLAdmin: the base units that its firmware check names by their enum name (the
+            // HDLAdmin: the base units that its firmware check names by their enum name (the
             // project's own numbers)
             DATATYPE_RELIANZ_ROOMR_BASE = 6900,
             DATATYPE_RELIANZ_ROOMR_BASE2 = 6901,
-            // 062_GRModelWrappers: the node types of the Dante channel labels a GR unit reports, the main
-            // board's and the expansion card's; 060_GRKernelManager: the types it files component groups
+            // GRModelWrappers: the node types of the Dante channel labels a GR unit reports, the main
+            // board's and the expansion card's; GRKernelManager: the types it files component groups
             // under for the unit's tunnel (6200 up, the project's own choice)
             DanteInputLabel = 6200,
             DanteOutputLabel = 6201,
@@ -2357,7 +2357,7 @@ namespace RmrProtocol_V10
             DanteCardOutputLabel = 6203,
             p_AnalogInputExtendedDataPacket_S = 6204,
             p_AnalogOutputExtendedDataPacket_S = 6205,
-            // 081_LocatorUtils: the device models the locator service's client files under a
+            // LocatorUtils: the device models the locator service's client files under a
             // family (8100 up)
             EDT_NONE = eDT_Null,
             EDT_Maestro = 8100,
@@ -2394,7 +2394,7 @@ namespace RmrProtocol_V10
             eCC_1070 = 8131,
             eSDVC_H20_UHD = 8132,
             eTTP_207 = 8133,
-            // 101_Selection: the virtual device family and the device models the start screen names
+            // Selection: the virtual device family and the device models the start screen names
             // (8200 up)
             eFamilyVirtualDevice = 8200,
             eDTRM4831 = 8201,
@@ -2418,7 +2418,7 @@ namespace RmrProtocol_V10
             N64 = 8219,
             OTHER = 8220,
             N128S = 8221,
-            // 083_MacroCommandCompiler: the value types under the names its command text decoder
+            // MacroCommandCompiler: the value types under the names its command text decoder
             // reads them by (Char is a type of its own), and the object types of the location
             // transforms' tables, from 8300 up
             Char = 8300,
@@ -2591,7 +2591,7 @@ namespace RmrProtocol_V10
             BeamReportCmd = 79,
             ManualCameraCmd = 80,
             MIXERBLOCKGROUP = 1140,
-            // 114_TNModelWrappers: the signal generator's switching on, which no class here sends
+            // TNModelWrappers: the signal generator's switching on, which no class here sends
             // (the project's own number)
             SignalGeneratorOn = 11400,
 
@@ -2739,7 +2739,7 @@ namespace RmrProtocol_V10
             sl_PayloadMacroDelaySec = MacroDelaySec,
             sl_PayloadGatingGroupMembership = GatingGroupMembership,
             sl_PayloadManualCameraCmd = ManualCameraCmd,
-            // 030_RenroNor: the payloads its converter sends (3000 up, those 029 numbers as 029 does) and the names it gives the payloads
+            // RenroNor: the payloads its converter sends (3000 up, those EvveTor numbers as EvveTor does) and the names it gives the payloads
             BluetoothUnpair = 2909,
             CameraPresetCmd = 3001,
             CameraTruthTableCmd = 3002,
@@ -2836,7 +2836,7 @@ namespace RmrProtocol_V10
             Version = VersionCmd,
             XferFileBuffer = TransferFile,
 
-            // 022_EPADeviceHandler and 059_GRHandler: the names their handlers give the payloads
+            // EPADeviceHandler and GRHandler: the names their handlers give the payloads
             // the application sends and the unit answers, and those no class here sends (0, 2200
             // and 5900 up)
             Set_ControlValues = SetValue,
@@ -2864,14 +2864,14 @@ namespace RmrProtocol_V10
             ResetItems = 2203,
             DanteMapping = 5900,
 
-            // 027_SellaTia (firmware 4): the payload types it names that no class here sends.
+            // SellaTia (firmware 4): the payload types it names that no class here sends.
             KeyValue = 1800,
             GetLogFromPage = 1801,
             TestGate = 1802,
             AlertMessage = 1803,
             MassUpgradeToolVersion = 1804,
             RetrievedLoggedData = 1805,
-            // 029_EvveTor: the payloads its converter sends that have no number here (2900 up), and the names it gives the others
+            // EvveTor: the payloads its converter sends that have no number here (2900 up), and the names it gives the others
             KeepAlive = 2900,
             JumpToMacro = 2901,
             Notification = 2902,
@@ -2962,7 +2962,7 @@ namespace RmrProtocol_V10
             TRANSFER_VOIP_CERTS = TransferVoipCerts,
             VERSION_CMD = VersionCmd,
             VTABLE_CMD = VTable,
-            // 077_HDLModelWrappers and 075_BriteNia: the names the HDL kernel wrappers and kernel
+            // HDLModelWrappers and BriteNia: the names the HDL kernel wrappers and kernel
             // manager give the payloads, and the attenuator toggle's, which no class here sends
             // (7701 up)
             mb_C1PacketDataTypeSetValue = SetValue,
@@ -2983,7 +2983,7 @@ namespace RmrProtocol_V10
             PAYLOAD_TYPE_GET_SYSTEM_FILE = GetSystemFile,
             ATTENUATOR_DEVICE_TOGGLE_STATE_REQUEST_COMMAND = 7701,
             ATTENUATOR_DEVICE_TOGGLE_STATE_NOTIFICATION_COMMAND = 7702,
-            // 028_SyneLia: the names its converter gives the payloads (those with no number here from 2800 up)
+            // SyneLia: the names its converter gives the payloads (those with no number here from 2800 up)
             EPPR_DISC_CMD = Discovery,
             EPPR_TERM_CMD = Disconnect,
             EPPR_INIT_CMD = Connect,
@@ -3039,7 +3039,7 @@ namespace RmrProtocol_V10
             EPPR_GATING_GROUP_MEMBERSHIP_CMD = GatingGroupMembership,
             EPPR_GATING_GROUP_MEMBERSHIP_SAVE_CMD = 2807,
             EPPR_COMMIT_PROJECT_FILE_CMD = CommitProjectFile,
-            // 048_ZenteZo: the names its converter gives the payloads, and those no class here sends (4800 up)
+            // ZenteZo: the names its converter gives the payloads, and those no class here sends (4800 up)
             Discovery_Response = EPT_DiscoveryResp,
             DividerControl = 4800,
             Errors = 4801,
@@ -3055,13 +3055,13 @@ namespace RmrProtocol_V10
             SetSystemFileCmd = SetSystemFile,
             StackDateTime = StackDateTimeCmd,
             ToggleValue = 4808,
-            // 047_Model: the name the model gives the PEQ filter command
+            // Model: the name the model gives the PEQ filter command
             PEqFilterCmd = PeqFilterCmd,
-            // 062_GRModelWrappers: the mute and phase filter commands its wrappers take and apply to nothing
+            // GRModelWrappers: the mute and phase filter commands its wrappers take and apply to nothing
             // (the project's own numbers)
             CMuteFilterCmd = 162,
             CPhaseFilterCmd = 163,
-            // 051_VellaRel: the command names of the file up-converter's version-9 and version-10 tables,
+            // VellaRel: the command names of the file up-converter's version-9 and version-10 tables,
             // and the types its macro fix reads a stored command's ID as.
             CDiscovery = Discovery,
             CDisconnect = Disconnect,
@@ -3123,7 +3123,7 @@ namespace RmrProtocol_V10
             CrossoverFilterCmdResponse = CrossoverFilterCmd,
             HornFilterCmdResponse = HornFilterCmd,
             ShelvingFilterCmdResponse = ShelvingFilterCmd,
-            // 072_HDLCommMgr and 107_TNCommMgr: the names their communication managers give the
+            // HDLCommMgr and TNCommMgr: the names their communication managers give the
             // payloads (the login's reply is the Connect that the handler passes up), the device
             // type a console logs in as (60001, as HDL's login and the EPP500 converter write it),
             // and the payloads no class here sends (7200 up)
@@ -3180,7 +3180,7 @@ namespace RmrProtocol_V10
             CVERSIONDIRCTORYCMD = 7222,
             CIDENTIFYSTATUSCMD = 7223,
             CRUNNINGCFG = 7224,
-            // 002_CalsaFen: the frames that carry meter and status values, which the locator
+            // CalsaFen: the frames that carry meter and status values, which the locator
             // tells apart from commands (2000 up)
             RoomrDiscovery = 2000,
             RoomrStatus = 2001,
@@ -3190,10 +3190,10 @@ namespace RmrProtocol_V10
             RoomrMeter = 2005,
             RoomrHotDogMeter = 2006,
             TimpaUsbMeterStatus = 2007,
-            // 044_SolvaNex: the names the locator service gives the packets it relays
+            // SolvaNex: the names the locator service gives the packets it relays
             ePayloadType_Discovery = Discovery,
             ePayloadType_Identify = Identify,
-            // 083_MacroCommandCompiler: the names its command text decoder and group rename read
+            // MacroCommandCompiler: the names its command text decoder and group rename read
             // the commands' types by; those of the commands above are theirs, the others (which
             // the decoder writes no text for) go on from 8300
             CMatrix = MatrixCmd,

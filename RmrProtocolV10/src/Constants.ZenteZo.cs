@@ -3,7 +3,7 @@ using System;
 namespace RmrProtocol_V10
 {
     /// <summary>
-    /// Constants the firmware-version-5 converter (048_ZenteZo) names that no other part holds.
+    /// Constants the firmware-version-5 converter (ZenteZo) names that no other part holds.
     /// </summary>
     public partial class Constants
     {

@@ -23,7 +23,7 @@ namespace RmrProtocol_V10
         public const int BluetoothAdaptersPerDevice = 1;
 
         /// <summary>
-        /// 085_ModelDialogs: a TIMP's P-Link ports, and how many interactive components (boundary,
+        /// ModelDialogs: a TIMP's P-Link ports, and how many interactive components (boundary,
         /// speaker and beamformer units) it serves; a TIMP takes P-Link microphones and a tracker
         /// (the project's own choice).
         /// </summary>

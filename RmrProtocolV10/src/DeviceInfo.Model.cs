@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace RmrProtocol_V10
 {
     /// <summary>
-    /// 047_Model: the connectors a product offers for the model's resource allocation, its type
+    /// Model: the connectors a product offers for the model's resource allocation, its type
     /// name and default device name, and its programmable GPIO pins. Connector counts follow the
     /// catalogue; a connector is named after its kind and its number on the device, from 1.
     /// </summary>
@@ -31,7 +31,7 @@ namespace RmrProtocol_V10
             LOOP,
             LOOP_LAG,
             ETHERNET,
-            // 115_TNReport: the connector kinds its wiring report lists; the products here have no
+            // TNReport: the connector kinds its wiring report lists; the products here have no
             // video, Skype or RJ45 connectors, and their VoIP connector is the VoIP/aux port
             HDMI,
             DVI,
@@ -40,11 +40,11 @@ namespace RmrProtocol_V10
             HDMIHDBT,
             Skype,
             RJ45,
-            // 070_SyteVel: the connectors its P-Link wizard gives a Bluetooth expander and a P-Link
+            // SyteVel: the connectors its P-Link wizard gives a Bluetooth expander and a P-Link
             // speaker
             BLUETOOTH_EXPANDER,
             GENERIC_SPEAKER,
-            // 107_TNCommMgr: the serial (C-Link) connectors its push check counts (the project's
+            // TNCommMgr: the serial (C-Link) connectors its push check counts (the project's
             // own numbers)
             SerialB = 10700,
             SerialC = 10701,

@@ -4,7 +4,7 @@ using System.Reflection;
 namespace RmrProtocol_V10
 {
     /// <summary>
-    /// 092_ProductUpdateViewer: the name the update site's file list gives a device type among the
+    /// ProductUpdateViewer: the name the update site's file list gives a device type among the
     /// devices a firmware is used with.
     /// </summary>
     public partial class DeviceInfo
@@ -38,7 +38,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// 072_HDLCommMgr: the product of a unit type, the one that its name (as
+        /// HDLCommMgr: the product of a unit type, the one that its name (as
         /// TranslateRoomrDeviceTypeToName gives it) names in any case (HUDDLE gives Huddle); Unknown
         /// where no product has that name.
         /// </summary>
@@ -49,7 +49,7 @@ namespace RmrProtocol_V10
         }
 
         /// <summary>
-        /// 072_HDLCommMgr: the name the file list gives a linked device's type; linked devices are
+        /// HDLCommMgr: the name the file list gives a linked device's type; linked devices are
         /// named as the stack's devices are.
         /// </summary>
         public static string TranslateRoomrPlinkTypeToName(Constants.EDataType plinkType)

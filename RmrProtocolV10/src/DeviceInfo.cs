@@ -73,21 +73,21 @@ namespace RmrProtocol_V10
             Timp48AVE = 141,
             Timp48SV = 142,
 
-            // 027_SellaTia (firmware 4): the Dante products whose card channel stride it sets.
+            // SellaTia (firmware 4): the Dante products whose card channel stride it sets.
             DES44Dante = 1808,
             DES44P = 1809,
             PDS512Dante = 1810,
-            // 100_RoomRWrappers: the expansion card models of a GreenRiver device, and the Huddle
+            // RoomRWrappers: the expansion card models of a GreenRiver device, and the Huddle
             // development board.
             DanteExpansion64 = 2200,
             DanteExpansion128 = 2201,
             DanteExpansion256 = 2202,
             BetaBoard = 2203,
-            // 030_RenroNor: the products its converter names, from 3000 up
+            // RenroNor: the products its converter names, from 3000 up
             Hud0351 = 3000,
             Hud0361 = 3001,
             VUC162 = 3002,
-            // 029_EvveTor: the EPA box products its converter names, numbered as in Constants.EDataType
+            // EvveTor: the EPA box products its converter names, numbered as in Constants.EDataType
             AEC_201 = 2900,
             DRM_20 = 2901,
             DanteIF_111 = 2902,
@@ -105,11 +105,11 @@ namespace RmrProtocol_V10
             VXI_121 = 2923,
             VXO_120 = 2924,
             VoIPIF_111 = 2925,
-            // 048_ZenteZo: the products its converter gives a card stride, as the version 8 converter names them
+            // ZenteZo: the products its converter gives a card stride, as the version 8 converter names them
             TI1000_SHOWUS_AVC_16 = Hud0351,
             TI1001_AVC_32_IO = Hud0361,
             TI1002_CHORUS_C1 = VUC162,
-            // 047_Model: the products the model's device factory makes and its lookups name
+            // Model: the products the model's device factory makes and its lookups name
             E_PRODUCT_ID_UNDEFINED = Unknown,
             HUDDLE_TC = Huddle,
             DIALOG_660 = Dialog360,
@@ -144,21 +144,21 @@ namespace RmrProtocol_V10
             TLP320 = 4729,
             TLP320NW = 4730,
             TLP320W = 4731,
-            // 051_VellaRel: the products the file up-converter renumbers: the VoIP units version 7
+            // VellaRel: the products the file up-converter renumbers: the VoIP units version 7
             // numbers 16 and 17, and the GreenRiver models (the project's own numbers).
             VOIPio = 16,
             VOIP = 17,
             GreenRiver64 = 1650,
             GreenRiver128 = 1651,
             GreenRiver256 = 1652,
-            // 053_GRAdmin: the GR unit whose device ID its reboot, defaults and shutdown commands
+            // GRAdmin: the GR unit whose device ID its reboot, defaults and shutdown commands
             // carry (the project's own number)
             GR300 = 1653,
-            // 107_TNCommMgr: the first-version VoIP units its push check looks at (the project's
+            // TNCommMgr: the first-version VoIP units its push check looks at (the project's
             // own numbers)
             Fileversion1 = 10700,
             Fileversion2 = 10701,
-            // 101_Selection: the products of the device models the start screen names (10100 up,
+            // Selection: the products of the device models the start screen names (10100 up,
             // the project's own numbers)
             NONE = Unknown,
             LUX = 10100,
@@ -181,7 +181,7 @@ namespace RmrProtocol_V10
             N64 = 10117,
             OTHER = 10118,
             N128S = 10119,
-            // 083_MacroCommandCompiler: the products its Dante card table and location transforms name
+            // MacroCommandCompiler: the products its Dante card table and location transforms name
             EduBridge = 8300,
             eBridge = 8301,
             VBridge = 8302,
@@ -209,7 +209,7 @@ namespace RmrProtocol_V10
             eTS4AT = 8324,
             eTS8AT = 8325,
             eTT843 = 8326,
-            // 050_FileAudit: the products its VoIP rule audits (in-wall, tabletop and room units with
+            // FileAudit: the products its VoIP rule audits (in-wall, tabletop and room units with
             // phone settings) and those its Skype for Business rule audits (the touch panels), from
             // 5000 up (the project's own numbers)
             IMP_IN_WALL = 5000,
@@ -230,7 +230,7 @@ namespace RmrProtocol_V10
             TT210 = 5015,
             TT215 = 5016,
             TLP1215 = 5017,
-            // 017_DeviceProps: the products its communication test names (those with VoIP, those
+            // DeviceProps: the products its communication test names (those with VoIP, those
             // with a VoIP port, the one without a serial port), from 4000 up (the project's own
             // numbers)
             FS_3_25IP = 4000,
@@ -307,29 +307,29 @@ namespace RmrProtocol_V10
             VoIPReceive,
             VoipReceive,
 
-            // 100_RoomRWrappers: the names its device props give the Dante card, the VoIP interface
+            // RoomRWrappers: the names its device props give the Dante card, the VoIP interface
             // and the telephone interface.
             IDOBJECT_DANTE = Dante,
             IDOBJECT_VOIP = VOIP,
             SRTSupply = Telco,
 
-            // 072_HDLCommMgr: the networked-audio Ethernet port its network info counts; no product
+            // HDLCommMgr: the networked-audio Ethernet port its network info counts; no product
             // in the catalogue holds one.
             OBJECT_1100_NETWORK_ETHERNET_AUDIO,
 
-            // 017_DeviceProps: the VoIP stack (phones and SIP connections) a new device's props
+            // DeviceProps: the VoIP stack (phones and SIP connections) a new device's props
             // start with, whose phones its add-device dialog names and whose SIP settings it copies.
             TimpLibrary,
-            // 085_ModelDialogs: a product's P-Link ports and what its P-Link slots take: interactive
+            // ModelDialogs: a product's P-Link ports and what its P-Link slots take: interactive
             // components (boundary, speaker and beamformer units), P-Link microphones and trackers.
             PLINK_PORT = 8501,
             MaximumNumberOfInteractivePlinkComponents = 8502,
             MaximumNumberOfPlinkMicrophones = 8503,
             MaximumNumberOfRasField = 8504,
-            // 070_SyteVel: the device itself, whose count its device types read as how many of a
+            // SyteVel: the device itself, whose count its device types read as how many of a
             // product a project takes (the catalogue holds no such count)
             Device = 7070,
-            // 107_TNCommMgr: the twisted-pair VoIP port whose setup type its push check compares;
+            // TNCommMgr: the twisted-pair VoIP port whose setup type its push check compares;
             // no product in the catalogue holds one.
             TwistedPair = 10700,
         }
@@ -341,7 +341,7 @@ namespace RmrProtocol_V10
             Baud38400 = 2,
             Baud57600 = 3,
             Baud115200 = 4,
-            // 066_GRSystemView: the GR device dialog's lowest rate (a number of the project's own)
+            // GRSystemView: the GR device dialog's lowest rate (a number of the project's own)
             Baud2400 = 5,
         }
 
@@ -350,7 +350,7 @@ namespace RmrProtocol_V10
             Off = 0,
             On = 1,
 
-            // 100_RoomRWrappers: echo the command responses only.
+            // RoomRWrappers: echo the command responses only.
             CommandResponseOn = 2,
         }
 

@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 047_Model: the device props of a GreenRiver device, a Huddle and a DIALOG 360 as the project
+    // Model: the device props of a GreenRiver device, a Huddle and a DIALOG 360 as the project
     // model's devices hold them, as CTimpDeviceProps is for a TIMP: made for a new device of a
     // product, or copied from one read from a file. What their payload does not carry (the type
     // name, the order and the sync options) is kept beside it.

@@ -1,6 +1,6 @@
 namespace RmrProtocol_V10
 {
-    // 017_DeviceProps: the kinds of communication test a device runs and the network ports it runs
+    // DeviceProps: the kinds of communication test a device runs and the network ports it runs
     // them from; their numbers, which CCommunicationTestCmd carries as Type and NetworkPort, are
     // the project's own choice.
 

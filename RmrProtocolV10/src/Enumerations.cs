@@ -98,7 +98,7 @@ namespace RmrProtocol_V10
         eTS80LVSSFibreTransmitter = 88,
         eUltraLVSSFibreReceiver = 89,
         eUltraLVSSFibreTransmitter = 90,
-        // 030_RenroNor: the routable types its converter names, from 3000 up
+        // RenroNor: the routable types its converter names, from 3000 up
         ACT = 3000,
         AEC = 3001,
         ALC = 3002,
@@ -135,12 +135,12 @@ namespace RmrProtocol_V10
         MIXER = 3033,
         NODE = 3034,
         NOISE_GATE = 3035,
-        // 112_TNKernelManager: the kinds of the component groups a loaded project names (the
+        // TNKernelManager: the kinds of the component groups a loaded project names (the
         // project's own numbers)
         GPIMeterArrayData = 11400,
         SurfaceBargraphArray = 11401,
         NoiseGateArray = 11402,
-        // 113_TNMatrix: the routable kinds the TN matrix's labels, filters and panels name that no kind
+        // TNMatrix: the routable kinds the TN matrix's labels, filters and panels name that no kind
         // here is (the project's own numbers)
         CustomDeviceMicrophone = 11300,
         CameraTrackingDeviceMicrophone = 11301,
@@ -168,13 +168,13 @@ namespace RmrProtocol_V10
         idTypeInputCentertalk = 3048,
         idTypeInputHuddleAec = 3049,
         idTypeSoftRouterMicIn = 3050,
-        // 029_EvveTor: the names its converter gives the routable types
+        // EvveTor: the names its converter gives the routable types
         BFMicrophone = Beamforming2Mic,
         CT_BFMicArray = CTBeamFormingMicrophone,
         CTH_BFMicArray = CTHBeamFormingMicrophone,
         HD_Microphone = HuddleMicrophone,
         SRMicrophone = 2900,
-        // 048_ZenteZo: the routable types its converter names (200 up, as it casts them to a byte)
+        // ZenteZo: the routable types its converter names (200 up, as it casts them to a byte)
         Beamformer = 200,
         CustomInputRef = 201,
         HuddleChatMicrophone = HuddleMicrophone,
@@ -215,9 +215,9 @@ namespace RmrProtocol_V10
         eRT_VIRTUAL_REF = 236,
         eRT_VOIP_RX = 237,
         eRT_VOIP_TX = 238,
-        // 047_Model: no routable type, the kind a new group starts with
+        // Model: no routable type, the kind a new group starts with
         RT_None = Unknown,
-        // 047_Model: the names the model gives the routable types. The e-names are the kinds of the channel wrappers a configuration holds (Common.Utahsystem.RoutableType's values: 100 a microphone, 101 a beamforming microphone, 104/109 USB expansion receive/transmit, 105/110 Skype receive/transmit, 106 an output, 107 a CT speaker output; the Huddle, Bluetooth and USB kinds are the short names'); the other new names number from 4701
+        // Model: the names the model gives the routable types. The e-names are the kinds of the channel wrappers a configuration holds (Common.Utahsystem.RoutableType's values: 100 a microphone, 101 a beamforming microphone, 104/109 USB expansion receive/transmit, 105/110 Skype receive/transmit, 106 an output, 107 a CT speaker output; the Huddle, Bluetooth and USB kinds are the short names'); the other new names number from 4701
         eMicrophone = 100,
         eMic = eMicrophone,
         eBasicMic = BasicMicrophone,
@@ -333,7 +333,7 @@ namespace RmrProtocol_V10
         DSPFader = 4709,
         DantePatch = 4710,
         Device = 4711,
-        // 077_HDLModelWrappers: a device's port, which the HDL handlers check as a device resource
+        // HDLModelWrappers: a device's port, which the HDL handlers check as a device resource
         // (a number of the project's own)
         skb_RoutableTypeDevicePort = 7701,
         Divider = 4712,
@@ -383,7 +383,7 @@ namespace RmrProtocol_V10
         eRecorder = 4756,
         eXUsbRx = 4757,
         eXUsbTx = 4758,
-        // 076_HDLMatrix: the group, network-mic, control-link and transmit/receive channel kinds its
+        // HDLMatrix: the group, network-mic, control-link and transmit/receive channel kinds its
         // matrix labels name, from 7600 up (the project's own numbers)
         DialoGroup = 7600,
         ConfMicGroup = 7601,
@@ -405,7 +405,7 @@ namespace RmrProtocol_V10
         VidiRxChannel = 7617,
         CronyxTxChannel = 7618,
         CronyxRxChannel = 7619,
-        // 052_FlowView: the flow view's own item kinds (camera, control and routing groups, a mixer
+        // FlowView: the flow view's own item kinds (camera, control and routing groups, a mixer
         // block's member) and the kinds its layout order, route rules and highlighting name that no
         // kind above is, from 52800 up (the project's own numbers)
         Camera = 52800,
@@ -470,7 +470,7 @@ namespace RmrProtocol_V10
         Tally = 52859,
         TimecodeGenerator = 52860,
         Storage = 52861,
-        // 051_VellaRel: the processing-block kinds the file up-converter maps logical component types
+        // VellaRel: the processing-block kinds the file up-converter maps logical component types
         // to and from, from 1600 up (AC to Mono in one run), and the names of its GreenRiver mapping.
         AC = 1600,
         AC2 = 1601,
@@ -514,11 +514,11 @@ namespace RmrProtocol_V10
         Submix = 1639,
         BeamformingMic = Beamforming2Mic,
         GroupOutput = OutputGR,
-        // 060_GRKernelManager: the GR group kinds its load leaves out of the unit's group types (the
+        // GRKernelManager: the GR group kinds its load leaves out of the unit's group types (the
         // project's own numbers)
         BUTTPlusMicPull = 6000,
         BUTTPlusMicPush = 6001,
-        // 083_MacroCommandCompiler: the names its compiler gives the routable types; those of the
+        // MacroCommandCompiler: the names its compiler gives the routable types; those of the
         // kinds above are theirs, the others go on from 8300
         AudioInputDante = DanteInput,
         AudioOutput = Output,
@@ -601,7 +601,7 @@ namespace RmrProtocol_V10
         VoiceLiftAudioOut = 8360,
         ePowerOnOff = 8361,
         eSnake = 8362,
-        // 091_PCViewFilterProj: the routable kinds the PC matrix's view filter lists that no kind
+        // PCViewFilterProj: the routable kinds the PC matrix's view filter lists that no kind
         // above is, from 9100 up (the project's own numbers)
         DirectMicsCC = 9100,
         DirectMicsFC = 9101,
@@ -620,7 +620,7 @@ namespace RmrProtocol_V10
         AuxiliarySpeaker = 9114,
         StudioReceiver = 9115,
         StudioRecorderSubMix = 9116,
-        // 089_PCMatrix: the routable kinds the PC matrix's labels and property panes name that no kind
+        // PCMatrix: the routable kinds the PC matrix's labels and property panes name that no kind
         // above is, from 8900 up (the project's own numbers)
         AnalogInput1 = 8900,
         MicLineInputXLR = 8901,
@@ -667,7 +667,7 @@ namespace RmrProtocol_V10
         IOByte = 8942,
         TelcoOutput = 8943,
         SkypeInput = 8944,
-        // 014_DanteControllerMatrix: the routable kinds the Dante matrix's labels and grid name (the
+        // DanteControllerMatrix: the routable kinds the Dante matrix's labels and grid name (the
         // project's own numbers)
         FlexAmpMicrophone = 1400,
         AudioRoute = 1401,
@@ -676,7 +676,7 @@ namespace RmrProtocol_V10
         LogoMixMute = 1404,
         LogoMute = 1405,
         MicMute = 1406,
-        // 088_PCAudioConfigProperties: the routable kinds its Properties tab lists resources and
+        // PCAudioConfigProperties: the routable kinds its Properties tab lists resources and
         // groups of (from 8800), its group-type sort names (from 8840) and its rows keep their own
         // names for (from 8880) that no kind above is (the project's own numbers)
         eCombinedAudioSource = 8800,
@@ -749,7 +749,7 @@ namespace RmrProtocol_V10
         WThermostat = 8880,
         WActionReaction = 8881,
         WGroup = 8882,
-        // 070_SyteVel: the Huddle's and the P-Link devices' channel kinds its wizards route (the
+        // SyteVel: the Huddle's and the P-Link devices' channel kinds its wizards route (the
         // project's own numbers; the Huddle's output, mobile phone and USB are its channels' kinds)
         AMP_OUTPUT_CHANNEL = 7000,
         AUX_INPUT = 7001,
@@ -774,7 +774,7 @@ namespace RmrProtocol_V10
         USB_AUDIO_OUT = USBTx,
         USB_INPUT = 7021,
         USB_OUTPUT = 7022,
-        // 052_FlowView: the kinds its allocation table, routable-type rules and brushes name that no
+        // FlowView: the kinds its allocation table, routable-type rules and brushes name that no
         // kind above is, from 52200 up (the project's own numbers)
         BIAMP_HDMI_STABLE_IN_1 = 52200,
         BIAMP_HDMI_STABLE_OUT_1 = 52201,
@@ -841,7 +841,7 @@ namespace RmrProtocol_V10
         LogicalCompQuadra_Pan_LeftRightPan = 52262,
         LogicalCompQuadra_RemoteMix_LeftRightRemoteMix = 52263,
         LogicalCompQuadra_RemoteMix_LeftRightRemoteMixOut = 52264,
-        // 052_FlowView (its flow manager): the kinds its allocation and association lines name that no
+        // FlowView (its flow manager): the kinds its allocation and association lines name that no
         // kind above is, from 52600 (the project's own numbers)
         BMA360 = 52600,
         BMA360SR = 52601,
@@ -900,7 +900,7 @@ namespace RmrProtocol_V10
         MicrophoneLine = 30,
         MicrophoneLineOut = 31,
         MixerBlock = 32,
-        // 052_FlowView: the groups its resource bar drags onto the flow (a routing group, a
+        // FlowView: the groups its resource bar drags onto the flow (a routing group, a
         // boundary box), from 52300 (the project's own numbers)
         RoutingGroup = 52300,
         ColoredBox = 52301,
@@ -914,14 +914,14 @@ namespace RmrProtocol_V10
         Usb = 40,
         Voip = 41,
         XUsb = 42,
-        // 047_Model: the kinds of P-Link channel the kernel offers rooms
+        // Model: the kinds of P-Link channel the kernel offers rooms
         ChannelBeamFormedMic = 4701,
         ChannelCCTMic = 4702,
         ChannelGPIO = 4703,
         ChannelMic = 4704,
         ChannelRemoteAudio = 4705,
         ChannelUSBHid = 4706,
-        // 052_FlowView: the allocation kinds its allocation table names that no kind above is, from
+        // FlowView: the allocation kinds its allocation table names that no kind above is, from
         // 52200 up (the project's own numbers)
         AUDIO_DEVICE = 52200,
         AUDIO_SOURCE_SELECT = 52201,
@@ -963,7 +963,7 @@ namespace RmrProtocol_V10
         VIDEO_REDUNDANCY = 52237,
         USB_GROUP = 52238,
         USB_MASTER_CONTROL = 52239,
-        // 052_FlowView (its flow manager): the allocation kinds its allocation order, link kinds and
+        // FlowView (its flow manager): the allocation kinds its allocation order, link kinds and
         // placements name that no kind above is, from 52600 (the project's own numbers)
         ALLOCATION_EITHER = 52600,
         ATII_FADER = 52601,
@@ -1059,10 +1059,10 @@ namespace RmrProtocol_V10
         eC100Fusion4RU = 38,
         eC200Fusion4RU = 39,
         eFusion3RU = 40,
-        // 114_TNModelWrappers: the component a Dante network name from the stack renames (the
+        // TNModelWrappers: the component a Dante network name from the stack renames (the
         // project's own number)
         DanteNetwork = 11400,
-        // 047_Model: the names the model gives the physical component types; Invalid is the unset type
+        // Model: the names the model gives the physical component types; Invalid is the unset type
         Invalid = Unknown,
         BasicMic = BasicMicrophone,
         StandardMic = StandardMicrophone,
@@ -1176,12 +1176,12 @@ namespace RmrProtocol_V10
         eTelcoCard = 4805,
         eUsbBridge = 4806,
         eVoipCard = 4807,
-        // 076_HDLMatrix: the conference speakers its echo references are chosen from (the project's
+        // HDLMatrix: the conference speakers its echo references are chosen from (the project's
         // own numbers)
         ConferenceSpeaker = 7600,
         ConferenceMicSpeaker = 7601,
         AmbaaTCP = 7602,
-        // 083_MacroCommandCompiler: the names its compiler gives the physical component types
+        // MacroCommandCompiler: the names its compiler gives the physical component types
         PC_BasicMicrophones = BasicMicrophone,
         PC_BeamformingMics = BeamformingMic2,
         PC_CT_BeamformingMics = CTBeamFormingMicrophone,
@@ -1206,15 +1206,15 @@ namespace RmrProtocol_V10
         PC_BMA360_Speaker = BMA360Speaker,
         PC_BMA360_Microphone = Dialog360Microphone,
         PC_VoiceLift = 8300,
-        // 085_ModelDialogs: a P-Link device given to a room, as its allocation list shows it (the
+        // ModelDialogs: a P-Link device given to a room, as its allocation list shows it (the
         // project's own choice)
         PLINK_DEVICE = 8501,
-        // 078_TaldeNo: an audio port its naming tab lists (the project's own number)
+        // TaldeNo: an audio port its naming tab lists (the project's own number)
         AudioPort = 7801,
     }
 
     /// <summary>
-    /// 070_SyteVel: the Huddle's kinds of physical component as its new-project wizard names them,
+    /// SyteVel: the Huddle's kinds of physical component as its new-project wizard names them,
     /// each the EPhysicalComponentType it is cast to (the mobile phone is the auxiliary channel).
     /// </summary>
     public enum EKind
@@ -1239,10 +1239,10 @@ namespace RmrProtocol_V10
         PROC_BLOCK = 4,
         ProcBlock = 5,
         ROOM_PROC_BLOCK = 6,
-        // 116_TNResourceAllocation: the resource allocation dialog's names for a processing block and a fader
+        // TNResourceAllocation: the resource allocation dialog's names for a processing block and a fader
         DSP = ProcBlock,
         NWFader = Fader,
-        // 107_TNCommMgr: the mute group and preset recall resources its push check counts (the
+        // TNCommMgr: the mute group and preset recall resources its push check counts (the
         // project's own numbers)
         MuteGroup = 10700,
         PresetRecall = 10701,
@@ -1255,7 +1255,7 @@ namespace RmrProtocol_V10
     {
         DspCore = 0,
         Output = 1,
-        // 047_Model: the reference kinds the model names: the standard reference of an output and its custom ones
+        // Model: the reference kinds the model names: the standard reference of an output and its custom ones
         DEFAULT = 4701,
         eSTANDARD_REFERENCE = DEFAULT,
         CUSTOM = 4702,
@@ -1263,7 +1263,7 @@ namespace RmrProtocol_V10
         eCUSTOM_REFERENCE = CUSTOM,
         Crosspoint = 4703,
         eDeviceResource = 4704,
-        // 070_SyteVel: the references its wizards give a Huddle output and a P-Link speaker (the
+        // SyteVel: the references its wizards give a Huddle output and a P-Link speaker (the
         // project's own numbers)
         InputReference = 7030,
         SPEAKER = 7031,

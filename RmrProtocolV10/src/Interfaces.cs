@@ -15,7 +15,7 @@ namespace RmrProtocol_V10
         string CpuTemp { get; set; }
         string PowerSupplyTemp { get; set; }
         object GetRmrObject();
-        // 047_Model: what the model's Device reads and writes through its props
+        // Model: what the model's Device reads and writes through its props
         uint ID { get; set; }
         int DID { get; set; }
         string Name { get; set; }
@@ -27,7 +27,7 @@ namespace RmrProtocol_V10
         bool CiscoMuteSync { get; set; }
         bool UsbAudioMuteSync { get; set; }
         bool LongDistancePlink { get; set; }
-        // 114_TNModelWrappers: a value the stack reports is written with sending off, so that it
+        // TNModelWrappers: a value the stack reports is written with sending off, so that it
         // is not sent back
         bool AllowSendingCommands { get; set; }
         bool SetValue(CLocationID locationid, UInt32 propertyid, object value);
@@ -100,7 +100,7 @@ namespace RmrProtocol_V10
         GetProjectFileSuccess, INPROGRESS, NoFileInProject, PULLSOLUTION, PUSHSOLUTION, ProgressFailure,
         ProgressStart, ProgressStop, ProgressSuccessful, ProgressUpdate, TimeFettledEnd, UPDATEVALUES,
         UnsupportedFileInProject,
-        // 070_SyteVel: the steps its progress handling names
+        // SyteVel: the steps its progress handling names
         CONNECT_START, FIRWARE_UPDATE_COMPLETE, FIRWARE_UPDATE_FLASHING, FIRWARE_UPDATE_START,
         GETLIVEVALUES_FAILURE, GETLIVEVALUES_SUCCESS, GETSYSLOG_FAILURE, GETSYSLOG_START, GETSYSLOG_STEP1,
         GETSYSLOG_SUCCESS, GETVERSIONINFO_FAILURE, GETVERSIONINFO_START, GETVERSIONINFO_SUCCESS,

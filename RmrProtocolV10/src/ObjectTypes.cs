@@ -96,7 +96,7 @@ namespace RmrProtocol_V10
         PLinkDeviceTypeName = 0x00010405,
         VirtualConnectorIndex = 0x00010406,
         BeamConfiguration = 0x00010407,
-        // 093's Bluetooth device dialog: the expander's settings (the project's own IDs)
+        // PropertyChannels' Bluetooth device dialog: the expander's settings (the project's own IDs)
         BluetoothDisable = 0x00010408,
         NoAudioEnable = 0x00010409,
         NoAudioTimeout = 0x0001040A,
@@ -117,7 +117,7 @@ namespace RmrProtocol_V10
         VoipSkypePhone_Password = 0x00010503,
         VoipSkypePhone_UserName = 0x00010504,
         VoipSkypePhone_DomainName = 0x00010505,
-        // 029_EvveTor: the Dante channel code its converter sets
+        // EvveTor: the Dante channel code its converter sets
         DanteChannelCode = 0x00290001,
     }
 }

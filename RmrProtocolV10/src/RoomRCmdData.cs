@@ -2,7 +2,7 @@ namespace RmrProtocol_V10
 {
     /// <summary>
     /// What the converters write into the header of a packet that carries a room command to a
-    /// device (028_SyneLia's CommandConverter names them): its packet type and its status.
+    /// device (SyneLia's CommandConverter names them): its packet type and its status.
     /// </summary>
     public static class RoomRCmdData
     {

@@ -486,7 +486,7 @@ namespace RmrProtocol_V10
         }
     }
 
-    // 029_EvveTor: the notch filter's type code, and the route feature an output reference's
+    // EvveTor: the notch filter's type code, and the route feature an output reference's
     // crosspoint type names.
     public partial class Constants
     {

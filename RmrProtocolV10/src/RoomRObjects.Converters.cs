@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 026_EPATimp2RoomRV3: the properties and blocks of the RoomR objects that the version-3
+    // EPATimp2RoomRV3: the properties and blocks of the RoomR objects that the version-3
     // converter reads and writes; the IDs from 0x00026001 are the project's own, and a microphone's
     // gain and mute take an input's IDs.
     /// <summary>
@@ -19,10 +19,10 @@ namespace RmrProtocol_V10
             Child<CGate>("Gate");
             Child<CNoiseCancellation>("NoiseCancellation");
             Child<CSignalGenerator>("SignalGenerator");
-            // 051_VellaRel: what the file up-converter reads and converts.
+            // VellaRel: what the file up-converter reads and converts.
             Child<CCompressor>("Compressor");
             Property<bool>("LineInput", 0x00050001, false);
-            // 093's panels: the echo canceller's reference gain, as the huddle microphone's
+            // PropertyChannels' panels: the echo canceller's reference gain, as the huddle microphone's
             Property<Decimal>("RefGain", 0x00030022, 0m);
         }
 
@@ -32,7 +32,7 @@ namespace RmrProtocol_V10
             set { Set("RefGain", value); }
         }
 
-        // 050_FileAudit: whether the microphone input takes a line-level source, which its audit
+        // FileAudit: whether the microphone input takes a line-level source, which its audit
         // compares across presets (the property ID is the project's own)
         public bool LineInput
         {
@@ -51,7 +51,7 @@ namespace RmrProtocol_V10
             get { return 0x00012201; }
         }
 
-        // 083_MacroCommandCompiler: the range, step and precision its macro compiler reads for
+        // MacroCommandCompiler: the range, step and precision its macro compiler reads for
         // the gain (dB)
         public static Decimal Gain_Min { get { return -100m; } }
         public static Decimal Gain_Max { get { return 12m; } }
@@ -115,7 +115,7 @@ namespace RmrProtocol_V10
             Property<bool>("LineInput", 0x00050001, false);
         }
 
-        // 050_FileAudit: whether the microphone input takes a line-level source, which its audit
+        // FileAudit: whether the microphone input takes a line-level source, which its audit
         // compares across presets (the property ID is the project's own)
         public bool LineInput
         {
@@ -334,9 +334,9 @@ namespace RmrProtocol_V10
             Property<String>("GroupName", 0x00026003, "");
             Property<Byte>("PropertyTypeID", 0x00026004, (Byte)0);
             Property<UInt32>("ValueArrayLength", 0x00026005, (UInt32)0);
-            // 047_Model: the group a relative value stands for
+            // Model: the group a relative value stands for
             Property<UInt32>("GroupID", 0x0004706D, 0u);
-            // 083_MacroCommandCompiler: that group's routable type
+            // MacroCommandCompiler: that group's routable type
             Property<UInt32>("GroupType", 0x00083004, 0u);
         }
 
@@ -407,9 +407,9 @@ namespace RmrProtocol_V10
         {
             Property<String>("DeviceName", 0x00026009, "");
             Property<Byte>("Enable", 0x0002600A, (Byte)0);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            // RenroNor: the further properties and blocks its converter reads and writes
             Property<UInt32>("LocateTimeout", 0x00030006, 0);
-            // 044_SolvaNex: the address of the unit a client asks the locator service to identify
+            // SolvaNex: the address of the unit a client asks the locator service to identify
             Property<String>("IPAddress", 0x00044001, "");
         }
 
@@ -446,7 +446,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<EEventType>("EventType", 0x0002600B, EEventType.Input);
-            // 047_Model: the command text of an event action
+            // Model: the command text of an event action
             Property<String>("Cmd", 0x00047072, "");
         }
 

@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 093's panels: the values a new object's properties start with, which a panel's Default
+    // PropertyChannels' panels: the values a new object's properties start with, which a panel's Default
     // command writes back. Each is read from a new object, so it is the value its property
     // declaration gives.
 

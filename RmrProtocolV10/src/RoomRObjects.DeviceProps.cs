@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 017_DeviceProps: the telephone interface's settings that its TelcoDeviceVM reads and sends,
+    // DeviceProps: the telephone interface's settings that its TelcoDeviceVM reads and sends,
     // declared under the property IDs it sends them with.
 
     public partial class CTelcoConfig

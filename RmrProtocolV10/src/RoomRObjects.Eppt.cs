@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace RmrProtocol_V10
 {
-    // 031_EPPT2RoomRV3: the parts of a GreenRiver device's channels and device node that its EPPT
+    // EPPT2RoomRV3: the parts of a GreenRiver device's channels and device node that its EPPT
     // block numbers name, and the members of the rooms and commands that its helpers read. A
     // channel's parts travel in its payload and are located below it. The property IDs are this
     // library's own numbering, from 0x00013101 up.
@@ -114,7 +114,7 @@ namespace RmrProtocol_V10
             Property<UInt32>("CardID", 0x00013103, 0u);
             Property<UInt32>("DanteConnectorNumber", 0x00013104, 0u);
             Property<UInt32>("DanteIndex", 0x00013105, 0u);
-            // 047_Model: what the project model saves of a physical component
+            // Model: what the project model saves of a physical component
             Property<Decimal>("X", 0x00047063, 0m);
             Property<Decimal>("Y", 0x00047064, 0m);
             Property<UInt32>("PLinkDeviceID", 0x00047065, 0u);
@@ -188,7 +188,7 @@ namespace RmrProtocol_V10
     {
         protected override void DeclareProperties()
         {            Property<UInt32>("PhysicalComponentID", 0x00013106, 0u);
-            // 047_Model: what the project model saves of a logical component
+            // Model: what the project model saves of a logical component
             Property<String>("SecondaryName", 0x00047056, "");
             Property<UInt64>("LogicalComponentType", 0x00047057, 0ul);
             Property<UInt16>("DeviceType", 0x00047058, (UInt16)0);
@@ -226,7 +226,7 @@ namespace RmrProtocol_V10
             Property<String>("Password", 0x00013108, "");
             Property<UInt32>("DeviceID", 0x00013112, 0u);
             Property<UInt16>("DeviceType", 0x00013113, (UInt16)0);
-            // 022_EPADeviceHandler and 059_GRHandler: the port the unit takes commands on
+            // EPADeviceHandler and GRHandler: the port the unit takes commands on
             Property<UInt16>("CommandPort", 0x00022001, (UInt16)0);
         }
 
@@ -284,8 +284,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {            Property<UInt16>("CrosspointType", 0x00013109, (UInt16)0);
             Property<Decimal>("Attenuation", 0x0001310A, 0m);
-            // 026_EPATimp2RoomRV3: the crosspoint's mute, which its matrix command sends, under the
-            // property ID 083's route compiler reads it by
+            // EPATimp2RoomRV3: the crosspoint's mute, which its matrix command sends, under the
+            // property ID MacroCommandCompiler's route compiler reads it by
             Property<Byte>("Mute", 0x000000C5, (Byte)0);
         }
 
@@ -311,8 +311,8 @@ namespace RmrProtocol_V10
             get { return 0x0001310A; }
         }
 
-        // 083_MacroCommandCompiler: the range and step (dB) of the matrices' attenuation dialogs
-        // (113's SetMultipleCrosspointsDlg), and the precision its macro compiler reads
+        // MacroCommandCompiler: the range and step (dB) of the matrices' attenuation dialogs
+        // (TNMatrix's SetMultipleCrosspointsDlg), and the precision its macro compiler reads
         public static Decimal Attenuation_Min { get { return -20m; } }
         public static Decimal Attenuation_Max { get { return 12m; } }
         public static Decimal Attenuation_Increment { get { return 0.5m; } }
@@ -436,7 +436,7 @@ namespace RmrProtocol_V10
     {
         protected override void DeclareProperties()
         {            Property<UInt64>("Time", 0x00013111, 0UL);
-            // 026_EPATimp2RoomRV3: whether the time goes to the device
+            // EPATimp2RoomRV3: whether the time goes to the device
             Property<Boolean>("ToDevice", 0x00026021, false);
         }
 
@@ -524,15 +524,15 @@ namespace RmrProtocol_V10
         {            Property<String>("StatusMessage", 0x00013116, "");
             Property<String>("VirtualDID", 0x00013117, "");
             Child<CVTable>("VTable");
-            // 026_EPATimp2RoomRV3: the level the discovery asks for
+            // EPATimp2RoomRV3: the level the discovery asks for
             Property<Byte>("DiscoveryLevel", 0x00026022, (Byte)0);
-            // 003_VelreNex: whether a discovery is turned on or off, how and for which console
+            // VelreNex: whether a discovery is turned on or off, how and for which console
             // program it looks, and whether it names its devices' addresses
             Property<Byte>("Enable", 0x00003001, (Byte)0);
             Property<UInt32>("DiscoveryStrategies", 0x00003002, (UInt32)0);
             Property<UInt16>("DeviceType", 0x00003003, (UInt16)0);
             Property<bool>("DirectedIP", 0x00003004, false);
-            // 081_LocatorUtils: the discoveries for single programs that a discovery carries along
+            // LocatorUtils: the discoveries for single programs that a discovery carries along
             ChildArray<CDiscovery>("RoutingInfo");
         }
 
@@ -616,9 +616,9 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CKernel>("Kernel");
-            // 051_VellaRel: what the file up-converter reads and converts.
+            // VellaRel: what the file up-converter reads and converts.
             Child<CVersion>("Version");
-            // 047_Model: the console application that wrote the file
+            // Model: the console application that wrote the file
             Property<UInt32>("ApplicationID", 0x000470A0, 0u);
         }
 

@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 077_HDLModelWrappers: what the HDL kernel wrappers read and set on the protocol objects that
+    // HDLModelWrappers: what the HDL kernel wrappers read and set on the protocol objects that
     // the library's classes lacked.
 
     public partial class CMatrixCmd
@@ -47,7 +47,7 @@ namespace RmrProtocol_V10
         public bool AllowSendingCommands { get; set; } = true;
 
         /// <summary>
-        /// 093's device dialog: an edit goes to the device as a set-value only at Runtime, with
+        /// PropertyChannels' device dialog: an edit goes to the device as a set-value only at Runtime, with
         /// sending allowed and a consumer, as CTimpDeviceProps sends its settings.
         /// </summary>
         public Common.Interfaces.ICommandConsumer CommandConsumer { get; set; }
@@ -96,7 +96,7 @@ namespace RmrProtocol_V10
         public bool AllowSendingCommands { get; set; } = true;
 
         /// <summary>
-        /// 093's device dialog: the locate timeout goes to the device as a set-value only at
+        /// PropertyChannels' device dialog: the locate timeout goes to the device as a set-value only at
         /// Runtime, with sending allowed and a consumer, as CTimpDeviceProps sends it.
         /// </summary>
         public Common.Interfaces.ICommandConsumer CommandConsumer { get; set; }

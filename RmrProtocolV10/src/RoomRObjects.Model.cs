@@ -4,7 +4,7 @@ using Common.Interfaces;
 
 namespace RmrProtocol_V10
 {
-    // 047_Model: the RoomR objects the project model saves and loads that the library lacked, and
+    // Model: the RoomR objects the project model saves and loads that the library lacked, and
     // the properties of the existing ones that the model writes and reads. Their object types and
     // property IDs are this library's own numbering, from 4701 and 0x00047001 up.
 
@@ -2090,7 +2090,7 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// Why the application ends a connection (046, 075, 085, 104, 105 and 112 name them).
+    /// Why the application ends a connection (TNConfigurationView, BriteNia, ModelDialogs, ObbeTo, EvleRia and TNKernelManager name them).
     /// </summary>
     public enum EDisconnectReason
     {

@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 029_EvveTor: the commands its converter builds from a received packet, which read the
+    // EvveTor: the commands its converter builds from a received packet, which read the
     // packet's payload as the payload constructor does.
 
     public partial class CBluetoothUnpair

@@ -2,12 +2,12 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // The members and classes of the RoomR objects that the version 8 converter (030_RenroNor) names;
+    // The members and classes of the RoomR objects that the version 8 converter (RenroNor) names;
     // values, XML and payloads follow the declarations as in RoomRObjects.cs. Property IDs that no line
     // gives are numbered from 0x00030000. Where another piece of a class declares its properties
     // (ChannelObjects.cs, RoomRObjects.Converters.cs, .Eppt.cs, .Wrapped.cs), the further properties
     // of this piece are declared there, and the members that piece has stand there once; so do the
-    // members RoomRObjects.cs and the 029_EvveTor pieces already declare.
+    // members RoomRObjects.cs and the EvveTor pieces already declare.
 
     public partial class CBFZone
     {
@@ -136,7 +136,7 @@ namespace RmrProtocol_V10
             Property<Decimal>("HoldTime", 0x0003001A, 0m);
             Property<Boolean>("LastBeamOn", 0x0003001B, false);
             Property<Byte>("MaxActiveBeams", 0x0003001C, 0);
-            // 093_PropertyChannels: the units the beam panels show lengths in (EMeasurementUnits)
+            // PropertyChannels: the units the beam panels show lengths in (EMeasurementUnits)
             Property<Byte>("MeasurementUnits", 0x00093002, 0);
             Property<Byte>("Mute", 0x00030004, 0);
             Property<Byte>("MuteBrightness", 0x0003001D, 0);
@@ -334,7 +334,7 @@ namespace RmrProtocol_V10
             set { Set("NonLinearProcessing", value); }
         }
 
-        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
         // the project's own)
         public Byte HDEchoCancelMode
         {
@@ -498,7 +498,7 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// 093_PropertyChannels: the ceiling-tile beamformer's HD echo canceller mode and reference
+    /// PropertyChannels: the ceiling-tile beamformer's HD echo canceller mode and reference
     /// gain, as the CTH's (the same property IDs), which its panel reads and writes.
     /// </summary>
     public partial class CCTBeamFormingMicrophone
@@ -540,7 +540,7 @@ namespace RmrProtocol_V10
             Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
         }
 
-        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode, as the CTH's
+        // PropertyChannels: the HD echo canceller's mono or stereo mode, as the CTH's
         public Byte HDEchoCancelMode
         {
             get { return Get<Byte>("HDEchoCancelMode"); }
@@ -598,7 +598,7 @@ namespace RmrProtocol_V10
             Property<Byte>("HDEchoCancelMode", 0x00093001, 0);
         }
 
-        // 093_PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
+        // PropertyChannels: the HD echo canceller's mono or stereo mode (the property ID is
         // the project's own)
         public Byte HDEchoCancelMode
         {
@@ -733,7 +733,7 @@ namespace RmrProtocol_V10
             Property<Byte>("Port", 0x00030036, 0);
             Property<Byte>("ViscaID", 0x00030037, 0);
             Property<Byte>("ViscaMode", 0x00030038, 0);
-            // 047_Model: what the project model keeps of a camera besides its settings
+            // Model: what the project model keeps of a camera besides its settings
             Property<UInt32>("ModelID", 0x00047096, 0u);
             Property<Boolean>("IsClearoneCamera", 0x00047097, false);
             Property<UInt32>("DeviceID", 0x00047098, 0u);
@@ -960,7 +960,7 @@ namespace RmrProtocol_V10
             Property<UInt32>("LocateTimeout", 0x00030006, 0);
             Property<String>("SerialNumber", 0x00030008, "");
             Property<String>("VirtualDID", 0x0003006A, "");
-            // 047_Model: the IP address a DIALOG 360 is reached at
+            // Model: the IP address a DIALOG 360 is reached at
             Property<String>("CurrentIPAddress", 0x00047094, "");
         }
 
@@ -1451,7 +1451,7 @@ namespace RmrProtocol_V10
             set { Set("RefGain", value); }
         }
 
-        // 050_FileAudit: whether the microphone input takes a line-level source, which its audit
+        // FileAudit: whether the microphone input takes a line-level source, which its audit
         // compares across presets (the property ID is the project's own)
         public bool LineInput
         {
@@ -1481,7 +1481,7 @@ namespace RmrProtocol_V10
     }
 
     /// <summary>
-    /// What a manual camera command's CameraControlEnum asks the camera to do (083_MacroCommandCompiler:
+    /// What a manual camera command's CameraControlEnum asks the camera to do (MacroCommandCompiler:
     /// recalling a stored location, the project's own number).
     /// </summary>
     public enum ECameraControl : byte
@@ -1536,9 +1536,9 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Child<CDotOneX>("DotOneX");
-            // 047_Model: a stack's safety mute
+            // Model: a stack's safety mute
             Property<Byte>("SafetyMute", 0x00047095, (Byte)0);
-            // 051_VellaRel: whether the stack takes its clock from the network
+            // VellaRel: whether the stack takes its clock from the network
             Property<Boolean>("UseNetworkTime", 0x00051018, false);
         }
 
@@ -1554,7 +1554,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Byte>("TruthConfigState", 0x000300DD, 0);
-            // 051_VellaRel: the file up-converter carries both locations in the payload
+            // VellaRel: the file up-converter carries both locations in the payload
             Child<CLocationID>("ControllerLocationID");
             Child<CLocationID>("CameraPresetLocationID");
         }
@@ -1571,7 +1571,7 @@ namespace RmrProtocol_V10
         public bool Offline { get; set; }
 
         /// <summary>
-        /// The kind of Dialog 20 receiver a P-Link's D20Type names (104's firmware checks); the
+        /// The kind of Dialog 20 receiver a P-Link's D20Type names (ObbeTo's firmware checks); the
         /// numbers are the project's own choice.
         /// </summary>
         public enum EDialogType : uint

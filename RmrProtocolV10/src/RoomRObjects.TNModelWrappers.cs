@@ -3,7 +3,7 @@ using System;
 namespace RmrProtocol_V10
 {
     /// <summary>
-    /// 114_TNModelWrappers: the names the TN model wrappers give the node types, property IDs and
+    /// TNModelWrappers: the names the TN model wrappers give the node types, property IDs and
     /// codes of what the stack reports. Each is the type or ID of this library's object where it has
     /// one; the others are the project's own numbers (from 11400, and 0x00114001 up).
     /// </summary>

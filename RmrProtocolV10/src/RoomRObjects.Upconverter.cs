@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 051_VellaRel: the members of the RoomR objects that the file up-converter reads, converts and
+    // VellaRel: the members of the RoomR objects that the file up-converter reads, converts and
     // repairs; their property IDs from 0x00051001 are the project's own.
     /// <summary>
     /// The VoIP settings the file up-converter merges across a file's devices, each with its default.
@@ -617,7 +617,7 @@ namespace RmrProtocol_V10
             VIP1616_V450 = 1666,
             VIP1616_S100 = 1667,
             CONLESSCORE_EMBED = 1668,
-            // 068_HandlerUtils: the stack devices its device-type conversion names.
+            // HandlerUtils: the stack devices its device-type conversion names.
             EDT_CLEARONE_AV_DANTE = 1669,
             EDT_DIG_DANTE_CARD = 1670,
             EDT_DSP128_QUILTER_LT = 1671,

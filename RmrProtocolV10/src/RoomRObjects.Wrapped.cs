@@ -2,7 +2,7 @@ using System;
 
 namespace RmrProtocol_V10
 {
-    // 100_RoomRWrappers: the properties and children of the RoomR objects that the wrappers read and
+    // RoomRWrappers: the properties and children of the RoomR objects that the wrappers read and
     // write, declared through CRoomRObj so that they travel in the payload and the XML, answer
     // SetValue by their property ID and raise PropertyChanged when set. Their property IDs are this
     // library's own numbering.
@@ -19,7 +19,7 @@ namespace RmrProtocol_V10
             Property<Decimal>("GainMax", 0x00012203, 0m);
             Property<Decimal>("GainMin", 0x00012204, 0m);
             Child<CAutomaticGainControl>("AGC");
-            // 051_VellaRel: what the file up-converter reads and converts.
+            // VellaRel: what the file up-converter reads and converts.
             ChildArray<CFilter>("Filter");
         }
 
@@ -444,7 +444,7 @@ namespace RmrProtocol_V10
             set { Set("FilterSubType", value); }
         }
 
-        // 093_PropertyChannels: whether another filter has the same settings, so a panel over
+        // PropertyChannels: whether another filter has the same settings, so a panel over
         // several channels can show a mixed value
         public bool FilterEquals(CFilter other)
         {
@@ -689,7 +689,7 @@ namespace RmrProtocol_V10
             get { return 0x0001222F; }
         }
 
-        // 093's noise-canceller panel: the level's range, as 095's CNoiseCancellation gives it
+        // PropertyChannels' noise-canceller panel: the level's range, as IxteLix's CNoiseCancellation gives it
         public Byte Level_Min
         {
             get { return 6; }
@@ -720,7 +720,7 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<Byte>("Enable", 0x00012231, (Byte)0);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            // RenroNor: the further properties and blocks its converter reads and writes
             Property<Byte>("BeamWidth", 0x000300F4, 0);
             Property<Byte>("Mute", 0x00030004, 0);
             Property<Byte>("TalkerHeight", 0x000300F5, 0);
@@ -964,7 +964,7 @@ namespace RmrProtocol_V10
             Property<Byte>("GatingGroupMode", 0x0000007E, (Byte)0);
             Property<Byte>("FirstMicPriorityEnable", 0x0001009A, (Byte)0);
             Property<bool>("NOM", 0x000101EA, false);
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            // RenroNor: the further properties and blocks its converter reads and writes
             Property<Decimal>("DuckerAttenuation", 0x0003008B, 0m);
             Property<Byte>("DuckerChairmanEnable", 0x0003008C, 0);
         }
@@ -1213,14 +1213,14 @@ namespace RmrProtocol_V10
         {
             Property<Byte>("MatrixCmdType", 0x0001224E, (Byte)0);
             Child<COutputRefCpt>("OutputRefCpt");
-            // 026_EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it; the
-            // attenuation does unless told otherwise, as 030's converter reads an MTX packet
+            // EPATimp2RoomRV3: whether the crosspoint's mute and attenuation go with it; the
+            // attenuation does unless told otherwise, as RenroNor's converter reads an MTX packet
             Property<Boolean>("UseMute", 0x00026030, false);
             Property<Boolean>("UseAttenuation", 0x00026031, true);
-            // 051_VellaRel: what the file up-converter reads and converts.
+            // VellaRel: what the file up-converter reads and converts.
             Property<UInt32>("InputGroupID", 0x0005101E, (UInt32)0);
             Property<UInt32>("OutputGroupID", 0x0005101F, (UInt32)0);
-            // 083_MacroCommandCompiler: the routable types of the groups a route joins
+            // MacroCommandCompiler: the routable types of the groups a route joins
             Property<UInt32>("InputGroupType", 0x00083001, (UInt32)0);
             Property<UInt32>("OutputGroupType", 0x00083002, (UInt32)0);
         }
@@ -1266,7 +1266,7 @@ namespace RmrProtocol_V10
             Property<Decimal>("Frequency", 0x00012250, 0m);
             Property<UInt32>("GroupID", 0x00012251, (UInt32)0);
             Property<String>("GroupName", 0x00012252, "");
-            // 083_MacroCommandCompiler: the routable type of the group the filter is set on, as
+            // MacroCommandCompiler: the routable type of the group the filter is set on, as
             // on the other filter commands
             Property<UInt32>("GroupType", 0x00083003, (UInt32)0);
         }
@@ -1330,8 +1330,8 @@ namespace RmrProtocol_V10
         protected override void DeclareProperties()
         {
             Property<UInt16>("ChannelCount", 0x00012253, (UInt16)0);
-            // 055_GRCommMgr: what a unit's table tells of its main board's and expansion card's
-            // Dante identity, under the property IDs 031's block of the card reads them by
+            // GRCommMgr: what a unit's table tells of its main board's and expansion card's
+            // Dante identity, under the property IDs EPPT2RoomRV3's block of the card reads them by
             Property<String>("Version", 0x000000A6, "");
             Property<String>("PrimaryMacAddress", 0x00000076, "");
             Property<String>("SecondaryMacAddress", 0x0001014E, "");
@@ -1480,15 +1480,15 @@ namespace RmrProtocol_V10
             Child<CSerialPort>("SerialPort");
             Child<CEthernetValues>("EthernetValuesObject");
             ChildArray<CDanteCardInfo>("DanteCardInfo");
-            // 031_EPPT2RoomRV3: the redundant port's network values, which its block 14 names.
+            // EPPT2RoomRV3: the redundant port's network values, which its block 14 names.
             Child<CRedundantDevInfo>("RedundantDevInfo");
-            // 047_Model: the product the model made the device as
+            // Model: the product the model made the device as
             Property<UInt16>("ModelProductID", 0x0004709B, (UInt16)0);
-            // 059_GRHandler: the device's type and ID, and the virtual ID a push stamps on it
+            // GRHandler: the device's type and ID, and the virtual ID a push stamps on it
             Property<UInt32>("DeviceType", 0x00013113, 0u);
             Property<UInt32>("DeviceID", 0x00013112, 0u);
             Property<String>("VirtualDID", 0x0003006A, "");
-            // 055_GRCommMgr: whether the unit runs as one of a redundant pair (053 toggles it)
+            // GRCommMgr: whether the unit runs as one of a redundant pair (053 toggles it)
             Property<bool>("Redundant", 0x00055001, false);
         }
 
@@ -1648,7 +1648,7 @@ namespace RmrProtocol_V10
             Property<bool>("HasBluetoothExpander", 0x00012265, false);
             ChildArray<CEthernetValues>("EthernetValues");
             SetArray("EthernetValues", new CEthernetValues[] { new CEthernetValues { ID = 0 } });
-            // 051_VellaRel: what the file up-converter reads and converts.
+            // VellaRel: what the file up-converter reads and converts.
             Child<CCommunicationTestProps>("CommunicationTestProps");
         }
 
@@ -1759,7 +1759,7 @@ namespace RmrProtocol_V10
             Property<Byte>("FWPLinkOrder", 0x00012268, (Byte)0);
             Property<UInt16>("VirtualConnectorIndex", 0x00012269, (UInt16)0);
             Property<Int16>("BeamConfiguration", 0x0001226A, (Int16)0);
-            // 051_VellaRel: what the file up-converter reads and converts.
+            // VellaRel: what the file up-converter reads and converts.
             Child<CBeamFormingMicrophone>("BeamFormingMicrophone");
         }
 
@@ -2043,7 +2043,7 @@ namespace RmrProtocol_V10
         {
             Property<String>("SipPrivateCert", 0x00012277, "");
             Property<String>("SipPublicCert", 0x00012278, "");
-            // 051_VellaRel: the DNS, TLS and auto-configuration settings the file up-converter merges.
+            // VellaRel: the DNS, TLS and auto-configuration settings the file up-converter merges.
             Property<String>("FQDN", 0x00051001, "");
             Property<Byte>("NumCACerts", 0x00051002, (Byte)0);
             Property<Byte>("DnsTransportType", 0x00051006, (Byte)0);
@@ -2121,7 +2121,7 @@ namespace RmrProtocol_V10
             Property<bool>("RedundancyMode", 0x00012294, false);
             ChildArray<CDialog20Transmitter>("Dialog20Transmitter");
             SetArray("Dialog20Transmitter", new CDialog20Transmitter[] { new CDialog20Transmitter { ID = 0 }, new CDialog20Transmitter { ID = 1 } });
-            // 030_RenroNor: the further properties and blocks its converter reads and writes
+            // RenroNor: the further properties and blocks its converter reads and writes
             ChildArray<CDialogMicrophone>("DialogMicrophone");
         }
 

@@ -2521,7 +2521,7 @@ namespace RmrProtocol_V10
             get { return 0x29000121; }
         }
 
-        // 017_DeviceProps: the ranges and steps the communication test dialog offers (the
+        // DeviceProps: the ranges and steps the communication test dialog offers (the
         // project's own choice)
         public static int Port_Min { get { return 1; } }
         public static int Port_Max { get { return 65535; } }
@@ -7964,7 +7964,7 @@ namespace RmrProtocol_V10
         {
             Property<UInt32>("ID", 0x0000009A, 0);
             Property<String>("Name", 0x00000000, "");
-            // 027_SellaTia (firmware 4) converter
+            // SellaTia (firmware 4) converter
             Property<byte>("NoiseCancellationDepth", 0x00018163, 0);
         }
 
@@ -8177,7 +8177,7 @@ namespace RmrProtocol_V10
             get { return 0x29000102; }
         }
 
-        // 083_MacroCommandCompiler: the range and step (dB) of 093's OutputVM, and the precision
+        // MacroCommandCompiler: the range and step (dB) of PropertyChannels' OutputVM, and the precision
         // its macro compiler reads for the gain
         public static Decimal Gain_Min { get { return -65m; } }
         public static Decimal Gain_Max { get { return 20m; } }
@@ -9481,7 +9481,7 @@ namespace RmrProtocol_V10
             Property<Byte>("SignalGeneratorType", 0x290001F1, 0);
         }
 
-        // 093_PropertyChannels: the ranges and steps the signal generator panel offers, as the
+        // PropertyChannels: the ranges and steps the signal generator panel offers, as the
         // IxteLix protocol's signal generator gives them
         public static Decimal Frequency_Min { get { return 20.00M; } }
         public static Decimal Frequency_Max { get { return 20000.00M; } }

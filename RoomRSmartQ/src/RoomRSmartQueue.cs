@@ -53,9 +53,9 @@ namespace RoomRSmartQ
         /// ClearQueue and GetCount; AddItem refuses it.
         /// </summary>
         public enum EPriority : byte { Highest, High, Medium, Low, Lowest, All,
-            // 022_EPADeviceHandler: its names for the default priority and for all of them
+            // EPADeviceHandler: its names for the default priority and for all of them
             standard = Medium, MEDIUM = Medium, Exit = All,
-            // 072_HDLCommMgr and 107_TNCommMgr: their names for the priorities they queue by
+            // HDLCommMgr and TNCommMgr: their names for the priorities they queue by
             HIGH = High, ALL = All, Normal = Medium }
 
         /// <summary>

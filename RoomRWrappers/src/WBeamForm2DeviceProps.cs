@@ -228,7 +228,7 @@ namespace RoomRWrappers
 		}
 
 		/// <summary>
-		/// 077_HDLModelWrappers: off while a value the stack reported is applied to the wrapped object.
+		/// HDLModelWrappers: off while a value the stack reported is applied to the wrapped object.
 		/// </summary>
 		public bool AllowSendingCommands
 		{

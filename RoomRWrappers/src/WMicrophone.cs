@@ -24,7 +24,7 @@ namespace RoomRWrappers
         public override EDataType DataType { get { return EDataType.TMicrophone; } }
 
         /// <summary>
-        /// The microphone's gain, which 083_MacroCommandCompiler's macros set by name.
+        /// The microphone's gain, which MacroCommandCompiler's macros set by name.
         /// </summary>
         public decimal Gain
         {
@@ -34,7 +34,7 @@ namespace RoomRWrappers
 
         /// <summary>
         /// The channel the microphone takes its signal from (a noise suppressor or a Dante input), which
-        /// 113_TNMatrix's labels show; 0 for none.
+        /// TNMatrix's labels show; 0 for none.
         /// </summary>
         public uint ChannelSourceID
         {
@@ -42,7 +42,7 @@ namespace RoomRWrappers
         }
 
         /// <summary>
-        /// The channel's signal generator, which 085_ModelDialogs' generator list turns off.
+        /// The channel's signal generator, which ModelDialogs' generator list turns off.
         /// </summary>
         public WSignalGenerator WSignalGenerator
         {

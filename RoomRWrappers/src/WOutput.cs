@@ -36,7 +36,7 @@ namespace RoomRWrappers
         public byte Mute { get { return DsChannel.Mute; } set { DsChannel.Mute = value; } }
 
         /// <summary>
-        /// The channel the output delivers to (a Dante output), which 113_TNMatrix's labels show; 0 for
+        /// The channel the output delivers to (a Dante output), which TNMatrix's labels show; 0 for
         /// none.
         /// </summary>
         public uint ChannelDeliveryID

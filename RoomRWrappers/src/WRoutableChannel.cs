@@ -115,7 +115,7 @@ namespace RoomRWrappers
 
         /// <summary>
         /// The protocol channel's own flag, which starts true as the command handlers restore it
-        /// and which 093's panels read on the protocol object.
+        /// and which PropertyChannels' panels read on the protocol object.
         /// </summary>
         public bool AllowSendingCommands { get { return _dsChannel.AllowSendingCommands; } set { _dsChannel.AllowSendingCommands = value; } }
 

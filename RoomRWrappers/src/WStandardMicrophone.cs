@@ -21,7 +21,7 @@ namespace RoomRWrappers
         public override EDataType DataType { get { return EDataType.TStandardMicrophone; } }
 
         /// <summary>
-        /// The channel the microphone takes its signal from, which 113_TNMatrix's labels show; 0 for none.
+        /// The channel the microphone takes its signal from, which TNMatrix's labels show; 0 for none.
         /// </summary>
         public uint ChannelSourceID
         {

@@ -11,7 +11,7 @@ namespace SolvaNex
     public static class NetworkInterfaceWatcher
     {
         /// <summary>
-        /// The adapters that are up, loopback left out, as 003's locator base takes them.
+        /// The adapters that are up, loopback left out, as VelreNex's locator base takes them.
         /// </summary>
         public static IEnumerable<NetworkInterface> ActiveNetworkInterfaces
         {

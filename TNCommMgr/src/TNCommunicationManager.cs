@@ -691,7 +691,7 @@ namespace TNCommMgr
             switch ((EPayloadType)sPacket.Payload.Header.PayloadType)
             {
                 case EPayloadType.SetValue:
-                // The unit's other reports that the model's command handlers (114's
+                // The unit's other reports that the model's command handlers (TNModelWrappers'
                 // TNCmdHandlerWrapperBase and the running-values wrapper) take go to the same
                 // subscribers; SetPacketData below leaves the set value untouched for them.
                 case EPayloadType.Meter:

@@ -125,7 +125,7 @@ namespace TNCommMgr
 
         /// <summary>
         /// The network ports of the unit with that serial number, from the stack's last network
-        /// info (104's network screens ask for it).
+        /// info (ObbeTo's network screens ask for it).
         /// </summary>
         public List<HDLCommMgr.LocalModel.NetworkData> GetNetworkInfo(string serialNumber)
         {

@@ -15,7 +15,7 @@ namespace ZalviVio
       Read = 1,
       Write = 2,
       Execute = 4,
-      // 083_MacroCommandCompiler: the permissions its compiler checks a property for
+      // MacroCommandCompiler: the permissions its compiler checks a property for
       ReadOnly = Read,
       ReadWrite = Read | Write
       }

@@ -16,9 +16,9 @@ namespace ZalviVio
         MacroRecorder,
         TimedEventsEditor,
         ConvergeMatrixEventEditor,
-        // 051_VellaRel: the editor its file up-converter repairs a file's macros for
+        // VellaRel: the editor its file up-converter repairs a file's macros for
         RCWorks,
-        // 083_MacroCommandCompiler: the editors its compiler and platform editors name; each has a
+        // MacroCommandCompiler: the editors its compiler and platform editors name; each has a
         // value of its own, NotSupported is no editor
         NotSupported = None,
         Timp = 8300,

@@ -38,7 +38,7 @@ namespace ZalviVio
     Notch = 11,
     [Description("PEQ")]
 	  PEQ = 6,
-    // 083_MacroCommandCompiler: the names its compiler and platform editors give the filters; those
+    // MacroCommandCompiler: the names its compiler and platform editors give the filters; those
     // of the kinds above are theirs, the band-pass, crossover, dynamics and GreenRiver video
     // filters have values of their own
     NONE_FILTER = None,

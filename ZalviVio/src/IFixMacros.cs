@@ -5,8 +5,8 @@ namespace ZalviVio
 {
     /// <summary>
     /// Repairs the macros of a room for a platform and editor; true when any macro was changed.
-    /// The file up-converter (051) resolves it from the DI container, and the macro compiler
-    /// (083) provides it.
+    /// The file up-converter (VellaRel) resolves it from the DI container, and the macro compiler
+    /// (MacroCommandCompiler) provides it.
     /// </summary>
     public interface IFixMacros
     {

@@ -11,7 +11,7 @@ namespace ZalviVio
         None = 0,
         In = 1, 
         Out = 2,
-        // 083_MacroCommandCompiler: the names its compiler and platform editors give the flows
+        // MacroCommandCompiler: the names its compiler and platform editors give the flows
         Input = In,
         Output = Out,
         INPUT_FLOW = In,

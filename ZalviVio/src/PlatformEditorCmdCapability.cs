@@ -122,7 +122,7 @@ namespace ZalviVio {
                                                                                                 TimpCrosspointTypes)} },
                 { RalrorelPlatforms.TimpLite, new CrosspointTypeUsableOn[] {new CrosspointTypeUsableOn(CrosspointType.Generic1, 
                                                                                                 TimpCrosspointTypes)} },
-                // 083_MacroCommandCompiler: a Telvevan (TIMP) matrix crosspoint takes any input;
+                // MacroCommandCompiler: a Telvevan (TIMP) matrix crosspoint takes any input;
                 // a mic's may also be gated, non-gated or before the echo canceller
                 { RalrorelPlatforms.Telvevan, new CrosspointTypeUsableOn[] {
                     new CrosspointTypeUsableOn(CrosspointType.Crosspoint, TelvevanInputs),
@@ -388,7 +388,7 @@ namespace ZalviVio {
                     { CmdEditorSupported.ConvergeMatrixEventEditor, timpLiteGPIO }, // Converge matrix has the same command/noun capabilities as GPIO control.
                     { CmdEditorSupported.TimedEventsEditor, timpLiteTimed }
                 } },
-                // 083_MacroCommandCompiler: the Telvevan (TIMP) editors whose commands its command
+                // MacroCommandCompiler: the Telvevan (TIMP) editors whose commands its command
                 // editor rebuilds from the chosen words take the TIMP tables above
                 { RalrorelPlatforms.Telvevan, new Dictionary<CmdEditorSupported, Dictionary<TimpCommandId, Dictionary<TimpCmdNouns, ICommandCapability>>>() {
                     { CmdEditorSupported.Timp, timpMacro },

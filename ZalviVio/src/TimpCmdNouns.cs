@@ -12,7 +12,7 @@ namespace ZalviVio
         Macro,
         Preset,
         Configuration,
-        // 083_MacroCommandCompiler: the names its compiler and platform editors give the nouns; a
+        // MacroCommandCompiler: the names its compiler and platform editors give the nouns; a
         // single location (GreenRiver's crosspoint component), a route (several locations) and a
         // filter location are the nouns above, the others have values of their own
         NONE = None,

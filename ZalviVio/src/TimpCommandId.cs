@@ -140,7 +140,7 @@ namespace ZalviVio
 
         [Description("waitsec")]
         WAITSEC,
-        // 083_MacroCommandCompiler: the names its compiler, tokens and platform editors give the
+        // MacroCommandCompiler: the names its compiler, tokens and platform editors give the
         // commands; those of the commands above are theirs (a query reads a value as GET does, a
         // route command is the set route command), the others have values and command words of
         // their own

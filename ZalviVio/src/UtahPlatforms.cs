@@ -11,9 +11,9 @@ namespace ZalviVio
         Sundance,
         Ideal,
         TimpLite,
-        // 051_VellaRel: the platform its file up-converter repairs a file's macros for
+        // VellaRel: the platform its file up-converter repairs a file's macros for
         UC300,
-        // 083_MacroCommandCompiler: the platforms its compiler and editors name; Timp is the TIMP
+        // MacroCommandCompiler: the platforms its compiler and editors name; Timp is the TIMP
         // unit Telvevan (its editor and its matrix and location encoding) and Utah2 the same unit
         // as its matrix text decoder names it, Utah1 GreenRiver; Undefined and Invalid are no
         // platform, the others are the product lines the editors leave on the default tables

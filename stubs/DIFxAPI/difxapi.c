@@ -1,6 +1,6 @@
 /*
  * Stand-in for Windows' DIFx driver-install API (DIFxAPI.dll), which these machines lack.
- * Mono's dllmap points 120_uninstalldriver's own DllImport calls here. It installs nothing:
+ * Mono's dllmap points uninstalldriver's own DllImport calls here. It installs nothing:
  * it checks that the package file is there, reports through the registered log callback,
  * and answers as the API would (0 on success, ERROR_FILE_NOT_FOUND when the .inf is missing).
  */

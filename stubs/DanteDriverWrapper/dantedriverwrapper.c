@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native Dante driver wrapper (DanteDriverWrapperNative.dll), which drives Dante
  * audio-network devices and can't be had here. Mono's dllmap
- * (008_DanteControllerBusiness/App.config) points 008's own DllImport calls here.
+ * (DanteControllerBusiness/App.config) points DanteControllerBusiness' own DllImport calls here.
  *
  * It keeps the devices that a test or a run adds (DanteDriverWrapperStandIn_AddDevice, then
  * DanteDriverWrapperStandIn_SetDeviceValue for each value the device reports) and answers the
@@ -39,7 +39,7 @@
 #define MAX_SNAPSHOTS 64
 #define TEXT 64
 
-/* Property types, as 008's adapters register them. */
+/* Property types, as DanteControllerBusiness' adapters register them. */
 #define TYPE_VERSION 1
 #define TYPE_INTERFACE 2
 #define TYPE_CLOCK 3

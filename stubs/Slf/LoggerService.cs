@@ -15,7 +15,7 @@ namespace Slf
         Error,
         Fatal,
 
-        // The names the firmware-4 converter (027_SellaTia) logs at.
+        // The names the firmware-4 converter (SellaTia) logs at.
         EXTRADEBUG = Debug,
         DEVINFO = Debug,
         INFO = Info,
@@ -23,7 +23,7 @@ namespace Slf
         WARN = Warn,
         CRIT = Fatal,
         Always = Fatal,
-        // 029_EvveTor: the names its converter gives the levels
+        // EvveTor: the names its converter gives the levels
         DEBUG = Debug,
         Trace = Debug,
         Verbose = Debug,
@@ -35,7 +35,7 @@ namespace Slf
         G = Info,
         IMPORTANT = Warn,
         ERROR = Error,
-        // 093_PropertyChannels: the beam panels' names
+        // PropertyChannels: the beam panels' names
         ERR = Error,
         NFO = Info,
         ErrorLev1 = Error,
@@ -44,10 +44,10 @@ namespace Slf
         Heavy = Error,
         C = Error,
         FATAL = Fatal,
-        // 026_EPATimp2RoomRV3: the names its converter gives the levels
+        // EPATimp2RoomRV3: the names its converter gives the levels
         DEVELOP = Debug,
         Crit = Error,
-        // 030_RenroNor: the names its converter gives the levels
+        // RenroNor: the names its converter gives the levels
         DEBUG1 = Debug,
         L1_DEBUG = Debug,
         Lvl1 = Debug,
@@ -66,10 +66,10 @@ namespace Slf
         eError = Error,
         Lvl4 = Error,
         CRITICAL = Fatal,
-        // 104_ObbeTo: the names its firmware helpers log at
+        // ObbeTo: the names its firmware helpers log at
         Critical = Fatal,
         Event = Info,
-        // 048_ZenteZo: the names its converter gives the levels
+        // ZenteZo: the names its converter gives the levels
         DBG = Debug,
         DbgErr = Error,
         Exception = Error,
@@ -80,7 +80,7 @@ namespace Slf
         Spam = Debug,
         debug = Debug,
         warn = Warn,
-        // 047_Model: the levels the model logs at
+        // Model: the levels the model logs at
         DebugOnly = Debug,
         L1_CALL_FLOW = Debug,
         VERY_LOW = Debug,
@@ -105,10 +105,10 @@ namespace Slf
 
         void Error(string format, params object[] args);
 
-        // 047_Model: an error with the exception that caused it, and the fatal level.
+        // Model: an error with the exception that caused it, and the fatal level.
         void Error(System.Exception exception, string message);
 
-        // 068_HandlerUtils: an error that is only the exception.
+        // HandlerUtils: an error that is only the exception.
         void Error(System.Exception exception);
 
         void Fatal(string message);

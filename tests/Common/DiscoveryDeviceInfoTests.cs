@@ -15,7 +15,7 @@ using Constants = RmrProtocol_V10.Constants;
 namespace Tests.CommonTests
 {
     /// <summary>
-    /// 107's TNCommunicationManager.Connect, which names WPF's Application and so can't run here:
+    /// TNCommMgr's TNCommunicationManager.Connect, which names WPF's Application and so can't run here:
     /// it hands its handler the device's address and authentication port and the discovery data
     /// made from the device's info.
     /// </summary>
@@ -46,7 +46,7 @@ namespace Tests.CommonTests
     public class DiscoveryDeviceInfoTests
     {
         /// <summary>
-        /// The device's info as 101's DiscoveryAgent makes it from a TIMP unit's answer.
+        /// The device's info as Selection's DiscoveryAgent makes it from a TIMP unit's answer.
         /// </summary>
         internal static DiscoveryDeviceInfo FromAnswer(byte[] answer)
         {

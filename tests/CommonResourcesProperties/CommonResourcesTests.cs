@@ -17,7 +17,7 @@ namespace Tests.CommonResourcesProperties
         }
 
         /// <summary>
-        /// 050's audit formats its issue texts with the issue's names: the text it shows holds them.
+        /// FileAudit's audit formats its issue texts with the issue's names: the text it shows holds them.
         /// </summary>
         [Fact]
         public void AnAuditIssuesTextHoldsTheNamesItIsFormattedWith()

@@ -12,7 +12,7 @@ namespace Tests.ConsoleChecklist
     /// The checklist window's view model (CheckListVM) holds a WPF window and can't be loaded
     /// under Mono; it reads and sets the items' states through the kernel's checklist, which runs.
     /// </summary>
-    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    // Documents are read through ZenteZo's zipped-XML reader, which uses one Temp.xml in the temp folder.
     [Collection("Temp.xml")]
     public class CheckListTests
     {

@@ -7,7 +7,7 @@ namespace Tests.DanteControllerCommon
     public class UIStringsTests
     {
         /// <summary>
-        /// 013's start-up check and its confirmations show the text of 009's UIStrings, with the
+        /// DanteControllerMain's start-up check and its confirmations show the text of DanteControllerCommon's UIStrings, with the
         /// arguments in their places, not the key they ask for.
         /// </summary>
         [Fact]
@@ -20,7 +20,7 @@ namespace Tests.DanteControllerCommon
         }
 
         /// <summary>
-        /// The channel trees, the matrix's and the flow view's tooltips ask 009 for texts by key:
+        /// The channel trees, the matrix's and the flow view's tooltips ask DanteControllerCommon for texts by key:
         /// each shows its text, not the key it asks for.
         /// </summary>
         [Fact]

@@ -12,7 +12,7 @@ namespace Tests.DanteControllerModel
     public class PresetTests
     {
         /// <summary>
-        /// 013's SavePresetViewVM clears an unchecked setting's mirror on a copy of the device and
+        /// DanteControllerMain's SavePresetViewVM clears an unchecked setting's mirror on a copy of the device and
         /// writes the preset; DanteControllerContentVM reads it back.
         /// </summary>
         [Fact]

@@ -139,7 +139,7 @@ namespace Tests.EPADeviceHandlerTests
         }
     }
 
-    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    // Documents are read through ZenteZo's zipped-XML reader, which uses one Temp.xml in the temp folder.
     [Collection("Temp.xml")]
     public class EPADeviceHandlerTests
     {

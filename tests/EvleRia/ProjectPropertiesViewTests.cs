@@ -9,8 +9,8 @@ using static Common.Utahsystem;
 namespace Tests.EvleRia
 {
     /// <summary>
-    /// The project's properties as the TN workspace first shows them with a project open: 079's
-    /// view model over the workspace's own (112's) kernel manager. The view is WPF and is
+    /// The project's properties as the TN workspace first shows them with a project open: ObbeRen's
+    /// view model over the workspace's own (TNKernelManager's) kernel manager. The view is WPF and is
     /// followed through the code.
     /// </summary>
     public class ProjectPropertiesViewTests

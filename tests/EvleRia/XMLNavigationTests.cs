@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.EvleRia
 {
-    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    // Documents are read through ZenteZo's zipped-XML reader, which uses one Temp.xml in the temp folder.
     [Collection("Temp.xml")]
     public class XMLNavigationTests
     {

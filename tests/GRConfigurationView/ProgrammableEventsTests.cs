@@ -10,7 +10,7 @@ using static Common.Utahsystem;
 namespace Tests.GRConfigurationView
 {
     /// <summary>
-    /// The programmable events' rows as 057's tabs build them for an audio configuration or a
+    /// The programmable events' rows as GRConfigurationView's tabs build them for an audio configuration or a
     /// preset of the GR system room. The tabs and the command editor dialog are WPF and are followed
     /// through the code.
     /// </summary>

@@ -11,7 +11,7 @@ namespace Tests.GRControlViewModel
 {
     /// <summary>
     /// The dashboard's lists of the unit's presets and macros. The running-values wrapper is made
-    /// by a pull or push through 055's manager on WPF's dispatcher, which does not run here: the
+    /// by a pull or push through GRCommMgr's manager on WPF's dispatcher, which does not run here: the
     /// test puts a kernel in its place. Running a preset or macro sends through that manager and
     /// is not run here.
     /// </summary>

@@ -83,7 +83,7 @@ namespace Tests.GRHandlerTests
         }
     }
 
-    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    // Documents are read through ZenteZo's zipped-XML reader, which uses one Temp.xml in the temp folder.
     [Collection("Temp.xml")]
     public class GRHandlerTests
     {

@@ -11,7 +11,7 @@ namespace Tests.GRKernelManager
 {
     /// <summary>
     /// The kernel manager's register of wrappers, which the GR screens and the macro recorder
-    /// take their kernels from. Loading and importing a file need 055's manager on WPF's
+    /// take their kernels from. Loading and importing a file need GRCommMgr's manager on WPF's
     /// dispatcher and are not run here.
     /// </summary>
     public class KernelMgrTests

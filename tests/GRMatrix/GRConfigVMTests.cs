@@ -12,7 +12,7 @@ using static Common.Utahsystem;
 namespace Tests.GRMatrix
 {
     /// <summary>
-    /// The GR matrix's grid as 057's configuration and preset tabs drive it through MatrixUCVM: the
+    /// The GR matrix's grid as GRConfigurationView's configuration and preset tabs drive it through MatrixUCVM: the
     /// view hands it the visible window, clicks and keys. Toggling and pasting a cell go through
     /// Common's WPF busy cursor and are not run here.
     /// </summary>

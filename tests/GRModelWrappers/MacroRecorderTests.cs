@@ -9,7 +9,7 @@ using static Common.Utahsystem;
 namespace Tests.GRModelWrappers
 {
     /// <summary>
-    /// The macro recorder as 066's macro recorder screen drives it: the commands of a macro are
+    /// The macro recorder as GRSystemView's macro recorder screen drives it: the commands of a macro are
     /// applied to its kernel, the edits made in its configuration come back as commands.
     /// </summary>
     public class MacroRecorderTests

@@ -10,7 +10,7 @@ namespace Tests.GRStkSettings
     /// <summary>
     /// The stack and device pages and the IP settings dialog, as the stack settings tab builds
     /// them over the active kernel. The tab itself, the other dialogs and the views need WPF and
-    /// 055's manager on its dispatcher; the pages are given no manager here.
+    /// GRCommMgr's manager on its dispatcher; the pages are given no manager here.
     /// </summary>
     public class StackSettingsTests
     {

@@ -51,7 +51,7 @@ namespace Tests.HDLModelWrappers
     }
 
     /// <summary>
-    /// 051's file converter readies its tables on first use, from any thread at once, so the tests
+    /// VellaRel's file converter readies its tables on first use, from any thread at once, so the tests
     /// that read system files run alone.
     /// </summary>
     [CollectionDefinition("System file", DisableParallelization = true)]

@@ -61,7 +61,7 @@ namespace Tests.HDLModelWrappers
         }
 
         /// <summary>
-        /// The meter report as the unit sends it, decoded as 072's subscription decodes it, reaches
+        /// The meter report as the unit sends it, decoded as HDLCommMgr's subscription decodes it, reaches
         /// the wrapper's channel command (the wrapper's and its base's handlers, which hand meter
         /// reports there, name WPF's message boxes, whose assembly Mono lacks).
         /// </summary>

@@ -197,7 +197,7 @@ namespace Tests.LocatorUtils
 
         /// <summary>
         /// A TIMP NR unit's and a Huddle's announcements arrive filed under the families the suite
-        /// loads the TN and HDL workspaces for (036 maps them through 101's Helpers).
+        /// loads the TN and HDL workspaces for (036 maps them through Selection's Helpers).
         /// </summary>
         [Fact]
         public void TheSuitesOwnUnitsArriveUnderTheFamiliesOfTheirProducts()
@@ -209,7 +209,7 @@ namespace Tests.LocatorUtils
                 client.DeviceArrival += (type, identifier, data, ticks) => arrivals.Add(identifier);
                 client.StartLocating(EActiveProduct.TimpNR | EActiveProduct.Huddle);
                 var stream = Accept(listener);
-                // 044's service relays a unit only to a client that asked for its app.
+                // SolvaNex's service relays a unit only to a client that asked for its app.
                 Assert.Equal((ushort)(EUtahConsoleApp.TelvevanNR | EUtahConsoleApp.Huddle), Read(stream).DeviceType);
                 WaitRunning(client);
 

@@ -103,7 +103,7 @@ namespace Tests.MacroCommandCompiler
         }
 
         /// <summary>
-        /// A TIMP GPIO pin's command, in the ConfigCmdVM that 111's HighLowVM makes for it: a
+        /// A TIMP GPIO pin's command, in the ConfigCmdVM that TNGPIOConfig's HighLowVM makes for it: a
         /// control pin runs a macro and a status pin sets a location; a control pin takes no set.
         /// Its command editor rebuilds the command from a chosen word.
         /// </summary>

@@ -6,7 +6,7 @@ using static Common.Utahsystem;
 
 namespace Tests.Model
 {
-    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    // Documents are read through ZenteZo's zipped-XML reader, which uses one Temp.xml in the temp folder.
     [Collection("Temp.xml")]
     public class KernelTests
     {
@@ -47,7 +47,7 @@ namespace Tests.Model
         public void AStoredChecklistItemTheTemplateNoLongerHoldsIsSkippedAndTheOthersAreRestored()
         {
             // The setting names the template with a Windows separator; it is pointed at the same file
-            // with this machine's, as in 037's checklist tests.
+            // with this machine's, as in ConsoleChecklist's checklist tests.
             var settings = (System.Configuration.ApplicationSettingsBase)typeof(Kernel).Assembly.GetType("Model.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["ConvergeProChecklistFilePath"] = System.IO.Path.Combine("Data", "ConvergePro-CheckListTemplate.xml");
             CKernel saved = new Kernel().GetRmrObject();

@@ -75,7 +75,7 @@ namespace Tests.Model
         }
 
         /// <summary>
-        /// TN's Add, Clone and Rename Preset (105's NavPayloadCommand) on a partition's audio
+        /// TN's Add, Clone and Rename Preset (EvleRia's NavPayloadCommand) on a partition's audio
         /// configurations.
         /// </summary>
         [Fact]

@@ -10,7 +10,7 @@ using Resources = Common.Properties.Resources;
 namespace Tests.PCMatrix
 {
     /// <summary>
-    /// Matrix labels' name edits in a room with "Mic1", "Out1" and the group "Mics" (083's
+    /// Matrix labels' name edits in a room with "Mic1", "Out1" and the group "Mics" (MacroCommandCompiler's
     /// MacroRoom). The matrix's config VM, which hands the labels their room and kernel, holds a
     /// view filter and dialogs that Mono can't load, so the test plays it.
     /// </summary>

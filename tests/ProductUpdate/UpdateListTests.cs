@@ -15,7 +15,7 @@ namespace Tests.ProductUpdateTests
                 + "{\"FileName\":\"huddle.zip\",\"FileType\":\"firmware\",\"ProductFamily\":\"Converge Huddle\"},"
                 + "{\"FileName\":\"DTX_v1.2.3.zip\",\"FileType\":\"transmitter\",\"ProductFamily\":\"Transmitter\"}]}");
 
-            // 092's WebFileListVM filter for a suite without Converge Huddle.
+            // ProductUpdateViewer's WebFileListVM filter for a suite without Converge Huddle.
             Assert.Equal(new[] { "notes.pdf", "DTX_v1.2.3.zip" },
                 Access.GetFileList(path).Where(r => r.ProductFamily.ToLowerInvariant() != "converge huddle").Select(r => r.FileName));
             System.IO.File.Delete(path);

@@ -76,7 +76,7 @@ namespace Tests.RoomRSmartQ
         }
 
         /// <summary>
-        /// 022's handler queues each command the unit sends as it comes.
+        /// EPADeviceHandler's handler queues each command the unit sends as it comes.
         /// </summary>
         [Fact]
         public void ASecondMeterReportIsQueuedBehindTheFirst()
@@ -95,7 +95,7 @@ namespace Tests.RoomRSmartQ
         }
 
         /// <summary>
-        /// 022's handler queues what its translator hands back as a plain object.
+        /// EPADeviceHandler's handler queues what its translator hands back as a plain object.
         /// </summary>
         [Fact]
         public void AViewTableAndANetworkInfoCommandAreQueuedAsObjects()

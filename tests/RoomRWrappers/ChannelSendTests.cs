@@ -8,7 +8,7 @@ namespace Tests.RoomRWrappers
 {
     /// <summary>
     /// A channel's property panel writes the protocol object and sets only the channel's edit mode
-    /// (093's PropertyBaseVM); the channel's property object sends the edit.
+    /// (PropertyChannels' PropertyBaseVM); the channel's property object sends the edit.
     /// </summary>
     public class ChannelSendTests
     {

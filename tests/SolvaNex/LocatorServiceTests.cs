@@ -120,7 +120,7 @@ namespace Tests.SolvaNex
 
         /// <summary>
         /// The unit is a TIMP NR unit (the type the service's EPA locator is made for); the client
-        /// is started for TimpNR | Huddle, among the products 101's DiscoveryAgent starts it for, so
+        /// is started for TimpNR | Huddle, among the products Selection's DiscoveryAgent starts it for, so
         /// it asks for those apps and the service relays the typed announcement to it, filed under
         /// TimpNR.
         /// </summary>

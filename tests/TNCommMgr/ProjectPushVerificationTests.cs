@@ -8,7 +8,7 @@ namespace Tests.TNCommMgr
     /// <summary>
     /// The push checks' Skype for Business sign-in, which the marriage screen asks before the
     /// other checks' results. The checks against the stack's device table (ProcessKernel) start
-    /// with 072's bad-firmware check, which names WPF's Application, so they can't run here.
+    /// with HDLCommMgr's bad-firmware check, which names WPF's Application, so they can't run here.
     /// </summary>
     public class ProjectPushVerificationTests
     {

@@ -13,7 +13,7 @@ namespace Tests.TNGPIOConfig
 {
     /// <summary>
     /// The TN GPIO dialog's view models over a kernel with a unit, a GPIO expander on it and a
-    /// room with presets; the stack is 114's tests' own ICommunicationManager. GPIODiag,
+    /// room with presets; the stack is TNModelWrappers' tests' own ICommunicationManager. GPIODiag,
     /// ExpanderPropDlg and the list are WPF and are followed through the code.
     /// </summary>
     public class GPIOConfigTests

@@ -11,7 +11,7 @@ using static Common.Utahsystem;
 
 namespace Tests.TNKernelManager
 {
-    // Documents are read through 048's zipped-XML reader, which uses one Temp.xml in the temp folder.
+    // Documents are read through ZenteZo's zipped-XML reader, which uses one Temp.xml in the temp folder.
     [Collection("Temp.xml")]
     public class KernelMgrTests
     {

@@ -10,7 +10,7 @@ namespace Tests.TNKernelManager
 {
     /// <summary>
     /// A pulled project's running values are asked for. The pull handler (KernelMgr.HandleIncomingSDF),
-    /// 107's send path and the reply's consumers (the running-values wrapper's ProcessCommand,
+    /// TNCommMgr's send path and the reply's consumers (the running-values wrapper's ProcessCommand,
     /// KernelMgr.LiveValuesConsumedHandler) name WPF's Application, which Mono lacks, so Mono can't
     /// compile them and no unit on 127.0.0.1 is reached through them: the test loads the file as the
     /// pull handler does and makes the handler's request of the stack stand-in.

@@ -10,7 +10,7 @@ using static Common.Utahsystem;
 namespace Tests.TNScheduledEvents
 {
     /// <summary>
-    /// The timers list over a room with a microphone group "Mics" (083's MacroRoom). Its add, edit
+    /// The timers list over a room with a microphone group "Mics" (MacroCommandCompiler's MacroRoom). Its add, edit
     /// and delete open WPF's dialog and message box, which Mono lacks, so they are followed through
     /// the code; the list and how it follows the room run here.
     /// </summary>

@@ -8,7 +8,7 @@ using static Common.Utahsystem;
 namespace Tests.TNSystemView
 {
     /// <summary>
-    /// The GPIO pin selector over a kernel's free pins, as 119's allocation dialog uses it, and the
+    /// The GPIO pin selector over a kernel's free pins, as TNSystemViewViewModel's allocation dialog uses it, and the
     /// channel tab's list. The dialog, the tab and their grids are WPF and are followed through the
     /// code.
     /// </summary>

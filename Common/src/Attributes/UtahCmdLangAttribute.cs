@@ -27,7 +27,7 @@ namespace Common.Attributes
         Filter = 2,
         Toggleable = 4,
 
-        // 100_RoomRWrappers: the control a wrapper property is given in the macro language.
+        // RoomRWrappers: the control a wrapper property is given in the macro language.
         Toggle = Toggleable,
         CheckBox = 8,
         Checkbox = CheckBox,
@@ -40,7 +40,7 @@ namespace Common.Attributes
         ScptRun = 1024,
         AllMethods = 2048,
 
-        // 083_MacroCommandCompiler: the controls its compiler and macro walker name; Exclude keeps
+        // MacroCommandCompiler: the controls its compiler and macro walker name; Exclude keeps
         // a property out of the macro language
         Hide = Hidden,
         CmdLangControlToggle = Toggleable,

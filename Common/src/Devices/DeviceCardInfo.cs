@@ -17,9 +17,9 @@ namespace Common.Devices
             DANTE_128 = 2,
             DANTE_256 = 3,
             UNKNOWN = 0xFF,
-            // 047_Model: a Dante card, as the model's configurations name it
+            // Model: a Dante card, as the model's configurations name it
             DanteCard = DANTE_64,
-            // 083_MacroCommandCompiler: the Dante cards by channel count, as its compiler names them
+            // MacroCommandCompiler: the Dante cards by channel count, as its compiler names them
             DeviceCS_NOTSUPPORTED = UNKNOWN,
             DeviceCS_Dante_4Ch = 8300,
             DeviceCS_Dante_16Ch = 8301,

@@ -3942,7 +3942,7 @@ namespace Common.Devices
         #endregion
 
         /// <summary>
-        /// 047_Model: the property object of a device's channel at connector 0.
+        /// Model: the property object of a device's channel at connector 0.
         /// </summary>
         public static IRChannel GetPropertyObject(DeviceInfo.ProductID productID, uint IDOfDevice, ERoutableType routableType)
         {

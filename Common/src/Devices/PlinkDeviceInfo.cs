@@ -37,19 +37,19 @@ namespace Common.Devices
             CTBeamform2 = CTBeamformingMic,
             BluetoothAdapter = Bluetooth_Expander,
 
-            // 100_RoomRWrappers: the names its beamformer wrappers give the products above.
+            // RoomRWrappers: the names its beamformer wrappers give the products above.
             BeamForm2 = BeamformingMic2,
             CTBeamForm2 = CTBeamformingMic,
             SSDialog20 = Dialog20,
             Bluetooth = Bluetooth_Expander,
             CP2GPIO_EXPANDER = CP2_GPIO_Expander,
             CP2USB_EXPANDER = CP2_USB_Expander,
-            // 116_TNResourceAllocation: the names its channel selector gives the products above.
+            // TNResourceAllocation: the names its channel selector gives the products above.
             None = none,
             BeamformingMic = BeamformingMic2,
-            // 047_Model: the bound of the products, which the model's lookups take for every product
+            // Model: the bound of the products, which the model's lookups take for every product
             PlinkProductIDMAX = 4700,
-            // 047_Model: the products the model's kernel and rooms name
+            // Model: the products the model's kernel and rooms name
             PLink_BeamForming_V1 = BeamformingMic2,
             PLink_ControlExpanderType_3 = CP2_GPIO_Expander,
             PLink_ControlExpanderType_4 = CP2_USB_Expander,
@@ -73,21 +73,21 @@ namespace Common.Devices
             USBACCESSORYBOARD = 4717,
             eObTrsfrDualPairBdg = 4718,
             eRole5TelcoMix = 4719,
-            // 047_Model: the product of older files' logical components that holds only inputs and outputs
+            // Model: the product of older files' logical components that holds only inputs and outputs
             VERSIPORT = 4724,
-            // 085_ModelDialogs: the P-Link products its slot counts and allocation list name that
+            // ModelDialogs: the P-Link products its slot counts and allocation list name that
             // no product above is (numbers of the project's own choice)
             Boundary = 8501,
             Tracker = 8502,
             ePLink_Plink3g = 8503,
-            // 105_EvleRia: the P-Link product its new-document dialog keeps off the partitions'
+            // EvleRia: the P-Link product its new-document dialog keeps off the partitions'
             // P-Link list (the project's own number)
             TIC = 5560,
-            // 107_TNCommMgr: the P-Link products its push check counts (the project's own numbers)
+            // TNCommMgr: the P-Link products its push check counts (the project's own numbers)
             PLink_CC_eRemote = 10700,
             PLink_CC_Recorder = 10701,
             PLink_find = 10702,
-            // 052_FlowView: the huddle products whose channels the flow places together (the
+            // FlowView: the huddle products whose channels the flow places together (the
             // project's own numbers)
             MODEL_VIRTUAL_HUDDLE = 5220,
             MODEL_VIRTUAL_HUDDLE_II = 5221,
@@ -134,7 +134,7 @@ namespace Common.Devices
             BluetoothReceive = BluetoothRx,
             BluetoothTransmit = BluetoothTx,
             CTSpkrOutput = CTSpeaker,
-            // 047_Model: the names the model's configurations give the objects above
+            // Model: the names the model's configurations give the objects above
             BeamForming_Microphone = BeamformingMic2,
             CT360Mic = CTBeamformingMic,
             CT2Mic = CT2BeamFormingMic,
@@ -150,7 +150,7 @@ namespace Common.Devices
             USBO = USBTx,
             BluetoothAudioPairingI = BluetoothRx,
             BluetoothAudioPairingO = BluetoothTx,
-            // 083_MacroCommandCompiler: the objects its macro walker and location transforms name
+            // MacroCommandCompiler: the objects its macro walker and location transforms name
             Amplifier = 8300,
             AudioInput = 8301,
             AudioOutput = 8302,

@@ -10,7 +10,7 @@ namespace Common.Enumerations
 		UserCancelled,
 		HostNotReachable,
 		UnKnownError,
-		// 033/036: the selector's answer (no connection made), a workspace that can't connect and
+		// UCAppMain/UCAppManager: the selector's answer (no connection made), a workspace that can't connect and
 		// is left, and one that closed itself
 		None,
 		AppNotRunning,

@@ -11,7 +11,7 @@ namespace Common.Enumerations
 		// with a new setting (such as Delay)
 		CopyMode	= 0x00000002,		// When copying cross-points (via drag & drop), the source
 		// group's parameters will be copied if in this mode
-		// 085_ModelDialogs: the camera truth matrix's modes: a click steps the cell (Rotate), a
+		// ModelDialogs: the camera truth matrix's modes: a click steps the cell (Rotate), a
 		// selection of cells is set through a dialog (Exclude) or handed to the matrix as made
 		// (OneToMany, ManyToMany)
 		Rotate		= 0x00000003,

@@ -43,7 +43,7 @@ namespace Common.Enumerations
 		NoCustomReferenceAssociatedWithCT2SoundReinforcement = 3004,
 		InvalidCameraGating = 3005,
 
-		// 050_FileAudit: the names its description helper gives the codes (by block and number)
+		// FileAudit: the names its description helper gives the codes (by block and number)
 		// and those its rules raise them by (by meaning)
 		UnallocatedVoIPChannels = UnallocatedVoIP,
 		BlankVoipPhone = UnallocatedVoIP,
@@ -99,7 +99,7 @@ namespace Common.Enumerations
 		CameraNotGated = InvalidCameraGating,
 		GatingGroupNotAssigned = InvalidCameraGating,
 
-		// 037_ConsoleChecklist: the codes its checklist items show, which no audit rule here
+		// ConsoleChecklist: the codes its checklist items show, which no audit rule here
 		// raises (from 37000, the project's own numbers)
 		MANDATORY_PROPERTY_IS_NOT_SET_FAILURE = 37000,
 		MANDATORY_PROPERTY_IS_NOT_SET_ON_ALL_CHILDREN = 37001,

@@ -21,7 +21,7 @@ namespace Common.Enumerations
 		DeviceSetting_VOIP_AutoConfiguration,
 		DeviceSetting_IPPHONE,
 		CameraAssignmentDialog,
-		// 050_FileAudit: the names its rules give the views (the project's own choice)
+		// FileAudit: the names its rules give the views (the project's own choice)
 		eRoutingPanel = Matrix,
 		Mixer = Matrix,
 		Audio = Matrix_Reference,

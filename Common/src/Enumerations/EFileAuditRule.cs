@@ -12,7 +12,7 @@ namespace Common.Enumerations
 	    Rule_PartitionCheck							= 5,
 		Rule_PresetCheck							= 6,
 		Rule_CameraGatingCheck						= 7,
-		// 037_ConsoleChecklist: the rules its checklist stages run, which no audit rule here is
+		// ConsoleChecklist: the rules its checklist stages run, which no audit rule here is
 		// (from 3700, the project's own numbers)
 		MANDATORY_DESIRABLE							= 3700,
 		SECTECT_CONSITENT							= 3701,

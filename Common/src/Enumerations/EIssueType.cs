@@ -7,7 +7,7 @@ namespace Common.Enumerations
 	{
 		Warning,
 		Error,
-		// 050_FileAudit: the names its rules give the two kinds; a file error is an error, an
+		// FileAudit: the names its rules give the two kinds; a file error is an error, an
 		// audit finding or message a warning (the project's own choice)
 		eWarning = Warning,
 		eError = Error,

@@ -23,7 +23,7 @@ namespace Common.Enumerations
         FlowView_ResourcesTab,
         Gating_SpecifyGroup,
 		CameraAssignmentDialog,
-        // 050_FileAudit and 037_ConsoleChecklist: the names their audit issues and checklist items
+        // FileAudit and ConsoleChecklist: the names their audit issues and checklist items
         // navigate by, each the view that shows what it names (the project's own choice)
         Device = Devices,
         Camera = CameraAssignmentDialog,

@@ -51,7 +51,7 @@ namespace Common.Helpers
         }
 
         /// <summary>
-        /// 104_ObbeTo: the kernel of the SDF file with the major and minor version it was saved
+        /// ObbeTo: the kernel of the SDF file with the major and minor version it was saved
         /// with (0 where it holds none).
         /// </summary>
         public static CKernel GetKernelFromFile(string fileName, out int majorVersion, out int minorVersion)
@@ -68,7 +68,7 @@ namespace Common.Helpers
         }
 
         /// <summary>
-        /// 107_TNCommMgr: the kernel of an SDF file's bytes, or null when they hold no file
+        /// TNCommMgr: the kernel of an SDF file's bytes, or null when they hold no file
         /// container.
         /// </summary>
         public static CKernel GetKernelFromByteArray(byte[] data)

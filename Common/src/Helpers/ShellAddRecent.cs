@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace Common.Helpers
 {
     /// <summary>
-    /// Adds a file to the Windows shell's list of recent documents (104's admin screen does so
+    /// Adds a file to the Windows shell's list of recent documents (ObbeTo's admin screen does so
     /// for each solution file it saves).
     /// </summary>
     public static class ShellAddRecent

@@ -16,10 +16,10 @@ namespace Common.Interfaces
 		HasError = 2,
 		IsAvailable = 3,
 		IsBeingSearched = 4,
-		// 081_LocatorUtils: connected to the locator service, or not
+		// LocatorUtils: connected to the locator service, or not
 		Running = 5,
 		Offline = 6,
-		// 101_Selection: the names the start screen gives the states; ServiceStarting is the
+		// Selection: the names the start screen gives the states; ServiceStarting is the
 		// project's own
 		Uninitialized = IsNotInstalled,
 		Sleeping = IsNotRunning,

@@ -1313,7 +1313,7 @@ namespace Common.Properties {
         }
         
         /// <summary>
-        ///   093's channel-type icons, which the tree holds no images for: blank 16x16 placeholders.
+        ///   PropertyChannels' channel-type icons, which the tree holds no images for: blank 16x16 placeholders.
         /// </summary>
         public static System.Drawing.Bitmap BeamformingMic => new System.Drawing.Bitmap(16, 16);
         public static System.Drawing.Bitmap BluetoothRx => new System.Drawing.Bitmap(16, 16);

@@ -3,7 +3,7 @@ using System.Configuration;
 namespace BelveZa.Settings
 {
     /// <summary>
-    /// The application configuration's "flowSettings" section, which 073's and 109's CompositeRoute
+    /// The application configuration's "flowSettings" section, which BelveZa's and MibeVelManager's CompositeRoute
     /// read for the route algorithm to draw with (the element and attribute names are the project's
     /// own).
     /// </summary>

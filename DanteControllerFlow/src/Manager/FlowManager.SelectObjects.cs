@@ -18,7 +18,7 @@ namespace DanteControllerFlow.Manager
     /// <summary>
     /// The rest of the flow manager that its other pieces call: the canvas extent, the annotation
     /// lines, selecting items and group members, and the select-all and tag commands. Written
-    /// after the HDL flow's FlowManager (073).
+    /// after the HDL flow's FlowManager (BelveZa).
     /// </summary>
     public partial class FlowManager
     {

@@ -5,7 +5,7 @@ using ViewModelSupport;
 namespace DeviceProps.ViewModel
 {
     /// <summary>
-    /// The settings dialog of one device of a kernel (104's equipment and network screens open it
+    /// The settings dialog of one device of a kernel (ObbeTo's equipment and network screens open it
     /// for a unit of the running project): the device's identity and state, read-only while no
     /// stack is connected.
     /// </summary>

@@ -6,7 +6,7 @@ using Constants = RmrProtocol_V10.Constants;
 namespace DeviceProps.ViewModel
 {
     /// <summary>
-    /// View model for one VoIP phone's settings, which 093's VoIP receive panel opens. Each setter
+    /// View model for one VoIP phone's settings, which PropertyChannels' VoIP receive panel opens. Each setter
     /// stores the value on the phone and, outside planning mode, sends it to the device as a
     /// single-property set command, as TelcoDeviceVM does.
     /// </summary>

@@ -6,7 +6,7 @@ using Constants = RmrProtocol_V10.Constants;
 namespace DeviceProps.ViewModel
 {
     /// <summary>
-    /// View model for one Skype phone's settings, which 093's Skype receive panel opens. Each
+    /// View model for one Skype phone's settings, which PropertyChannels' Skype receive panel opens. Each
     /// setter stores the value on the phone and, outside planning mode, sends it to the device as a
     /// single-property set command, as TelcoDeviceVM does.
     /// </summary>

@@ -320,7 +320,7 @@ namespace EvleRia.ViewModel
 
         private RelayCommand _addDevicesCommand;
         /// <summary>
-        /// Adds the number asked for of each device kind to the kernel, through 017's add-devices
+        /// Adds the number asked for of each device kind to the kernel, through DeviceProps' add-devices
         /// dialog, and shows them in the device list; refused while nothing is asked for or the
         /// project would take too many.
         /// </summary>

@@ -45,7 +45,7 @@ namespace EvleRia.ViewModel
         #region Fields
 
         /// <summary>
-        /// The longest room, partition or preset name asked for, as 108's group names.
+        /// The longest room, partition or preset name asked for, as TNComponentGroupMgr's group names.
         /// </summary>
         private const int MAX_NAME_LENGTH = 64;
 
@@ -403,7 +403,7 @@ namespace EvleRia.ViewModel
                     break;
                 case ENavCommand.RunConfig:
                     // Offered on the running partitions' presets: the unit runs the running values'
-                    // preset as 046's live control's preset button asks it to.
+                    // preset as TNConfigurationView's live control's preset button asks it to.
                     subroom = KernelMgr.RunningValuesWrapper?.TheKernel.GetPhysicalRoom(navCommandPayload.RoomID)?.GetSubroom(navCommandPayload.SubroomID);
                     config = subroom?.GetAudioConfiguration(navCommandPayload.ConfigID);
                     if (config != null)
@@ -507,7 +507,7 @@ namespace EvleRia.ViewModel
         }
 
         /// <summary>
-        /// Saves the project to the file it was opened from or last saved to (104's firmware push
+        /// Saves the project to the file it was opened from or last saved to (ObbeTo's firmware push
         /// saves first); a project with no file yet is not saved.
         /// </summary>
         public bool SaveDeviceProject()

@@ -11,8 +11,8 @@ namespace FlowView.FVCommon
     /// The routable kinds' roles on the canvas: which kinds are inputs (a right connector),
     /// outputs (a left connector) or both, which may start or end a route, join a routing or
     /// gating group, carry a reference tag or have a properties panel, and the crosspoint types an
-    /// input's routes take. The tables are the project's own, after 089's matrix (its outputs, and
-    /// the processing blocks and faders on both sides) and 093's panels.
+    /// input's routes take. The tables are the project's own, after PCMatrix's matrix (its outputs, and
+    /// the processing blocks and faders on both sides) and PropertyChannels' panels.
     /// </summary>
     public static class FVItemInfo
     {
@@ -80,7 +80,7 @@ namespace FlowView.FVCommon
             INPUT_CHANNEL_SUPPORT_REFERENCE.Concat(new[] { ERoutableType.Camera }).ToList();
 
         /// <summary>
-        /// The outputs an echo canceller may take as its reference (047's output references).
+        /// The outputs an echo canceller may take as its reference (Model's output references).
         /// </summary>
         public static readonly List<ERoutableType> OUTPUT_CHANNEL_SUPPORT_REFERENCE = new List<ERoutableType>
         {
@@ -109,7 +109,7 @@ namespace FlowView.FVCommon
                     : new List<CrosspointType> { CrosspointType.Crosspoint });
 
         /// <summary>
-        /// The panel view model of each kind that has one (093's, by kind).
+        /// The panel view model of each kind that has one (PropertyChannels', by kind).
         /// </summary>
         public static readonly Dictionary<ERoutableType, Type> PROPERTIES_SUPPORTED_TYPE = CreatePropertiesSupportedType();
 

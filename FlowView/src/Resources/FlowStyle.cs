@@ -5,7 +5,7 @@ using System.Windows.Media;
 namespace FlowView.Resources
 {
     /// <summary>
-    /// The flow view's sizes, colours and dash patterns (after 073's FlowStyle). The values are the
+    /// The flow view's sizes, colours and dash patterns (after BelveZa's FlowStyle). The values are the
     /// project's own.
     /// </summary>
     public class FlowStyle
@@ -32,7 +32,7 @@ namespace FlowView.Resources
         public readonly static Size MEMBER_CHANNEL_LEFT_CONTENT_BORDER_THICKNESS_SIZE = new Size(2, 2);
         public readonly static Size MEMBER_CHANNEL_RIGHT_CONTENT_DEFAULT_SIZE = new Size(18, 30);
 
-        //Audio Path Color (after 073's)
+        //Audio Path Color (after BelveZa's)
         public readonly static Brush GATED = (SolidColorBrush)(new BrushConverter().ConvertFrom("DarkGoldenrod"));
         public readonly static Brush NONGATED = (SolidColorBrush)(new BrushConverter().ConvertFrom("Blue"));
         public readonly static Brush PREAEC = (SolidColorBrush)(new BrushConverter().ConvertFrom("DarkMagenta"));

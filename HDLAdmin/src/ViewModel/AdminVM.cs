@@ -154,7 +154,7 @@ namespace HDLAdmin.ViewModel
         #region Private Methods
 
         /// <summary>
-        /// The stack settings of the running values, which 077's running-values wrapper fills from
+        /// The stack settings of the running values, which HDLModelWrappers' running-values wrapper fills from
         /// the stack; null before they are loaded.
         /// </summary>
         private StackSettings RunningStackSettings

@@ -51,7 +51,7 @@ namespace HDLMatrix.View
         }
 
         /// <summary>
-        /// A cell and its grid line, the step at which 042's GridToCanvasConverter places the cells.
+        /// A cell and its grid line, the step at which Common's GridToCanvasConverter places the cells.
         /// </summary>
         private double CellSize
         {

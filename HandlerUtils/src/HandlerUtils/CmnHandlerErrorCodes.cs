@@ -11,7 +11,7 @@ namespace HandlerUtils
         /// No error occurred
         /// </summary>
         NONE = 0,
-        // 022_EPADeviceHandler and 059_GRHandler: their names for no error
+        // EPADeviceHandler and GRHandler: their names for no error
         OK = NONE,
         None = NONE,
         CmnSuccess = NONE,
@@ -41,7 +41,7 @@ namespace HandlerUtils
         HANDLER_CONNECTION_ERR_18 = 18,
         HANDLER_CONNECTION_ERR_19 = 19,
         HANDLER_CONNECTION_ERR_20 = 20,
-        // 022_EPADeviceHandler and 059_GRHandler: the connection errors they report
+        // EPADeviceHandler and GRHandler: the connection errors they report
         NING_RECEIVE_FAIL = 21,
         AmConnectionConnectingSendFailed = 22,
         ClientRefusedConnection = 23,
@@ -68,7 +68,7 @@ namespace HandlerUtils
         HANDLER_RETREIVEPRJ_ERR_08 = 107,
         HANDLER_RETREIVEPRJ_ERR_09 = 108,
         HANDLER_RETREIVEPRJ_ERR_10 = 109,        
-        // 022_EPADeviceHandler: the project retrieval timed out
+        // EPADeviceHandler: the project retrieval timed out
         CmnErrorTimeout = 110,
         /// <summary>
         /// Load Project Errors
@@ -83,7 +83,7 @@ namespace HandlerUtils
         HANDLER_LOADPRJ_ERR_08 = 207,
         HANDLER_LOADPRJ_ERR_09 = 208,
         HANDLER_LOADPRJ_ERR_10 = 209,	
-        // 022_EPADeviceHandler: the push's steps that timed out
+        // EPADeviceHandler: the push's steps that timed out
         HANDLER_CMD_ACTIVATE_TIMEOUT = 210,
         HANDLER_CSV_PUSH_TIMED_OUT = 211,
         HANDLER_SDF_PUSH_TIMED_OUT = 212,
@@ -100,7 +100,7 @@ namespace HandlerUtils
         HANDLER_LIVEVALUES_ERR_08 = 307,
         HANDLER_LIVEVALUES_ERR_09 = 308,
         HANDLER_LIVEVALUES_ERR_10 = 309,	
-        // 022_EPADeviceHandler: the live-values request timed out, or a device of the room is
+        // EPADeviceHandler: the live-values request timed out, or a device of the room is
         // not there
         TIMEOUT = 310,
         ROOM_RESET = 311,
@@ -117,7 +117,7 @@ namespace HandlerUtils
         HANDLER_FIRMWAREUPDATE_ERR_08 = 407,
         HANDLER_FIRMWAREUPDATE_ERR_09 = 408,
         HANDLER_FIRMWAREUPDATE_ERR_10 = 409,            
-        // 022_EPADeviceHandler: the firmware file did not reach the unit, or its answer was not
+        // EPADeviceHandler: the firmware file did not reach the unit, or its answer was not
         // understood
         FILE_TRANS_FAILED = 410,
         UNHANDLED_RESPONSE = 411,
@@ -138,7 +138,7 @@ namespace HandlerUtils
         HANDLER_GETLOG_ERR_08 = 507,
         HANDLER_GETLOG_ERR_09 = 508,
         HANDLER_GETLOG_ERR_10 = 509,
-        // 022_EPADeviceHandler: the log request timed out
+        // EPADeviceHandler: the log request timed out
         GET_LOG_TIMEOUT = 510,
     }
 }

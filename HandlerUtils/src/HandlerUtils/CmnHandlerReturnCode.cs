@@ -32,7 +32,7 @@ namespace HandlerUtils
         /// </summary>
         DecompressionError = 0x009,
 
-        // 022_EPADeviceHandler and 059_GRHandler: their names for these codes, and codes of their
+        // EPADeviceHandler and GRHandler: their names for these codes, and codes of their
         // own
         OK = NoError,
         Success = NoError,

@@ -21,7 +21,7 @@ namespace HandlerUtils
         /// </summary>
         GetNetworkInfo = 10,
 
-        // 022_EPADeviceHandler and 059_GRHandler: their names for these states
+        // EPADeviceHandler and GRHandler: their names for these states
         STARTING = NONE,
         STATE1_CONNECTINGTOUNIT = Connecting,
         DeviceConnecting = Connecting,

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 
-#if MACROCOMMAND_OWN_COPIES // built from 083's CommandComponents: CommandTokenType and ICmdViewModel
+#if MACROCOMMAND_OWN_COPIES // built from MacroCommandCompiler's CommandComponents: CommandTokenType and ICmdViewModel
 namespace MacroCommand.CommandComposite
 {
     /// <summary>
@@ -82,7 +82,7 @@ namespace MacroCommandCompiler
     }
 }
 
-#if MACROCOMMAND_OWN_COPIES // built from 083's CommandComponents: ICmdViewModelII and ISetPropertyValue
+#if MACROCOMMAND_OWN_COPIES // built from MacroCommandCompiler's CommandComponents: ICmdViewModelII and ISetPropertyValue
 namespace MacroCommand.CommandComposite
 {
     public interface ICmdViewModelII : ICmdViewModel

@@ -17,7 +17,7 @@ using MacroCommandCompiler.CommandComponents;
 
 namespace MacroCommandCompiler.Utils
 {
-#if MACROCOMMAND_OWN_COPIES // built from 083's Utils: DanteDeviceInfo and RoomrPropertyConst
+#if MACROCOMMAND_OWN_COPIES // built from MacroCommandCompiler's Utils: DanteDeviceInfo and RoomrPropertyConst
     static class DanteDeviceInfo
     {
         internal static DeviceCardInfo.DeviceCardType GetDanteCardType(DeviceInfo.ProductID deviceProductID)
@@ -181,7 +181,7 @@ namespace MacroCommandCompiler.Utils
     }
 
 
-#if MACROCOMMAND_OWN_COPIES // built from 083's Utils
+#if MACROCOMMAND_OWN_COPIES // built from MacroCommandCompiler's Utils
     public class RoomrPropertyConverter
     {
         public static byte[] ConvertToBytes<T>(string input, IErrorReporter errorReporter, IRoomResources roomModel, string parentLocation, string propertyName)

@@ -11,12 +11,12 @@ namespace Model.Interfaces
         Rename,		// rename (no connotation of added/removed but refers to a name change governing display)
         Reset,		// reset (removing changes of state returning to 'new')
         Availability,	// component group member availability has changed
-        // 112_TNKernelManager: the changes of a room's live values and a subroom's partial refresh
+        // TNKernelManager: the changes of a room's live values and a subroom's partial refresh
         NewChannelValues,
         NewChannelGain,
         NewNodeGain,
         PartialRefreshSubroom,
-        REORDER		// 075_BriteNia: the order of the subrooms or configurations has changed
+        REORDER		// BriteNia: the order of the subrooms or configurations has changed
     }
 
     /// <summary>

@@ -3,7 +3,7 @@ using System.Windows;
 namespace ModelDialogs.View
 {
     /// <summary>
-    /// The camera settings dialog over CameraDlgVM, which 052 and 093 open.
+    /// The camera settings dialog over CameraDlgVM, which FlowView and PropertyChannels open.
     /// </summary>
     public partial class CameraSettingsDlg : Window
     {

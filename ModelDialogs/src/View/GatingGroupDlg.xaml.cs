@@ -3,7 +3,7 @@ using System.Windows;
 namespace ModelDialogs.View
 {
     /// <summary>
-    /// The gating-group dialog over GatingGroupDlgVM, which 052 and 105 open.
+    /// The gating-group dialog over GatingGroupDlgVM, which FlowView and EvleRia open.
     /// </summary>
     public partial class GatingGroupDlg : Window
     {

@@ -7,7 +7,7 @@ using EEditMode = RoomRWrappers.Interfaces.EEditMode;
 namespace ModelDialogs.ViewModel
 {
     /// <summary>
-    /// The manual-control dialog's view model for one camera, which 093's flow camera panel opens:
+    /// The manual-control dialog's view model for one camera, which PropertyChannels' flow camera panel opens:
     /// it holds what the panel hands in and shows the camera it names.
     /// </summary>
     public class CameraManualControlVM : ViewModelBase

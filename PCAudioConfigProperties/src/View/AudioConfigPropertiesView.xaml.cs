@@ -46,7 +46,7 @@ namespace PCAudioConfigProperties.View
 
         public void Dispose()
         {
-            // As 071's view: the view model is disposed and cleared on the user-interface thread.
+            // As HDLAudioConfigProperties' view: the view model is disposed and cleared on the user-interface thread.
             if (Application.Current != null) Application.Current.Dispatcher.Invoke(DispatcherPriority.Normal,
                                                                                     new Action(() =>
                                                                                         {

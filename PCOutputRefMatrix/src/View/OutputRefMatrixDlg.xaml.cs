@@ -5,7 +5,7 @@ using PCOutputRefMatrix.ViewModel;
 namespace PCOutputRefMatrix.View
 {
 	/// <summary>
-	/// The output-reference grid as a window over OutputRefMatrixDlgVM, which 052's flow view opens.
+	/// The output-reference grid as a window over OutputRefMatrixDlgVM, which FlowView's flow view opens.
 	/// </summary>
 	public partial class OutputRefMatrixDlg : Window
 	{

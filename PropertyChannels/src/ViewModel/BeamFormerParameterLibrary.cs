@@ -28,7 +28,7 @@ namespace PropertyChannels.ViewModel
         NonGated = 4,
         PreAEC = 5,
         Crosspoint = 1,
-        // 113_TNMatrix: the route panel's types for a filtered-out cell and the toggle and paste paint
+        // TNMatrix: the route panel's types for a filtered-out cell and the toggle and paste paint
         // modes (the project's own numbers)
         FilteredCrosspoint = 11300,
         ToggleCrosspoint = 11301,

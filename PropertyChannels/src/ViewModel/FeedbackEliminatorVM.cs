@@ -1287,7 +1287,7 @@ namespace PropertyChannels.ViewModel
             }
         }
         /// <summary>
-        /// Sends a feedback command for a channel's eliminator through 100's WFeedbackElimination,
+        /// Sends a feedback command for a channel's eliminator through RoomRWrappers' WFeedbackElimination,
         /// with the channel's command consumer (no group unless one is given).
         /// </summary>
         private static void SendFeedbackCommand(IWPropertyChannel channel, EFeedbackCommand feedbackCmd, string groupName = "", uint groupID = 0)

@@ -11,7 +11,7 @@ using RmrProtocol_V10;
 namespace PropertyChannels.ViewModel
 {
     /// <summary>
-    /// The panel of a processing block (the channels 052's and 073's flow views open as
+    /// The panel of a processing block (the channels FlowView's and BelveZa's flow views open as
     /// ProcBlockVM): its gain over the reference, a group or every selected block, as the fader's,
     /// and its meters and presence while it shows the reference.
     /// </summary>

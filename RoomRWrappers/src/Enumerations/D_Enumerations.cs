@@ -81,7 +81,7 @@ namespace RoomRWrappers.Enumerations
         Ceiling = 3,
         [Description("Wall")]
         Wall= 4,
-        // 047_Model: the mount styles the model's beamforming devices name
+        // Model: the mount styles the model's beamforming devices name
         FactoryPreset = Auto,
         TableTop = Table,
         CeilingUp = 5,
@@ -275,7 +275,7 @@ namespace RoomRWrappers.Enumerations
         Off = 0,
         Running = 1,
         Complete = 2,
-        // 093's feedback panel: the setup ended without completing
+        // PropertyChannels' feedback panel: the setup ended without completing
         Cancelled = 3
     }
     /// <summary>
@@ -345,7 +345,7 @@ namespace RoomRWrappers.Enumerations
         ManualOff = 3
     }
     /// <summary>
-    /// Whether a channel's automatic gain block controls gain (AGC) or level (ALC); 083's macro
+    /// Whether a channel's automatic gain block controls gain (AGC) or level (ALC); MacroCommandCompiler's macro
     /// compiler reads a property AgcAlcMode by it (the numbers are the project's own).
     /// </summary>
     public enum EAGC_ALCMode
@@ -379,7 +379,7 @@ namespace RoomRWrappers.Enumerations
         LowPass = (int)EFilterType.LowPass,
         [Description("HighPass")]
         HighPass = (int)EFilterType.HighPass,
-        // 083_MacroCommandCompiler: a single-pole pass filter, the default its command editor offers
+        // MacroCommandCompiler: a single-pole pass filter, the default its command editor offers
         [Description("SinglePole")]
         SinglePole = 8300
     }
@@ -458,7 +458,7 @@ namespace RoomRWrappers.Enumerations
         dB18 = 18,
         [Description("24dB")]
         dB24 = 24,
-        // 083_MacroCommandCompiler: the 12 dB slope under the name its command editor gives it
+        // MacroCommandCompiler: the 12 dB slope under the name its command editor gives it
         SLOPE_12dB_Per_Octave = dB12
     }
     /// <summary>
@@ -623,7 +623,7 @@ namespace RoomRWrappers.Enumerations
     {
         None = 0xFFFFFFFE,
         LastOn = 0xFFFFFFFF,
-        // 083_MacroCommandCompiler: the macro language's name for no last-on mic
+        // MacroCommandCompiler: the macro language's name for no last-on mic
         Off = None
     }
 }

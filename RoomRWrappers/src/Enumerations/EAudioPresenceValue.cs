@@ -7,9 +7,9 @@ namespace RoomRWrappers.Enumerations
     public enum EAudioPresenceValue : byte
     {
         ENone = 0,
-        // 093's panels: audio heard on the channel, or its gate open
+        // PropertyChannels' panels: audio heard on the channel, or its gate open
         EPresent = 1,
-        // 093's presence colours: the audio clipping
+        // PropertyChannels' presence colours: the audio clipping
         Clipping = 2
     }
 }

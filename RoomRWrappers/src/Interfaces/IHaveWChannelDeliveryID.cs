@@ -10,7 +10,7 @@ namespace RoomRWrappers.Interfaces
         /// ID of the group we are to subscribe to to receive messages (GroupName) in the case of multiple devices with the property
         /// channel.ChannelSourceID will receive messages from objects will an ID= channel.GrouID</summary>
         uint ChannelDeliveryID { get; set; }
-        // 047_Model: the configuration refreshes a channel's delivery list after a change.
+        // Model: the configuration refreshes a channel's delivery list after a change.
         void RefreshChannelDeliveryList();
     }
 }

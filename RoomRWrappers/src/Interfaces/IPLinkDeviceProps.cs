@@ -45,7 +45,7 @@ namespace RoomRWrappers.Interfaces
             get;set;
         }
 
-        // 111_TNGPIOConfig: the locate timeout its expander dialog edits, in seconds
+        // TNGPIOConfig: the locate timeout its expander dialog edits, in seconds
         uint LocateTimeout { get; set; }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace RoomRWrappers.Interfaces
         /// that name the protocol's class.
         /// </summary>
         object GetRoomRObject();
-        // 077_HDLModelWrappers: the device's location, and the values the stack reports for it,
+        // HDLModelWrappers: the device's location, and the values the stack reports for it,
         // which are applied with sending off
         CLocationID LocationID { get; }
 

@@ -13,7 +13,7 @@ namespace RoomRWrappers.Interfaces
     public enum EEditMode
     {
         Normal, Runtime, MacroRecord,
-        // 110_TNGatingGroups: the gating-group panel while mics can be added to its selected group
+        // TNGatingGroups: the gating-group panel while mics can be added to its selected group
         MULTI_MIC_SELECT
     }
     /// <summary>

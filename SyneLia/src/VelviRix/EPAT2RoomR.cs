@@ -47,7 +47,7 @@ namespace VelviRix
             KernelIsNull = 18,
             InvalidMacroLine = 19,
 
-            // 022_EPADeviceHandler: its names for these codes, and the translation warnings and
+            // EPADeviceHandler: its names for these codes, and the translation warnings and
             // errors it tells apart (20 up)
             ecEPAT2RoomR_NoError = None,
             eTimpTranslateError = ConversionFailed,
@@ -87,7 +87,7 @@ namespace VelviRix
             BTFirmwareBundle = 18,
             CTHBFMFirmwareBundle = 19,
 
-            // 022_EPADeviceHandler: its names for these file types (a connection's table files come
+            // EPADeviceHandler: its names for these file types (a connection's table files come
             // as VBOX files and the PLink device lists as live values; a push's CSV archive is a
             // configuration and its solution software), and types of its own (20 up)
             CONFIG = Config,

@@ -12,7 +12,7 @@ using System.Windows.Input;
 namespace SyslogViewer.ViewModel
 {
     /// <summary>
-    /// The syslog viewer's data: the messages of the device log files, parsed by 102's
+    /// The syslog viewer's data: the messages of the device log files, parsed by Syslog's
     /// SyslogParser, one row per message.
     /// </summary>
     public class SyslogViewVM : INotifyPropertyChanged

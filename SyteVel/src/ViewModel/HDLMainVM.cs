@@ -212,7 +212,7 @@ namespace SyteVel.ViewModel
             (_currentViewVM as IMainViewVM)?.ExitView();
             if (_currentViewVM != null)
             {
-                // The view lets its view model go (076's matrix unhooks it), which is disposed once.
+                // The view lets its view model go (HDLMatrix's matrix unhooks it), which is disposed once.
                 _locationView.DataContext = null;
                 (_currentViewVM as IDisposable)?.Dispose();
             }

@@ -21,7 +21,7 @@ namespace TNConfigurationView.ViewModel
         {
             _gpioPin = pin;
             _deviceName = deviceName;
-            // A logic input's commands compile with the status table, as 111's GPIO dialog and the
+            // A logic input's commands compile with the status table, as TNGPIOConfig's GPIO dialog and the
             // logic input triggers edit them; the other pins' with the control table.
             CmdEditorSupported editor = pin.PinType == EGPIOPinType.Logic_Input ? CmdEditorSupported.TimpGPIOStatus : CmdEditorSupported.TimpGPIOControl;
             GoHighPinVM = new ConfigCmdVM(config, pin.ID, EEventType.GPIOHigh, kernel, room, editor, UtahPlatforms.Telvevan);

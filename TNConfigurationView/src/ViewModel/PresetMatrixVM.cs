@@ -10,7 +10,7 @@ using ViewModelSupport;
 namespace TNConfigurationView.ViewModel
 {
     /// <summary>
-    /// View model of a preset's matrix: 113's matrix in preset mode, over the crosspoints of the
+    /// View model of a preset's matrix: TNMatrix's matrix in preset mode, over the crosspoints of the
     /// subroom's audio configuration chosen as its background (the first one at the start).
     /// </summary>
     public class PresetMatrixVM : ViewModelBase

@@ -1,7 +1,7 @@
 namespace TNStkSettings.View
 {
     /// <summary>
-    /// The TN stack-settings tab that 105's workspace shows: the partitions and the stack page;
+    /// The TN stack-settings tab that EvleRia's workspace shows: the partitions and the stack page;
     /// its DataContext is a StackSettingsTabViewVM.
     /// </summary>
     public partial class StackSettingsTabView

@@ -21,7 +21,7 @@ namespace TNStkSettings.ViewModel
         }
 
         /// <summary>
-        /// 105's devices dialog: over the kernel it shows (a new document's, the project's or the
+        /// EvleRia's devices dialog: over the kernel it shows (a new document's, the project's or the
         /// running values'), online while the manager is connected.
         /// </summary>
         public DeviceAllocationVM(Model.Kernel kernel, ICommunicationManager commMgr, bool isNewDocumentMode)

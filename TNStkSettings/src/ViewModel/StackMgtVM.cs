@@ -13,7 +13,7 @@ using ViewModelSupport;
 namespace TNStkSettings.ViewModel
 {
     /// <summary>
-    /// View model for the TN stack settings page (065's StackMgtVM is GR's): the stack's name, time
+    /// View model for the TN stack settings page (GRStkSettings' StackMgtVM is GR's): the stack's name, time
     /// zone and time servers, read and written straight through the kernel's stack settings, and
     /// the stack's devices, whose network settings the IP settings dialog edits.
     /// </summary>

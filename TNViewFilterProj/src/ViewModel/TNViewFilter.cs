@@ -142,7 +142,7 @@ namespace TNViewFilterProj.ViewModel
             return false;
         }
         public enum TNFilterState { allFiltered, allUnFiltered, mixed,
-            // 012_DanteControllerFlow: the Dante flow filter's transmitters hidden, receivers hidden, or both shown
+            // DanteControllerFlow: the Dante flow filter's transmitters hidden, receivers hidden, or both shown
             HideTx, HideRx, ShowMulti };     // The 'mixed' state might be used by Ravenna, Dante fewer than 16, etc.
         /// <summary>
         /// Only allFiltered or allUnFiltered can come back today, decided by the Dante flag alone.

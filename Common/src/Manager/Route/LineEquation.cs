@@ -3,7 +3,7 @@ using System.Windows;
 namespace BelveZa.Manager.Route.RouteAlgorithm.Finder.Utility
 {
     /// <summary>
-    /// The line through two points as A·x + B·y = C. The flows' ShapeHelpers (052, 073, 109)
+    /// The line through two points as A·x + B·y = C. The flows' ShapeHelpers (FlowView, BelveZa, MibeVelManager)
     /// cross two of them and then check that the crossing lies on both segments.
     /// </summary>
     public class LineEquation
