@@ -74,15 +74,12 @@ namespace FlowView.InternalModel
         }
 
         /// <summary>
-        /// Disposes both nodes before dropping them, so a route disposed after UnRoute throws here
-        /// because both node fields are already null.
+        /// Drops both nodes without disposing them, as other routes may still use them.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing)
             {
-                _inputNode.Dispose();
-                _outputNode.Dispose();
                 _inputNode = null;
                 _outputNode = null;
                 DisposeVisual();
