@@ -93,11 +93,9 @@ namespace FlowView.Manager.Group
             if (group.RoutableType == member.RoutableType)
             {
                 group.AddMember(member);
+                FlowRouteMembership membership = CreateRouteMembership(group.FlowID, member.ID, FlowTypes.MemberShip);
+                _compositeRoute.AddRoute(membership);
             }
-            // The membership route is added even when the types differ and the member was not
-            // added to the group.
-            FlowRouteMembership membership = CreateRouteMembership(group.FlowID, member.ID, FlowTypes.MemberShip);
-            _compositeRoute.AddRoute(membership);
         }
         /// <summary>
         /// Adds a member to this control group object.
