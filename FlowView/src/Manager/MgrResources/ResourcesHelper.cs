@@ -204,14 +204,14 @@ namespace FlowView.Manager.MgrResources
 
         }
 
-        public List<FlowLazyRoutingGroupMemberChannel> CloneLazyChannelsFromMemberChannels(List<FlowLazyChannel> memberChannels, bool isFromChannelToMemberChannel = false, FlowLazyRoutingGroup owner = null)
+        public List<FlowLazyRoutingGroupMemberChannel> CloneLazyChannelsFromMemberChannels(List<FlowLazyChannel> memberChannels, bool isFromChannelToMemberChannel = true, FlowLazyRoutingGroup owner = null)
         {
             List<FlowLazyRoutingGroupMemberChannel> newChannels = new List<FlowLazyRoutingGroupMemberChannel>();
 
             foreach (FlowLazyChannel memberChannel in memberChannels)
             {
-                // Each element is a member channel only when isFromChannelToMemberChannel is true.
-                // With the default false, the as-cast yields null for every element.
+                // Each element is a member channel only when isFromChannelToMemberChannel is true,
+                // as it is by default; with false the as-cast yields null for every element.
                 newChannels.Add(CloneNewLazyChannelFromExistedLazyChannel(memberChannel, isFromChannelToMemberChannel, owner) as FlowLazyRoutingGroupMemberChannel);
             }
 
