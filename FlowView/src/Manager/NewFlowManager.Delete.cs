@@ -169,11 +169,10 @@ namespace FlowView.Manager
                 }
             }
 
-            // Because || binds looser than &&, this condition holds for every RoomR product and
-            // for any product in ControlRoom mode, so in those cases nothing selected as a node is
-            // deleted and only selected routes reach deallocation.
+            // RoomR in PostProductionRoom mode and any product in ControlRoom mode delete no
+            // selected node; only selected routes reach deallocation.
             if (_activeProduct == EActiveProduct.RoomR && _editMode == EEditMode.MacroRecord
-                || _activeProduct == EActiveProduct.RoomR || _editMode == EEditMode.Runtime)
+                || _editMode == EEditMode.Runtime)
             {
                 tobeDelete.Clear();
             }
