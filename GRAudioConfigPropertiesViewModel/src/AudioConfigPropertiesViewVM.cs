@@ -718,7 +718,7 @@ namespace GRAudioConfigProperties.ViewModel
 
                                     if (selectedResource.IsGroup)
                                     {
-                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.ProcBlock);
+                                        groupVM = new PropertyListGroupVM(_physRoom, _subroom, _audioConfiguration, _physRoom.GetComponentGroup(selectedResource.Name), ERoutableType.TelcoRx);
                                         telcoRxVM = new TelcoRxVM(groupVM, groupVM.Channels[0], EExtendedPropertiesLayoutType.Dialog);
                                     }
                                     else
