@@ -3,6 +3,7 @@ using System.Linq;
 using WindowsDialer;
 using WindowsDialer.Screen.Favorites.ViewModel;
 using WindowsDialer.ShareModel;
+using WindowsDialer.Utils;
 using Xunit;
 using Resources = CommonResources.Properties.Resources;
 
@@ -22,6 +23,17 @@ namespace Tests.Dialer
             // The search box puts its placeholder back when it is left empty.
             favorites.SearchContent = Resources.sSearch;
             Assert.Equal(new[] { "Ann", "Bob" }, favorites.Contacts.Select(c => c.Name));
+        }
+
+        [Fact]
+        public void TheSavedFavoritesSortIsKeptWhenTheListIsFirstShown()
+        {
+            var settings = new GeneralDialerSettings { AutomaticalyManageFavorites = true, EnSortFavoritesBy = SortPhoneBookBy.enLastName };
+            var favorites = new FavoritesVM(settings, null);
+            favorites.LoadFavorContactsData(new List<Contact> { new Contact { Name = "Ann", LastName = "Young" }, new Contact { Name = "Bob", LastName = "Adams" } });
+
+            Assert.Equal(SortPhoneBookBy.enLastName, settings.EnSortFavoritesBy);
+            Assert.Equal(new[] { "Bob", "Ann" }, favorites.Contacts.Select(c => c.Name));
         }
     }
 }

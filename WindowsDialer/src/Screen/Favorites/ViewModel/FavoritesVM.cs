@@ -102,6 +102,7 @@ namespace WindowsDialer.Screen.Favorites.ViewModel
         public FavoritesVM(GeneralDialerSettings generalDialerSettings, TelvevanBoxManager boxManager)
         {
             this._generalDialerSettings = generalDialerSettings;
+            this._currentSortingActive = (int)generalDialerSettings.EnSortFavoritesBy;
             this._boxManager = boxManager;
             this.RegisterEvent();
         }

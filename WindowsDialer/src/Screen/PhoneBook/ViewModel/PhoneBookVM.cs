@@ -73,6 +73,7 @@ namespace WindowsDialer.Screen.PhoneBook.ViewModel
         public PhoneBookVM(GeneralDialerSettings generalDialerSettings, TelvevanBoxManager boxManager)
         {
             _generalDialerSettings = generalDialerSettings;
+            _currentSortingActive = (int)generalDialerSettings.EnSortPhoneBookBy;
             _boxManager = boxManager;
         }
         #endregion
