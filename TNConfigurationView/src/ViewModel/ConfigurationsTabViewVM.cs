@@ -60,6 +60,7 @@ namespace TNConfigurationView.ViewModel
         public ConfigurationsTabViewVM(IMainVM mainWindowInterface, KernelMgr kernelMgr, TNCommMgr.TNCommunicationManager commMgr,
             uint physRoomID, uint subroomID, uint configID, uint configEnum, bool isRuntime)
         {
+            _kernelMgr = kernelMgr;
             InitializeContructor(mainWindowInterface, kernelMgr, commMgr,physRoomID,subroomID,configID,configEnum,isRuntime);
         }
 
