@@ -98,9 +98,7 @@ namespace RmrProtocol_V7
             {
                 uint i = 0;
                 C1Packet.SPayload pld = C1Packet.ByteArrayToPayload(payload.Payload, ref i);
-                // The result from the base call is ignored; only an exception makes this method
-                // return false.
-                base.SetPayloadData(pld, isCopy, sendNotifications);
+                success = base.SetPayloadData(pld, isCopy, sendNotifications);
             }
             catch
             {

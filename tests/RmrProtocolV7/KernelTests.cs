@@ -79,6 +79,18 @@ namespace Tests.RmrProtocolV7
         }
 
         [Fact]
+        public void AnExpanderReceiveHoldingAPayloadOfAnotherTypeIsRefused()
+        {
+            C1Packet.SPayload payload;
+            Assert.True(new CUsbReceiveExp { ID = 4 }.GetPayloadData(out payload));
+            C1Packet.SPayload transmit;
+            new CUsbTransmit { ID = 4 }.GetPayloadData(out transmit);
+            payload.Payload = C1Packet.PayloadToByteArray(transmit);
+
+            Assert.False(new CUsbReceiveExp().SetPayloadData(payload));
+        }
+
+        [Fact]
         public void ADelayIsSetThroughAnEqualCopyOfItsLocationAndKeepsItsEventsAfterACutPayload()
         {
             CKernel kernel = MakeKernel();
