@@ -96,7 +96,7 @@ namespace Model
 
 		public IEnumerable<RoomChannel> GetRoomChannels(ERoomChannelType channelType)
 		{
-			return GetRoomChannels(channelType);
+			return GetRoomChannels(channelType, true);
 		}
 
 		public IEnumerable<GatingGroup> GetGatingGroups()

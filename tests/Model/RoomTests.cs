@@ -124,6 +124,21 @@ namespace Tests.Model
         }
 
         [Fact]
+        public void TheRoomChannelsOfATypeAreTheRoomsChannelsOfThatType()
+        {
+            var kernel = new Kernel();
+            CPhysicalRoom message = kernel.AddPhysicalRoom("Room").GetRmrObject();
+            message.RoomChannels = new[]
+            {
+                new CRoomChannel { ID = 40, KernelChannelID = 3, RoomChannelType = (ushort)ERoomChannelType.RoomOutputChannel },
+                new CRoomChannel { ID = 41, KernelChannelID = 4, RoomChannelType = (ushort)ERoomChannelType.RoomInputChannel },
+            };
+            var loaded = new PhysicalRoom(message, (uint id, out string roomName, out string remoteName) => { roomName = "Room"; remoteName = "Hall"; }, null);
+
+            Assert.Equal(new uint[] { 40 }, loaded.GetRoomChannels(ERoomChannelType.RoomOutputChannel).Select(channel => channel.ID));
+        }
+
+        [Fact]
         public void TakingAChannelBackKeepsAMacroCommandWhoseLocationFindsNoChannel()
         {
             var kernel = new Kernel();
