@@ -150,10 +150,9 @@ namespace Model {
                     sr.AddAudioConfiguration(newAudioConfigName, logCompsInSubroom, devResourcesInSubroom,
                         gatingGroupsInSubroom, camPresetsInSubroom, outputRefsInSubroom, allMixerBlockInSubroom,
                         raiseAudioConfigurationCreatedEvent);
-                    // The default is set to the subroom's first configuration, which is not always
-                    // the one just added.
+                    // The default is set to the configuration just added, the one with the highest ID.
                     if (isDefault) {
-                        AudioConfiguration config = sr.GetFirstAudioConfiguration();
+                        AudioConfiguration config = sr.AudioConfigs[sr.AudioConfigs.Keys.Max()];
                         sr.DefaultAudioConfigID = config.ID;
                     }
                 }

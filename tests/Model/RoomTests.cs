@@ -94,6 +94,17 @@ namespace Tests.Model
         }
 
         [Fact]
+        public void AnAudioConfigurationAddedAsTheDefaultBecomesTheDefault()
+        {
+            var room = new PhysicalRoom(1, 400, 600, "Room", 0, new List<uint>(), true, 0);
+            Subroom subroom = room.GetAllSubrooms()[0];
+
+            room.AddAudioConfiguration(subroom.ID, "Zeta", true);
+
+            Assert.Equal(subroom.GetAudioConfiguration("Zeta").ID, subroom.DefaultAudioConfigID);
+        }
+
+        [Fact]
         public void SynchronizeComponentsCopiesOneMicrophonesSettingsToAnother()
         {
             var room = new PhysicalRoom(1, 400, 600, "Room", 0, new List<uint>(), true, 0);
