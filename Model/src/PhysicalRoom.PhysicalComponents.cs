@@ -559,9 +559,9 @@ namespace Model
                             newName = newName.Substring(0, 49);
                         }
 
-                        // In this branch oldName is still empty when it reaches here, so
-                        // strToRemove has length 0 and the step above puts the new name in front
-                        // of the whole reference name.
+                        // The old name is the output's physical component name, which each
+                        // reference name starts with.
+                        oldName = _physicalComponents[nameableObject.NameableID].Name;
                         string strToRemove = oldName;
                         if (strToRemove.Length > 50)
                         {

@@ -134,6 +134,28 @@ namespace Tests.Model
             Assert.Equal(3u, loaded.GetRoomChannel(40).KernelRoomChannelID);
         }
 
+        private class OutputOfReferences : Common.Interfaces.INameableObject
+        {
+            public uint NameableID { get; set; }
+
+            public ENameableObjectType NameableObjectType => ENameableObjectType.OutputRef;
+        }
+
+        [Fact]
+        public void RenamingAnOutputsReferencesPutsTheNewNameInPlaceOfTheOutputsName()
+        {
+            var kernel = new Kernel();
+            Device huddle = kernel.AddDevice(DeviceInfo.ProductID.HUDDLE_TC, "Huddle");
+            PhysicalRoom room = kernel.GetPhysicalRoomList().Single();
+            PhysicalComponent output = room.GetAllPhysicalComponents((EPhysicalComponentType)EKind.HDMIAudioOutput).First();
+            uint refID = kernel.AllocateOutputReference(huddle.ID, room.ID, output.ID, EOutputRefType.InputReference);
+            Assert.Equal(output.Name + "_Ref1", room.GetOutputRef(refID).Name);
+
+            Assert.True(kernel.RenameNameableObject(room, new OutputOfReferences { NameableID = output.ID }, "Stage"));
+
+            Assert.Equal("Stage_Ref1", room.GetOutputRef(refID).Name);
+        }
+
         [Fact]
         public void TheRoomChannelsOfATypeAreTheRoomsChannelsOfThatType()
         {
