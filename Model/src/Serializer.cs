@@ -74,7 +74,6 @@ namespace Model
             String VirtualDID = RandomString(10);
 
             // These loops need the three arrays to be non-null and free of null entries.
-            // ProduceCKernel can leave trailing null slots when device kinds are mixed.
             foreach (CTimpDeviceProps timpDeviceProp in cKernel.TimpDevicePropObjs)
             {
                 timpDeviceProp.VirtualDID = VirtualDID;
@@ -157,8 +156,8 @@ namespace Model
             //Build our device lists
             var devices = kernel.GetAllDevicesByStackOrder();
             // Each array is sized to the full device count, so every array except one is left with
-            // trailing null slots. 3 devices of kinds A, A, B give a devs array of [A, A, null]
-            // and a timps array of [B, null, null].
+            // trailing null slots, which are dropped when the array is assigned. 3 devices of
+            // kinds A, A, B give a devs array of [A, A, null] and a timps array of [B, null, null].
             CGRDevice[] devs = new CGRDevice[devices.Count];
             CTimpDeviceProps[] timps = new CTimpDeviceProps[devices.Count];
             CHuddleDeviceProps[] hddls = new CHuddleDeviceProps[devices.Count];
@@ -195,34 +194,33 @@ namespace Model
             }// if we have something to write
 
             // Only the first slot is tested. A kind with no devices leaves its CKernel property
-            // unchanged, while a kind with devices is assigned an array that can still end in
-            // nulls.
+            // unchanged, while a kind with devices is assigned its devices without the null slots.
             if (null != devs &&
                 devs.Count() > 0 &&
                 null != devs[0])
             {
-                ckernel.Devices = devs;
+                ckernel.Devices = devs.Where(dev => null != dev).ToArray();
             }
 
             if (null != timps &&
                 timps.Count() > 0 &&
                 null != timps[0])
             {
-                ckernel.TimpDevicePropObjs = timps;
+                ckernel.TimpDevicePropObjs = timps.Where(timp => null != timp).ToArray();
             }
 
             if (null != hddls &&
                 hddls.Count() > 0 &&
                 null != hddls[0])
             {
-                ckernel.HuddleDeviceProps = hddls;
+                ckernel.HuddleDeviceProps = hddls.Where(hddl => null != hddl).ToArray();
             }
 
             if (null != d360s &&
                 d360s.Count() > 0 &&
                 null != d360s[0])
             {
-                ckernel.Dialog360DeviceProps = d360s;
+                ckernel.Dialog360DeviceProps = d360s.Where(d360 => null != d360).ToArray();
             }
 
             // handle the *single* system room

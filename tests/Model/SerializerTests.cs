@@ -58,6 +58,21 @@ namespace Tests.Model
         }
 
         [Fact]
+        public void AProjectWithDevicesOfTwoKindsIsSavedAndLoadedBack()
+        {
+            var kernel = new Kernel();
+            kernel.AddDevice(RmrProtocol_V10.DeviceInfo.ProductID.TIC8F2A4P, "Main");
+            kernel.AddDevice(RmrProtocol_V10.DeviceInfo.ProductID.HUDDLE_TC, "Huddle");
+            string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+            RmrProtocol_V10.CKernel written;
+            byte[] bytes = Serializer.GenerateSDFForFileSerializationII(kernel, EUtahConsoleApp.TelvevanNR, 10, 1, file, out written);
+            File.Delete(file);
+
+            Assert.Equal(new[] { "Huddle", "Main" }, new Serializer().DeserializeDSSDF(bytes).GetDeviceAll().Select(d => d.Name).OrderBy(n => n));
+        }
+
+        [Fact]
         public void ARoomsChannelsAreSavedAndLoadedWithTheirSettings()
         {
             var kernel = new Kernel();
