@@ -478,7 +478,7 @@ namespace Model
 
             for (int index = 0; index < this._VoipConnections.Length && index < rmr.VoipConnections.Length; index++)
             {
-                rmr.VoipConnections[index] = new CVoipConnection(rmr.VoipConnections[index]);
+                rmr.VoipConnections[index] = this._VoipConnections[index].GetRmrObject();
             }
 
             return rmr;
