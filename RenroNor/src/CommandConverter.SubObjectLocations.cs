@@ -627,13 +627,13 @@ namespace RenroNor
                         break;
                     case "CDialog360Microphone":
                         obj = (CDialog360Microphone)objTest;
-                        // The Dialog 360 microphone looks up its IDs with table 3, and computes
-                        // filter indexes with table 3 as well.
-                        switch (E2RCommon.GetObjectFromEPA(3M, bn, pn).Item2)
+                        // The Dialog 360 microphone looks up its IDs with table 68, and computes
+                        // filter indexes with table 68 as well.
+                        switch (E2RCommon.GetObjectFromEPA(68M, bn, pn).Item2)
                         {
                             case EDataType.CMAXDeviceFilter:
                                 {
-                                    var index = E2RCommon.GetFilterIndexFromBlockNumber(3, bn);
+                                    var index = E2RCommon.GetFilterIndexFromBlockNumber(68, bn);
                                     subObjectLocationId = new CLocationID(((CDialog360Microphone)obj).Filter[index].LocationID);
                                     break;
                                 }
