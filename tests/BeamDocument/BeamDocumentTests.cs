@@ -1,4 +1,6 @@
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using BeamDocument;
 using Xunit;
 
@@ -42,6 +44,25 @@ namespace Tests.BeamDocument
             Assert.Equal(new[] { 5, 6 }, ((BeamConfigTable)document.Blocks[2].Table).BeamZones.Select(x => x.BeamNumber));
             Assert.Equal(ECoveragePattern.Diagonal, document.Pattern);
             Assert.Equal(4, document.Blocks[0].Table.Rows.Single().Count);
+        }
+
+        [Fact]
+        public void ZoneDecimalsReadTheSameUnderACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var document = new BeamDefinitionDocument(BeamDefinitionSample.Text.Replace("11,1,2,45,90,0,-5,-5,5,3,", "11,1,2,22.5,90,0,-5,-2.5,5,3,")) { Reference = "11" };
+                document.Decode(false);
+
+                var zone = ((BeamConfigTable)document.Blocks[2].Table).BeamZones[0];
+                Assert.Equal(new[] { 22.5, -2.5 }, new[] { zone.StartAngle, zone.RectY1 });
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace BeamDocument
@@ -66,15 +67,15 @@ namespace BeamDocument
             beamZone.Reference = int.Parse(row["Reference"]);
             beamZone.BeamNumber = int.Parse(row["Beam #"]);
             beamZone.ZIndex = int.Parse(row["Z-order"]);
-            beamZone.StartAngle =double.Parse(row["Start angle"]);
-            beamZone.CentralAngle = double.Parse(row["Central Angle"]);
-            beamZone.Radius = double.Parse(row["Radius"]);
-            beamZone.RectX1 = double.Parse(row["Rect-x1"]);
-            beamZone.RectY1 = double.Parse(row["Rect-y1"]);
-            beamZone.RectX2 = double.Parse(row["Rect-x2"]);
-            beamZone.RectY2 = double.Parse(row["Rect-y2"]);
-            beamZone.NumX = double.Parse(row["Num-x"]);
-            beamZone.NumY = double.Parse(row["Num-y"]);
+            beamZone.StartAngle =double.Parse(row["Start angle"], CultureInfo.InvariantCulture);
+            beamZone.CentralAngle = double.Parse(row["Central Angle"], CultureInfo.InvariantCulture);
+            beamZone.Radius = double.Parse(row["Radius"], CultureInfo.InvariantCulture);
+            beamZone.RectX1 = double.Parse(row["Rect-x1"], CultureInfo.InvariantCulture);
+            beamZone.RectY1 = double.Parse(row["Rect-y1"], CultureInfo.InvariantCulture);
+            beamZone.RectX2 = double.Parse(row["Rect-x2"], CultureInfo.InvariantCulture);
+            beamZone.RectY2 = double.Parse(row["Rect-y2"], CultureInfo.InvariantCulture);
+            beamZone.NumX = double.Parse(row["Num-x"], CultureInfo.InvariantCulture);
+            beamZone.NumY = double.Parse(row["Num-y"], CultureInfo.InvariantCulture);
             beamZone.Use = int.Parse(row["Use"]);
             return beamZone;
         }
