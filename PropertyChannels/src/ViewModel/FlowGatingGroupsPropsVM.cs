@@ -169,9 +169,9 @@ namespace PropertyChannels.ViewModel
 
                     if (EditMode == EEditMode.Runtime || EditMode == EEditMode.MacroRecord)
                     {
-                        // The device value is derived from the index, not from MaxMics. Index 0 is
-                        // sent as 255 and any other index is sent unchanged.
-                        var cValue = _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
+                        // RoomR16 sends the stored MaxMics. Otherwise the device value is derived
+                        // from the index: index 0 is sent as 255 and any other index unchanged.
+                        var cValue = ActiveProduct == EActiveProduct.RoomR16 ? gatingGroupProps.MaxMics : _selectedMaxNumMicsIndex == 0 ? (byte)255 : _selectedMaxNumMicsIndex;
                         var valueData = C1Packet.ObjectToBytes(Constants.EDataType.UInt_8, cValue);
                         var setValueCommand = new CSetValue
                         {
