@@ -535,10 +535,11 @@ namespace PropertyChannels.ViewModel
                     break;
                 case EActiveProduct.RoomR16:
                     // RoomR16 converts the count to an index by subtracting 1, then caps the index
-                    // at 2. A count of 0 wraps the byte to 255 and is also capped to 2.
+                    // at 3, the last list entry. A count of 0 wraps the byte to 255 and is also
+                    // capped to 3.
                     _selectedMaxNumMicsIndex = (byte)(ggProp.MaxMics - 1);
-                    if(_selectedMaxNumMicsIndex > 2)
-                        _selectedMaxNumMicsIndex = 2;
+                    if(_selectedMaxNumMicsIndex > 3)
+                        _selectedMaxNumMicsIndex = 3;
                     break;
             }
             _NOM = ggProp.NOM;
