@@ -50,5 +50,13 @@ namespace Tests.TNAudioConfigProperties
             Assert.Empty(vm.AudioConfigResourceVMs);
             Assert.False(vm.HasAudioConfig);
         }
+
+        [Fact]
+        public void AChannelRowKnowsItsPhysicalComponent()
+        {
+            AudioConfigResourceVM row = CreateVM().AudioConfigResourceVMs.Single(r => r.ID == _zedInput.ID);
+            Assert.Equal(_zedInput.PhysicalComponentID, row.PhysicalComponentID);
+            Assert.NotEqual(0u, row.PhysicalComponentID);
+        }
     }
 }

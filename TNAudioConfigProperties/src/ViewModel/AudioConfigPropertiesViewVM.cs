@@ -121,7 +121,7 @@ namespace TNAudioConfigProperties.ViewModel
             {
                 _audioConfigResourceVMs.Add(new AudioConfigResourceVM(_kernel, _physRoom.ID, (RoutableType)component.RoutableType,
                     component.ID, component.Name, component.IsEnabled, 0, GetDeviceDisplayOrder(component.IDofDevice),
-                    component.DeviceConnectorIndex, component.PlinkDeviceID));
+                    component.DeviceConnectorIndex, component.PlinkDeviceID, component.PhysicalComponentID));
             }
 
             foreach (DeviceResource resource in _subroom.GetDeviceResources(EModelResourceType.ProcBlock))

@@ -40,7 +40,7 @@ namespace TNAudioConfigProperties.ViewModel
                                         uint id, string name, bool isEnabled,
                                        uint groupID,
                                         int deviceDisplayOrderIndex,
-                                        int deviceConnectorIndex, uint PlinkDeviceID = 0)
+                                        int deviceConnectorIndex, uint PlinkDeviceID = 0, uint physicalComponentID = 0)
         {
             _kernel = kernel;
             _roomID = roomID;
@@ -52,6 +52,7 @@ namespace TNAudioConfigProperties.ViewModel
             _isEnabled = isEnabled;
             
             _plinkDeviceID = PlinkDeviceID;
+            _physicalComponentID = physicalComponentID;
 
    
             
