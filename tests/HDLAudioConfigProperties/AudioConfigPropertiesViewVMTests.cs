@@ -32,6 +32,8 @@ namespace Tests.HDLAudioConfigProperties
                 },
                 vm.AudioConfigResourceVMs.Select(r => r.GroupTypeName + " " + r.Name));
             Assert.True(vm.AudioConfigResourceVMs[0].IsGroup);
+            Assert.Equal(mic.PhysicalComponentID, vm.AudioConfigResourceVMs.Single(r => r.Name == "Mic1").PhysicalComponentID);
+            Assert.NotEqual(0u, mic.PhysicalComponentID);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace HDLAudioConfigProperties.ViewModel
             {
                 _audioConfigResourceVMs.Add(new AudioConfigResourceVM(kernel, room.ID, (RoutableType)component.RoutableType,
                     component.ID, component.Name, component.IsEnabled, 0, GetDeviceDisplayOrder(component.IDofDevice),
-                    component.DeviceConnectorIndex, component.PlinkDeviceID));
+                    component.DeviceConnectorIndex, component.PlinkDeviceID, component.PhysicalComponentID));
             }
 
             foreach (DeviceResource resource in subroom.GetDeviceResources(EModelResourceType.ProcBlock))

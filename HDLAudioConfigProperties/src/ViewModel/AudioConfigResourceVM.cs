@@ -19,7 +19,7 @@ namespace HDLAudioConfigProperties.ViewModel
         /// PlinkDeviceID stays 0 unless the caller supplies one.
         /// </summary>
         public AudioConfigResourceVM(Kernel kernel,UInt32 roomID, RoutableType routableType, UInt32 id, String name, Boolean isEnabled,
-                                        UInt32 groupID, Int32 deviceDisplayOrderIndex, Int32 deviceConnectorIndex, UInt32 PlinkDeviceID = 0)
+                                        UInt32 groupID, Int32 deviceDisplayOrderIndex, Int32 deviceConnectorIndex, UInt32 PlinkDeviceID = 0, UInt32 physicalComponentID = 0)
         {
             _kernel = kernel;
             _roomID = roomID;
@@ -29,6 +29,7 @@ namespace HDLAudioConfigProperties.ViewModel
             _groupID = groupID;
             _isEnabled = isEnabled;
             _plinkDeviceID = PlinkDeviceID;
+            _physicalComponentID = physicalComponentID;
 
             // Device sort reads these, and their private setters keep them fixed after
             // construction.
