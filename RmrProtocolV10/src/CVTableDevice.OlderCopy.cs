@@ -1039,21 +1039,21 @@ namespace RmrProtocol_V10
   //---IsValid---------------------------------------------------------------------------------//
   public virtual bool IsValid()
   {
-   return IsValidName(_VTableDevice.Name) ||                                                // Max 256  Min 0  Def 1
-          IsValidIPAddress(_VTableDevice.IPAddress) ||                                      // Max 20  Min 0  Def 0
-          IsValidSerialNumber(_VTableDevice.SerialNumber) ||                                // Max 20  Min 0  Def 0
-          IsValidMacAddress(_VTableDevice.MacAddress) ||                                    // Max 20  Min 0  Def 0
-          IsValidVersion(_VTableDevice.Version) ||                                          // Max 20  Min 0  Def 0
-          IsValidFamilyID(_VTableDevice.FamilyID) ||                                        // Max 256  Min 0  Def 1
-          IsValidUSBDevice(_VTableDevice.USBDevice) ||                                      // Max true  Min false  Def false
-          IsValidLocateLED(_VTableDevice.LocateLED) ||                                      // Max true  Min false  Def false
-          IsValidLongDistancePlink(_VTableDevice.LongDistancePlink) ||                      // Max true  Min false  Def false
-          IsValidGLinkOrder(_VTableDevice.GLinkOrder) ||                                    // Max 255  Min 1  Def 1
-          IsValidDeviceType(_VTableDevice.DeviceType) ||                                      // Max 65535  Min 0  Def 0
-          IsValidNumberBeamFormers(_VTableDevice.NumberBeamFormers) ||                      // Max 6  Min 0  Def 0
-          IsValidNumberCobraNets(_VTableDevice.NumberCobraNets) ||                          // Max 6  Min 0  Def 0
-          IsValidNumberAVBs(_VTableDevice.NumberAVBs) ||                                    // Max 6  Min 0  Def 0
-          IsValidVirtualDID(_VTableDevice.VirtualDID) ||                                    // Max 11  Min 0  Def 1
+   return IsValidName(_VTableDevice.Name) &&                                                // Max 256  Min 0  Def 1
+          IsValidIPAddress(_VTableDevice.IPAddress) &&                                      // Max 20  Min 0  Def 0
+          IsValidSerialNumber(_VTableDevice.SerialNumber) &&                                // Max 20  Min 0  Def 0
+          IsValidMacAddress(_VTableDevice.MacAddress) &&                                    // Max 20  Min 0  Def 0
+          IsValidVersion(_VTableDevice.Version) &&                                          // Max 20  Min 0  Def 0
+          IsValidFamilyID(_VTableDevice.FamilyID) &&                                        // Max 256  Min 0  Def 1
+          IsValidUSBDevice(_VTableDevice.USBDevice) &&                                      // Max true  Min false  Def false
+          IsValidLocateLED(_VTableDevice.LocateLED) &&                                      // Max true  Min false  Def false
+          IsValidLongDistancePlink(_VTableDevice.LongDistancePlink) &&                      // Max true  Min false  Def false
+          IsValidGLinkOrder(_VTableDevice.GLinkOrder) &&                                    // Max 255  Min 1  Def 1
+          IsValidDeviceType(_VTableDevice.DeviceType) &&                                      // Max 65535  Min 0  Def 0
+          IsValidNumberBeamFormers(_VTableDevice.NumberBeamFormers) &&                      // Max 6  Min 0  Def 0
+          IsValidNumberCobraNets(_VTableDevice.NumberCobraNets) &&                          // Max 6  Min 0  Def 0
+          IsValidNumberAVBs(_VTableDevice.NumberAVBs) &&                                    // Max 6  Min 0  Def 0
+          IsValidVirtualDID(_VTableDevice.VirtualDID) &&                                    // Max 11  Min 0  Def 1
           IsValidOriginalType(_VTableDevice.OriginalType);                                  // Max 655350  Min 0  Def 0
   }
   //-----------------------------------------------------------------------------------------//
