@@ -56,7 +56,7 @@ namespace Syslog
 		/// APPNAME and PROCESSID groups do not exist here, and Regex returns an unsuccessful group
 		/// with an empty value for them, so those fields stay unset.
 		/// </summary>
-		public const string TIMESTAMPONLY = @"(?<TIMESTAMP>(?<MONTH>(A|F|M|J|S|O|N|D)[a-z]{2})\ (?<DAY>\ \d|\d{2})(\ (?<YEAR>\d{2,4}))?\ (?<HOUR>\d{2}):(?<MINUTE>\d{2}):(?<SECOND>\d{2}))\ (?<MESSAGE>.*)?";
+		public const string TIMESTAMPONLY = @"(\<(?<PRI>\d+)\>)?(?<TIMESTAMP>(?<MONTH>(A|F|M|J|S|O|N|D)[a-z]{2})\ (?<DAY>\ \d|\d{2})(\ (?<YEAR>\d{2,4}))?\ (?<HOUR>\d{2}):(?<MINUTE>\d{2}):(?<SECOND>\d{2}))\ (?<MESSAGE>.*)?";
 
 		/// <summary>
 		/// This entry is tried first, so it takes any line with no year and the form "host
@@ -141,6 +141,11 @@ namespace Syslog
 		public static SyslogMessage GetBusyBoxResults(Match m)
 		{
 			var msg = new SyslogMessage();
+			if (m.Groups["PRI"].Success)
+			{
+				var p = Int32.Parse(m.Groups["PRI"].Value);
+				SetPriorityValues(msg, p);
+			}
 			msg.TimeStamp = rfc3339.ParseTimeStamp(m.Groups["TIMESTAMP"].Value);
 			if (m.Groups["HOSTNAME"].Success && !String.IsNullOrWhiteSpace(m.Groups["HOSTNAME"].Value))
 			{

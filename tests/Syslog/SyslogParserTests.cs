@@ -36,6 +36,16 @@ namespace Tests.Syslog
         }
 
         [Fact]
+        public void Rfc3164LineWithAnAddressForHostKeepsItsPriority()
+        {
+            var msg = Parse("<13>Feb  5 17:32:18 10.0.0.99 Use the BFG!");
+
+            Assert.Equal(SyslogFacility.User, msg.Facility);
+            Assert.Equal(SyslogSeverity.Notice, msg.Severity);
+            AssertClock(msg.TimeStamp, 2, 5, 17, 32, 18);
+        }
+
+        [Fact]
         public void Rfc5424LinesGiveHeaderStructuredDataAndMessageAndLeaveNilFieldsUnset()
         {
             var msg = Parse("<165>1 2003-10-11T22:14:15.003Z mymachine.example.com evntslog 8710 ID47 "
