@@ -342,7 +342,7 @@ namespace MacroCommand.Utils
                 else if (Device != null)
                 {
                     // The device's pool id is passed as the property handle.
-                    IWPropertyChannel chnl = RoutableToWChannel.GetPropertyObject(Device, Device.DeviceProductID, logicalComp.IDofDevice, (int)Device.DevResPoolID);
+                    IWPropertyChannel chnl = RoutableToWChannel.GetPropertyObject(Device, Device.DeviceProductID, Device.IDofDevice, (int)Device.DevResPoolID);
                     if (chnl != null)
                     {
                         LocationID = ((IWBaseObj)chnl).LocationID;
