@@ -142,21 +142,14 @@ namespace MacroCommand
       };
 
       /// <summary>
-      /// Adds the same logical components seven times, so each one appears seven times in the
-      /// returned list, followed by the real devices. DanteInput and DanteOutput are not in the
-      /// type mask. A null room gives an empty list.
+      /// Returns the logical components followed by the real devices. DanteInput and DanteOutput
+      /// are not in the type mask. A null room gives an empty list.
       /// </summary>
       public static List<IRoutable> GetRoomResourcesExcludingDante( this IRoomResources room )
       {
          List<IRoutable> list = new List<IRoutable>();
          if( room != null )
          {
-            list.AddRange( room.GetLogicalComponents( _allComponentTypes ) );
-            list.AddRange( room.GetLogicalComponents( _allComponentTypes ) );
-            list.AddRange( room.GetLogicalComponents( _allComponentTypes ) );
-            list.AddRange( room.GetLogicalComponents( _allComponentTypes ) );
-            list.AddRange( room.GetLogicalComponents( _allComponentTypes ) );
-            list.AddRange( room.GetLogicalComponents( _allComponentTypes ) );
             list.AddRange( room.GetLogicalComponents( _allComponentTypes ) );
             list.AddRange( room.GetDeviceResources( ModelResourceType.RealDevice ) );
 
