@@ -190,9 +190,9 @@ namespace MacroCommandCompiler
 
             if (outLocationId != null)
             {
-                // objectPropertyInstance can still be null here when nothing resolved by name, and
-                // then GetType() throws even though outLocationId was produced.
-                result = new LocationData(locationStr, outLocationId, groupResult, routableType, objectPropertyInstance, objectPropertyInstance.GetType());
+                // objectPropertyInstance can still be null here when nothing resolved by name; the
+                // instance type is then null as well.
+                result = new LocationData(locationStr, outLocationId, groupResult, routableType, objectPropertyInstance, objectPropertyInstance?.GetType());
             }
 
             return result;

@@ -165,6 +165,20 @@ namespace Tests.MacroCommandCompiler
         }
 
         /// <summary>
+        /// A location whose first name is no object of the room, before a channel's name, gives
+        /// the channel's location data rather than an error.
+        /// </summary>
+        [Fact]
+        public void ALocationWhoseRootNamesNothingGivesTheChannelsLocation()
+        {
+            var room = new MacroRoom();
+
+            LocationData data = ModelWalker.GetLocationData(room.Room, "Bogus.Mic1");
+
+            Assert.True(data.HasLocation);
+        }
+
+        /// <summary>
         /// A macro may run another macro, but not itself nor one that runs it back.
         /// </summary>
         [Fact]
