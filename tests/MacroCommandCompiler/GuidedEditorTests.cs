@@ -1,5 +1,6 @@
 using System.Linq;
 using MacroCommandCompiler.Processors;
+using MacroCommandCompiler.Utils;
 using MacroCommandCompiler.ViewModel;
 using Xunit;
 
@@ -57,6 +58,20 @@ namespace Tests.MacroCommandCompiler
             Assert.Contains("Mics", targets);
             var opened = new CmdEditorVM("set Mics Gain -10.5", frame.Kernel, frame.PhysRoom, frame.Platform, frame.Editor, pair);
             Assert.Equal("Mics", ((CmdMultiSelectData)opened.Tokens.ElementAt(1)).SelectedValue?.Name);
+        }
+
+        /// <summary>
+        /// The room's resources that the filter objects are offered from hold each channel once.
+        /// </summary>
+        [Fact]
+        public void TheRoomsResourcesWithoutDanteHoldEachChannelOnce()
+        {
+            var room = new MacroRoom();
+
+            var resources = RoutableToWChannel.GetRoomResourcesExcludingDante(room.Room);
+
+            Assert.Single(resources, r => r.Name == "Mic1");
+            Assert.Single(resources, r => r.Name == "Out1");
         }
     }
 }

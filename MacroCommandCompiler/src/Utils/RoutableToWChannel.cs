@@ -26,14 +26,6 @@ namespace MacroCommandCompiler.Utils
             var resources = new List<IRoutable>();
             if (room != null)
             {
-                // All seven calls use the same mask, so each component is added seven times;
-                // callers get duplicates unless they remove them.
-                resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
-                resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
-                resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
-                resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
-                resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
-                resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
                 resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
                 // Despite the method name, Dante physical connectors are added here, just as in
                 // the including variant.
