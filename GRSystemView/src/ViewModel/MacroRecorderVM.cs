@@ -458,6 +458,7 @@ namespace GRSystemView.ViewModel
         {
             _openMacro = null;
             _cmdVMs.Clear();
+            _insertionPointIndex = INSERT_AT_END;
            
             RaisePropertyChanged("IsMacroOpen");
             RaisePropertyChanged("OpenMacroName");
