@@ -108,6 +108,21 @@ namespace Tests.SyteVel
         }
 
         [Fact]
+        public void AddingTheCTHArrayToARoomWithNoGatingGroupStillAddsBothSpeakers()
+        {
+            var kernel = new Kernel();
+            kernel.AddDevice(DeviceInfo.ProductID.Huddle, "Huddle");
+            PhysicalRoom room = kernel.GetFirstPhysicalRoom();
+            Assert.Empty(room.GetGatingGroups());
+            var vm = new PLinkDevicesVM(kernel);
+
+            vm.AddCTHBMACommand.Execute(null);
+
+            Assert.True(vm.HasCTHBMA);
+            Assert.Equal(2, room.GetAllPhysicalComponents(EPhysicalComponentType.CTHSpeaker).Count);
+        }
+
+        [Fact]
         public void TheExpanderAddedAfterTheArrayRoutesEachSideToItsOwnSpeakerChannel()
         {
             Kernel kernel = KernelFromTheNewProjectWizard(out PhysicalRoom room);

@@ -388,21 +388,23 @@ namespace SyteVel.ViewModel
             var room = Kernel.GetFirstPhysicalRoom();
             var roomAC = room.GetFirstSubroom().GetFirstAudioConfiguration();
             
-            // Only the first gating group gets the microphones. MoveNext's result is not checked,
-            // so a room with no gating groups leaves Current unset.
+            // Only the first gating group gets the microphones; a room with no gating groups
+            // gets none.
             IEnumerator<GatingGroup> enumerator = room.GetGatingGroups().GetEnumerator();
-            enumerator.MoveNext();
-            GatingGroupProps ggp = roomAC.GetGatingGroupPropObj(enumerator.Current.ID);
+            GatingGroupProps ggp = enumerator.MoveNext() ? roomAC.GetGatingGroupPropObj(enumerator.Current.ID) : null;
             var micList = room.GetAllLogicalComponents(ELogicalComponentType.AUDIO_INTERNAL_IN);
             // Every microphone in the room is added, including ones already there, so the gating
             // group ends up covering all current microphones.
             foreach (LogicalComponent mic in micList)
             {
-                ggp.AddMicrophone(mic.ID);
+                ggp?.AddMicrophone(mic.ID);
             }
             // The full microphone ID list is passed again alongside the updated properties. The
             // empty list leaves the second set it takes with no entries.
-            roomAC.AddOrUpdateGatingGroupPropObj(ggp, micList.Select(m => m.ID).ToList(), new List<uint>());
+            if (ggp != null)
+            {
+                roomAC.AddOrUpdateGatingGroupPropObj(ggp, micList.Select(m => m.ID).ToList(), new List<uint>());
+            }
 
             // The two speaker channels differ only in the fifth argument (0 and 1) and in their
             // names. Each channel ID is passed straight to an output reference, so the allocate
