@@ -312,6 +312,8 @@ namespace HandlerUtils
       {
          CMeterCmd meter = new CMeterCmd();
          meter.Enable = enable;
+         meter.Meter = meters.ToArray();
+         meter.Count = (ushort)meters.Count;
 
          return meter;
       }
