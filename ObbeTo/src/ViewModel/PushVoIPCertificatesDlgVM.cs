@@ -275,6 +275,11 @@ namespace ObbeTo.ViewModel
                 }
             }
 
+            for (int i = 0; i < caCerts.Count; i++)
+            {
+                aTransferCommand.SetSipCACerts(i, caCerts[i]);
+            }
+
             // With no communication manager, nothing is sent and no error is raised.
             if(null != _commMgr)
             {
