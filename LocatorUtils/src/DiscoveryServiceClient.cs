@@ -46,6 +46,7 @@ namespace LocatorUtils
         readonly int _port;
         private EUtahConsoleApp _devicesToLocate = EUtahConsoleApp.NoApp;
         private readonly object _receiveQLocker = new object();
+        private readonly object _receiveProcessLocker = new object();
         /// <summary>
         /// Keys are single apps; SLF and NoApp both map to DEVICE_TYPE_NONE.
         /// </summary>
@@ -503,10 +504,13 @@ namespace LocatorUtils
         /// <summary>
         /// Each work item takes at most one buffer; an item that finds the queue empty returns at
         /// once. A buffer passed as state (a message's start with the bytes that follow it) is
-        /// framed instead of one from the queue.
+        /// framed instead of one from the queue. Work items frame one at a time, so the reads of
+        /// one message are joined in the order they came.
         /// </summary>
         private void ProcessReceiveQueue(object state)
         {
+            lock (_receiveProcessLocker)
+            {
             byte[] data = state as byte[];
             lock (_receiveQLocker)
             {
@@ -566,13 +570,17 @@ namespace LocatorUtils
                         "[DiscoveryServiceClient][ProcessReceiveQueue] - Received BAD discovery packet.");
                 }
             }
-            if (msgFramer.StillHasData() && _receiveQ.Count > 0)
+            if (msgFramer.StillHasData())
             {
                 lock (_receiveQLocker)
                 {
                     data = null;
                     if (_receiveQ.Count > 0)
                         data = _receiveQ.Dequeue() as byte[];
+                    else
+                        // Leftover bytes of an incomplete message go back on the empty queue as
+                        // their own buffer, so the work item of the next read frames them again.
+                        _receiveQ.Enqueue(msgFramer.Data);
                 }
                 if (data != null)
                 {
@@ -580,12 +588,6 @@ namespace LocatorUtils
                     ProcessReceiveQueue(msgFramer.Data);
                 }
             }
-            else if (msgFramer.StillHasData() && _receiveQ.Count < 1)
-            {
-                // Leftover bytes of an incomplete message go back on the empty queue as their own
-                // buffer, so a later work item frames them again.
-                lock (_receiveQLocker)
-                    _receiveQ.Enqueue(msgFramer.Data);
             }
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -71,7 +72,7 @@ namespace Tests.LocatorUtils
         /// <summary>
         /// Writes the announcement of a device at 127.0.0.1, the first split bytes of it alone.
         /// </summary>
-        private static void Announce(NetworkStream stream, ushort app, string serialNumber, int split = 0)
+        private static void Announce(Stream stream, ushort app, string serialNumber, int split = 0)
         {
             var discovery = new CDiscovery { DeviceType = app };
             discovery.VTable.Count = 1;
@@ -120,6 +121,35 @@ namespace Tests.LocatorUtils
                 Assert.True(arrivals.TryTake(out arrival, 15000));
                 Assert.Equal(C1LocatorCommon.EDeviceType.DEVICE_TYPE_MANAGEHD, arrival.Item1);
                 Assert.Equal("7654321", arrival.Item2.SerialNumber);
+                listener.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Announcements that come back to back, more of them than one read takes, all arrive.
+        /// </summary>
+        [Fact]
+        public void AnnouncementsThatComeBackToBackAllArrive()
+        {
+            var listener = Listen();
+            var arrivals = new BlockingCollection<string>();
+            using (var client = new DiscoveryServiceClient(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port))
+            {
+                client.DeviceArrival += (type, identifier, data, ticks) => arrivals.Add(identifier.SerialNumber);
+                client.StartLocating(EActiveProduct.Apps);
+                var stream = Accept(listener);
+                Read(stream);
+                WaitRunning(client);
+
+                var burst = new MemoryStream();
+                for (int i = 0; i < 20; i++)
+                {
+                    Announce(burst, (ushort)EUtahConsoleApp.Console, i.ToString());
+                }
+                stream.Write(burst.ToArray(), 0, (int)burst.Length);
+
+                SpinWait.SpinUntil(() => arrivals.Count >= 20, 15000);
+                Assert.Equal(Enumerable.Range(0, 20).Select(i => i.ToString()), arrivals.OrderBy(int.Parse));
                 listener.Stop();
             }
         }
