@@ -511,83 +511,84 @@ namespace LocatorUtils
         {
             lock (_receiveProcessLocker)
             {
-            byte[] data = state as byte[];
-            lock (_receiveQLocker)
-            {
-                if (data == null && _receiveQ.Count > 0)
-                    data = _receiveQ.Dequeue() as byte[];
-            }
-            if (data == null) return;
-            IMessageFramer msgFramer =
-                new RmrMessageFramingBuffer(data, (uint) data.Length, "",
-                    C1LocatorCommon.EDeviceType.DEVICE_TYPE_NONE);
-            foreach (var msgIn in msgFramer.ExtractMsgs())
-            {
-                uint outOfBoundsIndex = 0;
-                C1Packet.SPacket receivedPacket = C1Packet.ByteArrayToPacket(msgIn, ref outOfBoundsIndex);
-                CDiscovery discovery = new CDiscovery();
-                // A packet that does not parse as a discovery message is logged as bad and
-                // skipped.
-                if (discovery.SetPacketData(receivedPacket))
-                {
-                    // fix for device with bad IP addresses.
-                    if ((discovery != null) && (discovery.VTable != null) && (discovery.VTable.VTableDevice != null) &&
-                        (discovery.VTable.VTableDevice.Length > 0))
-                    {
-                        // Any exception while building the package, adding the device or inside a
-                        // DeviceArrival handler is swallowed; only this message is lost.
-                        try
-                        {
-                            _clientLogger.Debug("[DiscoveryServiceClient][ProcessReceived] Device IP: " +
-                                discovery.VTable.VTableDevice[0].IPAddress);
-                            long now = DateTime.Now.Ticks;
-                            DiscoveryPackage discPack = CreateDiscoveryPackage(discovery, now);
-                            IPAddress addr = new IPAddress(0);
-                            // Only the first device entry is used. If its IP does not parse, no
-                            // device is added and no arrival is raised.
-                            if (discovery.VTable.VTableDevice.Length > 0 &&
-                                IPAddress.TryParse(discovery.VTable.VTableDevice[0].IPAddress, out addr))
-                            {
-                                var identifier = new DeviceIdentifier((ushort)discPack.DeviceType,
-                                    discovery.VTable.VTableDevice[0].SerialNumber, addr);
-                                AddNewDevice(identifier, discPack);
-                                // DeviceArrival runs on a thread-pool thread with no lock held.
-                                if (this.DeviceArrival != null)
-                                    DeviceArrival(discPack.DeviceType, identifier, msgIn, now);
-                                _clientLogger.Debug(string.Format(
-                                    "[DiscoveryServiceClient][ProcessReceiveQueue] - DeviceArrival {0} of type {1} identified by {2}.",
-                                    addr, discPack.DeviceType, identifier));
-                            }
-                        }
-                        catch
-                        {
-                        }
-                    }
-                }
-                else
-                {
-                    _clientLogger.Warn(
-                        "[DiscoveryServiceClient][ProcessReceiveQueue] - Received BAD discovery packet.");
-                }
-            }
-            if (msgFramer.StillHasData())
-            {
+                byte[] data = state as byte[];
                 lock (_receiveQLocker)
                 {
-                    data = null;
-                    if (_receiveQ.Count > 0)
+                    if (data == null && _receiveQ.Count > 0)
                         data = _receiveQ.Dequeue() as byte[];
-                    else
-                        // Leftover bytes of an incomplete message go back on the empty queue as
-                        // their own buffer, so the work item of the next read frames them again.
-                        _receiveQ.Enqueue(msgFramer.Data);
                 }
-                if (data != null)
+                if (data == null) return;
+                IMessageFramer msgFramer =
+                    new RmrMessageFramingBuffer(data, (uint) data.Length, "",
+                        C1LocatorCommon.EDeviceType.DEVICE_TYPE_NONE);
+                foreach (var msgIn in msgFramer.ExtractMsgs())
                 {
-                    msgFramer.AppendBuffer(data, (uint) data.Length);
-                    ProcessReceiveQueue(msgFramer.Data);
+                    uint outOfBoundsIndex = 0;
+                    C1Packet.SPacket receivedPacket = C1Packet.ByteArrayToPacket(msgIn, ref outOfBoundsIndex);
+                    CDiscovery discovery = new CDiscovery();
+                    // A packet that does not parse as a discovery message is logged as bad and
+                    // skipped.
+                    if (discovery.SetPacketData(receivedPacket))
+                    {
+                        // fix for device with bad IP addresses.
+                        if ((discovery != null) && (discovery.VTable != null) && (discovery.VTable.VTableDevice != null) &&
+                            (discovery.VTable.VTableDevice.Length > 0))
+                        {
+                            // Any exception while building the package, adding the device or inside a
+                            // DeviceArrival handler is swallowed; only this message is lost.
+                            try
+                            {
+                                _clientLogger.Debug("[DiscoveryServiceClient][ProcessReceived] Device IP: " +
+                                    discovery.VTable.VTableDevice[0].IPAddress);
+                                long now = DateTime.Now.Ticks;
+                                DiscoveryPackage discPack = CreateDiscoveryPackage(discovery, now);
+                                IPAddress addr = new IPAddress(0);
+                                // Only the first device entry is used. If its IP does not parse, no
+                                // device is added and no arrival is raised.
+                                if (discovery.VTable.VTableDevice.Length > 0 &&
+                                    IPAddress.TryParse(discovery.VTable.VTableDevice[0].IPAddress, out addr))
+                                {
+                                    var identifier = new DeviceIdentifier((ushort)discPack.DeviceType,
+                                        discovery.VTable.VTableDevice[0].SerialNumber, addr);
+                                    AddNewDevice(identifier, discPack);
+                                    // DeviceArrival runs on a thread-pool thread with no lock held.
+                                    if (this.DeviceArrival != null)
+                                        DeviceArrival(discPack.DeviceType, identifier, msgIn, now);
+                                    _clientLogger.Debug(string.Format(
+                                        "[DiscoveryServiceClient][ProcessReceiveQueue] - DeviceArrival {0} of type {1} identified by {2}.",
+                                        addr, discPack.DeviceType, identifier));
+                                }
+                            }
+                            catch
+                            {
+                            }
+                        }
+                    }
+                    else
+                    {
+                        _clientLogger.Warn(
+                            "[DiscoveryServiceClient][ProcessReceiveQueue] - Received BAD discovery packet.");
+                    }
                 }
-            }
+                if (msgFramer.StillHasData())
+                {
+                    lock (_receiveQLocker)
+                    {
+                        data = null;
+                        // A waiting read is appended to the leftover bytes of an incomplete
+                        // message; with none, the leftover goes back on the empty queue as its own
+                        // buffer, so the work item of the next read frames it again.
+                        if (_receiveQ.Count > 0)
+                            data = _receiveQ.Dequeue() as byte[];
+                        else
+                            _receiveQ.Enqueue(msgFramer.Data);
+                    }
+                    if (data != null)
+                    {
+                        msgFramer.AppendBuffer(data, (uint) data.Length);
+                        ProcessReceiveQueue(msgFramer.Data);
+                    }
+                }
             }
         }
 
