@@ -17,6 +17,12 @@ namespace uninstall.driver
         /// </summary>
         private static readonly string StartupApplication = AppDomain.CurrentDomain.BaseDirectory;
 
+        /// <summary>
+        /// The API keeps the log callback after registration, so the delegate is held here for the
+        /// process's life.
+        /// </summary>
+        private static readonly DriverHelper.DIFXAPILOGCALLBACK LogCallback = DriverHelper.InstallLogCallback;
+
         static void Main(string[] args)
         {
             var isInstall = false;
@@ -78,7 +84,7 @@ namespace uninstall.driver
                 Console.WriteLine("Installing driver:");
                 // The callback is registered before any package call so that the API's log
                 // messages reach the console.
-                DriverHelper.SetDifxLogCallback(DriverHelper.InstallLogCallback, IntPtr.Zero);
+                DriverHelper.SetDifxLogCallback(LogCallback, IntPtr.Zero);
 
                 foreach (var path in pathsDriver)
                 {
@@ -101,7 +107,7 @@ namespace uninstall.driver
             if (isUninstall)
             {
                 Console.WriteLine("Uninstalling driver:");
-                DriverHelper.SetDifxLogCallback(DriverHelper.InstallLogCallback, IntPtr.Zero);
+                DriverHelper.SetDifxLogCallback(LogCallback, IntPtr.Zero);
 
                 foreach (var path in pathsDriver)
                 {
