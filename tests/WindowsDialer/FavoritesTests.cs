@@ -26,6 +26,18 @@ namespace Tests.Dialer
         }
 
         [Fact]
+        public void TheSearchOnTheAddScreenNarrowsTheContactsNotYetFavorite()
+        {
+            var favorites = new FavoritesVM(new GeneralDialerSettings(), null);
+            favorites.GetPhoneBookContactsEvt += () => new List<Contact> { new Contact { Name = "Bonnie", IsFavorite = true }, new Contact { Name = "Bob" }, new Contact { Name = "Cy" } };
+            favorites.NavigateTo(CurrentScreen.Favorites_Add);
+
+            favorites.SearchContent = "bo";
+
+            Assert.Equal(new[] { "Bob" }, favorites.Contacts.Select(c => c.Name));
+        }
+
+        [Fact]
         public void TheSavedFavoritesSortIsKeptWhenTheListIsFirstShown()
         {
             var settings = new GeneralDialerSettings { AutomaticalyManageFavorites = true, EnSortFavoritesBy = SortPhoneBookBy.enLastName };

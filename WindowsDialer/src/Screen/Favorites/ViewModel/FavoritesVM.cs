@@ -658,8 +658,9 @@ namespace WindowsDialer.Screen.Favorites.ViewModel
         }
 
         /// <summary>
-        /// Builds the add screen list from every phone book contact not yet marked favorite. It
-        /// needs a GetPhoneBookContactsEvt handler; with none attached the invoke throws.
+        /// Builds the add screen list from every phone book contact not yet marked favorite, and
+        /// makes it BaseContacts so the search filters it. It needs a GetPhoneBookContactsEvt
+        /// handler; with none attached the invoke throws.
         /// </summary>
         void ShowUnfavoriteContacts()
         {
@@ -668,6 +669,7 @@ namespace WindowsDialer.Screen.Favorites.ViewModel
                     new ObservableCollection<Contact>(this.GetPhoneBookContactsEvt()).Where(contact => !contact.IsFavorite)
                         .ToList());
             this.Contacts = unfavoriteContacts;
+            this.BaseContacts = unfavoriteContacts;
         }
 
         /// <summary>
