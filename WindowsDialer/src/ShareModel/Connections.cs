@@ -187,8 +187,8 @@ namespace WindowsDialer.ShareModel
 
         /// <summary>
         /// Compares only the address, login, labels, method and EPN flag. Port, name and the
-        /// command lists are ignored. A null ConnectionIP, DeviceUserName, DevicePassword or
-        /// Telco_VoIP_Label on this instance throws.
+        /// command lists are ignored. A null ConnectionIP, DeviceUserName or DevicePassword on this
+        /// instance throws; an unset Telco_VoIP_Label compares as empty, as the EPN label does.
         /// </summary>
         public bool IsConnectionInfoEqual(Connections targetConnection)
         {
@@ -196,7 +196,7 @@ namespace WindowsDialer.ShareModel
                 && DeviceUserName.Equals(targetConnection.DeviceUserName)
                 && DevicePassword.Equals(targetConnection.DevicePassword)
                 && Telco_VoIP_EPN_Label.Equals(targetConnection.Telco_VoIP_EPN_Label)
-                && Telco_VoIP_Label.Equals(targetConnection.Telco_VoIP_Label)
+                && (Telco_VoIP_Label ?? "").Equals(targetConnection.Telco_VoIP_Label ?? "")
                 && ConnectionMethod == targetConnection.ConnectionMethod
                 && IsEPN == targetConnection.IsEPN)
             {
