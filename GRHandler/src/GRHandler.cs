@@ -877,7 +877,7 @@ namespace GRHandler
                             string vboxTableFile = GetFileFromGRBox(connectionString, _connTempDir.ConnectionDirName, transferFile.Name);
                             Tuple<BrilaTor.LiveValuesType, IEnumerable<SPacket>> liveValues = TranslateLiveValuesToSPacket(vboxTableFile);
  
-                            if (liveValues.Item2.Count() > 0)
+                            if (liveValues != null && liveValues.Item2.Count() > 0)
                             {
                                 returnPacket = ConnectionSuccess(liveValues.Item2); //simulate a proper connection
                                 _logger.Info("[GRHandler] New VTable sending up");
