@@ -319,11 +319,11 @@ namespace HandlerUtilities.FileTransfer
 			// Skipped when TotalBytes is zero, which avoids dividing by zero.
 			if (progress.TotalBytes != 0)
 			{
-				// The value comes from the bytes still to go: with 4000 total and 1000 transferred
-				// it is 3000/4000*100 = 75. UserState carries TotalBytes, and the sender is this
+				// The value comes from the bytes transferred: with 4000 total and 1000 transferred
+				// it is 1000/4000*100 = 25. UserState carries TotalBytes, and the sender is this
 				// instance.
 				TransferProgressChangedEvent?.Invoke(this, new ProgressChangedEventArgs(
-					(int)((double)(progress.TotalBytes - progress.TransferredBytes) / (double)progress.TotalBytes * 100), progress.TotalBytes));
+					(int)((double)progress.TransferredBytes / (double)progress.TotalBytes * 100), progress.TotalBytes));
 				_logger.Debug("[HandlerUtils][transfer_OnError] {0}/{1} Bytes Transferred\r", progress.TransferredBytes, progress.TotalBytes);
 			}
 		}
