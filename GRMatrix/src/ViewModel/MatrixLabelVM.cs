@@ -72,6 +72,7 @@ namespace GRMatrix.ViewModel
 				if (value != _isSelected)
 				{
 					_isSelected = value;
+					RaisePropertyChanged("IsSelected");
 				}
 			}
 		}
