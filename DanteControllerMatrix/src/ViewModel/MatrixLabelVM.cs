@@ -110,12 +110,12 @@ namespace DanteControllerMatrix.ViewModel
             { 
                 return _isSelected; 
             }
-            // Plain setter with no change notification, unlike the crosspoint's IsSelected.
             set 
             { 
                 if (value != _isSelected)
                 {
                     _isSelected = value;
+                    RaisePropertyChanged("IsSelected");
                 }
             }
         }

@@ -308,10 +308,10 @@ namespace HDLMatrix.ViewModel
             get { return _isSelected; }
             set
             {
-                // Selection changes raise no property notification.
                 if (value != this._isSelected)
                 {
                     this._isSelected = value;
+                    this.RaisePropertyChanged("IsSelected");
                 }
             }                
         }

@@ -334,7 +334,10 @@ namespace PCMatrix.ViewModel
             set
             {
                 if (value != _isSelected)
+                {
                     _isSelected = value;
+                    RaisePropertyChanged("IsSelected");
+                }
             }
         }
 
