@@ -757,7 +757,7 @@ namespace TNSystemView.ViewModel
                             // A nested macro is looked up by name; an unknown name is skipped
                             // without error. Recursion has no depth limit, so a macro that runs
                             // itself would never end.
-                            var macroTarget = _physRoom.GetMacro(runMacro.CommandName);
+                            var macroTarget = _activePhysRoom.GetMacro(runMacro.CommandName);
                             if (macroTarget != null)
                             {
                                 ExecuteMacroCommands(macroTarget, macroLevel + 1);
