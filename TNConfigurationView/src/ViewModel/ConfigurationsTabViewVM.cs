@@ -380,10 +380,10 @@ namespace TNConfigurationView.ViewModel
                     if (_mode == ConfigMode.AudioConfig)
                     {
                         _matrixUC = new TNMatrix.View.MatrixUC2();
-                        // This reads devIDs[0], so it throws when the kernel has no devices. dev
-                        // itself is not used afterward.
+                        // dev stays null when the kernel has no devices; it is not used
+                        // afterward.
                         List<UInt32> devIDs = _kernel.GetDeviceIDs();
-                        Device dev = _kernel.GetDevice(devIDs[0]);
+                        Device dev = devIDs.Count > 0 ? _kernel.GetDevice(devIDs[0]) : null;
                         if (_mode == ConfigMode.AudioConfig)
                         {
                             _matrixVM = new TNMatrix.ViewModel.MatrixUCVM(_kernel, _kernelWrapper, _physRoom, _subroom.ID, _configID, new TNViewFilter(), null, null, null, true, _editMode == EEditMode.MacroRecord, _editMode == EEditMode.Runtime, false);
