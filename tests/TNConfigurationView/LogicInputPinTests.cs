@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using Model;
 using static Common.Utahsystem;
 using RmrProtocol_V10;
@@ -57,6 +60,24 @@ namespace Tests.TNConfigurationView
             var row = new LogicInputPinVM(pin, "Unit", "Room", _config, _kernel);
 
             Assert.Equal("(Unit::Pin 1)", row.PinIdentifier1);
+        }
+
+        [Fact]
+        public void TheDisplayRowShowsTheSelectedPinOfItsOwnDevice()
+        {
+            var kernel = new Kernel(true);
+            kernel.AddPhysicalRoom("Hall");
+            Device first = kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
+            Device second = kernel.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Second");
+            kernel.AddGPIOPin(first.ID, "A", 0, EGPIOPinType.Control, "Lamp");
+            kernel.AddGPIOPin(second.ID, "A", 0, EGPIOPinType.Logic_Input, "Door");
+            var descriptor = new GpioPinDescriptor { PinName = "Door", PinNumber = "1", SelectedPartitionName = Common.Properties.Resources.None };
+            Subroom subroom = kernel.GetFirstPhysicalRoom().GetBaseSubroom();
+
+            var vm = new LogicInputPinTriggersVM(kernel, new List<Tuple<string, double, double, int, bool, bool>>(), subroom,
+                subroom.GetAudioConfiguration(subroom.DefaultAudioConfigID), null, descriptor, new List<GpioPinDescriptor> { descriptor });
+
+            Assert.Equal("Door", vm.LogicInputTriggerListForShow.Single().PinIdentifier1);
         }
     }
 }

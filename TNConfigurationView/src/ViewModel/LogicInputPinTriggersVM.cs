@@ -423,10 +423,7 @@ namespace TNConfigurationView.ViewModel
             List<LogicInputPinVM> list = new List<LogicInputPinVM>();
             if (LogicInputTriggerList != null && LogicInputTriggerList.Count() > 0)
             {
-                // The zero-based pin number is turned back into one-based and used as the pin ID
-                // for the lookup, so this relies on pin IDs following that numbering. The byte
-                // conversion throws above 255.
-                var gpio = _kernel.GetGPIOPin((uint)(Convert.ToByte(LogicInputTriggerList.FirstOrDefault().PinNumber + 1)));
+                var gpio = LogicInputTriggerList.FirstOrDefault().Pin;
                 list.Add(new LogicInputPinVM(gpio,
                                            _kernel.GetDeviceName(gpio.IDofDevice),
                                            LogicInputTriggerList.FirstOrDefault().FilteredSubroom,

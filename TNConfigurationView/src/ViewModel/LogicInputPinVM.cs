@@ -191,5 +191,13 @@ namespace TNConfigurationView.ViewModel
         /// The type of the pin.
         /// </value>
         public EGPIOPinType PinType { get; private set; }
+
+        /// <summary>
+        /// Gets the pin this row is built from.
+        /// </summary>
+        public GPIOPin Pin
+        {
+            get { return _gpioPin; }
+        }
     }
 }
