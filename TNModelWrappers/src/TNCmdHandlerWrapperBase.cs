@@ -481,9 +481,7 @@ namespace TNModelWrappers
                         }
                         break;
                     case EPayloadType.GatingGroupMembership:
-                        // The first argument is null. HandleGatingGroupMessage reads
-                        // setValue.LocationID before any null check, so this call throws and the
-                        // catch block logs it.
+                        // The first argument is null: the membership names its group by ID.
                         HandleGatingGroupMessage(null, irobj as CGatingGroupMembership);
                         break;
                     case EPayloadType.CameraPresetCmd:
@@ -855,15 +853,17 @@ namespace TNModelWrappers
 
         /// <summary>
         /// Applies a gating-group property (setValue) or a microphone membership change
-        /// (membershipCmd). Returns true only when a property was set.
+        /// (membershipCmd). Returns true only when a property was set or the crosspoint
+        /// configuration took the change.
         /// </summary>
         public bool HandleGatingGroupMessage(CSetValue setValue, CGatingGroupMembership membershipCmd = null)
         {
             bool ret = false;
-            // The room is found from the system gating-group pool by setValue's first node, so
-            // setValue must not be null here. A room ID of 0 means the group is not assigned to
-            // any room.
-            uint phyRoomId = _kernel.GetSystemResourceAssignedPhysicalRoomIDByIndex(ESystemPoolResourceType.GatingGroup, (int)setValue.LocationID.IDNode[0].ObjectID);
+            // A property's room is found from the system gating-group pool by setValue's first
+            // node, a membership's as the room that holds its group. A room ID of 0 means the
+            // group is not assigned to any room.
+            uint phyRoomId = setValue != null ? _kernel.GetSystemResourceAssignedPhysicalRoomIDByIndex(ESystemPoolResourceType.GatingGroup, (int)setValue.LocationID.IDNode[0].ObjectID)
+                : _kernel.GetPhysicalRoomList().Where(room => room.GetGatingGroup(membershipCmd.GroupID) != null).Select(room => room.ID).FirstOrDefault();
             if (phyRoomId == 0) return ret;
             PhysicalRoom pR = _kernel.GetPhysicalRoom(phyRoomId);
             if (pR != null)
@@ -875,11 +875,16 @@ namespace TNModelWrappers
                 else
                     gGroup = pR.GetGatingGroup(membershipCmd.GroupID);
                 if (gGroup == null) return false;
-                // While a crosspoint configuration is set, it takes the property update, and the
-                // active partitions are not touched.
+                // While a crosspoint configuration is set, it takes the property update or the
+                // membership change, and the active partitions are not touched.
                 if (_activeCrosspointAudioConfig != null)
                 {
-                    _activeCrosspointAudioConfig.GetGatingGroupPropObj(gGroup.ID).SetValue(setValue);
+                    if (setValue != null)
+                        _activeCrosspointAudioConfig.GetGatingGroupPropObj(gGroup.ID).SetValue(setValue);
+                    else if (membershipCmd.AddToList)
+                        _activeCrosspointAudioConfig.GetGatingGroupPropObj(gGroup.ID).AddMicrophone((_activeCrosspointAudioConfig.GetPropertyObject(membershipCmd.LocationID).GetRoomRObject() as IRChannel).ModelID);
+                    else
+                        _activeCrosspointAudioConfig.GetGatingGroupPropObj(gGroup.ID).DeleteMicrophoneRef((_activeCrosspointAudioConfig.GetPropertyObject(membershipCmd.LocationID).GetRoomRObject() as IRChannel).ModelID);
                     return true;
                 }
 

@@ -53,6 +53,20 @@ namespace Tests.TNModelWrappers
         }
 
         [Fact]
+        public void AMacroGatingMembershipStepAddsTheMicToTheRecordersGroup()
+        {
+            uint gateID = _project.Kernel.AddSystemPoolResource(ESystemPoolResourceType.GatingGroup, 0);
+            _project.Kernel.AllocateSystemResources(ESystemPoolResourceType.GatingGroup, 1, _project.Room.ID, _project.Subroom.ID, "Gate");
+            var recorder = new TNMacroRecorderKernelWrapper(_project.Kernel, _project.Room, _project.Subroom, _project.Config, 3);
+            recorder.SetRecorderContext(_project.Room.ID, _project.Subroom.ID, _project.Config.ID);
+
+            // As the recorder's command dispatch hands on a membership step.
+            recorder.HandleGatingGroupMessage(null, new CGatingGroupMembership { GroupID = gateID, LocationID = _project.MicLocation, AddToList = true });
+
+            Assert.Equal(new[] { _project.Mic.ID }, _project.Subroom.GetAudioConfigurationByID(_project.Config.ID).GetGatingGroupPropObj(gateID).MemberMicIDs);
+        }
+
+        [Fact]
         public void AReleasedRunningConfigSendsTheUnitNoMoreCrosspoints()
         {
             var running = new TNRunValuesKernelWrapper(_project.Kernel, _project.Kernel, _stack, 2, "Project.sdf", true);
