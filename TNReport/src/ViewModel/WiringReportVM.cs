@@ -332,9 +332,9 @@ namespace TNReport.ViewModel
 
                         foreach (WiringReportVM.WiredComponent wc in WiredComponents)
                         {
-                            // Fields are not quoted, so a comma inside a name, such as a joined
-                            // component list, shifts the columns in the file.
-                            ldStr.AppendLine(string.Format("{0},{1},{2},{3},{4}", wc.DeviceNameType, wc.SerialNumber, wc.ConnectorName, wc.RoomName, wc.ComponentName));
+                            // A field holding a comma, such as a joined component list, is quoted
+                            // so that it stays in its column.
+                            ldStr.AppendLine(string.Format("{0},{1},{2},{3},{4}", CsvField(wc.DeviceNameType), CsvField(wc.SerialNumber), CsvField(wc.ConnectorName), CsvField(wc.RoomName), CsvField(wc.ComponentName)));
                         }
                     }
                     else
@@ -346,7 +346,7 @@ namespace TNReport.ViewModel
                             foreach (WiringReportVM.WiredComponent wc in ByRoomWiredComponents)
                             {
 
-                                ldStr.AppendLine(string.Format("{0},{1},{2},{3},{4},{5}", wc.RoomName, wc.PhysComponentTypeName, wc.ComponentName, wc.DeviceNameType, wc.SerialNumber, wc.ConnectorName));
+                                ldStr.AppendLine(string.Format("{0},{1},{2},{3},{4},{5}", CsvField(wc.RoomName), CsvField(wc.PhysComponentTypeName), CsvField(wc.ComponentName), CsvField(wc.DeviceNameType), CsvField(wc.SerialNumber), CsvField(wc.ConnectorName)));
                             }
                         }
 
@@ -354,6 +354,14 @@ namespace TNReport.ViewModel
                     File.WriteAllText(fileDialog.FileName, ldStr.ToString());
                 }
             }
+        }
+
+        /// <summary>
+        /// A field holding a comma, a quote or a line break is quoted, its quotes doubled.
+        /// </summary>
+        private static string CsvField(string field)
+        {
+            return field != null && field.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0 ? "\"" + field.Replace("\"", "\"\"") + "\"" : field;
         }
         #endregion // Commands
 
