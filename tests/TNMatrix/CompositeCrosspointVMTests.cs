@@ -1,4 +1,3 @@
-using System;
 using TNMatrix.ViewModel;
 using Xunit;
 using static Common.Utahsystem;
@@ -33,9 +32,9 @@ namespace Tests.TNMatrix
         {
             var cell = new CompositeCrosspointVM(1, 0, 0, true, true, "-3.7");
             cell.VCType = ViewableCrosspointType.AudioMix;
-            // The half-typed text is kept (the setter's parse throws, as a binding swallows) until
-            // editing ends, which puts back the value before it.
-            Assert.Throws<FormatException>(() => cell.Attenuation = "-");
+            // The half-typed text is kept until editing ends, which puts back the value before it.
+            cell.Attenuation = "-";
+            Assert.Equal("-", cell.IntAttenuation);
             cell.ValidateAttenuation();
             Assert.Equal("-3.7", cell.Attenuation);
 

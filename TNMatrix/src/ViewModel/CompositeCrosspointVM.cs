@@ -110,11 +110,13 @@ namespace TNMatrix.ViewModel
                     }
 
                     _attenuation = value;
-                    // "0", "", and the mixed symbol are passed through unchanged. Every other
-                    // value must parse as a double here, or Convert throws a FormatException; this
-                    // includes partial input such as "-" or "0.".
+                    // "0", "", the partial entries "-" and "-.", and the mixed symbol are passed
+                    // through unchanged. Every other value must parse as a double here, or Convert
+                    // throws a FormatException.
                     if (_attenuation != "0" &&
                             _attenuation != "" &&
+                            _attenuation != "-" &&
+                            _attenuation != "-." &&
                             _attenuation != Common.Properties.Resources.MixedAttenuationSymbol)
                     {
                         _intAttenuation = ((int)Convert.ToDouble(_attenuation)).ToString();
