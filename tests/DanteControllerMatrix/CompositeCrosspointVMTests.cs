@@ -19,6 +19,8 @@ namespace Tests.DanteControllerMatrix
             cell.Attenuation = "-7.5";
             Assert.Equal("-7.5", cell.Attenuation);
             Assert.Equal("-7", cell.IntAttenuation);
+            cell.Attenuation = "-";
+            Assert.Equal("-", cell.IntAttenuation);
 
             cell.Attenuation = Resources.MixedAttenuationSymbol;
             Assert.Equal(Resources.MixedAttenuationSymbol, cell.IntAttenuation);

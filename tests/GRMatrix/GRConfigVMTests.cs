@@ -152,6 +152,17 @@ namespace Tests.GRMatrix
         }
 
         [Fact]
+        public void AHalfTypedNegativeAttenuationIsKeptUntilEditingEndsAndThenRollsBack()
+        {
+            var cell = new CompositeCrosspointVM(1, 0, 0, true, "-6");
+            cell.VCType = EViewableCrosspointType.Crosspoint;
+            cell.Attenuation = "-";
+            Assert.Equal("-", cell.IntAttenuation);
+            cell.ValidateAttenuation();
+            Assert.Equal("-6", cell.Attenuation);
+        }
+
+        [Fact]
         public void DeleteAllCrosspointsClearsTheRoutesAndKeepsEachOnesAttenuation()
         {
             AudioConfiguration config = _subroom.GetAudioConfiguration(1);

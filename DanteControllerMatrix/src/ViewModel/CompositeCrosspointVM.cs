@@ -135,9 +135,9 @@ namespace DanteControllerMatrix.ViewModel
 
                     _attenuation = value;
 
-                    // "0", empty and the mixed symbol are passed through as they are; any other
-                    // value must parse as a double or Convert throws.
-                    if (_attenuation != "0" && _attenuation != "" && _attenuation != Resources.MixedAttenuationSymbol)
+                    // "0", empty, the partial entries "-" and "-." and the mixed symbol are passed
+                    // through as they are; any other value must parse as a double or Convert throws.
+                    if (_attenuation != "0" && _attenuation != "" && _attenuation != "-" && _attenuation != "-." && _attenuation != Resources.MixedAttenuationSymbol)
                     {
                         // The cast truncates toward zero, so "-7.5" becomes "-7" and "11.5"
                         // becomes "11".

@@ -71,10 +71,10 @@ namespace GRMatrix.ViewModel
                         _savedAttenuation = _attenuation;
 
                     _attenuation = value;
-                    // The integer form truncates toward zero, so "-3.7" becomes "-3". "0", "" and
-                    // the mixed symbol are copied as they are, because the last two cannot be
-                    // parsed as numbers.
-                    if (_attenuation != "0" && _attenuation != "" && _attenuation != Resources.MixedAttenuationSymbol)
+                    // The integer form truncates toward zero, so "-3.7" becomes "-3". "0", "", the
+                    // partial entries "-" and "-." and the mixed symbol are copied as they are,
+                    // because all but the first cannot be parsed as numbers.
+                    if (_attenuation != "0" && _attenuation != "" && _attenuation != "-" && _attenuation != "-." && _attenuation != Resources.MixedAttenuationSymbol)
                         _intAttenuation = ((int)Convert.ToDouble(_attenuation)).ToString();
                     else
                         _intAttenuation = _attenuation;
