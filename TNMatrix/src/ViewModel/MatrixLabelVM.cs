@@ -95,12 +95,13 @@ namespace TNMatrix.ViewModel
         {
             get { return _isSelected; }
 
-            // The value is stored without raising a property change, so bound views do not refresh
-            // when this is set from code.
             set
             {
                 if (value != _isSelected)
+                {
                     _isSelected = value;
+                    RaisePropertyChanged("IsSelected");
+                }
             }
         }
 
