@@ -193,6 +193,23 @@ namespace Tests.FileAudit
         }
 
         /// <summary>
+        /// A macro on an empty group whose name holds the name of an earlier group is reported
+        /// as a macro on an empty group, under the empty group's name.
+        /// </summary>
+        [Fact]
+        public void AMacroOnAnEmptyGroupNamedAfterAnEarlierGroupReportsTheEmptyGroup()
+        {
+            var room = new Tests.MacroCommandCompiler.MacroRoom();
+            ComponentGroup empty = room.Room.AddComponentGroup("Mics2", room.Room.GetAllSubrooms()[0].ID, ERoutableType.Microphone);
+            empty.AddComponent(room.Room.GetLogicalComponent("Mic1").ID);
+            room.Macro.RemoveCommand(0);
+            room.Macro.AddCommand("set Mics2 Gain -3", room.Compile("set Mics2 Gain -3"));
+            empty.RemoveComponent(room.Room.GetLogicalComponent("Mic1").ID);
+
+            Assert.Contains(Run(5, room.Kernel), issue => issue.Code == EFileAuditErrorCode.MACRO_GROUP_EMPTY && issue.SecondaryObjectName == "Mics2");
+        }
+
+        /// <summary>
         /// With server auto-detection on, an allocated Skype channel is reported (EB4) while its
         /// email and password are missing, and no longer once they are filled in.
         /// </summary>

@@ -956,8 +956,8 @@ namespace FileAudit.Rules
         }
 
         /// <summary>
-        /// May return the same group more than once, and each entry is looked up by substring as
-        /// well, not by exact name.
+        /// May return the same group more than once: a group is taken when its name stands in a
+        /// token.
         /// </summary>
         private List<ComponentGroup> GetAllGroupCalledInCommand(string[] cmd)
         {
@@ -967,7 +967,7 @@ namespace FileAudit.Rules
                 _allGroupName.ForEach(gName =>
                 {
                     if (cmd[i].Contains(gName))
-                        compGroup.Add(_allGroups.FirstOrDefault(g => cmd[i].Contains(g.Name)));
+                        compGroup.Add(_allGroups.FirstOrDefault(g => g.Name == gName));
                 });
             }
 
