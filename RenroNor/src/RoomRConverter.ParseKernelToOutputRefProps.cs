@@ -214,10 +214,10 @@ namespace RenroNor
                             string result = string.Empty;
                             if (binaryCommand.XCmd != null)
                             {
-                                // When a command has an XML form, the packet type comes from the
-                                // element's local name and is resolved through dynamic dispatch at
-                                // run time.
-                                dynamic packet = C1Packet.GetObjectFromElementName(binaryCommand.XCmd.Name.LocalName);
+                                // When a command has an XML form, the command is read from it as
+                                // the decoder wrote it (its type from CmdID, its values from the
+                                // XML) and resolved through dynamic dispatch at run time.
+                                dynamic packet = Common.Helpers.Decoder.FromCCommand(binaryCommand);
                                 flag = GetMacroString(packet, ref result, ref error);
                             }
                             else

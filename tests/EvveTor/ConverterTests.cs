@@ -205,6 +205,30 @@ namespace Tests.EvveTor
         }
 
         [Fact]
+        public void AMacroCommandWithItsXmlFormGoesToTheMacroFileWithItsValues()
+        {
+            CKernel kernel = MakeKernel();
+            kernel.PhysicalRooms[0].Macros = new[] { new CMacro { Name = "M1", BinaryCommands = new[] { Common.Helpers.Decoder.ToCCommand(new CMacroDelaySec { Delay = 7 }) } } };
+            CVTable vtable = MakeVTable();
+            string folder = Path.Combine(Path.GetTempPath(), "EvveTor_" + Path.GetRandomFileName());
+            try
+            {
+                uint error = 0;
+                new EPAT2RoomR { Kernel = kernel }.ConvertToCSV(ref vtable, folder, ref error, false);
+                string macro = File.ReadAllText(Path.Combine(folder, "M1"));
+                Assert.Contains("WAIT,5000", macro);
+                Assert.Contains("WAIT,2000", macro);
+            }
+            finally
+            {
+                if (Directory.Exists(folder))
+                {
+                    Directory.Delete(folder, true);
+                }
+            }
+        }
+
+        [Fact]
         public void TwoSubroomsWithPresetsOfTheSameNameAreConverted()
         {
             CKernel kernel = MakeKernel();

@@ -150,6 +150,26 @@ namespace Tests.RenroNorV8
         }
 
         [Fact]
+        public void AMacroCommandWithItsXmlFormGoesToTheMacroFileWithItsValues()
+        {
+            _Kernel.PhysicalRooms[0].Macros = new[] { new CMacro { Name = "M1", BinaryCommands = new[] { Common.Helpers.Decoder.ToCCommand(new CMacroDelaySec { Delay = 7 }) } } };
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            try
+            {
+                var vtable = new CVTable();
+                uint error = 0;
+                new EPAT2RoomR { Kernel = _Kernel }.ConvertToCSV(ref vtable, folder, ref error, false);
+                string macro = File.ReadAllText(Path.Combine(folder, "M1"));
+                Assert.Contains("WAIT,5000", macro);
+                Assert.Contains("WAIT,2000", macro);
+            }
+            finally
+            {
+                if (Directory.Exists(folder)) Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void AVoipUpdateGoesBackToTheDeviceAsAVoipUpdate()
         {
             var converter = new EPAT2RoomR { Kernel = _Kernel };

@@ -245,6 +245,30 @@ namespace Tests.CyviViaV5
         }
 
         [Fact]
+        public void AMacroCommandWithItsXmlFormGoesToTheMacroFileWithItsValues()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "V5Csv" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                CKernel kernel = MakeKernel();
+                kernel.PhysicalRooms[0].Macros = new[] { new CMacro { Name = "M1", BinaryCommands = new[] { Common.Helpers.Decoder.ToCCommand(new CMacroDelaySec { Delay = 7 }) } } };
+                CVTable vtable = MakeVTable("Box 1", "SN1", 1);
+                uint error = 0;
+                new EPAT2RoomR { Kernel = kernel }.ConvertToCSV(ref vtable, directory, ref error, false);
+                string macro = File.ReadAllText(Path.Combine(directory, "M1"));
+                Assert.Contains("WAIT,5000", macro);
+                Assert.Contains("WAIT,2000", macro);
+            }
+            finally
+            {
+                if (Directory.Exists(directory))
+                {
+                    Directory.Delete(directory, true);
+                }
+            }
+        }
+
+        [Fact]
         public void PacketAndByteArrayAreInverse()
         {
             global::ZenteZo.C1Packet.InitPacket(out global::ZenteZo.C1Packet.SPacket packet, 77, 5);

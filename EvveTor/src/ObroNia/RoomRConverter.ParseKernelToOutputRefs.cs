@@ -173,9 +173,11 @@ namespace ObroNia
                             string parsedMacro = string.Empty;
                             if (null != macroCommand.XCmd)
                             {
-                                // Dynamic dispatch picks the GetMacroString overload from the
-                                // runtime type of the packet object.
-                                dynamic command = RmrV10.C1Packet.GetObjectFromElementName(macroCommand.XCmd.Name.LocalName);
+                                // The command is read from its XML form as the decoder wrote it
+                                // (its type from CmdID), and dynamic dispatch picks the
+                                // GetMacroString overload from the runtime type of the packet
+                                // object.
+                                dynamic command = Common.Helpers.Decoder.FromCCommand(macroCommand);
                                 // The result is overwritten for every command, so the return value
                                 // reflects only the last translated command.
                                 result = GetMacroString(command, ref parsedMacro, ref error);

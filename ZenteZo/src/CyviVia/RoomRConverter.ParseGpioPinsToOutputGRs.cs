@@ -485,15 +485,16 @@ namespace CyviVia {
                 List<string> commands = new List<string>();
                 try {
                     // Empty or null binary commands are skipped. A command with an XCmd element is
-                    // resolved by its element name, and the call is bound at run time through
-                    // dynamic. Otherwise the raw bytes are decoded and the result is trimmed.
+                    // read from it as the decoder wrote it (its type from CmdID), and the call is
+                    // bound at run time through dynamic. Otherwise the raw bytes are decoded and
+                    // the result is trimmed.
                     foreach (RmrProtocol_V10.CCommand command in macro.BinaryCommands) {
                         if (command.Cmd != null && command.Cmd.Length != 0) {
                             string tmpCmdString = string.Empty;
                             if (command.XCmd != null) {
                                 // retVal is overwritten by each command, so the returned value
                                 // reflects only the last command that was translated.
-                                retVal = GetMacroString((dynamic)RmrProtocol_V10.C1Packet.GetObjectFromElementName(command.XCmd.Name.LocalName), ref tmpCmdString, ref error);
+                                retVal = GetMacroString((dynamic)Common.Helpers.Decoder.FromCCommand(command), ref tmpCmdString, ref error);
                             } else {
                                 retVal = GetMacroString(GetCommandFromByteArray(command.Cmd), ref tmpCmdString, ref error, false);
                                 tmpCmdString = tmpCmdString.Trim();
