@@ -20,6 +20,10 @@ namespace Templates
 
         private readonly string _templateLibraryPath;
 
+        // False while the file at _templateLibraryPath exists but could not be read, so Dispose
+        // does not write the empty library in its place.
+        private bool _libraryRead;
+
         public TemplateManager(string templateLibraryPath)
         {
             _templateLibraryPath = templateLibraryPath;
@@ -27,13 +31,14 @@ namespace Templates
 
         /// <summary>
         /// Writes the library back to _templateLibraryPath as zipped XML, creating the folder if
-        /// needed, and then disposes it. Disposing therefore also saves.
+        /// needed, and then disposes it. Disposing therefore also saves, unless the file could not
+        /// be read and nothing was saved since.
         /// </summary>
         public void Dispose()
         {
             CChannelTemplateLibrary rmrTemplateLibrary = _channelTempLibrary.getRoomRObject();
 
-            if (rmrTemplateLibrary != null)
+            if (rmrTemplateLibrary != null && _libraryRead)
             {
                 if (!File.Exists(Path.GetDirectoryName(_templateLibraryPath)))
                 {
@@ -50,10 +55,10 @@ namespace Templates
 
         public bool Initialize()
         {
-            // Returns true whatever ImportTemplateLibrary yields. That is an empty library for a
-            // missing or unreadable file, or null for a short read or a payload of the wrong type.
-            _channelTempLibrary = ImportTemplateLibrary(_templateLibraryPath);
-            return true;
+            // Returns false when the file exists but could not be read; an empty library is used
+            // then, as for a missing file.
+            _channelTempLibrary = ImportTemplateLibrary(_templateLibraryPath, out _libraryRead) ?? new WChannelTemplateLibrary(new CChannelTemplateLibrary());
+            return _libraryRead;
         }
 
         public WChannelTemplate GetChannelTemplate(ERoutableType type, String templateName)
@@ -99,7 +104,7 @@ namespace Templates
 
         public WChannelTemplateLibrary GetTemplateLibraryFromFile(string path)
         {
-            return ImportTemplateLibrary(path);
+            return ImportTemplateLibrary(path, out _);
         }
 
         public List<WChannelTemplate> GetTemplatesByType(ERoutableType eDataType)
@@ -144,7 +149,7 @@ namespace Templates
         /// </summary>
         public bool ImportTemplateFile(string filePath, List<Tuple<string, ERoutableType>> templateTupleList, bool replaceDuplicates, bool skipDuplicates, string appendToDuplicates = "_copy")
         {
-            WChannelTemplateLibrary libToImport = ImportTemplateLibrary(filePath);
+            WChannelTemplateLibrary libToImport = ImportTemplateLibrary(filePath, out _);
 
             List<WChannelTemplate> importedTemplates = libToImport.GetAllTemplates();
 
@@ -245,6 +250,7 @@ namespace Templates
                     Directory.CreateDirectory(Path.GetDirectoryName(_templateLibraryPath));
                 }
                 retval = C1Packet.ObjectToZippedXml(rmrTemplateLibrary, Path.GetFileName(_templateLibraryPath), Path.GetDirectoryName(_templateLibraryPath));
+                _libraryRead |= retval;
             }
             return retval;
         }
@@ -252,18 +258,20 @@ namespace Templates
         /// <summary>
         /// Returns null when the read is empty or short, or when the unzipped object is not a
         /// CChannelTemplateLibrary. A missing file or any exception yields an empty library
-        /// instead. The stream is closed in every case.
+        /// instead. read is true only for a file read whole or a missing file. The stream is
+        /// closed in every case.
         /// </summary>
-        private WChannelTemplateLibrary ImportTemplateLibrary(string filePath)
+        private WChannelTemplateLibrary ImportTemplateLibrary(string filePath, out bool read)
         {
             FileStream zipStream = null;
             WChannelTemplateLibrary importedCTL = null;
+            read = false;
             try
             {
                 if (File.Exists(filePath))
                 {
                     //filestream for template library is created here.
-                    zipStream = new FileStream(filePath, FileMode.Open);
+                    zipStream = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                     byte[] CompressedBytes = new byte[zipStream.Length];
                     // A single Read call must return the whole file; anything less counts as a
                     // failed load.
@@ -292,6 +300,7 @@ namespace Templates
                 {
                     importedCTL = new WChannelTemplateLibrary(new CChannelTemplateLibrary());
                 }
+                read = true;
             }
             catch (Exception)
             {

@@ -78,6 +78,20 @@ namespace Tests.Templates
         }
 
         [Fact]
+        public void ALibraryFileThatCannotBeReadIsLeftAsItIsWhenTheManagerIsDisposed()
+        {
+            string path = Path.Combine(NewFolder(), "Templates.lib");
+            File.WriteAllText(path, "not a zip");
+            var manager = new TemplateManager(path);
+
+            Assert.False(manager.Initialize());
+            Assert.Empty(manager.GetAllTemplates());
+            manager.Dispose();
+
+            Assert.Equal("not a zip", File.ReadAllText(path));
+        }
+
+        [Fact]
         public void TheTemplatesExportVMExportsAreImportedByImportVMIntoAnotherManager()
         {
             string folder = NewFolder();
