@@ -287,12 +287,12 @@ namespace Model
         public void UnassignChannelSource(uint channelSourceID,
                                           uint excludeID)
         {
-            // A channelSourceID of 0 means the method does nothing. Note that the filter compares
-            // against excludeID, not channelSourceID.
+            // A channelSourceID of 0 means the method does nothing.
             if (channelSourceID != 0)
             {
                 // ToList materialises the matches before any ChannelSourceID is cleared. Only mic
-                // and Nom channels whose source equals excludeID are reset to 0.
+                // and Nom channels whose source equals channelSourceID, other than the channel
+                // excludeID, are reset to 0.
                 foreach (IWPropertyChannel rProp in
                     _propertyObjs.Where(WPropertyChannel =>
                     {
@@ -307,7 +307,7 @@ namespace Model
                                 0)
                             {
                                 return ((IHaveWChannelSourceID)WPropertyChannel.Value).ChannelSourceID ==
-                                       excludeID;
+                                       channelSourceID && WPropertyChannel.Value.ID != excludeID;
                             }
                         }
                         return false;
