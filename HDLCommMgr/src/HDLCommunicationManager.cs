@@ -785,7 +785,7 @@ namespace HDLCommMgr
         bool rebooting = _rebooting;
         System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                   {
-                    StackDisconnectEvt(rebooting);
+                    StackDisconnectEvt?.Invoke(rebooting);
                   }));
       }
       _pullToLoad = true;
