@@ -74,8 +74,7 @@ namespace Model
         /// <param name="schedEventElement"></param>
         public ScheduledEvent(XElement schedEventElement)
         {
-            // Any missing attribute or bad value is logged and swallowed, leaving the object
-            // partly filled from the fields read before the failure.
+            // Any missing attribute or bad value is logged and thrown on to the caller.
             try
             {
                 _name = (String)schedEventElement.Attribute("Name");
@@ -114,6 +113,7 @@ namespace Model
             catch (Exception exc)
             {
                 LoggerService.GetLogger().Error("[ScheduledEvent][ScheduledEvent] Error {0} ", exc.ToString());
+                throw;
             }
         }
 
