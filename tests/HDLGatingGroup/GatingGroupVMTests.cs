@@ -112,6 +112,19 @@ namespace Tests.HDLGatingGroup
         }
 
         [Fact]
+        public void ADisposedEditorNoLongerFollowsTheGroupsSettings()
+        {
+            GatingGroupVM vm = OfflineVM();
+            var changed = new List<string>();
+            vm.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            vm.Dispose();
+            _config.GetGatingGroupPropObj(GroupID).NOM = true;
+
+            Assert.Empty(changed);
+        }
+
+        [Fact]
         public void OfflineSettingsGoToTheConfigurationOnlyAndALastPriorityMicThatLeavesFallsBackToOff()
         {
             GatingGroupVM vm = OfflineVM();

@@ -51,8 +51,7 @@ namespace HDLGatingGroup.ViewModel
         }
 
         /// <summary>
-        /// The finalizer detaches from the prop object. It is the only place this view model
-        /// unsubscribes.
+        /// The finalizer detaches from the prop object, as Dispose does.
         /// </summary>
         ~GatingGroupVM()
         {
@@ -60,6 +59,15 @@ namespace HDLGatingGroup.ViewModel
             {
                 _activePropObject.PropertyChanged -= _activePropObject_PropertyChanged;
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (_activePropObject != null)
+            {
+                _activePropObject.PropertyChanged -= _activePropObject_PropertyChanged;
+            }
+            base.Dispose(disposing);
         }
 
         public string GatingGroupPropsTitle
