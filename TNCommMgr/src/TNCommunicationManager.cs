@@ -625,7 +625,7 @@ namespace TNCommMgr
                 System.Windows.Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
                     //tell anyone who's listening that we are disconnecting
-                    StackDisconnectEvt(rebooting);
+                    StackDisconnectEvt?.Invoke(rebooting);
                 }));
             }
             _pullToLoad = true;
