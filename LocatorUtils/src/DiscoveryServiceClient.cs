@@ -551,7 +551,7 @@ namespace LocatorUtils
                                     var identifier = new DeviceIdentifier((ushort)discPack.DeviceType,
                                         discovery.VTable.VTableDevice[0].SerialNumber, addr);
                                     AddNewDevice(identifier, discPack);
-                                    // DeviceArrival runs on a thread-pool thread with no lock held.
+                                    // DeviceArrival runs on a thread-pool thread holding only the framing lock.
                                     if (this.DeviceArrival != null)
                                         DeviceArrival(discPack.DeviceType, identifier, msgIn, now);
                                     _clientLogger.Debug(string.Format(
