@@ -61,6 +61,9 @@ namespace HDLGatingGroup.ViewModel
             }
         }
 
+        /// <summary>
+        /// Detaches from the prop object when the view model is released.
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (_activePropObject != null)
