@@ -2248,10 +2248,9 @@ namespace PropertyChannels.ViewModel
                 {
                     //this mic is set to non-line input, add it to the first gating group
                     IEnumerator<GatingGroup> gatingGroupEnum = PhysicalRoom.GetGatingGroups().GetEnumerator();
-                    // The result of MoveNext is not checked. If the room has no gating groups,
-                    // Current is not valid and the next line fails.
-                    gatingGroupEnum.MoveNext();
-                    Config.GetGatingGroupPropObj(gatingGroupEnum.Current.ID).AddMicrophone(channel.ModelID);
+                    // A room with no gating groups has none to add the mic to.
+                    if (gatingGroupEnum.MoveNext())
+                        Config.GetGatingGroupPropObj(gatingGroupEnum.Current.ID).AddMicrophone(channel.ModelID);
                 }
             }
         }
@@ -2278,8 +2277,8 @@ namespace PropertyChannels.ViewModel
             {
                 //this mic is set to non-line input, add it to the first gating group
                 IEnumerator<GatingGroup> gatingGroupEnum = PhysicalRoom.GetGatingGroups().GetEnumerator();
-                gatingGroupEnum.MoveNext();
-                Config.GetGatingGroupPropObj(gatingGroupEnum.Current.ID).AddMicrophone((Reference?.GetRoomRObject() as CHuddleMicrophone).ModelID);
+                if (gatingGroupEnum.MoveNext())
+                    Config.GetGatingGroupPropObj(gatingGroupEnum.Current.ID).AddMicrophone((Reference?.GetRoomRObject() as CHuddleMicrophone).ModelID);
             }
         }
         /// <summary>

@@ -660,7 +660,8 @@ namespace PropertyChannels.ViewModel
                     foreach (IWPropertyChannel prop in _channels.Where(IsHuddle))
                     {
                         IEnumerator<GatingGroup> gatingGroups = PhysicalRoom.GetGatingGroups().GetEnumerator();
-                        gatingGroups.MoveNext();
+                        if (!gatingGroups.MoveNext())
+                            continue;
                         GatingGroup gG = gatingGroups.Current;
                         Config.GetGatingGroupPropObj(gG.ID).AddMicrophone((prop?.GetRoomRObject() as CHuddleMicrophone).ModelID);
                     }
