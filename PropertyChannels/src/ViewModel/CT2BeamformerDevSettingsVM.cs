@@ -3749,6 +3749,8 @@ namespace PropertyChannels.ViewModel
 
         private void SubscribeIncomingCommands()
         {
+            // Moving between the beam tabs subscribes again, so the previous subscription goes first.
+            UnsubscribeIncomingCommands();
             ComManager.SubscribeToIncomingCommands(
             CommandSubscriptionType.Incoming,
             new IncomingCmdDelegate(IncomingCmdHandler),
