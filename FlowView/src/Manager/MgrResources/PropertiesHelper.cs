@@ -1459,7 +1459,8 @@ namespace FlowView.Manager.MgrResources
 				foreach (var prop in listObjectProperties)
 				{
 					var enumerator = room.GetGatingGroups().GetEnumerator();
-					enumerator.MoveNext();
+					if (!enumerator.MoveNext())
+						continue;
 					GatingGroupProps gatingGroupProp = audioConfig.GetGatingGroupPropObj(enumerator.Current.ID);
 
 					if ((ERoutableType)prop.RoutableType == ERoutableType.HuddleMicrophone)
