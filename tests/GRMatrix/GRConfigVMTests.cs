@@ -163,6 +163,17 @@ namespace Tests.GRMatrix
         }
 
         [Fact]
+        public void AZeroAndPointLeftWhenEditingEndsRestoresTheShownWholeNumberToo()
+        {
+            var cell = new CompositeCrosspointVM(1, 0, 0, true, "-6.5");
+            cell.VCType = EViewableCrosspointType.Crosspoint;
+            cell.Attenuation = "0.";
+            cell.ValidateAttenuation();
+            Assert.Equal("-6.5", cell.Attenuation);
+            Assert.Equal("-6", cell.IntAttenuation);
+        }
+
+        [Fact]
         public void DeleteAllCrosspointsClearsTheRoutesAndKeepsEachOnesAttenuation()
         {
             AudioConfiguration config = _subroom.GetAudioConfiguration(1);

@@ -45,5 +45,16 @@ namespace Tests.TNMatrix
             Assert.False(cell.IsMuted);
             Assert.Equal("", cell.Attenuation);
         }
+
+        [Fact]
+        public void AZeroAndPointLeftWhenEditingEndsRestoresTheShownWholeNumberToo()
+        {
+            var cell = new CompositeCrosspointVM(1, 0, 0, true, false, "-3.7");
+            cell.VCType = ViewableCrosspointType.AudioMix;
+            cell.Attenuation = "0.";
+            cell.ValidateAttenuation();
+            Assert.Equal("-3.7", cell.Attenuation);
+            Assert.Equal("-3", cell.IntAttenuation);
+        }
     }
 }

@@ -260,9 +260,10 @@ namespace GRMatrix.ViewModel
             if (_vCPType == EViewableCrosspointType.TieOff || _vCPType == EViewableCrosspointType.NoSourceSelected)
                 return;
 
-            // Incomplete entries such as "-", "-." and "0." are replaced by the last saved value.
+            // Incomplete entries such as "-", "-." and "0." are replaced by the last saved value,
+            // and the setter recomputes the whole-number text from it.
             if (_attenuation == "-" || _attenuation == "-." || _attenuation == "0.")
-                _attenuation = _savedAttenuation;
+                Attenuation = _savedAttenuation;
             else if (_attenuation != "")
             {
                 try

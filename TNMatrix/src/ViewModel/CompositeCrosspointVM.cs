@@ -422,12 +422,13 @@ namespace TNMatrix.ViewModel
                 return;
             }
 
-            // Partial entries left when editing ends roll back to the saved value.
+            // Partial entries left when editing ends roll back to the saved value, and the setter
+            // recomputes the whole-number text from it.
             if (_attenuation == "-" ||
                 _attenuation == "-." ||
                 _attenuation == "0.")
             {
-                _attenuation = _savedAttenuation;
+                Attenuation = _savedAttenuation;
             }
             else if (_attenuation != "")
             {
