@@ -173,7 +173,7 @@ namespace TNModelWrappers
                             return;
 
                         }
-                        else if (csv.LocationID.IDNode[0].Type == (uint)ESystemDataType.SDT_STACK_SETTINGS)
+                        else if (csv.LocationID.IDNode.Length > 0 && csv.LocationID.IDNode[0].Type == (uint)ESystemDataType.SDT_STACK_SETTINGS)
                         {
                             
                                 // Stack settings are written with sending off so the update is not
@@ -186,7 +186,7 @@ namespace TNModelWrappers
                                 _stkSettings.RmrStackSettings.AllowSendingCommands = true;
                                 return;
                         }
-                        else if (csv.LocationID.IDNode[0].Type == (uint)ESystemDataType.SDT_KERNEL_PROPERTIES)
+                        else if (csv.LocationID.IDNode.Length > 0 && csv.LocationID.IDNode[0].Type == (uint)ESystemDataType.SDT_KERNEL_PROPERTIES)
                         {
                             //do not alter kernel properties, we don't have any set commands even for time of day
                             return;

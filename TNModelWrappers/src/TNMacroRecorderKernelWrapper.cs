@@ -299,10 +299,9 @@ namespace TNModelWrappers
         public void ProcessCommand(IRCommand irobj)
         {
             CSetValue setValObj = irobj as CSetValue;
-            // IDNode[0] is read without a length check, so every set-value command must carry at
-            // least one location node. Gating-group messages take precedence over the camera
-            // check.
-            if (null != setValObj && (uint)ELocationIDType.PHYS_COMPONENT_GROUP == setValObj.LocationID.IDNode[0].Type)
+            // A location with no nodes (a group or global set value) skips both special cases.
+            // Gating-group messages take precedence over the camera check.
+            if (null != setValObj && setValObj.LocationID.IDNode.Length > 0 && (uint)ELocationIDType.PHYS_COMPONENT_GROUP == setValObj.LocationID.IDNode[0].Type)
             {
                 HandleGatingGroupMessage(setValObj);
             }
