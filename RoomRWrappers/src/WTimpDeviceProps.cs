@@ -1606,11 +1606,10 @@ namespace RoomRWrappers
                 this.VoipSipLogEnable = sourceTimpDeviceProps.VoipSipLogEnable;
             }
 
-            // The array itself is assigned, not its contents. After this, the target and the
-            // source share one EthernetValues array, and later edits through either wrapper affect
-            // both.
-            this._timpDevPropsObj.EthernetValues = ((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).EthernetValues;
-            this._timpDevPropsObj.SerialPort = ((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).SerialPort;
+            // Each Ethernet port and the serial port are copied and keep the target's own
+            // LocationIDs, so the target and the source share no settings object.
+            this._timpDevPropsObj.EthernetValues = ((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).EthernetValues.Select((ethernetValues, index) => new CEthernetValues(ethernetValues) {LocationID = this._timpDevPropsObj.EthernetValues[index].LocationID}).ToArray();
+            this._timpDevPropsObj.SerialPort = new CSerialPort(((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).SerialPort) {LocationID = this._timpDevPropsObj.SerialPort.LocationID};
             // set voip settings.
             if (isSameVoipDevice)
             {

@@ -168,6 +168,26 @@ namespace Tests.RoomRWrappers
             Assert.False(reference.ContainsExclusionListID(7));
         }
 
+        /// <summary>
+        /// A device synced from another takes copies of its network and serial settings, so an
+        /// edit on either device leaves the other's as they were.
+        /// </summary>
+        [Fact]
+        public void ADeviceSyncedFromAnotherSharesNoNetworkOrSerialSettingsWithIt()
+        {
+            var source = new WTimpDeviceProps(1, DeviceInfo.ProductID.Timp_012, null);
+            var target = new WTimpDeviceProps(2, DeviceInfo.ProductID.Timp_012, null);
+            source.Network1.IPAddress = "10.0.0.1";
+            source.BaudRate = DeviceInfo.EBaudRate.Baud38400;
+
+            target.SyncDevice(source);
+            target.Network1.IPAddress = "10.0.0.2";
+            target.BaudRate = DeviceInfo.EBaudRate.Baud57600;
+
+            Assert.Equal("10.0.0.1", source.Network1.IPAddress);
+            Assert.Equal(DeviceInfo.EBaudRate.Baud38400, source.BaudRate);
+        }
+
         [Fact]
         public void AnInputSavedAsXmlReadsBack()
         {
