@@ -1619,14 +1619,14 @@ namespace RoomRWrappers
                 var voipBase = new CVoipBase(sourceTimpDeviceProps.VoipBase) {LocationID = voipLocationID};
                 // The location nodes are rebuilt from the restored LocationID so nested objects
                 // point under this device.
-                voipBase.SetLocationNodes(null);
+                voipBase.SetLocationNodes(null, false);
                 this.VoipBase = voipBase;
 
                 // The same steps as for VoipBase: keep the target's location, copy the contents,
                 // then rebuild the nodes.
                 voipLocationID = this.SkypeBase.LocationID;
                 var voipSkypeBase = new CVoipSkypeBase(sourceTimpDeviceProps.SkypeBase) {LocationID = voipLocationID};
-                voipSkypeBase.SetLocationNodes(null);
+                voipSkypeBase.SetLocationNodes(null, false);
                 this.SkypeBase = voipSkypeBase;
             }
 
@@ -1637,7 +1637,7 @@ namespace RoomRWrappers
                 // target's LocationID is kept in the same way as for VoipBase.
                 var telcoSettingsLocationID = this.TelcoConfig.LocationID;
                 var telcoSettings = new CTelcoConfig(sourceTimpDeviceProps.TelcoConfig) {LocationID = telcoSettingsLocationID};
-                telcoSettings.SetLocationNodes(null);
+                telcoSettings.SetLocationNodes(null, false);
                 this.TelcoConfig = telcoSettings;
             }
         }

@@ -188,6 +188,21 @@ namespace Tests.RoomRWrappers
             Assert.Equal(DeviceInfo.EBaudRate.Baud38400, source.BaudRate);
         }
 
+        /// <summary>
+        /// Syncing two VoIP and telco devices copies the VoIP settings across.
+        /// </summary>
+        [Fact]
+        public void ADeviceSyncedFromAnotherVoipAndTelcoDeviceTakesItsVoipSettings()
+        {
+            var source = new WTimpDeviceProps(1, DeviceInfo.ProductID.Timp_128TV, null);
+            var target = new WTimpDeviceProps(2, DeviceInfo.ProductID.Timp_128TV, null);
+            source.RtpStartPort = 6000;
+
+            target.SyncDevice(source);
+
+            Assert.Equal(6000u, target.RtpStartPort);
+        }
+
         [Fact]
         public void AnInputSavedAsXmlReadsBack()
         {
