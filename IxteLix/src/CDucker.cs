@@ -218,7 +218,7 @@ namespace IxteLix
         }
 
         /// <summary>
-        /// Returns true whenever the path resolves to a CDucker, whatever the base call returned.
+        /// The path is checked here first, and CChannel's result is returned.
         /// </summary>
         public override bool SetValue(CLocationID locationid, UInt32 propertyid, object value)
         {
@@ -227,7 +227,6 @@ namespace IxteLix
             if ((tDucker != null) && (tDucker is CDucker))
             {
                 retVal = base.SetValue(locationid, propertyid, value);
-                retVal = true;
             }
             return retVal;
         }

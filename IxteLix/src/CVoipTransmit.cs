@@ -332,8 +332,6 @@ namespace IxteLix
 			if ((obj != null) && (obj is CVoipTransmit))
 			{
 				retValue = base.SetValue(locationid, propertyid, value);
-				// This overwrites the base result, so a found object always reports true.
-				retValue = true;
 			}
 
 			return retValue;
