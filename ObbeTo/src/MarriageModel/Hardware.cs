@@ -389,9 +389,7 @@ namespace ObbeTo.MarriageModel
               // FirmwareVersion must not be null, or Split throws.
               string[] versions = FirmwareVersion.Split('.');
 
-              // The major part is read only if there are at least two parts, so "5" gives 0, while
-              // "5.2" gives 5.
-              if (versions.Length > 1)
+              if (versions.Length > 0)
               {
                   Int32.TryParse(versions[0], out firmwareVersionMajor);
               }
@@ -407,7 +405,7 @@ namespace ObbeTo.MarriageModel
 
               string[] versions = FirmwareVersion.Split('.');
 
-              if (versions.Length > 2)
+              if (versions.Length > 1)
               {
                  Int32.TryParse(versions[1], out firmwareVersionMinor);
               }
@@ -423,7 +421,7 @@ namespace ObbeTo.MarriageModel
 
               string [] versions = FirmwareVersion.Split('.');
 
-              if (versions.Length > 3)
+              if (versions.Length > 2)
               {
                  Int32.TryParse(versions[2], out firmwareVersionBuild);
               }

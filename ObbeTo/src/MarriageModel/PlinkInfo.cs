@@ -186,9 +186,7 @@ namespace ObbeTo.MarriageModel
                 {
                     string[] versions = Version.Split('.');
 
-                    // The same length rule applies as in Hardware, so "3.1" gives major 3 and
-                    // minor 0, because minor needs three parts.
-                    if (versions.Length > 1)
+                    if (versions.Length > 0)
                     {
                         Int32.TryParse(versions[0], out firmwareVersionMajor);
                     }
@@ -207,7 +205,7 @@ namespace ObbeTo.MarriageModel
                 {
                     string[] versions = Version.Split('.');
 
-                    if (versions.Length > 2)
+                    if (versions.Length > 1)
                     {
                         Int32.TryParse(versions[1], out firmwareVersionMinor);
                     }
@@ -225,7 +223,7 @@ namespace ObbeTo.MarriageModel
                 {
                     string[] versions = Version.Split('.');
 
-                    if (versions.Length > 3)
+                    if (versions.Length > 2)
                     {
                         Int32.TryParse(versions[2], out firmwareVersionBuild);
                     }
