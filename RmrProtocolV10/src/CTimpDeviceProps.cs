@@ -454,9 +454,10 @@ namespace RmrProtocol_V10
                 VoipSipLogEnable = sourceTimpDeviceProps.VoipSipLogEnable;
             }
 
-            // The Ethernet and serial values are replaced wholesale on every call.
-            EthernetValues = ((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).EthernetValues;
-            SerialPort = ((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).SerialPort;
+            // The Ethernet and serial values are copied on every call and keep this device's own
+            // LocationIDs, so this device and the source share no settings object.
+            EthernetValues = ((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).EthernetValues.Select((ethernetValues, index) => new CEthernetValues(ethernetValues) {LocationID = EthernetValues[index].LocationID}).ToArray();
+            SerialPort = new CSerialPort(((CTimpDeviceProps)sourceTimpDeviceProps.GetRmrObject()).SerialPort) {LocationID = SerialPort.LocationID};
 
             if (hasVoipTemp)
             {

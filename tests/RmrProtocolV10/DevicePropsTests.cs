@@ -52,5 +52,21 @@ namespace Tests.RmrProtocolV10
             Assert.Empty(setValue.ValueArray);
             Assert.True(setValue.IsValid());
         }
+
+        [Fact]
+        public void ADeviceSyncedFromAnotherSharesNoNetworkOrSerialSettingsWithIt()
+        {
+            var source = new CTimpDeviceProps(1, DeviceInfo.ProductID.Timp_128, null);
+            var target = new CTimpDeviceProps(2, DeviceInfo.ProductID.Timp_128, null);
+            source.EthernetValues[0].IPAddress = "10.0.0.1";
+            source.SerialPort.BaudRate = 3;
+
+            target.SyncDevice(source);
+            target.EthernetValues[0].IPAddress = "10.0.0.2";
+            target.SerialPort.BaudRate = 4;
+
+            Assert.Equal("10.0.0.1", source.EthernetValues[0].IPAddress);
+            Assert.Equal(3, source.SerialPort.BaudRate);
+        }
     }
 }
