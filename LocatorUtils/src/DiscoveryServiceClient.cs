@@ -652,7 +652,7 @@ namespace LocatorUtils
             {
                 _deviceRemovalTimer = new System.Timers.Timer(DEVICE_REMOVAL_TIMER_INTERVAL);
                 _deviceRemovalTimer.Elapsed += new ElapsedEventHandler(DeviceRemovalTimerCallback);
-                _deviceRemovalTimer.Enabled = false;
+                _deviceRemovalTimer.Enabled = true;
             }
             // remove old discovery packatges
             SendDeviceRemovalMessagesNoDiscovery();

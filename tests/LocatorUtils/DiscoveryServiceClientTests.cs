@@ -189,6 +189,34 @@ namespace Tests.LocatorUtils
         }
 
         /// <summary>
+        /// A device the service has not announced for more than 100 s is removed and reported
+        /// removed at the next pass of the removal timer (every 10 s) while the client is connected.
+        /// </summary>
+        [Fact]
+        public void ADeviceThatGoesSilentIsRemoved()
+        {
+            var listener = Listen();
+            var removals = new BlockingCollection<DeviceIdentifier>();
+            using (var client = new DiscoveryServiceClient(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port))
+            {
+                client.DeviceRemoval += identifier => removals.Add(identifier);
+                client.StartLocating(EActiveProduct.Apps);
+                var stream = Accept(listener);
+                Read(stream);
+                WaitRunning(client);
+                Announce(stream, (ushort)EUtahConsoleApp.Console, "1234567");
+                Assert.True(SpinWait.SpinUntil(() => client.Devices.Count == 1, 15000));
+
+                client.Devices.Values.Single().TicksSinceLastSeen = DateTime.Now.Ticks - TimeSpan.FromSeconds(101).Ticks;
+                DeviceIdentifier removed;
+                Assert.True(removals.TryTake(out removed, 25000));
+                Assert.Equal("1234567", removed.SerialNumber);
+                Assert.Empty(client.Devices);
+                listener.Stop();
+            }
+        }
+
+        /// <summary>
         /// An address asked for directly is held and sent to the running service with every
         /// address held; turning it off sends the turning off for it, then lets it go.
         /// </summary>
