@@ -1,3 +1,4 @@
+using System.Reflection;
 using Model;
 using RmrProtocol_V10;
 using TNCommMgr.Helpers;
@@ -30,6 +31,21 @@ namespace Tests.TNCommMgr
             Assert.True(verification.NeedSfbCredentials());
             phone.Password = "secret";
             Assert.False(verification.NeedSfbCredentials());
+        }
+
+        /// <summary>
+        /// With no running project, the network check (which ProcessKernel runs after the
+        /// firmware check) passes over a unit whose props carry no network settings.
+        /// </summary>
+        [Fact]
+        public void WithNoRunningProjectAUnitWithoutNetworkSettingsNeedsNoReset()
+        {
+            var project = new Kernel();
+            project.AddDevice(DeviceInfo.ProductID.TIC8F2A4P, "Main");
+            project.AddDevice(DeviceInfo.ProductID.DIALOG_660, "Dialog");
+            var verification = new ProjectPushVerification(project, null, (global::TNCommMgr.TNSessionInfo)null);
+            var isResetRequired = typeof(ProjectPushVerification).GetMethod("IsResetRequired", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.False((bool)isResetRequired.Invoke(verification, new object[] { project }));
         }
     }
 }

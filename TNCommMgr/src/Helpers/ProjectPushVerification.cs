@@ -370,9 +370,11 @@ namespace TNCommMgr.Helpers
                 // check for illegal condition - DHCP with a DNS address
                 foreach (Device dev in newKernel.GetDeviceAll())
                 {
-                    // The next lines read the wrapper without a null check, so every device must
-                    // have the VoIP props wrapper.
+                    // A device whose props are not the VoIP props type has no network settings here
+                    // and is skipped.
                     WTimpDeviceProps wrapper = dev.DevicePropsWrapper != null && dev.DevicePropsWrapper is WTimpDeviceProps ? (WTimpDeviceProps)dev.DevicePropsWrapper : null;
+                    if (wrapper == null)
+                        continue;
                     if (!wrapper.Network1.DHCPEnable && !String.IsNullOrEmpty(wrapper.Network1.DNSAddress1))
                         retVal = true;
                     if (!wrapper.Network2.DHCPEnable && !String.IsNullOrEmpty(wrapper.Network2.DNSAddress1))
