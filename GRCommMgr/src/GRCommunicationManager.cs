@@ -386,10 +386,12 @@ namespace GRCommMgr
         }
 
         /// <summary>
-        /// Detaches and disposes the tunnel, stops the queue threads and closes the session.
+        /// Closes the session while the tunnel can still send the disconnect packet, then detaches
+        /// and disposes the tunnel and stops the queue threads.
         /// </summary>
         public void ShutDown()
         {
+            Disconnect(true);
             OnDispatcher(() =>
             {
                 if (_dataTunnel != null)
@@ -405,7 +407,6 @@ namespace GRCommMgr
                 }
             });
             _quitThreads = true;
-            Disconnect(true);
 
             _dataTunnel = null;
         }

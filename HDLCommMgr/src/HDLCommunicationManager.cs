@@ -386,11 +386,12 @@ namespace HDLCommMgr
     }
 
     /// <summary>
-    /// The tunnel handlers are detached and the tunnel disposed first. After that the queue threads
-    /// are told to stop, and Disconnect(true) runs while _deviceInfo is still set.
+    /// Disconnect(true) runs first, while the tunnel can still send the disconnect packet. Then the
+    /// tunnel handlers are detached, the tunnel disposed and the queue threads told to stop.
     /// </summary>
     public void ShutDown()
     {
+      Disconnect(true);
       System.Windows.Application.Current.Dispatcher.Invoke(() =>
             {
               if (_dataTunnel != null)
@@ -406,7 +407,6 @@ namespace HDLCommMgr
               }
             });
       _quitThreads = true;
-      Disconnect(true);
 
       _dataTunnel = null;
     }

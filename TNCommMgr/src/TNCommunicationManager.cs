@@ -350,6 +350,9 @@ namespace TNCommMgr
         /// </summary>
         public void ShutDown()
         {
+            // Disconnect runs before the tunnel is disposed, so that it can still send the
+            // disconnect packet through it.
+            Disconnect(true);
             // Handlers are detached on the dispatcher thread, which is the thread they were
             // attached on, before the tunnel is disposed.
             System.Windows.Application.Current.Dispatcher.Invoke(() =>
@@ -374,9 +377,6 @@ namespace TNCommMgr
             // The worker loops check this flag at the top of each pass. A thread in its 200 ms
             // pause can therefore run one more pass after shutdown before it exits.
             _quitThreads = true;
-            Disconnect(true);
-            // Disconnect runs before the tunnel reference is dropped, so that it can still send
-            // the disconnect packet through it.
             _dataTunnel = null;
 
         }
