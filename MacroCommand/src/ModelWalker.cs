@@ -174,9 +174,9 @@ namespace MacroCommandCompiler
                         IWPropertyChannel wprop = (IWPropertyChannel)objectPropertyInstance;
                         routableType = wprop.RoutableType;
                         // This reads LocationID from the walked location's instance but takes
-                        // RoutableType from the root instance. The cast assumes val.Item2 is an
-                        // IWBaseObj, and a null val.Item2 makes this line throw.
-                        outLocationId = ((IWBaseObj)val.Item2).LocationID;
+                        // RoutableType from the root instance. A walked location that is no
+                        // object of the model leaves the location ID to the fallback below.
+                        outLocationId = (val.Item2 as IWBaseObj)?.LocationID;
                     }
                 }
             }

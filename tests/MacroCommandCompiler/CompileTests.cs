@@ -179,6 +179,22 @@ namespace Tests.MacroCommandCompiler
         }
 
         /// <summary>
+        /// A location that walks from a channel to a name the channel lacks, or to a value that is
+        /// no object, gives location data rather than an exception.
+        /// </summary>
+        [Theory]
+        [InlineData("Mic1.Bogus")]
+        [InlineData("Mic1.Gain")]
+        public void ALocationWalkingFromAChannelToNoObjectGivesLocationData(string location)
+        {
+            var room = new MacroRoom();
+
+            LocationData data = ModelWalker.GetLocationData(room.Room, location);
+
+            Assert.NotNull(data);
+        }
+
+        /// <summary>
         /// A macro may run another macro, but not itself nor one that runs it back.
         /// </summary>
         [Fact]
