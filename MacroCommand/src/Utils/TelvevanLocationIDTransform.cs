@@ -651,6 +651,9 @@ namespace MacroCommand.Utils
                 case EDataType.DID_SurfaceAppData:
                     resourceType = ModelResourceType.SurfaceAppData;
                     break;
+                case EDataType.DID_SurfaceAppUIModeState:
+                    resourceType = ModelResourceType.SurfaceAppUIModeState;
+                    break;
                 
             }
             return resourceType;
