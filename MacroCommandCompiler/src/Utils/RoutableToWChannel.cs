@@ -27,9 +27,7 @@ namespace MacroCommandCompiler.Utils
             if (room != null)
             {
                 resources.AddRange(room.GetLogicalComponents(_allComponentTypes));
-                // Despite the method name, Dante physical connectors are added here, just as in
-                // the including variant.
-                resources.AddRange(room.GetDeviceResources(EModelResourceType.DANTE_Phycon));
+                resources.AddRange(room.GetDeviceResources(EModelResourceType.Device));
             }
             return resources;
         }
