@@ -158,6 +158,9 @@ namespace Tests.GRMatrix
             cell.VCType = EViewableCrosspointType.Crosspoint;
             cell.Attenuation = "-";
             Assert.Equal("-", cell.IntAttenuation);
+            // Backing up from "-." to "-" keeps the value to put back.
+            cell.Attenuation = "-.";
+            cell.Attenuation = "-";
             cell.ValidateAttenuation();
             Assert.Equal("-6", cell.Attenuation);
         }

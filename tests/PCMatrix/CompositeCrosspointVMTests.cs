@@ -16,6 +16,9 @@ namespace Tests.PCMatrix
             cell.VCType = EViewableCrosspointType.AttenChanged_Routed_NotMuted;
 
             cell.Attenuation = "-";
+            // Backing up from "-." to "-" keeps the value to put back.
+            cell.Attenuation = "-.";
+            cell.Attenuation = "-";
             cell.ValidateAttenuation();
 
             Assert.Equal("-6.5", cell.Attenuation);

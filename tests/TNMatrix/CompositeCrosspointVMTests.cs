@@ -35,6 +35,9 @@ namespace Tests.TNMatrix
             // The half-typed text is kept until editing ends, which puts back the value before it.
             cell.Attenuation = "-";
             Assert.Equal("-", cell.IntAttenuation);
+            // Backing up from "-." to "-" keeps the value to put back.
+            cell.Attenuation = "-.";
+            cell.Attenuation = "-";
             cell.ValidateAttenuation();
             Assert.Equal("-3.7", cell.Attenuation);
 

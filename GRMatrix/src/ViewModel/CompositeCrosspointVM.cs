@@ -67,7 +67,8 @@ namespace GRMatrix.ViewModel
                 {
                     // The last real value is kept before the user starts typing a negative number.
                     // That lets ValidateAttenuation restore it if the entry ends up as a bare "-".
-                    if (value == "-" && _attenuation != "-")
+                    // Backing up from "-." to "-" keeps it.
+                    if (value == "-" && _attenuation != "-" && _attenuation != "-.")
                         _savedAttenuation = _attenuation;
 
                     _attenuation = value;

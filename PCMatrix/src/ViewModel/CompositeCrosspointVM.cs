@@ -128,10 +128,11 @@ namespace PCMatrix.ViewModel
                 {
                     // If the value is a lonely dash, we need to save off
                     //  the last attenuation value before we overwrite it
-                    if (value == "-" && _attenuation != "-")
+                    if (value == "-" && _attenuation != "-" && _attenuation != "-.")
                     {
                         // Keeps the last real value so that ValidateAttenuation can restore it if
-                        // typing stops at "-". A second dash does not overwrite the saved value.
+                        // typing stops at "-". A second dash, or backing up from "-.", does not
+                        // overwrite the saved value.
                         _savedAttenuation = _attenuation;
                     }
 

@@ -101,10 +101,10 @@ namespace TNMatrix.ViewModel
             set
             {
                 // The first time the text becomes "-" (a user starting to type a negative number),
-                // the previous value is kept so it can be restored.
+                // the previous value is kept so it can be restored; backing up from "-." keeps it.
                 if (value != _attenuation)
                 {
-                    if (value == "-" && _attenuation != "-")
+                    if (value == "-" && _attenuation != "-" && _attenuation != "-.")
                     {
                         _savedAttenuation = _attenuation;
                     }
